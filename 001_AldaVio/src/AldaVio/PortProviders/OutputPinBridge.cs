@@ -1,0 +1,20 @@
+using VectorDraw.Geometry;
+using VectorDraw.Render;
+using AldaVio.Canvas;
+using AldaVio.Enums;
+using AldaVio.Helpers;
+using AldaVio.Settings;
+
+namespace AldaVio.PortProviders
+{
+    /// <summary>
+    /// طراحی پایه X برای آیتم پایه پیوست
+    /// </summary>
+    public class OutputPinBridge :  OutputPinProviderBase
+    {
+        public override gPoints Draw(OutputPortProviderConfig settings)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace AldaVio.VisioConverter
+{
+    public enum PointOnSide
+    {
+        LefthandSide,
+        RighthandSide
+    }
+}

@@ -1,0 +1,7 @@
+namespace AldaVio.VisioConverter
+{
+    public enum Sides
+    {
+        Left, Right, Both
+    }
+}

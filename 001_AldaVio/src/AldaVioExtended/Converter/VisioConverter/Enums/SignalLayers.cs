@@ -1,0 +1,10 @@
+namespace AldaVio.VisioConverter
+{
+    public enum SignalLayers
+    {
+        BaseLayer,
+        CableNO,
+        Pin
+    }
+
+}

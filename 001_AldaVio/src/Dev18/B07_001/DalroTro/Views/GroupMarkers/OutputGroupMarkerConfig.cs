@@ -1,0 +1,107 @@
+using VectorDraw.Professional.vdPrimaries;
+using AldaVio.BodyProviders;
+
+namespace AldaVio.GroupMarkers;
+
+public class OutputGroupMarkerConfig
+{
+	private double _TopPortY;
+
+	private double _BottomPortY;
+
+	private string _GroupText;
+
+	private vdBlock _Block;
+
+	private DisplayPropertyInfoEx _DisplayPropertyInfo;
+
+	private vdLayer _TheLayer;
+
+	private BodyProviderConfig _pbodyProvider;
+
+	public double TopPortY
+	{
+		get
+		{
+			return _TopPortY;
+		}
+		set
+		{
+			_TopPortY = value;
+		}
+	}
+
+	public double BottomPortY
+	{
+		get
+		{
+			return _BottomPortY;
+		}
+		set
+		{
+			_BottomPortY = value;
+		}
+	}
+
+	public string GroupText
+	{
+		get
+		{
+			return _GroupText;
+		}
+		set
+		{
+			_GroupText = value;
+		}
+	}
+
+	public vdBlock Block
+	{
+		get
+		{
+			return _Block;
+		}
+		set
+		{
+			_Block = value;
+		}
+	}
+
+	public DisplayPropertyInfoEx DisplayPropertyInfo
+	{
+		get
+		{
+			return _DisplayPropertyInfo;
+		}
+		set
+		{
+			_DisplayPropertyInfo = value;
+		}
+	}
+
+	public vdLayer Layer
+	{
+		get
+		{
+			return _TheLayer;
+		}
+		set
+		{
+			_TheLayer = value;
+		}
+	}
+
+	public BodyProviderConfig ParentBody
+	{
+		get
+		{
+			return _pbodyProvider;
+		}
+		set
+		{
+			_pbodyProvider = value;
+		}
+	}
+
+	public double Height => System.Math.Abs(TopPortY - BottomPortY);
+}

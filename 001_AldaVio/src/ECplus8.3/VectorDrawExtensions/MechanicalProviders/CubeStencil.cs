@@ -1,0 +1,29 @@
+using VectorDraw.Professional.Constants;
+using VectorDraw.Professional.ComponentModel;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Geometry;
+using AldaVio.Dialogs.Ini;
+using AldaVio.DAL;
+using AldaVio.Enums;
+
+namespace AldaVio.MechanicalProviders
+{
+    /// <summary>
+    /// simple cube
+    /// </summary>
+    public class CubeStencil : MechanicalStencilProviderBase
+    {
+        public CubeStencil(vdDocument doc)
+            : base(doc)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override void Draw(MechanicalStencilProviderConfig settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,191 @@
+using System;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+using VectorDraw.Geometry;
+using VectorDraw.Actions;
+using VectorDraw.Professional.Constants;
+using VectorDraw.FormulaHelper;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Generics;
+using VectorDraw.Menu;
+using VectorDraw.Professional.ActionUtilities;
+using VectorDraw.Professional.ControlUtilities;
+using VectorDraw.Professional.Tools;
+using VectorDraw.Professional.vdPrimaries;
+using VDrawBaseControl;
+using VectorDraw.Professional.Components;
+using VectorDraw.Professional.TextUtilities;
+using VectorDraw.Render;
+using VectorDraw.Serialize;
+using VectorDraw.Professional.Utilities;
+
+using DevExpress.Data;
+using DevExpress.Data.Filtering;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DataProcessing;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraPdfViewer;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Events;
+using DevExpress.XtraWizard;
+
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+
+using GlobalDAL;
+
+using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Zip;
+
+using LanguagesDAL7;
+
+using OpenVDF;
+
+using PermissionsDAL7;
+
+using ProjectDAL7;
+
+using QWhale.Common;
+using QWhale.Syntax;
+using QWhale.Syntax.Parsers;
+using QWhale.Editor;
+
+
+using AldaVio;
+using AldaVio.BodyProviders;
+using AldaVio.Comparers;
+using AldaVio.DataAccess;
+using AldaVio.DataAccess.DALHelpers;
+using AldaVio.Displayables;
+using AldaVio.Enums;
+using AldaVio.Equipment_Library;
+using AldaVio.Equipment_Library.Controls;
+using AldaVio.Equipment_Library.Controls.Equipment_Library_Controls;
+using AldaVio.Equipment_Library.Controls.GridViews;
+using AldaVio.Equipment_Library.WinForms;
+using AldaVio.Events;
+using AldaVio.Exceptions;
+using AldaVio.Flags;
+using AldaVio.Forms;
+using AldaVio.FormulaConnections;
+using AldaVio.GlobalDataAccess;
+using AldaVio.GroupMarkers;
+using AldaVio.Interfaces;
+using AldaVio.Markers;
+using AldaVio.MechanicalProviders;
+using AldaVio.Nodes;
+using AldaVio.Nodes.NavigationNodes;
+using AldaVio.PortProviders;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.ProjectFile.DALOpt;
+using AldaVio.ProjectManager;
+using AldaVio.ProjectManager.Controls;
+using AldaVio.ProjectManager.Controls.ClassEditors;
+using AldaVio.ProjectManager.ProjectManagerContextMenu;
+using AldaVio.Properties;
+using AldaVio.Settings;
+using AldaVio.StateTracking;
+using AldaVio.Tools;
+using AldaVio.Utilities;
+using AldaVio.Utilities.Global.Exceptions;
+using AldaVio.Utilities.Global.Mechanicals;
+using AldaVio.Utilities.DataAccessUtilities;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.Entities;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.EntityMaps;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.EntityPartials;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.Exceptions;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.Queries;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.QueryHelpers;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.QueryMaps;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.QuerySerializers;
+using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.Models;
+using AldaVio.Utilities.DataAccessUtilities.DALHelpers;
+using AldaVio.Utilities.DataAccessUtilities.Exceptions;
+using AldaVio.Utilities.Enumerations;
+using AldaVio.Utilities.FormsUtilities;
+using AldaVio.Utilities.FormsUtilities.Draggers;
+using AldaVio.Utilities.MyXmlSerializer;
+using AldaVio.Utilities.PathUtilities;
+using AldaVio.Utilities.SettingsUtilities;
+using AldaVio.Utilities.WorkspaceUtilities;
+using AldaVio.Utilities.WorkspaceUtilities.CleanupTasks;
+using AldaVio.Utilities.WorkspaceUtilities.FileSaveUtilities;
+using AldaVio.Utilities.WorkspaceUtilities.InputBlockUtilities;
+using AldaVio.Utilities.WorkspaceUtilities.OutputBlockUtilities;
+using AldaVio.Utilities.WorkspaceUtilities.PathDependencies;
+using AldaVio.Utilities.WorkspaceUtilities.PathDependencies.Dependables;
+using AldaVio.Utilities.WorkspaceUtilities.PathDependencies.DependencyStores;
+using AldaVio.Utilities.WorkspaceUtilities.PathDependencies.SaveAsers;
+using AldaVio.Utilities.WorkspaceUtilities.StencilUtilities.MechanicalStencilUtilities;
+using AldaVio.Utilities.WorkspaceUtilities.StencilUtilities.PortUtilities;
+using AldaVio.Utilities.WorkspaceUtilities.StencilUtilities.PortUtilities.RectanglePorts;
+
+namespace AldaVio.Equipment_Library
+{
+  public partial class EquipmentLibraryEx : DevExpress.XtraBars.Ribbon.RibbonForm, IGlobalDrawingSettingsChanged, IEquipmentLib
+  {
+    public GlobalDataAccess.EquipmentCollection CurrentEquipmentCol { get; set; }
+    public GlobalDataAccess.EquipmentCollection CurrentCommunityEquipCol { get; set; }
+    public GlobalDataAccess.ManufacturersCollection CurrentManufacturersCol { get; set; }
+    public GlobalDataAccess.ManufacturersCollection CurrentCommunityManufacturersCol { get; set; }
+    public GlobalDataAccess.InputsCollection CurrentInputsCol { get; set; }
+    public GlobalDataAccess.OutputsCollection CurrentOutputsCol { get; set; }
+
+    public bool FreezeSelectionPreviewUpdates { get; private set; } = false;
+    public bool isSelectionModifying { get; private set; } = false;
+
+    public MarkerList MarkersList { get; private set; }
+    public BodyList BodiesList { get; set; }
+    public InputPortsList InputPortList { get; set; }
+    public OutputPortsList OutputPortList { get; set; }
+    public MechanicalStencilsList MechanicalStencilsList { get; set; }
+    public InputGroupMarkerList InputsGroupMarkersList { get; set; }
+    public OutputGroupMarkerList OutputsGroupMarkersList { get; set; }
+
+    public BindingList<StockShapesInfo> blStockShapeInfos { get; set; } = new BindingList<StockShapesInfo>();
+    public BindingList<ShapeFileInfo> blJacks { get; set; } = new BindingList<ShapeFileInfo>();
+    public BindingList<ShapeFileInfo> blShapes { get; set; } = new BindingList<ShapeFileInfo>();
+    public BindingList<MechanicalStencilInfo> blMechStencil { get; set; } = new BindingList<MechanicalStencilInfo>();
+
+    public EquipmentLibraryEditModes EditMode { get; set; } = EquipmentLibraryEditModes.Invalid;
+
+    public bool IsMultiCopy { get; set; } = false;
+    public vdInsert FinishedEditedInsert { get; set; } = null;
+    public bool FreezeShapesUpdates { get; set; } = false;
+    public GlobalDataAccess.Equipment EquipmentToEdit { get; set; } = null;
+    public GlobalDataAccess.InputsCollection InputsToEdit { get; set; } = null;
+    public GlobalDataAccess.OutputsCollection OutputsToEdit { get; set; } = null;
+    public bool FreezePreviewUpdates { get; set; } = false;
+    public Systems SysInfoToEdit { get; set; } = null;
+
+    protected override void OnLoad(EventArgs e)
+    {
+      base.OnLoad(e);
+    }
+
+    protected override void OnHelpRequested(HelpEventArgs hevent)
+    {
+      if(xtraTabControl2.SelectedTabPageIndex == 0)
+        HelpServices.ShowTopic("DraggingClassesIntoProject");
+    }
+
+    public EquipmentLibraryEx(Workspace ws)
+    {
+      //Constructor
+    }
+
+    public void RebindSigsAndConns()
+    {
+    }
+  }
+}

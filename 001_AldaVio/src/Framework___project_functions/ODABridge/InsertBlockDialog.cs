@@ -1,0 +1,204 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using System;
+using System.Windows.Forms;
+using VectorDraw.Professional.vdObjects;
+using GALVAVIK.Controls;
+using AldaVio.ES.Common;
+using AldaVio.FormPersistence.Configuration;
+
+namespace AldaVio.VDFReplacementDialogs
+{
+	public partial class InsertBlockDialog : XtraForm
+	{
+		private int HeaderMode = 0;
+        public string blockname;
+        private int blockNameMode = 0;
+        public object insertionPoint;
+        private vdDocument parentDoc;
+        private string partName;
+        private bool flipX;
+        private bool flipY;
+        public object rotationAngle;
+        public object scales;
+        private System.ComponentModel.IContainer components;
+        private LayoutControl layoutControl1;
+        private LayoutControlGroup Root;
+        private SimpleButton btnCancel;
+        private SimpleButton btnOK;
+        private PictureEdit pictureEdit2;
+        private CheckEdit chkDoNotDisplay;
+        private CheckEdit chkInCurrentView;
+        private CheckEdit chkLockSizeProportionally;
+        private GALVAVIKRotationEdit editRotateAngle;
+        private SpinEdit sprnScaleZ;
+        private SpinEdit sprnScaleY;
+        private SpinEdit sprnScaleX;
+        private SpinEdit seEdit2Scale;
+        private SpinEdit seEdit1Scale;
+        private SpinEdit seEdit0Scale;
+        private CheckEdit chkBlockParts;
+        private ComboBoxEdit cbxBlockName;
+        private CheckEdit chkSpecifyOnScreen3;
+        private ButtonEdit buttonEdit1;
+        private CheckEdit chkSpecifyOnScreen4;
+        private ComboBoxEdit cbxDefinitionLocations;
+        private LayoutControlGroup layoutControlGroup6;
+        private LayoutControlItem layoutControlItem4;
+        private LayoutControlItem layoutControlItem9;
+        private LayoutControlItem layoutControlItem11;
+        private LayoutControlItem layoutControlItem12;
+        private LayoutControlItem layoutControlItem13;
+        private LayoutControlItem layoutControlItem69;
+        private LayoutControlGroup layoutControlGroup7;
+        private LayoutControlItem layoutControlItem70;
+        private LayoutControlItem layoutControlItem71;
+        private LayoutControlItem layoutControlItem72;
+        private LayoutControlItem layoutControlItem73;
+        private EmptySpaceItem emptySpaceItem2;
+        private LayoutControlGroup layoutControlGroup8;
+        private LayoutControlItem layoutControlItem74;
+        private LayoutControlItem layoutControlItem75;
+        private LayoutControlItem layoutControlItem76;
+        private LayoutControlItem layoutControlItem77;
+        private LayoutControlGroup layoutControlGroup9;
+        private LayoutControlItem layoutControlItem78;
+        private LayoutControlItem layoutControlItem79;
+        private EmptySpaceItem emptySpaceItem3;
+        private LayoutControlItem layoutControlItem80;
+        private EmptySpaceItem emptySpaceItem4;
+        private EmptySpaceItem emptySpaceItem5;
+        private LayoutControlItem layoutControlItem81;
+        private LayoutControlItem layoutControlItem82;
+		private static InsertBlockDialog instance;
+
+		public InsertBlockDialog()
+        {
+            OdaHelper.CheckCompatibility();
+            InitializeComponent();
+
+            #region dxTranslate
+            this.Text = UtilityHelper.FixADevExpressEditorsCaption(Resources.ResourceMng.GetString("DxForm_Insert Block2"));
+            this.layoutControlGroup6.Text = Resources.ResourceMng.GetString("DxForm_Block Name");
+            this.layoutControlItem9.Text = Resources.ResourceMng.GetString("DxForm_&Block Name:");
+            this.layoutControlItem11.Text = Resources.ResourceMng.GetString("DxForm_&Location:");
+            this.layoutControlItem12.Text = Resources.ResourceMng.GetString("DxForm_&Browse...");
+            this.chkSpecifyOnScreen3.Properties.Caption = Resources.ResourceMng.GetString("DxForm_S&pecify On Screen");
+            this.chkSpecifyOnScreen4.Properties.Caption = Resources.ResourceMng.GetString("DxForm_S&pecify On Screen");
+            this.layoutControlItem13.Text = Resources.ResourceMng.GetString("DxForm_&Rotate");
+            this.chkBlockParts.Properties.Caption = Resources.ResourceMng.GetString("DxForm_Block Parts");
+
+            this.layoutControlGroup8.Text = Resources.ResourceMng.GetString("DxForm_Scale");
+            this.layoutControlItem69.Text = Resources.ResourceMng.GetString("DxForm_2:");
+            this.layoutControlItem74.Text = Resources.ResourceMng.GetString("DxForm_X:");
+            this.chkSpecifyOnScreen3.Properties.Caption = Resources.ResourceMng.GetString("DxForm_Specify On Screen");
+            this.layoutControlItem70.Text = Resources.ResourceMng.GetString("DxForm_1:");
+            this.layoutControlItem75.Text = Resources.ResourceMng.GetString("DxForm_Y:");
+            this.layoutControlItem71.Text = Resources.ResourceMng.GetString("DxForm_0:");
+            this.layoutControlItem76.Text = Resources.ResourceMng.GetString("DxForm_Z:");
+
+            this.chkLockSizeProportionally.Properties.Caption = Resources.ResourceMng.GetString("DxForm_Lo&ck size proportionally");
+            #endregion
+
+        }
+
+		protected override void OnLoad(System.EventArgs e)
+		{
+		}
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void chkSpecifyOnScreen3_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void vlDoc_CommandEnded(object sender, EventArgs e)
+        {
+        }
+
+        private void cbxBlockName_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cbxDefinitionLocations_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void vlDoc_CommandActivated(object sender, EventArgs e)
+        {
+        }
+
+        private void ClearActiveBlockName(object sender, EventArgs e)
+        {
+        }
+
+        private void ResetActiveBlockName(object sender, EventArgs e)
+        {
+        }
+
+        private void DisposeDialog(object sender, EventArgs e)
+        {
+        }
+
+		private void UpdateParentBox()
+		{
+		}
+
+		private void CreateLocationsGrid()
+		{
+		}
+
+        private void Initialize(vdDocument document, Control parent, bool isXref, string filename)
+        {
+        }
+
+        private void Initialize(vdDocument document, Control parent, bool isXref, string filename, object insertionpoint, object scaleValues, object rotation)
+        {
+        }
+
+        private void InsertBlockDialog_FormClosed(object sender, FormClosedEventArgs e)
+        {
+        }
+
+        private void ResetModes()
+        {
+        }
+
+        private void RefreshPicture()
+        {
+        }
+
+        private void OnRuntimeCanceled(object sender, EventArgs e)
+        {
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+        }
+
+        public static InsertBlockDialog Show(vdDocument Document, Control parent, bool IsXref, string filename)
+        {
+			return null;
+        }
+
+        public static InsertBlockDialog Show(vdDocument Document, Control parent, bool IsXref, string filename, object insertionpoint, 
+            object scales, object rotation)
+        {
+			return null;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        private void StartRotate()
+        {
+        }
+
+        private void FormPersistence_TrackingOperation(object sender, TrackingOperationEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.Constants;
+using VectorDraw.Actions;
+using VectorDraw.Professional.ActionUtilities;
+using QS.Core;
+
+namespace AldaVio.PortProviders
+{
+    public class OutputPinNormal : OutputPinProviderBase
+    {
+        public OutputPinNormal(vdDocument doc)
+            : base(doc)
+        {
+        }
+    }
+}

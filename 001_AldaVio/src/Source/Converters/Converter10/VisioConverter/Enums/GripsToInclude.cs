@@ -1,0 +1,9 @@
+namespace AldaVio.VisioConverter
+{
+    public enum GripsToInclude
+    {
+        StartGrip,
+        EndGrip,
+        Both
+    }
+}

@@ -1,0 +1,9 @@
+using AldaVio.Forms;
+
+namespace AldaVio.Interfaces
+{
+    interface ICanBeClosed
+    {
+        void Close();
+    }
+}

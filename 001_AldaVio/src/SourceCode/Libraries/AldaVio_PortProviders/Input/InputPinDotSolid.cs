@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.Constants;
+using VectorDraw.Professional.vdObjects;
+using AldaVio.Enums;
+
+namespace AldaVio.PortProviders
+{
+#if !NETCOREAPP
+    [
+        Serializable,
+        DisplayName("Dot fill-Pin"),
+        Category("Default providers")
+    ]
+#endif
+    public class InputPinDotSolid : InputPinProviderBase
+    {
+    }
+}

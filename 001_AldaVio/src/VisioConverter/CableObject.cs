@@ -1,0 +1,18 @@
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Geometry;
+
+
+namespace AldaVio.VisioConverter
+{
+    public class CableObject
+    {
+        public PortDescriptionInfo pdiSrc { get; set; }
+        public PortDescriptionInfo pdiDst { get; set; }
+
+        public VectorDraw.Professional.vdFigures.vdPolyline PolyLine { get; set; }
+        public string CableNumber { get; set; }
+
+        public CableObject() { }
+    }
+
+}

@@ -1,0 +1,9 @@
+using System.ComponentModel.Design;
+
+namespace DevExpress.XtraSpellChecker.Demos {
+	class CheckEditorDemo : BaseCheckEditorDemo {
+		public CheckEditorDemo(IDesignerHost host)
+			: base(host) {
+		}
+	}
+}

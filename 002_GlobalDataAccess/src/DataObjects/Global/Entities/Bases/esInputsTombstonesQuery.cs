@@ -1,0 +1,48 @@
+using System;
+
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.GlobalDataAccess
+{
+	[Serializable]
+	public abstract class esInputsTombstonesQuery : QueryBase
+	{
+		override protected IMetadata Meta
+		{
+			get { return InputsTombstonesMetadata.Meta(); }
+		}
+
+		override protected esQueryItem QueryItemFromName(string name)
+		{
+			switch(name)
+			{
+				case "Id": return this.Id;
+				case "DeletedPK": return this.DeletedPK;
+				case "DeletedDate": return this.DeletedDate;
+				default: return null;
+			}
+		}
+		
+		#region Esplicitly type QueryItems
+		public esQueryItem Id
+		{
+			get { return new esQueryItem(this, "ID", esSystemType.Guid); }
+		}
+			
+		public esQueryItem DeletedPK
+		{
+			get { return new esQueryItem(this, "DeletedPK", esSystemType.Guid); }
+		}
+			
+		public esQueryItem DeletedDate
+		{
+			get { return new esQueryItem(this, "DeletedDate", esSystemType.DateTime); }
+		}
+		#endregion
+    }
+	
+	
+	
+}

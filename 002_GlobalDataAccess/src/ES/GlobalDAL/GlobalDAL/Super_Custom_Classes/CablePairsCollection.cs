@@ -1,0 +1,9 @@
+namespace MineVel.Super_Custom_Classes
+{
+    class CablePairsCollection
+    {
+        public CablePairsCollection()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AldaVio.GlobalDataAccess
+{
+	public class DALCollectionGroupFactory
+	{
+		public DALCollectionGroupFactory()
+		{
+		}
+	}
+}

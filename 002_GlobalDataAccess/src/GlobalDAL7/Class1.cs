@@ -1,0 +1,9 @@
+namespace GlobalDAL7
+{
+    public class Class1
+    {
+        public Class1()
+        {
+        }
+    }
+}
