@@ -227,6 +227,7 @@ namespace AldaVio.Plugins
                 XmlWriter tw = XmlWriter.Create(fs);
 
                 s.Serialize(tw, ti);
+                tw.Flush();
 
             }
             finally

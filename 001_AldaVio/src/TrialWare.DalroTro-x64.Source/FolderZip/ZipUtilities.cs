@@ -39,7 +39,7 @@ namespace FolderZipper
 
                     percent += 1;
                     if (ZipProgressGross != null)
-                        ZipProgressGross(percent);
+                        ZipProgressGross(null, new ProgressEventArgs(percent, 100));
 
                 }
                 progressstep += 1;

@@ -62,7 +62,7 @@ namespace GALVAVIK.Utils
         
         private void MaxCapacityChanged()
         {
-            if (items.Count >= maxCapacity)
+            if (items.Count > maxCapacity)
             {
                 items.RemoveLast();
             }

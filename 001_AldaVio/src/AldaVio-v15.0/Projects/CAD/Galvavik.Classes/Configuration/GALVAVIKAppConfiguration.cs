@@ -165,7 +165,7 @@ namespace GALVAVIK.Utils
             // *** Parse out all the pieces and handle App.Config indirection e.g. App.exe.Config -> App.Config
             System.IO.FileInfo filePath = new System.IO.FileInfo(file);
 
-            string path = filePath.DirectoryName + @"\";
+            string path = filePath.DirectoryName + Path.DirectorySeparatorChar;
             file = filePath.Name;
 
 
@@ -310,7 +310,7 @@ namespace GALVAVIK.Utils
             // *** Parse out all the pieces and handle App.Config indirection
             System.IO.FileInfo filePath = new System.IO.FileInfo(file);
 
-            string path = filePath.DirectoryName + @"\";
+            string path = filePath.DirectoryName + Path.DirectorySeparatorChar;
             file = filePath.Name;
 
             // ** Handle .Exe extensions by chopping off the exe and using the 
