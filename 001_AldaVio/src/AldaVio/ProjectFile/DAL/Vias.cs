@@ -1,0 +1,404 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	[DataContract]
+	public abstract class esVias : esEntity
+	{
+		#region LoadByPrimaryKey
+
+		public virtual bool LoadByPrimaryKey(Guid gUID)
+		{
+			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
+				return LoadByPrimaryKeyDynamic(gUID);
+			else
+				return LoadByPrimaryKeyStoredProcedure(gUID);
+		}
+
+		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
+		{
+			if (sqlAccessType == esSqlAccessType.DynamicSQL)
+				return LoadByPrimaryKeyDynamic(gUID);
+			else
+				return LoadByPrimaryKeyStoredProcedure(gUID);
+		}
+
+		private bool LoadByPrimaryKeyDynamic(Guid gUID)
+		{
+			ViasQuery query = new ViasQuery();
+			query.Where(query.GUID == gUID);
+			return Load(query);
+		}
+
+		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
+		{
+			esParameters parms = new esParameters();
+			parms.Add("GUID", gUID);
+			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? GUID
+		{
+			get { return base.GetSystemGuid(ViasMetadata.ColumnNames.GUID); }
+			set { if (base.SetSystemGuid(ViasMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(ViasMetadata.PropertyNames.GUID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string _23_S_PartNumber
+		{
+			get { return base.GetSystemString(ViasMetadata.ColumnNames._23_S_PartNumber); }
+			set { if (base.SetSystemString(ViasMetadata.ColumnNames._23_S_PartNumber, value)) this.OnPropertyChanged(ViasMetadata.PropertyNames._23_S_PartNumber); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string _24_C_PartNumber
+		{
+			get { return base.GetSystemString(ViasMetadata.ColumnNames._24_C_PartNumber); }
+			set { if (base.SetSystemString(ViasMetadata.ColumnNames._24_C_PartNumber, value)) this.OnPropertyChanged(ViasMetadata.PropertyNames._24_C_PartNumber); }
+		}
+
+		#endregion
+
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return ViasMetadata.Meta(); }
+		}
+
+		[IgnoreDataMember]
+		private ViasQuery query;
+
+		public ViasQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new ViasQuery();
+					this.InitQuery(query);
+				}
+
+				return query;
+			}
+		}
+
+		public bool Load(ViasQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected void InitQuery(ViasQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
+
+			if (!this.Query.es2.HasConnection)
+				this.Query.es2.Connection = this.Connection;
+		}
+		#endregion
+	}
+
+
+	[Serializable]
+	public abstract class esViasCollection : esEntityCollection<Vias>
+	{
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return ViasMetadata.Meta(); }
+		}
+
+		protected override string GetCollectionName()
+		{
+			return "ViasCollection";
+		}
+
+		[Browsable(false)]
+		public ViasQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new ViasQuery();
+					this.InitQuery(this.query);
+				}
+
+				return query;
+			}
+		}
+
+		public bool Load(ViasQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected override esDynamicQuery GetDynamicQuery()
+		{
+			if (this.query == null)
+			{
+				this.query = new ViasQuery();
+				this.InitQuery(query);
+			}
+			return this.query;
+		}
+
+		protected void InitQuery(ViasQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
+
+			if (!this.Query.es2.HasConnection)
+				this.Query.es2.Connection = this.Connection;
+		}
+
+		protected override void HookupQuery(esDynamicQuery query)
+		{
+			this.InitQuery((ViasQuery)query);
+		}
+
+		private ViasQuery query;
+		#endregion
+	}
+
+
+	[Serializable]
+	public abstract class esViasQuery : esDynamicQuerySerializable
+	{
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return ViasMetadata.Meta(); }
+		}
+
+		protected override esQueryItem QueryItemFromName(string name)
+		{
+			switch (name)
+			{
+				case "GUID": return this.GUID;
+				case "_23_S_PartNumber": return this._23_S_PartNumber;
+				case "_24_C_PartNumber": return this._24_C_PartNumber;
+				default: return null;
+			}
+		}
+
+		public esQueryItem GUID { get { return new esQueryItem(this, ViasMetadata.ColumnNames.GUID, esSystemType.Guid); } }
+		public esQueryItem _23_S_PartNumber { get { return new esQueryItem(this, ViasMetadata.ColumnNames._23_S_PartNumber, esSystemType.String); } }
+		public esQueryItem _24_C_PartNumber { get { return new esQueryItem(this, ViasMetadata.ColumnNames._24_C_PartNumber, esSystemType.String); } }
+
+		#endregion
+	}
+
+
+	[Serializable]
+	[DebuggerDisplay("Data = {Debug}")]
+	[DataContract]
+	[XmlType("Vias")]
+	public partial class Vias : esVias
+	{
+		public Vias()
+		{
+		}
+
+		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+		protected override esEntityDebuggerView[] Debug
+		{
+			get { return base.Debug; }
+		}
+
+		public override esEntity CreateInstance()
+		{
+			return new Vias();
+		}
+	}
+
+	[Serializable]
+	[DebuggerDisplay("Count = {Count}")]
+	[CollectionDataContract]
+	[XmlType("ViasCollection")]
+	public partial class ViasCollection : esViasCollection, IEnumerable<Vias>
+	{
+		public ViasCollection()
+		{
+		}
+
+		public ViasCollection(esConnectionElement conn)
+		{
+			base.es.Connection.Name = conn.Name;
+		}
+
+		public Vias FindByPrimaryKey(Guid gUID)
+		{
+			return this.SingleOrDefault(e => e.GUID == gUID);
+		}
+	}
+
+	[DebuggerDisplay("Query = {Parse()}")]
+	[Serializable]
+	public partial class ViasQuery : esViasQuery
+	{
+		public ViasQuery()
+		{
+		}
+
+		public ViasQuery(string joinAlias)
+		{
+			this.es.JoinAlias = joinAlias;
+		}
+
+		protected override string GetQueryName()
+		{
+			return "ViasQuery";
+		}
+	}
+
+	[Serializable]
+	public partial class ViasMetadata : esMetadata, IMetadata
+	{
+		#region Protected Constructor
+
+		protected ViasMetadata()
+		{
+			this.m_columns = new esColumnMetadataCollection();
+			esColumnMetadata col;
+
+			col = new esColumnMetadata("GUID", 0, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "GUID"; col.IsInPrimaryKey = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("23_S_PartNumber", 1, typeof(System.String), esSystemType.String);
+			col.PropertyName = "_23_S_PartNumber"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("24_C_PartNumber", 2, typeof(System.String), esSystemType.String);
+			col.PropertyName = "_24_C_PartNumber"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+		}
+		#endregion
+
+		static public ViasMetadata Meta()
+		{
+			return meta;
+		}
+
+		public Guid DataID
+		{
+			get { return base.m_dataID; }
+		}
+
+		public bool MultiProviderMode
+		{
+			get { return true; }
+		}
+
+		public esColumnMetadataCollection Columns
+		{
+			get { return base.m_columns; }
+		}
+
+		#region ColumnNames
+
+		public class ColumnNames
+		{
+			public const string GUID = "GUID";
+			public const string _23_S_PartNumber = "23_S_PartNumber";
+			public const string _24_C_PartNumber = "24_C_PartNumber";
+		}
+		#endregion
+
+		#region PropertyNames
+
+		public class PropertyNames
+		{
+			public const string GUID = "GUID";
+			public const string _23_S_PartNumber = "_23_S_PartNumber";
+			public const string _24_C_PartNumber = "_24_C_PartNumber";
+		}
+		#endregion
+
+		public esProviderSpecificMetadata GetProviderMetadata(string mapName)
+		{
+			MapToMeta mapDelegate = mapDelegates[mapName];
+
+			if (mapDelegate != null)
+				return mapDelegate(mapName);
+			else
+				return null;
+		}
+
+		#region MAP esDefault
+
+		static private int RegisterDelegateesDefault()
+		{
+			// This is only executed once per the life of the application
+			lock (typeof(ViasMetadata))
+			{
+				if(ViasMetadata.mapDelegates == null)
+				{
+					ViasMetadata.mapDelegates = new Dictionary<string, MapToMeta>();
+				}
+
+				if (ViasMetadata.meta == null)
+				{
+					ViasMetadata.meta = new ViasMetadata();
+				}
+
+				MapToMeta mapDelegate = new MapToMeta(meta.esDefault);
+				mapDelegates.Add("esDefault", mapDelegate);
+				mapDelegate("esDefault");
+			}
+			return 0;
+		}
+
+		private esProviderSpecificMetadata esDefault(string mapName)
+		{
+			if(!base.m_providerMetadataMaps.ContainsKey(mapName))
+			{
+				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
+
+				meta.AddTypeMap("GUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("_23_S_PartNumber", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("_24_C_PartNumber", new esTypeMap("nvarchar", "System.String"));
+
+				meta.Source = "Vias";
+				meta.Destination = "Vias";
+
+				meta.spInsert = "proc_ViasInsert";
+				meta.spUpdate = "proc_ViasUpdate";
+				meta.spDelete = "proc_ViasDelete";
+				meta.spLoadAll = "proc_ViasLoadAll";
+				meta.spLoadByPrimaryKey = "proc_ViasLoadByPrimaryKey";
+
+				this.m_providerMetadataMaps["esDefault"] = meta;
+			}
+
+			return this.m_providerMetadataMaps["esDefault"];
+		}
+
+		#endregion
+
+		private static ViasMetadata meta;
+		protected static Dictionary<string, MapToMeta> mapDelegates;
+
+		static private int _esDefault = RegisterDelegateesDefault();
+	}
+}
