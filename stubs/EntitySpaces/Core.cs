@@ -224,6 +224,7 @@ namespace EntitySpaces.Core
         protected bool? GetSystemBoolean(string column) { return (bool?)Get(column, typeof(bool)); }
         protected decimal? GetSystemDecimal(string column) { return (decimal?)Get(column, typeof(decimal)); }
         protected float? GetSystemSingle(string column) { return (float?)Get(column, typeof(float)); }
+        protected double? GetSystemDouble(string column) { return (double?)Get(column, typeof(double)); }
         protected byte[] GetSystemByteArray(string column) { return (byte[])Get(column, typeof(byte[])); }
 
         protected bool SetSystemString(string column, string value) { return Set(column, value); }
@@ -235,6 +236,7 @@ namespace EntitySpaces.Core
         protected bool SetSystemBoolean(string column, bool? value) { return Set(column, value); }
         protected bool SetSystemDecimal(string column, decimal? value) { return Set(column, value); }
         protected bool SetSystemSingle(string column, float? value) { return Set(column, value); }
+        protected bool SetSystemDouble(string column, double? value) { return Set(column, value); }
         protected bool SetSystemByteArray(string column, byte[] value) { return Set(column, value); }
 
         // Column or property name; anything else is an extra column (a selected expression or alias).

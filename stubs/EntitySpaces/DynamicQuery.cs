@@ -15,7 +15,7 @@ using EntitySpaces.Interfaces;
 
 namespace EntitySpaces.DynamicQuery
 {
-    public enum esSystemType { None, Boolean, ByteArray, DateTime, Decimal, Guid, Int16, Int32, Int64, Single, String }
+    public enum esSystemType { None, Boolean, ByteArray, DateTime, Decimal, Double, Guid, Int16, Int32, Int64, Single, String }
 
     public enum esQueryType { Text, StoredProcedure, SQL }
 

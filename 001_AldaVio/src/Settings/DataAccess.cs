@@ -744,7 +744,7 @@ namespace AldaVio.HelperClasses
 
         public esConnectionElement GetGlobalConnection(bool isSQL, bool forceDefault = false)
         {
-            string dbpath = Path.Combine(GlobalVariables.CurrentLibraryLocation,  @".\Database\aldaVio.sdf");
+            string dbpath = Path.Combine(GlobalVariables.CurrentLibraryLocation, "Database", "aldaVio.sdf");
 
             try
             {
@@ -753,7 +753,7 @@ namespace AldaVio.HelperClasses
                     dbpath = Path.Combine(Path.GetDirectoryName(m_pWorkSpace.WorkingAldaVioFile.ProjectProperties.PrimaryGroupLocation),
                         filename);
                 else
-                    dbpath = Path.Combine(GlobalVariables.CurrentLibraryLocation, @".\wiredatabase\wiredatabase.sdf");
+                    dbpath = Path.Combine(GlobalVariables.CurrentLibraryLocation, "wiredatabase", "wiredatabase.sdf");
             }
             catch (Exception eks) { }
             return GetConnectionForGlobalDB(isSQL, dbpath);

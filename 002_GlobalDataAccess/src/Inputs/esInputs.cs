@@ -9,6 +9,7 @@ using System.Runtime.Serialization;
 
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
 
 using AldaVio.ES.Common;
 

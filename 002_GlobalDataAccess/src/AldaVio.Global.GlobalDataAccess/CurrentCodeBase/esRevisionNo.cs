@@ -465,7 +465,7 @@ namespace AldaVio.GlobalDataAccess
 		{
 			query.OnLoadDelegate = this.OnQueryLoaded;
 			
-			if (!this.es2.HasConnection)
+			if (!query.es2.HasConnection)
 			{
 				query.es2.Connection = ((IEntity)this).Connection;
 			}
@@ -528,7 +528,7 @@ namespace AldaVio.GlobalDataAccess
 		{
 			query.OnLoadDelegate = this.OnQueryLoaded;
 			
-			if (!this.es2.HasConnection)
+			if (!query.es2.HasConnection)
 			{
 				query.es2.Connection = ((IEntityCollection)this).Connection;
 			}

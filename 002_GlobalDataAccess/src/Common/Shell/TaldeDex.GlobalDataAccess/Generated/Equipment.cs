@@ -30,7 +30,7 @@ namespace AldaVio.GlobalDataAccess
 
 		public override void MarkAsDeleted()
 		{
-			EquipmentCollection emCollection = base.GetCollection(); 
+			EquipmentCollection emCollection = (EquipmentCollection)base.GetCollection(); 
 			if(emCollection != null)
 			{
 				EquipmentTombstones em = emCollection.GetTombstonesCollection().AddNew();

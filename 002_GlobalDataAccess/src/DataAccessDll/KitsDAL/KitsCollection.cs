@@ -1,0 +1,369 @@
+using System;
+using System.Xml.Serialization;
+using System.Linq;
+using System.Collections.Generic;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+using AldaVio.ES.Common;
+using System.Diagnostics;
+using AldaVio.GlobalDataAccess;
+using System.Runtime.Serialization;
+
+namespace AldaVio.GlobalDataAccess
+{
+	[Serializable]
+	[DebuggerDisplay("Count = {Count}")]
+	[CollectionDataContract]
+	[XmlType("KitsCollection")]
+	public class KitsCollection : esKitsCollection, IEnumerable<Kits>
+	{
+		public event DALSyncProgressHandler SyncProgress;
+		KitsTombstonesCollection tombstonesCollection;
+		private bool isSyncSave = false;
+
+		public KitsCollection()
+		{
+		}
+
+		public KitsCollection(esConnectionElement conn) : base()
+		{
+			this.es.Connection.Name = conn.Name;
+		}
+		
+		public KitsTombstonesCollection GetTombstonesCollection()
+		{
+			if (tombstonesCollection == null)
+			{
+				tombstonesCollection = new KitsTombstonesCollection();
+				tombstonesCollection.es.Connection = this.es.Connection;
+			}
+			return tombstonesCollection;
+		}
+		
+		public bool IsSyncSave
+		{
+			get
+			{
+				return this.isSyncSave;
+			}
+			set
+			{
+				this.isSyncSave = value;
+			}
+		}
+
+		public SyncStats Sync(KitsCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, KitsCollection conflictHereCollection, KitsCollection conflictThereCollection)
+		{
+			Stopwatch sw = new Stopwatch();
+			sw.Start();
+			SyncStats stats = new SyncStats();
+			stats.CollectionName = this.es.Destination;
+			if (IncomingCollection == null) {throw new System.NullReferenceException("IncomingCollection cannot be null");}
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.Ask) { return stats;}
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.Ask) { return stats;}
+			if (this.SyncProgress != null) {this.SyncProgress(this, new DALProgressEventArgs(this.Count, 0, "Beginning Comparison"));}
+			List<Kits> deletes_this = new List<Kits>();
+			List<Kits> deletes_that = new List<Kits>();
+			List<Kits> addto_this = new List<Kits>();
+			List<Kits> addto_that = new List<Kits>();
+			List<Kits> addto_thisReplace = new List<Kits>();
+			List<Kits> addto_thatReplace = new List<Kits>();
+			List<Kits> conflictsThis = new List<Kits>();
+			List<Kits> conflictsThat = new List<Kits>();
+			Dictionary<Guid, Kits> thisDict = this.GetDictionary();
+			Dictionary<Guid, Kits> thatDict = IncomingCollection.GetDictionary();
+			KitsTombstonesCollection thisTombstonesCollection = this.GetTombstonesCollection();
+			KitsTombstonesCollection thatTombstonesCollection = IncomingCollection.GetTombstonesCollection();
+			thisTombstonesCollection.LoadAll();
+			thatTombstonesCollection.LoadAll();
+			foreach (KitsTombstones deletion in thisTombstonesCollection)
+			{
+				if (deletion.DeletedPK != null)
+				{
+					if (thisDict.ContainsKey(deletion.DeletedPK.Value))
+					{
+						if(thisDict[deletion.DeletedPK.Value].ModifiedOn > deletion.DeletedDate) {conflictsThis.Add(thisDict[deletion.DeletedPK.Value]);}
+						deletes_this.Add(thisDict[deletion.DeletedPK.Value]);
+						thisDict.Remove(deletion.DeletedPK.Value);
+					}
+					if (thatDict.ContainsKey(deletion.DeletedPK.Value))
+					{
+						if(thatDict[deletion.DeletedPK.Value].ModifiedOn > deletion.DeletedDate) {conflictsThat.Add(thatDict[deletion.DeletedPK.Value]);}
+						deletes_that.Add(thatDict[deletion.DeletedPK.Value]);
+						thatDict.Remove(deletion.DeletedPK.Value);
+					}
+				}
+			}
+			foreach (KitsTombstones deletion in thatTombstonesCollection)
+			{
+				if (deletion.DeletedPK != null)
+				{
+					if (thisDict.ContainsKey(deletion.DeletedPK.Value))
+					{
+						if(thisDict[deletion.DeletedPK.Value].ModifiedOn > deletion.DeletedDate) {conflictsThis.Add(thisDict[deletion.DeletedPK.Value]);}
+						deletes_this.Add(thisDict[deletion.DeletedPK.Value]);
+						thisDict.Remove(deletion.DeletedPK.Value);
+					}
+					if (thatDict.ContainsKey(deletion.DeletedPK.Value))
+					{
+						if(thatDict[deletion.DeletedPK.Value].ModifiedOn > deletion.DeletedDate) {conflictsThat.Add(thatDict[deletion.DeletedPK.Value]);}
+						deletes_that.Add(thatDict[deletion.DeletedPK.Value]);
+						thatDict.Remove(deletion.DeletedPK.Value);
+					}
+				}
+			}
+			foreach(KeyValuePair<Guid, Kits> thisKeyValue in thisDict)
+			{
+				if (thatDict.ContainsKey(thisKeyValue.Key) == false)
+				{
+					addto_that.Add(thisKeyValue.Value);
+				}
+				if (thatDict.ContainsKey(thisKeyValue.Key) == true)
+				{
+					if (thisKeyValue.Value.ModifiedOn > thatDict[thisKeyValue.Key].ModifiedOn)
+					{
+						if ((thisKeyValue.Value.ModifiedOn.Value - thatDict[thisKeyValue.Key].ModifiedOn.Value).TotalSeconds > 1)
+						{
+							addto_thatReplace.Add(thisDict[thisKeyValue.Key]);
+						}
+					}
+				}
+			}
+			foreach(KeyValuePair<Guid, Kits> thatKeyValue in thatDict)
+			{
+				if (thisDict.ContainsKey(thatKeyValue.Key) == false)
+				{
+					addto_this.Add(thatKeyValue.Value);
+				}
+				if (thisDict.ContainsKey(thatKeyValue.Key) == true)
+				{
+					if (thatKeyValue.Value.ModifiedOn > thisDict[thatKeyValue.Key].ModifiedOn)
+					{
+						if ((thatKeyValue.Value.ModifiedOn.Value - thisDict[thatKeyValue.Key].ModifiedOn.Value).TotalSeconds > 1)
+						{
+							addto_thisReplace.Add(thatDict[thatKeyValue.Key]);
+						}
+					}
+				}
+			}
+			stats.CollectionName = this.es.Destination;
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.ThisIsMain)
+			{
+				stats.RecordsAddedHere = addto_this.Count;
+				stats.RecordsConflictingHere = conflictsThis.Count;
+				stats.RecordsDeletedHere = deletes_this.Count;
+				stats.RecordsUpdatedHere = addto_thisReplace.Count;
+			}
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.ThatIsMain)
+			{
+				stats.RecordsAddedThere = addto_that.Count;
+				stats.RecordsConflictingThere = conflictsThat.Count;
+				stats.RecordsDeletedThere = deletes_that.Count;
+				stats.RecordsUpdatedThere = addto_thatReplace.Count;
+			}
+			stats.SyncDirection = syncDirection;
+			Console.WriteLine("ThisDeleteList = " + deletes_this.Count.ToString());
+			Console.WriteLine("ThatDeleteList = " + deletes_that.Count.ToString());
+			Console.WriteLine("AddToThisList = " + addto_this.Count.ToString());
+			Console.WriteLine("AddToThatList = " + addto_that.Count.ToString());
+			Console.WriteLine("ReplaceinThisList = " + addto_thisReplace.Count.ToString());
+			Console.WriteLine("ReplaceInThatList = " + addto_thatReplace.Count.ToString());
+			Console.WriteLine("ConflictsThis = " + conflictsThis.Count.ToString());
+			Console.WriteLine("ConflictsThat = " + conflictsThat.Count.ToString());
+			Console.WriteLine("Elapsed Time to scan for changes = " + sw.Elapsed.ToString());
+			int i = 0;
+			int y = 0;
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.ThisIsMain)
+			{
+				for (int q = deletes_this.Count-1; q >= 0; q--)
+				{
+					if (this.SyncProgress != null) { this.SyncProgress(this, new DALProgressEventArgs(deletes_this.Count-1, y, "Deleting Items in This")); }
+					deletes_this[q].MarkAsDeleted();
+					y++;
+				}
+			}
+			y = 0;
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.ThatIsMain)
+			{
+				for (int q = deletes_that.Count-1; q >= 0; q--)
+				{
+					if (this.SyncProgress != null) { this.SyncProgress(this, new DALProgressEventArgs(deletes_that.Count-1, y, "Deleting Items in That")); }
+					deletes_that[q].MarkAsDeleted();
+					y++;
+				}
+			}
+			i = 0;
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.ThisIsMain)
+			{
+				foreach (Kits SQLite in addto_this)
+				{
+					if (this.SyncProgress != null) {this.SyncProgress(this, new DALProgressEventArgs(addto_this.Count, i++, "Adding Items in This"));}
+					Kits newItem = this.AddNew();
+					foreach(esColumnMetadata col in SQLite.es.Meta.Columns){
+						if(newItem.es.Meta.Columns.FindByColumnName(col.PropertyName) != null)
+						{
+							newItem.SetColumn(col.PropertyName, SQLite.GetColumn(col.PropertyName));
+						}
+					}
+				}
+			}
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.ThatIsMain)
+			{
+				i = 0;
+				foreach(Kits MySQL in addto_that)
+				{
+					if (this.SyncProgress != null) {this.SyncProgress(this, new DALProgressEventArgs(addto_that.Count, i++, "Adding Items in That"));}
+					Kits newItem = IncomingCollection.AddNew();
+					foreach(esColumnMetadata col in MySQL.es.Meta.Columns){
+						if(newItem.es.Meta.Columns.FindByColumnName(col.PropertyName) != null)
+						{
+							newItem.SetColumn(col.PropertyName, MySQL.GetColumn(col.PropertyName));
+						}
+					}
+				}
+			}
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.ThisIsMain)
+			{
+				i = 0;
+				foreach(Kits SQLite in addto_thisReplace)
+				{
+					if (this.SyncProgress != null) {this.SyncProgress(this, new DALProgressEventArgs(addto_thisReplace.Count, i++, "Replacing Items in This"));}
+					Kits newItem = this.FindByPrimaryKey(SQLite.KitsGUID.Value);
+					foreach(esColumnMetadata col in SQLite.es.Meta.Columns){
+						if(col.IsInPrimaryKey == false && newItem.es.Meta.Columns.FindByColumnName(col.PropertyName) != null )
+						{
+							newItem.SetColumn(col.PropertyName, SQLite.GetColumn(col.PropertyName));
+						}
+					}
+				}
+			}
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.ThatIsMain)
+			{
+				i = 0;
+				foreach(Kits MySQL in addto_thatReplace)
+				{
+					if (this.SyncProgress != null) {this.SyncProgress(this, new DALProgressEventArgs(addto_thatReplace.Count, i++, "Replacing Items in That"));}
+					Kits newItem = IncomingCollection.FindByPrimaryKey(MySQL.KitsGUID.Value);
+					foreach(esColumnMetadata col in MySQL.es.Meta.Columns){
+						if(col.IsInPrimaryKey == false && newItem.es.Meta.Columns.FindByColumnName(col.PropertyName) != null )
+						{
+							newItem.SetColumn(col.PropertyName, MySQL.GetColumn(col.PropertyName));
+						}
+					}
+				}
+			}
+			i = 0;
+			if (conflictHereCollection != null)
+			{
+				foreach(Kits SQLite in conflictsThis)
+				{
+					if (this.SyncProgress != null) {this.SyncProgress(this, new DALProgressEventArgs(conflictsThis.Count, i++, "Updating Conflicts Tables"));}
+					Kits newItem = conflictHereCollection.AddNew();
+					foreach(esColumnMetadata col in SQLite.es.Meta.Columns){
+						if(newItem.es.Meta.Columns.FindByColumnName(col.PropertyName) != null)
+						{
+							newItem.SetColumn(col.PropertyName, SQLite.GetColumn(col.PropertyName));
+						}
+					}
+				}
+				conflictHereCollection.Save();
+			}
+			i = 0;
+			if (conflictThereCollection != null)
+			{
+				foreach(Kits MySQL in conflictsThat)
+				{
+					if (this.SyncProgress != null) {this.SyncProgress(this, new DALProgressEventArgs(conflictsThat.Count, i++, "Updating Conflicts Tables"));}
+					Kits newItem = conflictThereCollection.AddNew();
+					foreach(esColumnMetadata col in MySQL.es.Meta.Columns){
+						if(newItem.es.Meta.Columns.FindByColumnName(col.PropertyName) != null)
+						{
+							newItem.SetColumn(col.PropertyName, MySQL.GetColumn(col.PropertyName));
+						}
+					}
+				}
+				conflictThereCollection.Save();
+			}
+			this.isSyncSave = true;
+			IncomingCollection.isSyncSave  = true;
+			if(this.IsDirty)  {this.Save();}
+			if(IncomingCollection.IsDirty)  {IncomingCollection.Save();}	
+			this.isSyncSave = false;
+			IncomingCollection.isSyncSave  = false;
+			sw.Stop();
+			Console.WriteLine("Elapsed Time = " + sw.Elapsed.ToString());
+			if (this.SyncProgress != null) {this.SyncProgress(this, new DALProgressEventArgs(10, 0, "Done"));}
+			stats.FinalRecordCount = this.Count != 0 ? this.Count : IncomingCollection.Count;
+			stats.ElapsedTime = sw.Elapsed;
+			return stats;
+		}
+
+		public override void Save()
+		{
+			try{
+				this.GetTombstonesCollection().Save();
+			}
+			catch (Exception){}
+			if (this.isSyncSave == false)
+			{
+				foreach(Kits cust in this)
+				{
+					if(cust.es.IsModified ){cust.ModifiedOn= DateTime.Now;}
+					if(cust.es.IsDirty){cust.ModifiedOn= DateTime.Now;}
+					if(cust.es.IsAdded ){cust.CreatedOn= DateTime.Now;}
+				}
+			}
+			base.Save();
+		}
+
+		public override bool LoadAll()
+		{
+			this.GetTombstonesCollection().RejectChanges();
+			return base.LoadAll();
+		}
+
+		public override void RejectChanges()
+		{
+			this.GetTombstonesCollection().RejectChanges();
+			base.RejectChanges();
+		}
+
+		public Dictionary<Guid, Kits> GetDictionary()
+		{
+			this.LoadAll();
+			Dictionary<Guid, Kits> output = new Dictionary<Guid, Kits>();
+			foreach(Kits record in this)
+			{
+				output.Add(record.KitsGUID.Value, record);
+			}
+			return output;
+		}
+		
+		public Kits FindByPrimaryKey(Guid kitsGUID)
+		{
+			return this.SingleOrDefault(
+				x => (Guid?)x.KitsGUID == (Guid?)kitsGUID);
+		}
+
+		public static implicit operator KitsCollectionProxyStub(KitsCollection coll)
+		{
+			return new KitsCollectionProxyStub(coll);
+		}
+	
+		[DataContract]
+		[KnownType(typeof(Kits))]
+		public class KitsCollectionWCFPacket : esCollectionWCFPacket<KitsCollection>
+		{
+			public static implicit operator KitsCollection(KitsCollection.KitsCollectionWCFPacket packet)
+			{
+				return packet.Collection;
+			}
+		
+			public static implicit operator KitsCollection.KitsCollectionWCFPacket(KitsCollection collection)
+			{
+				return new KitsCollection.KitsCollectionWCFPacket { Collection = collection };
+			}
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.GlobalDataAccess
+{
+    [Serializable]
+    public abstract class QueryBase : esDynamicQuerySerializable
+    {
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Data;
+using System.Xml.Serialization;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+using System.Linq;
+using AldaVio.ES.Common;
+using System.Diagnostics;
+using AldaVio.GlobalDataAccess;
+using System.Runtime.Serialization;
+
+namespace AldaVio.GlobalDataAccess
+{
+	[Serializable]
+	[DebuggerDisplay("Data = {Debug}")]
+	[DataContract]
+	[KnownType(typeof(KitsItems))]
+	[XmlType("KitsItems")]
+	public class KitsItems : esKitsItems
+	{
+		public KitsItems()
+		{
+		}
+
+		public override void MarkAsDeleted()
+		{
+			KitsItemsCollection coll = (KitsItemsCollection)this.GetCollection();
+			if (coll != null)
+			{
+				KitsItemsTombstones toInsert = coll.GetTombstonesCollection().AddNew();
+				toInsert.DeletedDate = DateTime.Now;
+				toInsert.DeletedPK = this.PkEquipGUID;
+				toInsert.Id = Guid.NewGuid();
+			}
+			base.MarkAsDeleted();
+		}
+
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.RootHidden)]
+        override protected esEntityDebuggerView[] Debug { get { return base.Debug; } }
+
+		public override EntitySpaces.Core.esEntity CreateInstance()
+		{
+			return new KitsItems();
+		}
+		
+		public static void Delete(Guid pkKitGUID, Guid pkEquipGUID)
+		{
+			KitsItems entity = new KitsItems() {PkKitGUID = pkKitGUID, PkEquipGUID = pkEquipGUID};
+			entity.AcceptChanges();
+			entity.MarkAsDeleted();
+			entity.Save();
+		}
+
+		public static void Delete(Guid pkKitGUID, Guid pkEquipGUID, esSqlAccessType sqlAccessType)
+		{
+			KitsItems entity = new KitsItems() {PkKitGUID = pkKitGUID, PkEquipGUID = pkEquipGUID};
+			entity.AcceptChanges();
+			entity.MarkAsDeleted();
+			entity.Save(sqlAccessType);
+		}
+
+		public static implicit operator KitsItemsProxyStub(KitsItems entity)
+		{
+			return new KitsItemsProxyStub(entity);
+		}
+	}
+}

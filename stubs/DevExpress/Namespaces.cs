@@ -1,0 +1,44 @@
+// Stand-in for DevExpress: namespaces that the program imports with a using directive but takes no type from.
+// Each holds one internal marker type only so that the namespace exists.
+
+namespace DevExpress.Data.DynamicQuery { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Filtering.Exceptions { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.Linq.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.PivotGrid { internal static class NamespaceMarker { } }
+namespace DevExpress.Office.Utils { internal static class NamespaceMarker { } }
+namespace DevExpress.RichEdit.Model { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Drawing.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Filtering { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.KeyboardHandler { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Paint { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Svg { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Text { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Win { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Win.Hook { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Ribbon.Customization { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Ribbon.Gallery { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Ribbon.ViewInfo { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.ViewInfo { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.ButtonPanel { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.DataProcessing { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.ListEditors { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.PopupEditor { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraExport { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraExport.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Actions { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Controls { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Editors { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Selection { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraLayout.Customization { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraLayout.Utilities { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPdfViewer.Commands { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraReports.Design.Commands { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Action { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Design { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Localization { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Model { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.UserControls { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraDialogs { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraTreeList.Nodes.Operations { internal static class NamespaceMarker { } }
