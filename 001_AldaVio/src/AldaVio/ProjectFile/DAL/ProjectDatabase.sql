@@ -157,3 +157,149 @@ CREATE TABLE IF NOT EXISTS LockCables (
     ID integer,
     PRIMARY KEY (ID)
 );
+
+CREATE TABLE IF NOT EXISTS AccountInfo (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS BOMDetail (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS CableConductors (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS CableNoFormatDetail (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS CableNoFormatMaster (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Chases (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS DefaultDisplaySettings (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS DiscrepancyReport (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS DrawingRevisions (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Groups (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS LockSys (
+    ID integer,
+    PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NamedPaths (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectInfo (
+    GUID guid,
+    FileName nvarchar(255),
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectRevisions (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectSettings (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectSignalTypes (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS RelatedProjects (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS RelatedProjectsSettings (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Rules (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SalesMasterData (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SalesRowData (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SettingsValueEnums (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SysNameFormatDetail (
+    GUID guid,
+    FKSysNameFormatMaster guid,
+    TokenType integer,
+    CustomString nvarchar(255),
+    Regex nvarchar(255),
+    RangeTo integer,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SysNameFormatMaster (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS TblProjectPrefs (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS TodoList (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS WorkOrder (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS WorkOrderDetail (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);

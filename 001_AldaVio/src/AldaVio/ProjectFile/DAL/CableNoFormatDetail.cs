@@ -1,0 +1,376 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	[DataContract]
+	public abstract class esCableNoFormatDetail : esEntity
+	{
+		#region LoadByPrimaryKey
+
+		public virtual bool LoadByPrimaryKey(Guid gUID)
+		{
+			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
+				return LoadByPrimaryKeyDynamic(gUID);
+			else
+				return LoadByPrimaryKeyStoredProcedure(gUID);
+		}
+
+		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
+		{
+			if (sqlAccessType == esSqlAccessType.DynamicSQL)
+				return LoadByPrimaryKeyDynamic(gUID);
+			else
+				return LoadByPrimaryKeyStoredProcedure(gUID);
+		}
+
+		private bool LoadByPrimaryKeyDynamic(Guid gUID)
+		{
+			CableNoFormatDetailQuery query = new CableNoFormatDetailQuery();
+			query.Where(query.GUID == gUID);
+			return Load(query);
+		}
+
+		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
+		{
+			esParameters parms = new esParameters();
+			parms.Add("GUID", gUID);
+			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? GUID
+		{
+			get { return base.GetSystemGuid(CableNoFormatDetailMetadata.ColumnNames.GUID); }
+			set { if (base.SetSystemGuid(CableNoFormatDetailMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(CableNoFormatDetailMetadata.PropertyNames.GUID); }
+		}
+
+		#endregion
+
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return CableNoFormatDetailMetadata.Meta(); }
+		}
+
+		[IgnoreDataMember]
+		private CableNoFormatDetailQuery query;
+
+		public CableNoFormatDetailQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new CableNoFormatDetailQuery();
+					this.InitQuery(query);
+				}
+
+				return query;
+			}
+		}
+
+		public bool Load(CableNoFormatDetailQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected void InitQuery(CableNoFormatDetailQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
+
+			if (!this.Query.es2.HasConnection)
+				this.Query.es2.Connection = this.Connection;
+		}
+		#endregion
+	}
+
+
+	[Serializable]
+	public abstract class esCableNoFormatDetailCollection : esEntityCollection<CableNoFormatDetail>
+	{
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return CableNoFormatDetailMetadata.Meta(); }
+		}
+
+		protected override string GetCollectionName()
+		{
+			return "CableNoFormatDetailCollection";
+		}
+
+		[Browsable(false)]
+		public CableNoFormatDetailQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new CableNoFormatDetailQuery();
+					this.InitQuery(this.query);
+				}
+
+				return query;
+			}
+		}
+
+		public bool Load(CableNoFormatDetailQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected override esDynamicQuery GetDynamicQuery()
+		{
+			if (this.query == null)
+			{
+				this.query = new CableNoFormatDetailQuery();
+				this.InitQuery(query);
+			}
+			return this.query;
+		}
+
+		protected void InitQuery(CableNoFormatDetailQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
+
+			if (!this.Query.es2.HasConnection)
+				this.Query.es2.Connection = this.Connection;
+		}
+
+		protected override void HookupQuery(esDynamicQuery query)
+		{
+			this.InitQuery((CableNoFormatDetailQuery)query);
+		}
+
+		private CableNoFormatDetailQuery query;
+		#endregion
+	}
+
+
+	[Serializable]
+	public abstract class esCableNoFormatDetailQuery : esDynamicQuerySerializable
+	{
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return CableNoFormatDetailMetadata.Meta(); }
+		}
+
+		protected override esQueryItem QueryItemFromName(string name)
+		{
+			switch (name)
+			{
+				case "GUID": return this.GUID;
+				default: return null;
+			}
+		}
+
+		public esQueryItem GUID { get { return new esQueryItem(this, CableNoFormatDetailMetadata.ColumnNames.GUID, esSystemType.Guid); } }
+
+		#endregion
+	}
+
+
+	[Serializable]
+	[DebuggerDisplay("Data = {Debug}")]
+	[DataContract]
+	[XmlType("CableNoFormatDetail")]
+	public partial class CableNoFormatDetail : esCableNoFormatDetail
+	{
+		public CableNoFormatDetail()
+		{
+		}
+
+		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+		protected override esEntityDebuggerView[] Debug
+		{
+			get { return base.Debug; }
+		}
+
+		public override esEntity CreateInstance()
+		{
+			return new CableNoFormatDetail();
+		}
+	}
+
+	[Serializable]
+	[DebuggerDisplay("Count = {Count}")]
+	[CollectionDataContract]
+	[XmlType("CableNoFormatDetailCollection")]
+	public partial class CableNoFormatDetailCollection : esCableNoFormatDetailCollection, IEnumerable<CableNoFormatDetail>
+	{
+		public CableNoFormatDetailCollection()
+		{
+		}
+
+		public CableNoFormatDetailCollection(esConnectionElement conn)
+		{
+			base.es.Connection.Name = conn.Name;
+		}
+
+		public CableNoFormatDetail FindByPrimaryKey(Guid gUID)
+		{
+			return this.SingleOrDefault(e => e.GUID == gUID);
+		}
+	}
+
+	[DebuggerDisplay("Query = {Parse()}")]
+	[Serializable]
+	public partial class CableNoFormatDetailQuery : esCableNoFormatDetailQuery
+	{
+		public CableNoFormatDetailQuery()
+		{
+		}
+
+		public CableNoFormatDetailQuery(string joinAlias)
+		{
+			this.es.JoinAlias = joinAlias;
+		}
+
+		protected override string GetQueryName()
+		{
+			return "CableNoFormatDetailQuery";
+		}
+	}
+
+	[Serializable]
+	public partial class CableNoFormatDetailMetadata : esMetadata, IMetadata
+	{
+		#region Protected Constructor
+
+		protected CableNoFormatDetailMetadata()
+		{
+			this.m_columns = new esColumnMetadataCollection();
+			esColumnMetadata col;
+
+			col = new esColumnMetadata("GUID", 0, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "GUID"; col.IsInPrimaryKey = true; this.m_columns.Add(col);
+		}
+		#endregion
+
+		static public CableNoFormatDetailMetadata Meta()
+		{
+			return meta;
+		}
+
+		public Guid DataID
+		{
+			get { return base.m_dataID; }
+		}
+
+		public bool MultiProviderMode
+		{
+			get { return true; }
+		}
+
+		public esColumnMetadataCollection Columns
+		{
+			get { return base.m_columns; }
+		}
+
+		#region ColumnNames
+
+		public class ColumnNames
+		{
+			public const string GUID = "GUID";
+		}
+		#endregion
+
+		#region PropertyNames
+
+		public class PropertyNames
+		{
+			public const string GUID = "GUID";
+		}
+		#endregion
+
+		public esProviderSpecificMetadata GetProviderMetadata(string mapName)
+		{
+			MapToMeta mapDelegate = mapDelegates[mapName];
+
+			if (mapDelegate != null)
+				return mapDelegate(mapName);
+			else
+				return null;
+		}
+
+		#region MAP esDefault
+
+		static private int RegisterDelegateesDefault()
+		{
+			// This is only executed once per the life of the application
+			lock (typeof(CableNoFormatDetailMetadata))
+			{
+				if(CableNoFormatDetailMetadata.mapDelegates == null)
+				{
+					CableNoFormatDetailMetadata.mapDelegates = new Dictionary<string, MapToMeta>();
+				}
+
+				if (CableNoFormatDetailMetadata.meta == null)
+				{
+					CableNoFormatDetailMetadata.meta = new CableNoFormatDetailMetadata();
+				}
+
+				MapToMeta mapDelegate = new MapToMeta(meta.esDefault);
+				mapDelegates.Add("esDefault", mapDelegate);
+				mapDelegate("esDefault");
+			}
+			return 0;
+		}
+
+		private esProviderSpecificMetadata esDefault(string mapName)
+		{
+			if(!base.m_providerMetadataMaps.ContainsKey(mapName))
+			{
+				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
+
+				meta.AddTypeMap("GUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+
+				meta.Source = "CableNoFormatDetail";
+				meta.Destination = "CableNoFormatDetail";
+
+				meta.spInsert = "proc_CableNoFormatDetailInsert";
+				meta.spUpdate = "proc_CableNoFormatDetailUpdate";
+				meta.spDelete = "proc_CableNoFormatDetailDelete";
+				meta.spLoadAll = "proc_CableNoFormatDetailLoadAll";
+				meta.spLoadByPrimaryKey = "proc_CableNoFormatDetailLoadByPrimaryKey";
+
+				this.m_providerMetadataMaps["esDefault"] = meta;
+			}
+
+			return this.m_providerMetadataMaps["esDefault"];
+		}
+
+		#endregion
+
+		private static CableNoFormatDetailMetadata meta;
+		protected static Dictionary<string, MapToMeta> mapDelegates;
+
+		static private int _esDefault = RegisterDelegateesDefault();
+	}
+}

@@ -1,0 +1,376 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	[DataContract]
+	public abstract class esRelatedProjects : esEntity
+	{
+		#region LoadByPrimaryKey
+
+		public virtual bool LoadByPrimaryKey(Guid gUID)
+		{
+			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
+				return LoadByPrimaryKeyDynamic(gUID);
+			else
+				return LoadByPrimaryKeyStoredProcedure(gUID);
+		}
+
+		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
+		{
+			if (sqlAccessType == esSqlAccessType.DynamicSQL)
+				return LoadByPrimaryKeyDynamic(gUID);
+			else
+				return LoadByPrimaryKeyStoredProcedure(gUID);
+		}
+
+		private bool LoadByPrimaryKeyDynamic(Guid gUID)
+		{
+			RelatedProjectsQuery query = new RelatedProjectsQuery();
+			query.Where(query.GUID == gUID);
+			return Load(query);
+		}
+
+		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
+		{
+			esParameters parms = new esParameters();
+			parms.Add("GUID", gUID);
+			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? GUID
+		{
+			get { return base.GetSystemGuid(RelatedProjectsMetadata.ColumnNames.GUID); }
+			set { if (base.SetSystemGuid(RelatedProjectsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(RelatedProjectsMetadata.PropertyNames.GUID); }
+		}
+
+		#endregion
+
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return RelatedProjectsMetadata.Meta(); }
+		}
+
+		[IgnoreDataMember]
+		private RelatedProjectsQuery query;
+
+		public RelatedProjectsQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new RelatedProjectsQuery();
+					this.InitQuery(query);
+				}
+
+				return query;
+			}
+		}
+
+		public bool Load(RelatedProjectsQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected void InitQuery(RelatedProjectsQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
+
+			if (!this.Query.es2.HasConnection)
+				this.Query.es2.Connection = this.Connection;
+		}
+		#endregion
+	}
+
+
+	[Serializable]
+	public abstract class esRelatedProjectsCollection : esEntityCollection<RelatedProjects>
+	{
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return RelatedProjectsMetadata.Meta(); }
+		}
+
+		protected override string GetCollectionName()
+		{
+			return "RelatedProjectsCollection";
+		}
+
+		[Browsable(false)]
+		public RelatedProjectsQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new RelatedProjectsQuery();
+					this.InitQuery(this.query);
+				}
+
+				return query;
+			}
+		}
+
+		public bool Load(RelatedProjectsQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected override esDynamicQuery GetDynamicQuery()
+		{
+			if (this.query == null)
+			{
+				this.query = new RelatedProjectsQuery();
+				this.InitQuery(query);
+			}
+			return this.query;
+		}
+
+		protected void InitQuery(RelatedProjectsQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
+
+			if (!this.Query.es2.HasConnection)
+				this.Query.es2.Connection = this.Connection;
+		}
+
+		protected override void HookupQuery(esDynamicQuery query)
+		{
+			this.InitQuery((RelatedProjectsQuery)query);
+		}
+
+		private RelatedProjectsQuery query;
+		#endregion
+	}
+
+
+	[Serializable]
+	public abstract class esRelatedProjectsQuery : esDynamicQuerySerializable
+	{
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return RelatedProjectsMetadata.Meta(); }
+		}
+
+		protected override esQueryItem QueryItemFromName(string name)
+		{
+			switch (name)
+			{
+				case "GUID": return this.GUID;
+				default: return null;
+			}
+		}
+
+		public esQueryItem GUID { get { return new esQueryItem(this, RelatedProjectsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
+
+		#endregion
+	}
+
+
+	[Serializable]
+	[DebuggerDisplay("Data = {Debug}")]
+	[DataContract]
+	[XmlType("RelatedProjects")]
+	public partial class RelatedProjects : esRelatedProjects
+	{
+		public RelatedProjects()
+		{
+		}
+
+		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+		protected override esEntityDebuggerView[] Debug
+		{
+			get { return base.Debug; }
+		}
+
+		public override esEntity CreateInstance()
+		{
+			return new RelatedProjects();
+		}
+	}
+
+	[Serializable]
+	[DebuggerDisplay("Count = {Count}")]
+	[CollectionDataContract]
+	[XmlType("RelatedProjectsCollection")]
+	public partial class RelatedProjectsCollection : esRelatedProjectsCollection, IEnumerable<RelatedProjects>
+	{
+		public RelatedProjectsCollection()
+		{
+		}
+
+		public RelatedProjectsCollection(esConnectionElement conn)
+		{
+			base.es.Connection.Name = conn.Name;
+		}
+
+		public RelatedProjects FindByPrimaryKey(Guid gUID)
+		{
+			return this.SingleOrDefault(e => e.GUID == gUID);
+		}
+	}
+
+	[DebuggerDisplay("Query = {Parse()}")]
+	[Serializable]
+	public partial class RelatedProjectsQuery : esRelatedProjectsQuery
+	{
+		public RelatedProjectsQuery()
+		{
+		}
+
+		public RelatedProjectsQuery(string joinAlias)
+		{
+			this.es.JoinAlias = joinAlias;
+		}
+
+		protected override string GetQueryName()
+		{
+			return "RelatedProjectsQuery";
+		}
+	}
+
+	[Serializable]
+	public partial class RelatedProjectsMetadata : esMetadata, IMetadata
+	{
+		#region Protected Constructor
+
+		protected RelatedProjectsMetadata()
+		{
+			this.m_columns = new esColumnMetadataCollection();
+			esColumnMetadata col;
+
+			col = new esColumnMetadata("GUID", 0, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "GUID"; col.IsInPrimaryKey = true; this.m_columns.Add(col);
+		}
+		#endregion
+
+		static public RelatedProjectsMetadata Meta()
+		{
+			return meta;
+		}
+
+		public Guid DataID
+		{
+			get { return base.m_dataID; }
+		}
+
+		public bool MultiProviderMode
+		{
+			get { return true; }
+		}
+
+		public esColumnMetadataCollection Columns
+		{
+			get { return base.m_columns; }
+		}
+
+		#region ColumnNames
+
+		public class ColumnNames
+		{
+			public const string GUID = "GUID";
+		}
+		#endregion
+
+		#region PropertyNames
+
+		public class PropertyNames
+		{
+			public const string GUID = "GUID";
+		}
+		#endregion
+
+		public esProviderSpecificMetadata GetProviderMetadata(string mapName)
+		{
+			MapToMeta mapDelegate = mapDelegates[mapName];
+
+			if (mapDelegate != null)
+				return mapDelegate(mapName);
+			else
+				return null;
+		}
+
+		#region MAP esDefault
+
+		static private int RegisterDelegateesDefault()
+		{
+			// This is only executed once per the life of the application
+			lock (typeof(RelatedProjectsMetadata))
+			{
+				if(RelatedProjectsMetadata.mapDelegates == null)
+				{
+					RelatedProjectsMetadata.mapDelegates = new Dictionary<string, MapToMeta>();
+				}
+
+				if (RelatedProjectsMetadata.meta == null)
+				{
+					RelatedProjectsMetadata.meta = new RelatedProjectsMetadata();
+				}
+
+				MapToMeta mapDelegate = new MapToMeta(meta.esDefault);
+				mapDelegates.Add("esDefault", mapDelegate);
+				mapDelegate("esDefault");
+			}
+			return 0;
+		}
+
+		private esProviderSpecificMetadata esDefault(string mapName)
+		{
+			if(!base.m_providerMetadataMaps.ContainsKey(mapName))
+			{
+				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
+
+				meta.AddTypeMap("GUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+
+				meta.Source = "RelatedProjects";
+				meta.Destination = "RelatedProjects";
+
+				meta.spInsert = "proc_RelatedProjectsInsert";
+				meta.spUpdate = "proc_RelatedProjectsUpdate";
+				meta.spDelete = "proc_RelatedProjectsDelete";
+				meta.spLoadAll = "proc_RelatedProjectsLoadAll";
+				meta.spLoadByPrimaryKey = "proc_RelatedProjectsLoadByPrimaryKey";
+
+				this.m_providerMetadataMaps["esDefault"] = meta;
+			}
+
+			return this.m_providerMetadataMaps["esDefault"];
+		}
+
+		#endregion
+
+		private static RelatedProjectsMetadata meta;
+		protected static Dictionary<string, MapToMeta> mapDelegates;
+
+		static private int _esDefault = RegisterDelegateesDefault();
+	}
+}

@@ -1,0 +1,376 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	[DataContract]
+	public abstract class esRules : esEntity
+	{
+		#region LoadByPrimaryKey
+
+		public virtual bool LoadByPrimaryKey(Guid gUID)
+		{
+			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
+				return LoadByPrimaryKeyDynamic(gUID);
+			else
+				return LoadByPrimaryKeyStoredProcedure(gUID);
+		}
+
+		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
+		{
+			if (sqlAccessType == esSqlAccessType.DynamicSQL)
+				return LoadByPrimaryKeyDynamic(gUID);
+			else
+				return LoadByPrimaryKeyStoredProcedure(gUID);
+		}
+
+		private bool LoadByPrimaryKeyDynamic(Guid gUID)
+		{
+			RulesQuery query = new RulesQuery();
+			query.Where(query.GUID == gUID);
+			return Load(query);
+		}
+
+		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
+		{
+			esParameters parms = new esParameters();
+			parms.Add("GUID", gUID);
+			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
+		}
+
+		#endregion
+
+		#region Properties
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? GUID
+		{
+			get { return base.GetSystemGuid(RulesMetadata.ColumnNames.GUID); }
+			set { if (base.SetSystemGuid(RulesMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(RulesMetadata.PropertyNames.GUID); }
+		}
+
+		#endregion
+
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return RulesMetadata.Meta(); }
+		}
+
+		[IgnoreDataMember]
+		private RulesQuery query;
+
+		public RulesQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new RulesQuery();
+					this.InitQuery(query);
+				}
+
+				return query;
+			}
+		}
+
+		public bool Load(RulesQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected void InitQuery(RulesQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
+
+			if (!this.Query.es2.HasConnection)
+				this.Query.es2.Connection = this.Connection;
+		}
+		#endregion
+	}
+
+
+	[Serializable]
+	public abstract class esRulesCollection : esEntityCollection<Rules>
+	{
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return RulesMetadata.Meta(); }
+		}
+
+		protected override string GetCollectionName()
+		{
+			return "RulesCollection";
+		}
+
+		[Browsable(false)]
+		public RulesQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new RulesQuery();
+					this.InitQuery(this.query);
+				}
+
+				return query;
+			}
+		}
+
+		public bool Load(RulesQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected override esDynamicQuery GetDynamicQuery()
+		{
+			if (this.query == null)
+			{
+				this.query = new RulesQuery();
+				this.InitQuery(query);
+			}
+			return this.query;
+		}
+
+		protected void InitQuery(RulesQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
+
+			if (!this.Query.es2.HasConnection)
+				this.Query.es2.Connection = this.Connection;
+		}
+
+		protected override void HookupQuery(esDynamicQuery query)
+		{
+			this.InitQuery((RulesQuery)query);
+		}
+
+		private RulesQuery query;
+		#endregion
+	}
+
+
+	[Serializable]
+	public abstract class esRulesQuery : esDynamicQuerySerializable
+	{
+		#region Query Logic
+
+		protected override IMetadata Meta
+		{
+			get { return RulesMetadata.Meta(); }
+		}
+
+		protected override esQueryItem QueryItemFromName(string name)
+		{
+			switch (name)
+			{
+				case "GUID": return this.GUID;
+				default: return null;
+			}
+		}
+
+		public esQueryItem GUID { get { return new esQueryItem(this, RulesMetadata.ColumnNames.GUID, esSystemType.Guid); } }
+
+		#endregion
+	}
+
+
+	[Serializable]
+	[DebuggerDisplay("Data = {Debug}")]
+	[DataContract]
+	[XmlType("Rules")]
+	public partial class Rules : esRules
+	{
+		public Rules()
+		{
+		}
+
+		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+		protected override esEntityDebuggerView[] Debug
+		{
+			get { return base.Debug; }
+		}
+
+		public override esEntity CreateInstance()
+		{
+			return new Rules();
+		}
+	}
+
+	[Serializable]
+	[DebuggerDisplay("Count = {Count}")]
+	[CollectionDataContract]
+	[XmlType("RulesCollection")]
+	public partial class RulesCollection : esRulesCollection, IEnumerable<Rules>
+	{
+		public RulesCollection()
+		{
+		}
+
+		public RulesCollection(esConnectionElement conn)
+		{
+			base.es.Connection.Name = conn.Name;
+		}
+
+		public Rules FindByPrimaryKey(Guid gUID)
+		{
+			return this.SingleOrDefault(e => e.GUID == gUID);
+		}
+	}
+
+	[DebuggerDisplay("Query = {Parse()}")]
+	[Serializable]
+	public partial class RulesQuery : esRulesQuery
+	{
+		public RulesQuery()
+		{
+		}
+
+		public RulesQuery(string joinAlias)
+		{
+			this.es.JoinAlias = joinAlias;
+		}
+
+		protected override string GetQueryName()
+		{
+			return "RulesQuery";
+		}
+	}
+
+	[Serializable]
+	public partial class RulesMetadata : esMetadata, IMetadata
+	{
+		#region Protected Constructor
+
+		protected RulesMetadata()
+		{
+			this.m_columns = new esColumnMetadataCollection();
+			esColumnMetadata col;
+
+			col = new esColumnMetadata("GUID", 0, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "GUID"; col.IsInPrimaryKey = true; this.m_columns.Add(col);
+		}
+		#endregion
+
+		static public RulesMetadata Meta()
+		{
+			return meta;
+		}
+
+		public Guid DataID
+		{
+			get { return base.m_dataID; }
+		}
+
+		public bool MultiProviderMode
+		{
+			get { return true; }
+		}
+
+		public esColumnMetadataCollection Columns
+		{
+			get { return base.m_columns; }
+		}
+
+		#region ColumnNames
+
+		public class ColumnNames
+		{
+			public const string GUID = "GUID";
+		}
+		#endregion
+
+		#region PropertyNames
+
+		public class PropertyNames
+		{
+			public const string GUID = "GUID";
+		}
+		#endregion
+
+		public esProviderSpecificMetadata GetProviderMetadata(string mapName)
+		{
+			MapToMeta mapDelegate = mapDelegates[mapName];
+
+			if (mapDelegate != null)
+				return mapDelegate(mapName);
+			else
+				return null;
+		}
+
+		#region MAP esDefault
+
+		static private int RegisterDelegateesDefault()
+		{
+			// This is only executed once per the life of the application
+			lock (typeof(RulesMetadata))
+			{
+				if(RulesMetadata.mapDelegates == null)
+				{
+					RulesMetadata.mapDelegates = new Dictionary<string, MapToMeta>();
+				}
+
+				if (RulesMetadata.meta == null)
+				{
+					RulesMetadata.meta = new RulesMetadata();
+				}
+
+				MapToMeta mapDelegate = new MapToMeta(meta.esDefault);
+				mapDelegates.Add("esDefault", mapDelegate);
+				mapDelegate("esDefault");
+			}
+			return 0;
+		}
+
+		private esProviderSpecificMetadata esDefault(string mapName)
+		{
+			if(!base.m_providerMetadataMaps.ContainsKey(mapName))
+			{
+				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
+
+				meta.AddTypeMap("GUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+
+				meta.Source = "Rules";
+				meta.Destination = "Rules";
+
+				meta.spInsert = "proc_RulesInsert";
+				meta.spUpdate = "proc_RulesUpdate";
+				meta.spDelete = "proc_RulesDelete";
+				meta.spLoadAll = "proc_RulesLoadAll";
+				meta.spLoadByPrimaryKey = "proc_RulesLoadByPrimaryKey";
+
+				this.m_providerMetadataMaps["esDefault"] = meta;
+			}
+
+			return this.m_providerMetadataMaps["esDefault"];
+		}
+
+		#endregion
+
+		private static RulesMetadata meta;
+		protected static Dictionary<string, MapToMeta> mapDelegates;
+
+		static private int _esDefault = RegisterDelegateesDefault();
+	}
+}
