@@ -1,4 +1,6 @@
+using System.IO;
 using EntitySpaces.Interfaces;
+using VistaDB.Provider;
 
 namespace AldaVio.HelperClasses
 {
@@ -14,6 +16,26 @@ namespace AldaVio.HelperClasses
         public static esConnectionElement GetSqlCeConnection(string connectionString)
         {
             return Register("SQL", connectionString, "esDefault");
+        }
+
+        /// <summary>
+        /// Makes a missing database file (a first start) from a schema that the program carries as a resource
+        /// (e.g. "AldaVio.GlobalDatabase.sql"); an existing file is left as it is.
+        /// </summary>
+        public static void CreateDatabaseIfMissing(string file, string schemaResource)
+        {
+            if (File.Exists(file)) return;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+            string schema;
+            using (var stream = typeof(CommonFunctions).Assembly.GetManifestResourceStream(schemaResource))
+            using (var reader = new StreamReader(stream))
+                schema = reader.ReadToEnd();
+            using (var connection = new VistaDBConnection("data source = " + file))
+            using (var command = new VistaDBCommand(schema, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
         }
 
         private static esConnectionElement Register(string kind, string connectionString, string metadataKey)

@@ -16,7 +16,7 @@ namespace AldaVio.GlobalDataAccess
 	[DebuggerDisplay("Count = {Count}")]
 	[CollectionDataContract]
 	[XmlType("CableTypesCollection")]
-	public class CableTypesCollection : esCableTypesCollection, IEnumerable<CableTypes>
+	public partial class CableTypesCollection : esCableTypesCollection, IEnumerable<CableTypes>
 	{
 		public event DALSyncProgressHandler SyncProgress;
 		CableTypesTombstonesCollection tombstonesCollection;

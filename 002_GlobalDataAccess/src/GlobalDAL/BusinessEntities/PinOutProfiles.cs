@@ -71,7 +71,7 @@ namespace AldaVio.GlobalDataAccess
 	[DebuggerDisplay("Count = {Count}")]
 	[CollectionDataContract]
 	[XmlType("PinOutProfilesCollection")]
-	public class PinOutProfilesCollection : esPinOutProfilesCollection, IEnumerable<PinOutProfiles>
+	public partial class PinOutProfilesCollection : esPinOutProfilesCollection, IEnumerable<PinOutProfiles>
 	{
 		public event DALSyncProgressHandler SyncProgress;
 		PinOutProfilesTombstonesCollection tombstonesCollection;

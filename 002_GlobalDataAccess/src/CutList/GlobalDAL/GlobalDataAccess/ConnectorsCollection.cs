@@ -20,7 +20,7 @@ namespace AldaVio.GlobalDataAccess
 
     [DebuggerDisplay("Count = {Count}")]
     [DebuggerVisualizer(typeof(esVisualizer))]
-    public class ConnectorsCollection : esConnectorsCollection
+    public partial class ConnectorsCollection : esConnectorsCollection
     {
         #region Constructors
         public ConnectorsCollection()

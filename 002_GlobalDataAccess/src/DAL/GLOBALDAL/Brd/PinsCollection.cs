@@ -16,7 +16,7 @@ namespace AldaVio.GlobalDataAccess
 	[DebuggerDisplay("Count = {Count}")]
 	[CollectionDataContract]
 	[XmlType("PinsCollection")]
-	public class PinsCollection : esPinsCollection, IEnumerable<Pins>
+	public partial class PinsCollection : esPinsCollection, IEnumerable<Pins>
 	{
 		public event DALSyncProgressHandler SyncProgress;
 		PinsTombstonesCollection tombstonesCollection;

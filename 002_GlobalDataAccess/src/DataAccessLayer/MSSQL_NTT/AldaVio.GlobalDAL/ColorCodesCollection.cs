@@ -20,7 +20,7 @@ namespace AldaVio.GlobalDataAccess
     [DebuggerDisplay("Count = {Count}")]
     [CollectionDataContract]
     [XmlType("ColorCodesCollection")]
-    public class ColorCodesCollection : esColorCodesCollection, IEnumerable<ColorCodes>
+    public partial class ColorCodesCollection : esColorCodesCollection, IEnumerable<ColorCodes>
     {
         public ColorCodesCollection()
         {
