@@ -30,16 +30,16 @@ namespace AldaVio.HelperClasses
     public class DataAccess
     {
         private Workspace m_pWorkSpace;
-        private AldaVio.GlobalDataAccess.ManufacturersCollection m_pManufacturersCollection;
-        private AldaVio.GlobalDataAccess.EquipmentCollection m_pEquipmentCollection;
-        private AldaVio.GlobalDataAccess.SignalTypesCollection m_pSignalTypesCollection;
-        private AldaVio.GlobalDataAccess.ConnectorsCollection m_pConnectorsCollection;
-        private AldaVio.GlobalDataAccess.ColorCodesCollection m_pColorCodes;
-        private AldaVio.GlobalDataAccess.CableTypesCollection m_pCablesTypesCollection;
-        private AldaVio.GlobalDataAccess.PinOutProfilesCollection m_pPinOutProfilesCollection;
-        private AldaVio.GlobalDataAccess.PinsCollection m_pPinsCollection;
-        private AldaVio.GlobalDataAccess.PreferencesCollection m_pGlobalPreferencesCollection;
-        private AldaVio.GlobalDataAccess.KitsCollection m_pKitsCollection;
+        private AldaVio.GlobalDataAccess.ManufacturersCollection m_pManufacturersCollection = new AldaVio.GlobalDataAccess.ManufacturersCollection();
+        private AldaVio.GlobalDataAccess.EquipmentCollection m_pEquipmentCollection = new AldaVio.GlobalDataAccess.EquipmentCollection();
+        private AldaVio.GlobalDataAccess.SignalTypesCollection m_pSignalTypesCollection = new AldaVio.GlobalDataAccess.SignalTypesCollection();
+        private AldaVio.GlobalDataAccess.ConnectorsCollection m_pConnectorsCollection = new AldaVio.GlobalDataAccess.ConnectorsCollection();
+        private AldaVio.GlobalDataAccess.ColorCodesCollection m_pColorCodes = new AldaVio.GlobalDataAccess.ColorCodesCollection();
+        private AldaVio.GlobalDataAccess.CableTypesCollection m_pCablesTypesCollection = new AldaVio.GlobalDataAccess.CableTypesCollection();
+        private AldaVio.GlobalDataAccess.PinOutProfilesCollection m_pPinOutProfilesCollection = new AldaVio.GlobalDataAccess.PinOutProfilesCollection();
+        private AldaVio.GlobalDataAccess.PinsCollection m_pPinsCollection = new AldaVio.GlobalDataAccess.PinsCollection();
+        private AldaVio.GlobalDataAccess.PreferencesCollection m_pGlobalPreferencesCollection = new AldaVio.GlobalDataAccess.PreferencesCollection();
+        private AldaVio.GlobalDataAccess.KitsCollection m_pKitsCollection = new AldaVio.GlobalDataAccess.KitsCollection();
         private AldaVio.Permissions.DAL.PermissionsFunctions m_pPermissionsFunctions;
         private AccountInfoCollection m_pAccountInfoCollection;
         private BOMDetailCollection m_pBOMDetailCollection;
@@ -756,6 +756,7 @@ namespace AldaVio.HelperClasses
                     dbpath = Path.Combine(GlobalVariables.CurrentLibraryLocation, "wiredatabase", "wiredatabase.sdf");
             }
             catch (Exception eks) { }
+            if (!isSQL) CommonFunctions.CreateDatabaseIfMissing(dbpath, "AldaVio.GlobalDatabase.sql");
             return GetConnectionForGlobalDB(isSQL, dbpath);
         }
         internal void AddHistory(bool isSQL, esConnectionElement conn)
@@ -767,9 +768,10 @@ namespace AldaVio.HelperClasses
             dbloader.LoadXML();
             var HistoryIndex = dbloader.ConnectionStrings.
                             FindIndex(x => x.DatabaseMode == DatabaseModes.Historical);
+            if (HistoryIndex == -1) return;
 
-            string new_filename = Path.GetDirectoryName(m_pWorkSpace.WorkingAldaVioFile.ProjectProperties.PrimaryGroupLocation) +
-                                  string.Format("\\History_{0}.sdf", DateTime.Now.ToString("d_M_yyyy_hh_mm"));
+            string new_filename = Path.Combine(Path.GetDirectoryName(m_pWorkSpace.WorkingAldaVioFile.ProjectProperties.PrimaryGroupLocation),
+                                  string.Format("History_{0}.sdf", DateTime.Now.ToString("d_M_yyyy_HH_mm")));
             var db_Path = m_pWorkSpace.WorkingAldaVioFile.Globals;
             var hisotryOption = dbloader.ConnectionStrings[HistoryIndex];
 
@@ -777,8 +779,8 @@ namespace AldaVio.HelperClasses
 
             if (hisotryOption.SaveAs == PathSaveAs.Relative)
             {
-                new_filename = Path.GetDirectoryName(m_pWorkSpace.WorkingAldaVioFile.ProjectProperties.PrimaryGroupLocation) +
-                                      string.Format("\\History_{0}.sdf", DateTime.Now.ToString("d_M_yyyy_hh_mm"));
+                new_filename = Path.Combine(Path.GetDirectoryName(m_pWorkSpace.WorkingAldaVioFile.ProjectProperties.PrimaryGroupLocation),
+                                      string.Format("History_{0}.sdf", DateTime.Now.ToString("d_M_yyyy_HH_mm")));
                 db_Path = Path.GetFileName(new_filename);
             }
             else
@@ -914,8 +916,8 @@ namespace AldaVio.HelperClasses
             if (File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
                 "DBSettings.xml")) == false)
             {
-                return CommonFunctions.GetConnection(string.Format("data source = {0}{1}",
-                    Environment.CurrentDirectory, @"\V5DATABASE\community.sdf"));
+                return CommonFunctions.GetConnection(string.Format("data source = {0}",
+                    Path.Combine(Environment.CurrentDirectory, "V5DATABASE", "community.sdf")));
             }
             #endregion
 
@@ -973,8 +975,8 @@ namespace AldaVio.HelperClasses
             if (File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
                 "DBSettings.xml")) == false)
             {
-                return CommonFunctions.GetConnection(string.Format("data source = {0}{1}",
-                    Environment.CurrentDirectory, @"\V5DATABASE\community.sdf"));
+                return CommonFunctions.GetConnection(string.Format("data source = {0}",
+                    Path.Combine(Environment.CurrentDirectory, "V5DATABASE", "community.sdf")));
             }
             #endregion
 
@@ -1031,8 +1033,8 @@ namespace AldaVio.HelperClasses
             if (File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
                 "DBSettings.xml")) == false)
             {
-                return CommonFunctions.GetConnection(string.Format("data source = {0}{1}",
-                    System.Environment.CurrentDirectory, @"\V5DATABASE\community.sdf"));
+                return CommonFunctions.GetConnection(string.Format("data source = {0}",
+                    Path.Combine(System.Environment.CurrentDirectory, "V5DATABASE", "community.sdf")));
             }
             #endregion
 
@@ -1088,10 +1090,10 @@ namespace AldaVio.HelperClasses
             //THis function doesnot introduce any problem..
             try
             {
-                CollectionBase<PermissionsCollection>.esSaveLoadProvider().Flush();
+                GlobalDAL.CollectionBase<PermissionsCollection>.esSaveLoadProvider().Flush();
             }
             catch { };
-            CollectionBase<PermissionsCollection>.DBOptions = new DBOptions(conn);
+            GlobalDAL.CollectionBase<PermissionsCollection>.DBOptions = new DBOptions(conn);
         }
         public void SetGlobalCollectionConnections(EntitySpaces.Interfaces.esConnectionElement conn)
         {

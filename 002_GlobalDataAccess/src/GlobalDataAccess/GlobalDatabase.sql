@@ -525,3 +525,14 @@ CREATE TABLE IF NOT EXISTS SignalTypes_tombstones (
     DeletedDate datetime,
     PRIMARY KEY (ID)
 );
+
+-- The dated backups (history) of the global database, recorded by DataAccess.AddHistory.
+CREATE TABLE IF NOT EXISTS Backups (
+    ID guid,
+    DateCreated datetime,
+    DbPath nvarchar(255),
+    DbName nvarchar(255),
+    DbType nvarchar(50),
+    user nvarchar(50),
+    PRIMARY KEY (ID)
+);
