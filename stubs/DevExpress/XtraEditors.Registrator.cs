@@ -45,7 +45,8 @@ namespace DevExpress.XtraEditors.ViewInfo
         public BaseEdit OwnerEdit => Item?.OwnerEdit;
         public Rectangle Bounds { get; set; }
         public Rectangle ClientRect { get; set; }
-        public object EditValue { get; set; }
+        public virtual object EditValue { get; set; }
+        public BaseEdit Owner => OwnerEdit;
         public virtual string DisplayText { get => _text ?? GetDisplayText(); set => _text = value; }
         public Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
         public Utils.AppearanceObject PaintAppearance => Appearance;
@@ -129,6 +130,7 @@ namespace DevExpress.XtraEditors.Popup
         public PopupBaseForm(PopupBaseEdit owner) : this() { OwnerEdit = owner; }
         public PopupBaseEdit OwnerEdit { get; }
         public virtual object ResultValue => OwnerEdit?.EditValue;
+        protected virtual Size CalcFormSizeCore() => Size;
     }
     public class PopupContainerForm : PopupBaseForm { public PopupContainerForm(PopupContainerEdit owner) : base(owner) { } }
 }

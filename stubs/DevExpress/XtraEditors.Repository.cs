@@ -29,7 +29,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         public RepositoryItem() { }
         public string Name { get; set; }
@@ -145,6 +145,7 @@ namespace DevExpress.XtraEditors.Repository
         public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
         internal bool RaiseQueryPopUp(object sender) { var e = new CancelEventArgs(); QueryPopUp?.Invoke(sender, e); return !e.Cancel; }
+        internal bool RaiseQueryCloseUp(object sender) { var e = new CancelEventArgs(); QueryCloseUp?.Invoke(sender, e); return !e.Cancel; }
         internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); Closed?.Invoke(sender, EventArgs.Empty); }
     }

@@ -161,8 +161,9 @@ namespace DevExpress.XtraEditors
         bool _setting;
         public BaseEdit() { }
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
-        protected RepositoryItem RepositoryProperties { get { if (_props == null) { _props = CreateRepositoryItem(); _props.Owner = this; } return _props; } }
+        protected RepositoryItem RepositoryProperties { get { if (_props == null) { _props = Registrator.EditorRegistrationInfo.Default.Editors[EditorTypeName]?.CreateRepositoryItem() ?? CreateRepositoryItem(); _props.Owner = this; } return _props; } }
         public RepositoryItem Properties0 => RepositoryProperties;
+        public RepositoryItem Properties => RepositoryProperties;
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -176,7 +177,7 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public string ErrorText { get; set; }
         public object OldEditValue { get; private set; }
-        public string EditorTypeName => GetType().Name;
+        public virtual string EditorTypeName => GetType().Name; // a registered custom editor gets its own RepositoryItem
         public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -260,7 +261,7 @@ namespace DevExpress.XtraEditors
     {
         public TextEdit() { }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
-        public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)RepositoryProperties;
+        public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)RepositoryProperties;
         public event KeyEventHandler Spin;
     }
 
@@ -288,7 +289,7 @@ namespace DevExpress.XtraEditors
         {
             base.ApplyProperties();
             var p = Properties;
-            if (p.TextEditStyle != TextEditStyles.Standard) base.ReadOnly = true;
+            if (p.TextEditStyle != TextEditStyles.Standard) ((TextBox)this).ReadOnly = true; // the TextBox's own flag, not the item's
             foreach (var b in _buttons) { Controls.Remove(b); b.Dispose(); }
             _buttons.Clear();
             foreach (var eb in p.Buttons)
@@ -341,6 +342,8 @@ namespace DevExpress.XtraEditors
         protected void ClosePopup(bool accept)
         {
             if (!IsPopupOpen) return;
+            var q = new CancelEventArgs(); QueryCloseUp?.Invoke(this, q);
+            if (accept && (q.Cancel || !Properties.RaiseQueryCloseUp(this))) return;
             IsPopupOpen = false;
             var e = new CloseUpEventArgs(PopupResult, accept);
             CloseUp?.Invoke(this, e); Properties.RaiseCloseUp(this, e);
@@ -671,6 +674,12 @@ namespace DevExpress.XtraEditors
                 CheckState = state;
             }
         }
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && _props.CheckStyle == CheckStyles.Radio && _props.RadioGroupIndex >= 0 && Parent != null) // one radio of a group checked at a time
+                foreach (Control c in Parent.Controls) if (c != this && c is CheckEdit o && o._props.CheckStyle == CheckStyles.Radio && o._props.RadioGroupIndex == _props.RadioGroupIndex) o.Checked = false;
+            base.OnCheckedChanged(e);
+        }
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
@@ -736,6 +745,7 @@ namespace DevExpress.XtraEditors
             EditValueChanged?.Invoke(this, e);
             _props.RaiseEditValueChanged(this);
         }
+        public override string Text { get => base.Text; set { base.Text = value; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out var d) && d != Value) EditValue = d; } }
         public override void UpButton() { var e = new SpinEventArgs(true); Spin?.Invoke(this, e); if (!e.Handled) base.UpButton(); }
         public override void DownButton() { var e = new SpinEventArgs(false); Spin?.Invoke(this, e); if (!e.Handled) base.DownButton(); }
         public void ApplyProperties()

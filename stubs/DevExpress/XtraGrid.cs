@@ -377,11 +377,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnEventArgs : EventArgs { public ColumnEventArgs(GridColumn column) { Column = column; } public GridColumn Column { get; } }
 
-    public class BaseView : Component
+    public class BaseView : Component, System.ComponentModel.ISupportInitialize
     {
         public string Name { get; set; }
         public object Tag { get; set; }
-        public GridControl GridControl { get; protected set; }
+        GridControl _grid;
+        public GridControl GridControl { get => _grid; set { if (value != null) Attach(value); } }
         public string ViewCaption { get; set; }
         public bool IsLoading => false;
         public virtual int RowCount => 0;
@@ -399,7 +400,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void Attach(GridControl grid)
         {
             if (GridControl == grid) return;
-            GridControl = grid;
+            _grid = grid;
             grid.Click += (s, e) => Click?.Invoke(this, e);
             grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             grid.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
@@ -785,6 +786,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
+            if (column == null) return "";
             var v = GetRowCellValue(rowHandle, column);
             var text = column.ColumnEdit != null ? column.ColumnEdit.FormatDisplayText(v) : column.DisplayFormat.GetDisplayText(v);
             if (CustomColumnDisplayText != null) { var a = new CustomColumnDisplayTextEventArgs(column, v, text, rowHandle); CustomColumnDisplayText(this, a); text = a.DisplayText; }

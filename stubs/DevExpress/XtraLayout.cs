@@ -78,7 +78,7 @@ namespace DevExpress.XtraLayout
         public AppearanceObject Control { get; } = new AppearanceObject();
     }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, System.ComponentModel.ISupportInitialize
     {
         string _text = "";
         LayoutVisibility _visibility;
