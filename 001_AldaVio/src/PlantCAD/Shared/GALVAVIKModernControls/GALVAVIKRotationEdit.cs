@@ -1,6 +1,5 @@
 namespace GALVAVIK.Controls
 {
-    using GALVAVIK.Controls.Base;
     using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.Utils.Controls;
@@ -20,7 +19,7 @@ namespace GALVAVIK.Controls
     using System.Windows.Forms;
 
     [UserRepositoryItem("RegisterGALVAVIKRotationEdit")]
-    public class RepositoryItemGALVAVIKRotationEdit : RepositoryItemPopupContainerEdit
+    public partial class RepositoryItemGALVAVIKRotationEdit : RepositoryItemPopupContainerEdit
     {
         private GALVAVIKKnobControl knobControl;
         private PopupContainerControl popupControl;

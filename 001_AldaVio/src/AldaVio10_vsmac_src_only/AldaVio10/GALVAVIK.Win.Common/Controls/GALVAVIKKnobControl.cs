@@ -82,7 +82,7 @@ namespace GALVAVIK.Controls
 			}
 			set
 			{
-				_mLargeMarker = value;
+				_mLargeMarker = value - Minimum;
 				this.Refresh();
 			}
 		}
@@ -158,7 +158,7 @@ namespace GALVAVIK.Controls
 				if (SnapToLargeValue == true)
 				{
 					double cr = Value_to_angle((int)value);
-					_mValue = Angle_to_value((int)Angle_to_value(cr));
+					_mValue = Angle_to_value(cr);
 				}
 				else
 				{
@@ -321,7 +321,7 @@ namespace GALVAVIK.Controls
 			e.Graphics.FillEllipse(tmpBrush, with_8);
 			if (MarkerTextInterval != 0)
 			{
-				int markerInterval = (LargeMarkersCount - 1) / LargeChange;
+				int markerInterval = Math.Max(1, (LargeMarkersCount - 1) / LargeChange);
 				for (int i = 0; i <= LargeMarkersCount - 1; i += markerInterval)
 				{
 					DrawString(e.Graphics, (int)(Minimum + i), i * SweepAngle / (double)LargeMarkersCount);
@@ -370,6 +370,7 @@ namespace GALVAVIK.Controls
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
+			if (e.Button != MouseButtons.Left) return;
 			var angle = GetAngle(e.Location);
 			Value = Angle_to_value((int)angle);
 			this.Refresh();

@@ -61,11 +61,6 @@ namespace GALVAVIK.Controls
 			{
 				e.Cancel = true;
 			}
-
-			if (this.AllowCloseOnKeyUp == DevExpress.Utils.DefaultBoolean.True)
-			{
-				Assign(this);
-			}
 		}
 
 		private void RepositoryItemCustomDisplayText(object sender, CustomDisplayTextEventArgs e)
@@ -124,6 +119,7 @@ namespace GALVAVIK.Controls
 
 		public static void RegisterGALVAVIKLookupEdit()
 		{
+			EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo("GALVAVIKLookupEdit", typeof(GALVAVIKLookupEdit), typeof(RepositoryItemGALVAVIKLookupEdit), typeof(DevExpress.XtraEditors.ViewInfo.PopupContainerEditViewInfo), new GALVAVIKLookupEditPainter(), true));
 		}
 
 		//Editor's name. Automatically registered
