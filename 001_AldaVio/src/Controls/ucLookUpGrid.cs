@@ -16,7 +16,7 @@ namespace GALVAVIK.Controls
     /// <summary>
     /// Summary description for ucLookUpGrid
     /// </summary>
-    public class ucLookUpGrid : XtraUserControl, INotifyPropertyChanged
+    public partial class ucLookUpGrid : XtraUserControl, INotifyPropertyChanged
     {
         private PropertyChangedEventHandler _propertyChanged;
         private object _lastSelectedObjectValue;

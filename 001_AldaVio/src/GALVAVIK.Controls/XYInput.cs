@@ -8,7 +8,7 @@ using VectorDraw.Geometry;
 
 namespace GALVAVIK.Controls
 {
-    public class XYInput : DevExpress.XtraEditors.XtraUserControl, System.ComponentModel.INotifyPropertyChanged
+    public partial class XYInput : DevExpress.XtraEditors.XtraUserControl, System.ComponentModel.INotifyPropertyChanged
     {
         private enum TypeOfValue
         {
@@ -117,7 +117,7 @@ namespace GALVAVIK.Controls
             set
             {
                 this._editValue = value;
-                if (_set)
+                if (_set || !TakeTypeOf(value))
                 {
                     return;
                 }

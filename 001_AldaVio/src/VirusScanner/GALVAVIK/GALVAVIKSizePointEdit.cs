@@ -10,12 +10,8 @@ using DevExpress.Utils.Paint;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using GALVAVIK.Export;
 using System.Drawing;
-using GALVAVIK.Forms;
 using DevExpress.Utils;
-using GALVAVIK.Parameters;
-using AldaVio.Core;
 
 namespace GALVAVIK.Controls
 {

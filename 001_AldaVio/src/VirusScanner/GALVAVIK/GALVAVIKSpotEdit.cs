@@ -11,9 +11,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
-using GALVAVIK.Export;
-using GALVAVIK.Forms;
-using AldaVio.Core;
 
 
 namespace GALVAVIK.Controls

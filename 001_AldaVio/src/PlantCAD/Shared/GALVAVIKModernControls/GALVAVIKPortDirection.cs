@@ -1,6 +1,5 @@
 namespace GALVAVIK.Controls
 {
-    using GALVAVIK.Controls.Base;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
@@ -12,7 +11,7 @@ namespace GALVAVIK.Controls
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
-    public class GALVAVIKPortDirection : UserControl, INotifyPropertyChanged
+    public partial class GALVAVIKPortDirection : UserControl, INotifyPropertyChanged
     {
         private ObjectPositions selectedDirection;
         private PropertyChangedEventHandler propertyChanged;
