@@ -15,7 +15,6 @@ using VectorDraw.Professional.Control;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using VectorDraw.Professional.vdPublishOptions;
-using AldaVio.Globals;
 using DevExpress.XtraEditors.ListEditors;
 using DevExpress.LookAndFeel;
 
