@@ -71,10 +71,10 @@ namespace ContentDesigners
 
         void ApplyColor(Color a)
         {
-            this.wheelBitmap = CreateWheelBitmap(this.Width, this.Height);
-            this.innerBitmap = CreateInnerBitmap(Math.Max(1, ((int)(base.Width / 2)) - (this.wheelOrigin.X * 2)), Math.Max(1, ((int)((base.Height / 2) - (this.wheelOrigin.Y * 2))) - 1));
             this.selectedColor = a;
             ColorToHsl(this.selectedColor, ref this.hue, ref this.luminance, ref this.saturation);
+            this.wheelBitmap = CreateWheelBitmap(this.Width, this.Height);
+            this.innerBitmap = CreateInnerBitmap(Math.Max(1, ((int)(base.Width / 2)) - (this.wheelOrigin.X * 2)), Math.Max(1, ((int)((base.Height / 2) - (this.wheelOrigin.Y * 2))) - 1));
             this.RefreshDisplay();
         }
 
@@ -125,7 +125,7 @@ namespace ContentDesigners
                     if ((centerX > 0f) && (centerY > 0f) && ((((dx * dx) / (centerX * centerX)) + ((dy * dy) / (centerY * centerY))) <= 1f))
                     {
                         float angle = (float)(Math.Atan2(-dy, dx) * 180.0 / Math.PI);
-                        bitmap.SetPixel(point.X, point.Y, ColorFromHue(angle, 0f, 1f));
+                        bitmap.SetPixel(point.X, point.Y, ColorFromHue(angle, 0f, this.luminance / 255f));
                     }
                     point.X++;
                 }

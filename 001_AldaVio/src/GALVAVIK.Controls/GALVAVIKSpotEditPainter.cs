@@ -31,7 +31,7 @@ namespace GALVAVIK.Controls
             Rectangle rectangle;
             BaseEditViewInfo viewInfo = (BaseEditViewInfo)a.ViewInfo;
 
-            rectangle = viewInfo.ErrorIconBounds;
+            rectangle = viewInfo.ClientRect;
 
             if (viewInfo.EditValue != null)
             {
