@@ -69,8 +69,9 @@ namespace AldaVio.Tests
         public void MainWindowKeepsItsPolarAnglesInTheRotationItem()
         {
             RepositoryItemGALVAVIKRotationEdit item = new RepositoryItemGALVAVIKRotationEdit();
+            Assert.False(((RepositoryItemComboBox)item).Items.Contains("45"));
             ((RepositoryItemComboBox)item).Items.Add("45");
-            Assert.Contains("45", ((RepositoryItemComboBox)item).Items.Cast<object>().Select(o => o.ToString()));
+            Assert.True(((RepositoryItemComboBox)item).Items.Contains("45"));
         }
 
         [Fact]
