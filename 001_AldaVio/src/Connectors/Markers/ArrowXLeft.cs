@@ -13,7 +13,7 @@ namespace AldaVio.Markers
         #region MarkerProviderXBase Members
         public override void Draw(double orginX, double orginY, double size, vdLayer layer,vdBlock block)
         {
-            double varA = generateRND(0.6, 8.0, size);
+            double varA = generateRND(0.6 * 20, 8.0 * 20, size);
 
             double curRotation = this.Rotation;
 

@@ -24,7 +24,7 @@ namespace AldaVio.Markers
         private string _name;
         public string Name
         {
-            get { return _name; }
+            get { return _name ?? GetType().Name; }
             set { _name = value; }
         }
         public abstract void Draw(double orginX, double orginY, double size, vdLayer layer, vdBlock block);
@@ -32,6 +32,49 @@ namespace AldaVio.Markers
         public MarkerProviderBase(vdDocument doc)
         {
             this.doc = doc;
+        }
+
+        protected MarkerProviderBase()
+        {
+        }
+
+        public vdColor Color { get; set; }
+        public int ColorIndex { get; set; }
+        public vdColor LineColor { get; set; }
+        public vdColor FillColor { get; set; }
+        public double Rotation { get; set; }
+        protected bool eventsStop;
+        protected bool fromMarker;
+
+        // the scale of a drawn marker: the size kept within [min, max]
+        protected double generateRND(double min, double max, double size)
+        {
+            return Math.Max(min, Math.Min(max, size));
+        }
+
+        // a closed outline through the points, in the marker's color
+        protected vdPolyline PolyGone(double orginX, double orginY, double size, vdLayer layer, vdBlock block, System.Collections.Generic.List<gPoint> points)
+        {
+            vdPolyline polyline = new vdPolyline { Layer = layer };
+            polyline.SetUnRegisterDocument(layer.Document);
+            foreach (gPoint p in points)
+                polyline.VertexList.Add(p);
+            polyline.Closed = true;
+            if (Color != null)
+                polyline.Color = Color.Clone() as vdColor;
+            block.Entities.AddItem(polyline);
+            return polyline;
+        }
+
+        // a triangle through the points, filled with the marker's color
+        protected void TriangleMarker(double orginX, double orginY, double size, vdLayer layer, vdBlock block, System.Collections.Generic.List<gPoint> points)
+        {
+            vdPolyline polyline = PolyGone(orginX, orginY, size, layer, block, points);
+            vdHatch hatch = new vdHatch { Layer = layer };
+            if (Color != null)
+                hatch.Color = Color.Clone() as vdColor;
+            hatch.GenerateBoundaryFromEntities(new vdEntities { polyline }, new gVector(1, 0));
+            block.Entities.AddItem(hatch);
         }
 
         public System.Drawing.Bitmap Image

@@ -16,6 +16,7 @@ namespace AldaVio.Markers
             polyline.VertexList.Add(new gPoint(orginX + size, orginY - size / 2.0));
             polyline.VertexList.Add(new gPoint(orginX + size / 2.0, orginY));
             polyline.VertexList.Add(new gPoint(orginX + size, orginY + size / 2.0));
+            polyline.VertexList.Add(new gPoint(orginX, orginY));
             block.Entities.AddItem(polyline);
 
             vdHatch _hatch = new vdHatch();

@@ -1,0 +1,70 @@
+using System.Linq;
+using AldaVio.Markers;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    // Each drawing family: a provider taken from its list by name draws into a block of a new document.
+    public class ProviderTests
+    {
+        private readonly vdDocument doc = new vdDocument();
+        private readonly vdBlock block;
+
+        public ProviderTests()
+        {
+            block = doc.Blocks.Add("SYMBOL");
+        }
+
+        private static void AssertPoint(double x, double y, gPoint p)
+        {
+            Assert.Equal(x, p.x, 6);
+            Assert.Equal(y, p.y, 6);
+        }
+
+        [Fact]
+        public void MarkerFromListDrawsArrowAndBox()
+        {
+            MarkerProviderBase marker = new MarkerList(doc).FindName("Arrow1LeftBox");
+            marker.Draw(10, 5, 4, doc.ActiveLayer, block);
+
+            Assert.Equal(3, block.Entities.Count);
+            vdPolyline arrow = Assert.IsType<vdPolyline>(block.Entities[0]);
+            // Arrow1Left: (x-size, y), (x, y-size/2), (x-size/2, y), (x, y+size/2) = (6,5) (10,3) (8,5) (10,7)
+            Assert.Equal(new[] { "6,5,0", "10,3,0", "8,5,0", "10,7,0" }, arrow.VertexList.Select(v => v.ToString()));
+            vdLine top = Assert.IsType<vdLine>(block.Entities[1]);
+            vdLine side = Assert.IsType<vdLine>(block.Entities[2]);
+            // top from (x+size/2, y+size/2) to (x-size, y+size/2) = (12,7)-(6,7); side (6,7)-(6,3)
+            AssertPoint(12, 7, top.StartPoint); AssertPoint(6, 7, top.EndPoint);
+            AssertPoint(6, 7, side.StartPoint); AssertPoint(6, 3, side.EndPoint);
+        }
+
+        [Fact]
+        public void ArrowXLeftScalesLikeTheOtherConnectorMarkers()
+        {
+            MarkerProviderBase marker = new MarkerList(doc).FindName("ArrowXLeft");
+            marker.Draw(0, 0, 20, doc.ActiveLayer, block);
+
+            vdPolyline outline = Assert.IsType<vdPolyline>(block.Entities[0]);
+            // scale = size 20 kept within [12, 160] = 20; first point x = -2.290658 * 20 = -45.81316
+            AssertPoint(-45.81316, 0, outline.VertexList[0]);
+            // third point (-1.011840 * 20, -1.786574 * 20)
+            AssertPoint(-20.2368, -35.73148, outline.VertexList[2]);
+        }
+
+        [Fact]
+        public void Arrow1RightSolidOutlineIsClosed()
+        {
+            new MarkerList(doc).FindName("Arrow1RightSolid").Draw(0, 0, 2, doc.ActiveLayer, block);
+
+            vdPolyline outline = Assert.IsType<vdPolyline>(block.Entities[0]);
+            // (0,0) (2,-1) (1,0) (2,1) and back to (0,0)
+            Assert.Equal(5, outline.VertexList.Count);
+            AssertPoint(0, 0, outline.VertexList[4]);
+            Assert.IsType<vdHatch>(block.Entities[1]);
+        }
+    }
+}
