@@ -1,5 +1,6 @@
 using System.Linq;
 using AldaVio.Markers;
+using AldaVio.MechanicalProviders;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
@@ -65,6 +66,35 @@ namespace AldaVio.Tests
             Assert.Equal(5, outline.VertexList.Count);
             AssertPoint(0, 0, outline.VertexList[4]);
             Assert.IsType<vdHatch>(block.Entities[1]);
+        }
+        [Fact]
+        public void StencilFromListDrawsRackTray()
+        {
+            MechanicalStencilProviderBase stencil = new MechanicalStencilsList(doc).FindName("RackTrayStencil");
+            stencil.Draw(new MechanicalStencilProviderConfig { Master = block, Layer = "0", InducedScale = 1.0 });
+
+            Assert.Equal(5, block.Entities.Count);
+            vdPolyline border = Assert.IsType<vdPolyline>(block.Entities[4]);
+            // the 17.7987 x 7.4089 frame starts at (-8.89935, 3.70445), is moved so that this corner is at the base point (0,0),
+            // then mirrored about both axes: (x, y) -> (-x, -y)
+            AssertPoint(0, 0, border.VertexList[0]);
+            AssertPoint(-17.7987, 0, border.VertexList[1]);
+            AssertPoint(-17.7987, 7.4089, border.VertexList[2]);
+            vdPolyline corner = Assert.IsType<vdPolyline>(block.Entities[0]);
+            // first corner angle: 5% of each side, 0.889935 x 0.370445
+            AssertPoint(-0.889935, 0.370445, corner.VertexList[2]);
+        }
+
+        [Fact]
+        public void RackStencilAddsItsDoorBlockOnce()
+        {
+            new MechanicalStencilsList(doc).FindName("RackStencil").Draw(new MechanicalStencilProviderConfig { Master = block, Layer = "0", InducedScale = 1.0 });
+
+            Assert.Single(block.Entities.OfType<vdBlock>());
+            // the 1 x 3.3 border (-0.5, 1.65) (-0.5, -1.65) ... is moved by (0.5, -1.65) to put its first corner on the base point (0,0)
+            vdPolyline border = Assert.Single(block.Entities.OfType<vdPolyline>());
+            AssertPoint(0, 0, border.VertexList[0]);
+            AssertPoint(0, -3.3, border.VertexList[1]);
         }
     }
 }

@@ -1,14 +1,5 @@
 using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Shared;
-
-using AldaVio.EditorCore;
-using AldaVio.Controls;
-using AldaVio.CommonForms;
-
-using AldaVio.Drawing;
-
-using AldaVio.MechanicalModule;
 
 namespace AldaVio.MechanicalProviders
 {
@@ -20,7 +11,12 @@ namespace AldaVio.MechanicalProviders
         public AldaVio.GlobalDataAccess.Equipment TheEquipment { get; set; }
         public VectorDraw.Professional.vdPrimaries.vdBlock Block { get; set; }
         public DisplayPropertyInfoEx DisplayPropertyInfo { get; set; }
-        public VectorDraw.Professional.vdPrimaries.vdLayer Layer { get; set; }
+        public string Layer { get; set; }
+        public VectorDraw.Professional.vdPrimaries.vdBlock Master { get; set; }
+        public VectorDraw.Geometry.gPoint BasePoint { get; set; } = VectorDraw.Geometry.gPoint.Origin;
+        public double BaseRotate { get; set; }
+        public double InducedScale { get; set; } = 1.0;
+        public double Alpha { get; set; }
         public int RackUnits { get; set; }
         public AldaVio.ProjectFile.DAL.Systems TheSysName { get; set; }
     }

@@ -72,6 +72,36 @@ namespace AldaVio
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        public DisplayPropertyInfo() : this((string)null)
+        {
+        }
+
+        public bool Hide { get; set; }
+        public bool ShowAsMirrored { get; set; }
+        public bool TextCenteredOnPins { get; set; }
+        public double InputSectionInsetLength { get; set; }
+        public double OutputSectionInsetLength { get; set; }
+        public bool SignalProhibited { get; set; }
+        public bool Collapsed { get; set; }
+        public bool Installed { get; set; }
+        public double HorizontalConnectorStackSpacing { get; set; }
+        public double HorizontalConnectorStackMargins { get; set; }
+        public bool OverridePinDefault { get; set; }
+        public string PreLockAttributeInfo { get; set; }
+        public double InputPinSpacing { get; set; }
+        public double OutputPinSpacing { get; set; }
+        public bool PinListIsEditable { get; set; }
+        public bool PinNamesAreEditable { get; set; }
+        public bool HideInputLabel { get; set; }
+        public bool HideOutputLabel { get; set; }
+        public double RotationAngle { get; set; }
+        public bool UseRotationAngle { get; set; }
+        public bool ShowShortName { get; set; }
+        public int TopShortNameDisplayPoint { get; set; }
+        public int BottomShortNameDisplayPoint { get; set; }
+        public double ItemStockScale { get; set; }
+        public string GroupPortNameFmtString { get; set; }
+
         public DisplayPropertyInfo(string FormattedString)
         {
             this.FreezePropertyChangedEvent(true);

@@ -18,6 +18,11 @@ namespace AldaVio.MechanicalProviders
     /// </summary>
     public class HalfRackEnclosureRightStencil : MechanicalStencilProviderBase
     {
+        public HalfRackEnclosureRightStencil(vdDocument doc)
+            : base(doc)
+        {
+        }
+
         public override void Draw(MechanicalStencilProviderConfig settings)
         {
             double originX = settings.BasePoint.x;

@@ -35,20 +35,10 @@ namespace AldaVio.MechanicalProviders
             {
                 new HalfRackEnclosureRightStencil(doc),
                 new HalfRackEnclosureLeftStencil(doc),
-                new singleWidthHandScrewDINStencil(doc),
-                new doubleWidthHandScrewDINStencil(doc),
-                new doubleWidthHandScrewStencil(doc),
-                new doubleWidthHandScrewA4Stencil(doc),
-                new doubleWidthHandScrewA3Stencil(doc),
-
-                new FusebarholderStencil(doc),
-                new PushweldnutStencil(doc),
-                new FiltersDINStencil(doc),
-
-                new XenonButtonStencil(doc),
-                new XenonButtonAStencil(doc),
-                new XenonButtonNoLightStencil(doc),
-                new XenonButtonNoLightAStencil(doc)
+                new RackStencil(doc),
+                new RackTrayStencil(doc),
+                new RackEnclosureStencil(doc),
+                new CubeStencil(doc)
             };
         }
 

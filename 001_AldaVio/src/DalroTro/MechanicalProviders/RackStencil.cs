@@ -20,6 +20,11 @@ namespace AldaVio.MechanicalProviders
     /// </summary>
     public class RackStencil : MechanicalStencilProviderBase
     {
+        public RackStencil(vdDocument doc)
+            : base(doc)
+        {
+        }
+
         public override void Draw(MechanicalStencilProviderConfig settings)
         {
 
@@ -77,7 +82,6 @@ namespace AldaVio.MechanicalProviders
                     block2.Entities.AddItem(refer2);
                     block2.Entities.AddItem(refer3);
                     block2.Entities.AddItem(table);
-                    settings.Master.AddItem(block2);
                 }
 
                 if (i == 3)
@@ -184,7 +188,7 @@ namespace AldaVio.MechanicalProviders
             block2.BasePoint = rotatedBasePoint;
             settings.Master.AddItem(block2);
 
-            foreach (var item in settings.Master.Entities)
+            foreach (var item in settings.Master.Entities.ToArray())
             {
                 if (item is vdPolyline)
                 {

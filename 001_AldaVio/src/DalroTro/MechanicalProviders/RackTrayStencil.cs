@@ -19,6 +19,11 @@ namespace AldaVio.MechanicalProviders
     /// </summary>
     public class RackTrayStencil : MechanicalStencilProviderBase
     {
+        public RackTrayStencil(vdDocument doc)
+            : base(doc)
+        {
+        }
+
         public override void Draw(MechanicalStencilProviderConfig settings)
         {
             #region vertical distances

@@ -5,8 +5,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;
-using AldaVio.Dialogs.Ini;
-using AldaVio.DAL;
 using AldaVio.Enums;
 
 namespace AldaVio.MechanicalProviders

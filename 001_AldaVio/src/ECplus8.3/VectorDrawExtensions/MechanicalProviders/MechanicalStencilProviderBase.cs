@@ -14,6 +14,7 @@ using VectorDraw.Professional.Utilities;
 using VectorDraw.Serialize;
 using VectorDraw.Generics;
 using AldaVio.Enums;
+using AldaVio.VisioConverter;
 
 namespace AldaVio.MechanicalProviders
 {
@@ -47,7 +48,7 @@ namespace AldaVio.MechanicalProviders
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return this.m_Name;
+            return this.Name;
         }
 
         /// <summary>
@@ -291,7 +292,7 @@ namespace AldaVio.MechanicalProviders
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.m_Name;
+                return this.m_Name ?? this.GetType().Name;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
