@@ -1,6 +1,7 @@
 using System.Linq;
 using AldaVio.Markers;
 using AldaVio.MechanicalProviders;
+using AldaVio.PortProviders;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
@@ -95,6 +96,49 @@ namespace AldaVio.Tests
             vdPolyline border = Assert.Single(block.Entities.OfType<vdPolyline>());
             AssertPoint(0, 0, border.VertexList[0]);
             AssertPoint(0, -3.3, border.VertexList[1]);
+        }
+        [Fact]
+        public void OutputPinFromListDrawsLeadBaseLineStudAndNameBox()
+        {
+            OutputPinProviderBase pin = new OutputPortsList(doc).FindName("OutputPinNone");
+            OutputPortProviderConfig config = new OutputPortProviderConfig
+            {
+                Canvas = new AldaVio.Canvas.DrawingCanvas { ActiveDocument = doc },
+                DrawingData = new PinDrawingData { BaseInsertLocation = new gPoint(0, 2), StudDimension = 0.5, BaseLineLen = 2.4 },
+            };
+            config.SetOrigin(5, 0);
+
+            gPoints lead = pin.Draw(config);
+
+            vdPolyline[] figures = doc.Model.Entities.OfType<vdPolyline>().ToArray();
+            Assert.Equal(7, figures.Length);
+            // lead from (0,2) down by 2/2 + 0.5 + 0.5/2 = 1.75 to (0, 0.25)
+            AssertPoint(0, 0.25, lead[1]);
+            // base line from the origin (5,0) to (5 + 2.4, 0): no left connection
+            AssertPoint(7.4, 0, figures[1].VertexList[1]);
+            // stud: closed, (5 -+ 2.4/4, 0 +- 0.5)
+            Assert.True(figures[2].Closed);
+            AssertPoint(4.4, 0.5, figures[2].VertexList[0]);
+            AssertPoint(5.6, -0.5, figures[2].VertexList[2]);
+            // name box left side x = 5 - 2.4/2.4 = 4, from y 0.25 to -0.25
+            AssertPoint(4, 0.25, figures[4].VertexList[0]);
+            AssertPoint(4, -0.25, figures[4].VertexList[1]);
+            // connection point: middle of x 0..7.4, y -0.25..2
+            AssertPoint(3.7, 0.875, config.ConPtg);
+        }
+
+        [Fact]
+        public void OutputPinConnectionPointNameHoldsXAndY()
+        {
+            OutputPortProviderConfig config = new OutputPortProviderConfig
+            {
+                Output = new AldaVio.GlobalDataAccess.Outputs { Name = "OUT" },
+                ParentBodyConfig = new AldaVio.BodyProviders.BodyProviderConfig()
+            };
+            config.SetOrigin(1.5, -2);
+
+            // x and y in thousandths, then the output's name
+            Assert.Equal("1500--2000-OUT", config.GetCPName());
         }
     }
 }

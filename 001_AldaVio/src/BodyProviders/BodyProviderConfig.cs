@@ -37,6 +37,7 @@ namespace AldaVio.BodyProviders
             get => _TheBody;
             set => _TheBody = value;
         }
+        public BodyProviderBase Provider => _TheBody;
         /// <summary>
         /// Total height of the body.
         /// </summary>

@@ -3,7 +3,6 @@ using VectorDraw.Render;
 using AldaVio.Canvas;
 using AldaVio.Enums;
 using AldaVio.Helpers;
-using AldaVio.Settings;
 
 namespace AldaVio.PortProviders
 {

@@ -1,8 +1,6 @@
 using AldaVio.Canvas;
 using AldaVio.Enums;
 using AldaVio.Helpers;
-using AldaVio.Service;
-using AldaVio.Settings;
 using VectorDraw.Render;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Geometry;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using AldaVio.Canvas;
 using AldaVio.Enums;
 using AldaVio.Helpers;
-using AldaVio.Service;
-using AldaVio.Settings;
 using VectorDraw.Render;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Geometry;
@@ -159,7 +157,7 @@ namespace AldaVio.PortProviders
 
             vdFigure leftLine = CreatePolyline(points);
 
-            leftPoints.append(topLine.getVerticesWithoutExtrusion());
+            leftPoints.append(leftLine.getVerticesWithoutExtrusion());
             settings.Canvas.ActiveDocument.ActiveLayOut.Entities.Add(leftLine);
             SetDefaultSetting(leftLine, settings);
 

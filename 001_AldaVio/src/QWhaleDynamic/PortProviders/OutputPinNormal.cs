@@ -6,7 +6,6 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Actions;
 using VectorDraw.Professional.ActionUtilities;
-using QS.Core;
 
 namespace AldaVio.PortProviders
 {

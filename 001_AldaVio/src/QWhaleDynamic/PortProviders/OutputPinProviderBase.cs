@@ -8,14 +8,13 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.ActionUtilities;
-using QS.Core;
 
 namespace AldaVio.PortProviders
 {
     /// <summary>
     /// provide output port object for a wire
     /// </summary>
-    public abstract class OutputPinProviderBase : IConvertible
+    public abstract partial class OutputPinProviderBase : IConvertible
     {
         #region Public
 
@@ -98,7 +97,7 @@ namespace AldaVio.PortProviders
         [XmlElement]
         public string Name
         {
-            get { return name; }
+            get { return name ?? GetType().Name; }
             set { name = value; }
         }
 

@@ -36,6 +36,11 @@ namespace AldaVio.GlobalDataAccess
 			
 		}
 
+		// the pin provider drawing this input, its custom tag, and the input's port number
+		public string ProviderName { get; set; } = "";
+		public string CustomProviderTag { get; set; } = "";
+		public int PortIndex { get; set; }
+
 		 public override void MarkAsDeleted()
 		 {
 		 	InputsCollection coll = (InputsCollection)this.GetCollection();

@@ -21,6 +21,9 @@ namespace AldaVio.GlobalDataAccess
 	[CollectionDataContract]
 	public class InputsCollection : esInputsCollection, IEnumerable<Inputs>
 	{
+		// the number of distinct pin groups (Grouping) among the inputs
+		public int GroupsInfoCount => this.Select(i => i.Grouping).Distinct().Count();
+
 		#region Constructors
 		public InputsCollection()
 		{

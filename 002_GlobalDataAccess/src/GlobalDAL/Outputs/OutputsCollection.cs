@@ -27,6 +27,9 @@ namespace AldaVio.GlobalDataAccess
         /// </summary>
         public OutputsCollection() : base() { }
 
+        // the number of distinct pin groups (Grouping) among the outputs
+        public int GroupsInfoCount => this.Select(o => o.Grouping).Distinct().Count();
+
         /// <summary>
         /// Constructor.
         /// </summary>

@@ -274,7 +274,7 @@ namespace AldaVio.PortProviders
                 }
             }
 
-            return string.Format("{1}-{2}",_ox*1000,_oy*1000,_outputs.Name);
+            return string.Format("{0}-{1}-{2}",_ox*1000,_oy*1000,_outputs.Name);
         }
     }
 }

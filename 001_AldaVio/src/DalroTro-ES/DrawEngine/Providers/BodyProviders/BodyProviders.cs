@@ -26,6 +26,7 @@ namespace AldaVio.BodyProviders {
         #region Properties
 
         public vdDocument TheDocument { get => m_doc; set => m_doc = value; }
+        public VectorDraw.Professional.vdPrimaries.vdBlock Block { get; set; }
         public BodyList Parent { get => m_parent; set => m_parent = value; }
         public ExtendedPropertyBase ExtendedProperties { get => m_exProps; set => m_exProps = value; }
 

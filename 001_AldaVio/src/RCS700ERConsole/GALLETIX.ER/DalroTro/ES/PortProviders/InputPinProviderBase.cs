@@ -26,6 +26,10 @@ namespace AldaVio.PortProviders
             _TheDocument = doc;
         }
 
+        protected InputPinProviderBase()
+        {
+        }
+
         #endregion
 
         #region Public members
@@ -46,6 +50,27 @@ namespace AldaVio.PortProviders
         {
             get { return _IgnoreDrawBase; }
             set { _IgnoreDrawBase = value; }
+        }
+
+        private string _CPName;
+
+        /// <summary>Raised when the pin's connection point name changes.</summary>
+        public event VectorDraw.Generics.BooleanEventHandler Updated;
+
+        public string CPName
+        {
+            get { return _CPName; }
+            set { _CPName = value; Updated?.Invoke(true); }
+        }
+
+        public int LocalIndex { get; set; }
+
+        /// <summary>Removes the figures of this pin from the document's model.</summary>
+        public void Delete()
+        {
+            foreach (vdFigure figure in TheDocument.Model.Entities)
+                if (figure.EntityData == this)
+                    TheDocument.Model.DeleteItem(figure);
         }
 
         public virtual gPoints Draw(InputPortProviderConfig settings)

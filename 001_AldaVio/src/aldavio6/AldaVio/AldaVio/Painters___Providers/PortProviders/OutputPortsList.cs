@@ -23,6 +23,9 @@ namespace AldaVio.PortProviders
             set { mvarDocument = value; }
         }
 
+        /// <summary>Offset of the second branch of a left or right pin's name</summary>
+        public double SecondBranch { get; set; }
+
         #endregion
 
         #region ======================== CONSTRUCTOR(s)
@@ -31,6 +34,7 @@ namespace AldaVio.PortProviders
         {
             mvarList = new List<OutputPinProviderBase>();
             mvarDocument = doc;
+            Reset();
         }
 
         #endregion
@@ -41,6 +45,12 @@ namespace AldaVio.PortProviders
         {
 
             RemoveAll(); 
+            foreach (OutputPinProviderBase pin in new OutputPinProviderBase[] { new OutputPinNormal(mvarDocument), new OutputPinNormalStretched(), new OutputPinNone(), new OutputPinOval(), new OutputPinBridge(), new OutputPinDot(), new OutputPinDotSolid() })
+            {
+                pin.TheDocument = mvarDocument;
+                pin.Parent = this;
+                Add(pin);
+            }
         }
 
         public OutputPinProviderBase this[int index]
