@@ -1,7 +1,7 @@
 // Stand-in for VectorDraw: the constant enumerations (justification, line weights, orientation, polyline, arc and color types).
 namespace VectorDraw.Professional.Constants
 {
-    public enum VdConstHorJust { VdTextHorLeft = 0, VdTextHorCenter = 1, VdTextHorRight = 2, VdTextHorAligned = 3, VdTextHorMiddle = 4, VdTextHorFit = 5, vdText_HJMiddle = VdTextHorCenter }
+    public enum VdConstHorJust { VdTextHorLeft = 0, VdTextHorCenter = 1, VdTextHorRight = 2, VdTextHorAligned = 3, VdTextHorMiddle = 4, VdTextHorFit = 5, vdText_HJMiddle = VdTextHorCenter, vdText_HJLeft = VdTextHorLeft }
     public enum VdConstVerJust { VdTextVerBaseLine = 0, VdTextVerBottom = 1, VdTextVerCen = 2, VdTextVerTop = 3, vdMJ = VdTextVerCen }
     public enum VdConstLineWeight { LW_BYLAYER = -1, LW_BYBLOCK = -2, LW_DEFAULT = -3, LW_0 = 0, LW_5 = 5, LW_13 = 13, LW_25 = 25, LW_35 = 35, LW_50 = 50, LW_70 = 70, LW_100 = 100 }
 }

@@ -1,8 +1,10 @@
 using System.Linq;
 using AldaVio.Markers;
+using AldaVio.GroupMarkers;
 using AldaVio.MechanicalProviders;
 using AldaVio.PortProviders;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
@@ -139,6 +141,42 @@ namespace AldaVio.Tests
 
             // x and y in thousandths, then the output's name
             Assert.Equal("1500--2000-OUT", config.GetCPName());
+        }
+        [Fact]
+        public void InputGroupMarkerFromListDrawsClosedBracket()
+        {
+            InputGroupMarkerProviderBase marker = new InputGroupMarkerList(doc).FindName("InputGroupMarkerVerticalLine");
+            marker.Draw(new InputGroupMarkerConfig { Layer = doc.ActiveLayer, TopPortY = 2, BottomPortY = -1, LeftX = -0.5, RightX = -0.2, ClosePort = true });
+
+            vdPrimaryPolyline bracket = Assert.IsType<vdPrimaryPolyline>(Assert.Single(doc.Model.Entities));
+            // (left, top) (left, bottom) (right, bottom) (right, top), then the closing top edge twice over
+            Assert.Equal(new[] { "-0.5,2,0", "-0.5,-1,0", "-0.2,-1,0", "-0.2,2,0", "-0.5,2,0", "-0.5,2,0", "-0.2,2,0", "-0.2,2,0" },
+                bracket.VertexList.Select(v => v.ToString()));
+            Assert.True(bracket.Closed);
+            Assert.False(bracket.IsSelectable);
+        }
+
+        [Fact]
+        public void InputGroupMarkerWithTextWidensBracketPastItsText()
+        {
+            InputGroupMarkerConfig config = new InputGroupMarkerConfig { Layer = doc.ActiveLayer, TopPortY = 2, BottomPortY = -1, LeftX = -0.5, RightX = -0.2, GroupText = "AB" };
+            new InputGroupMarkerList(doc).FindName("InputGroupMarkerVerticalLineWGroupText").Draw(config);
+
+            vdPrimaryPolyline bracket = doc.Model.Entities.OfType<vdPrimaryPolyline>().Single();
+            vdPrimaryText text = doc.Model.Entities.OfType<vdPrimaryText>().Single();
+            // text "AB" 1 high is 2 * 0.6 = 1.2 wide: right x = -0.2 + 1.2 + 6 + 3 = 10; last vertex x = (10 - -0.5) + 6 = 16.5
+            Assert.Equal(10, config.RightX, 6);
+            AssertPoint(16.5, 2, bracket.VertexList[3]);
+            // text at x 6, raised above the top by twice half of 2 * height
+            AssertPoint(6, 4, text.Position);
+        }
+
+        [Fact]
+        public void InputGroupMarkerRefusesConversionToNumbers()
+        {
+            InputGroupMarkerProviderBase marker = new InputGroupMarkerList(doc).FindName("InputGroupMarkerNone");
+            Assert.Throws<System.InvalidCastException>(() => System.Convert.ToBoolean(marker));
+            Assert.Throws<System.InvalidCastException>(() => System.Convert.ToInt32(marker));
         }
     }
 }

@@ -34,11 +34,16 @@ public class InputGroupMarkerList : IEnumerable<InputGroupMarkerProviderBase>, I
 	{
 		TheDocument = doc;
 		_GroupMarkers = new List<InputGroupMarkerProviderBase>();
+		Reset();
 	}
 
 	public void Reset()
 	{
 		RemoveAll();
+		Add(new InputGroupMarkerNone(TheDocument));
+		Add(new InputGroupMarkerVerticalLine());
+		Add(new InputGroupMarkerVerticalLineWGroupText());
+		Add(new InputGroupMarkerVerticalLineWGroupTextOffset());
 	}
 
 	public void Add(InputGroupMarkerProviderBase item)

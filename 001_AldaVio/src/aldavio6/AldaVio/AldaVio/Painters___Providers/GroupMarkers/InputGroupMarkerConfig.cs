@@ -31,6 +31,11 @@ namespace AldaVio.GroupMarkers
         private AldaVio.BodyProviders.BodyProviderConfig mvarParentBody;
         public AldaVio.BodyProviders.BodyProviderConfig ParentBody { get { return this.mvarParentBody; } set { this.mvarParentBody = value; } }
 
+        public double LeftX { get; set; }
+        public double RightX { get; set; }
+        public bool ClosePort { get; set; }
+        public ExtendedProperties ExtendedProperties { get; set; } = new ExtendedProperties();
+
         //READ ONLY
         public double Height { get { return Math.Abs(this.mvarTopPortY - this.mvarBottomPortY); } }
         #endregion

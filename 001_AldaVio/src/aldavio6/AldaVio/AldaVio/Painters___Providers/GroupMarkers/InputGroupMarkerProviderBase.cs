@@ -24,7 +24,7 @@ namespace AldaVio.GroupMarkers
         private string mvarName;
         public string Name
         {
-            get { return mvarName; }
+            get { return mvarName ?? GetType().Name; }
             set { mvarName = value; }
         }
 
@@ -37,6 +37,16 @@ namespace AldaVio.GroupMarkers
         public InputGroupMarkerProviderBase(vdDocument doc)
         {
             mvarTheDocument = doc;
+        }
+
+        protected InputGroupMarkerProviderBase()
+        {
+        }
+
+        /// <summary>Makes a marker's extended properties with their defaults.</summary>
+        protected ExtendedPropertyBase ExProps_Initializer(Type type)
+        {
+            return (ExtendedPropertyBase)Activator.CreateInstance(type);
         }
 
         #endregion
@@ -64,7 +74,7 @@ namespace AldaVio.GroupMarkers
 
         public bool ToBoolean(IFormatProvider provider)
         {
-            return Convert.ToBoolean(this);
+            throw new InvalidCastException();
         }
 
         public char ToChar(IFormatProvider provider)
@@ -94,7 +104,7 @@ namespace AldaVio.GroupMarkers
 
         public int ToInt32(IFormatProvider provider)
         {
-            return Convert.ToInt32(this);
+            throw new InvalidCastException();
         }
 
         public uint ToUInt32(IFormatProvider provider)
