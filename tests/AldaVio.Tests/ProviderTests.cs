@@ -178,5 +178,29 @@ namespace AldaVio.Tests
             Assert.Throws<System.InvalidCastException>(() => System.Convert.ToBoolean(marker));
             Assert.Throws<System.InvalidCastException>(() => System.Convert.ToInt32(marker));
         }
+        [Fact]
+        public void OutputGroupMarkerFromListDrawsDivisionLines()
+        {
+            OutputGroupMarkerProviderBase marker = new OutputGroupMarkerList(doc).FindName("OutputGroupMarkerVerticalLine");
+            OutputGroupMarkerConfig config = new OutputGroupMarkerConfig
+            {
+                BlockInsertPoint = new gPoint(10, 5),
+                ParentBlock = new MarkedBlock { Width = 4 },
+                General_TextXPosition = GroupMarkerTextPosition.Left,
+                General_TextXScale = 1.5,
+                OffsetYUp = 0.5
+            };
+            config.DocView.Model.DivisionPoints.Add(new DivisionPoint { Value = 2 });
+            config.DocView.Model.DivisionPoints.Add(new DivisionPoint { Value = 3 });
+            marker.Draw(config);
+
+            VectorDraw.Professional.dbObjects.dbLine[] lines = doc.Model.Entities.OfType<VectorDraw.Professional.dbObjects.dbLine>().ToArray();
+            Assert.Equal(2, lines.Length);
+            // text on the left: from x = 10 - 4 * 1.5 = 4 to 10 + 4 = 14, at y = 5 - 2 * 1 + 0.5 = 3.5
+            AssertPoint(4, 3.5, lines[0].StartPoint);
+            AssertPoint(14, 3.5, lines[0].EndPoint);
+            // second division one row lower: y = 5 - 3 + 0.5 = 2.5
+            AssertPoint(4, 2.5, lines[1].StartPoint);
+        }
     }
 }

@@ -15,9 +15,20 @@ namespace AldaVio.GroupMarkers
             set => _TheDocument = value;
         }
 
-        public OutputGroupMarkerList(VectorDraw.Professional.vdObjects.vdDocument doc) => _TheDocument = doc;
+        public OutputGroupMarkerList(VectorDraw.Professional.vdObjects.vdDocument doc)
+        {
+            _TheDocument = doc;
+            Reset();
+        }
 
-        public void Reset() => _List.Clear();
+        public void Reset()
+        {
+            _List.Clear();
+            Add(new OutputGroupMarkerNone(_TheDocument));
+            Add(new OutputGroupMarkerVerticalLine(_TheDocument));
+            Add(new OutputGroupMarkerVerticalLineWGroupText(_TheDocument));
+            Add(new OutputGroupMarkerVerticalLineWGroupTextOffset(_TheDocument));
+        }
 
         public OutputGroupMarkerProviderBase this[int index] => _List[index];
         public void Add(OutputGroupMarkerProviderBase item)

@@ -8,13 +8,10 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Common;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.Constants;
-using HelpSL = AldaVio.Controls.SchematicRouting.Helper;
 
 using VectorDraw.Generics;
 using VectorDraw.Professional.dbObjects;
 using VectorDraw.Professional.Actions.ActionUtilities.SubActions;
-using AldaVio.Classes.SChInterfaces;
-using AldaVio.Classes.Common;
 
 namespace AldaVio.GroupMarkers
 {
@@ -34,7 +31,10 @@ namespace AldaVio.GroupMarkers
         }
         public vdDocument TheDocument { get { return m_doc; } set { m_doc = value; } }
         public OutputGroupMarkerList Parent { get { return m_ParentList; } set { m_ParentList = value; } }
-        public string Name { get { return m_Name; } set { m_Name = value; } }
+        public string Name { get { return m_Name ?? GetType().Name; } set { m_Name = value; } }
+        /// <summary>The output group the marker is drawn for; by default the marker's name.</summary>
+        public string OutputGroupTarget { get { return m_Target ?? Name; } set { m_Target = value; } }
+        private string m_Target;
         public Bitmap Image { get { return global::AldaVio.Resources.Empty; } }
         public override string ToString()
         {

@@ -104,4 +104,18 @@ public class OutputGroupMarkerConfig
 	}
 
 	public double Height => System.Math.Abs(TopPortY - BottomPortY);
+
+	public OutputGroupMarkerView DocView { get; set; } = new OutputGroupMarkerView();
+	public VectorDraw.Geometry.gPoint BlockInsertPoint { get; set; } = new VectorDraw.Geometry.gPoint();
+	public MarkedBlock ParentBlock { get; set; } = new MarkedBlock();
+	public GroupMarkerTextPosition General_TextXPosition { get; set; }
+	public double General_TextXScale { get; set; } = 1.0;
+	public string MarkerLayer { get; set; } = "0";
+	public string MarkerLayerGroupText { get; set; } = "0";
+	public double OffsetInsertionPointX { get; set; }
+	public double OffsetInsertionPointY { get; set; }
+	public double OffsetXFarLeft { get; set; }
+	public double OffsetXFarRight { get; set; }
+	public double OffsetYUp { get; set; }
+	public double MarkerTextDistanceFromLine { get; set; }
 }

@@ -1,0 +1,13 @@
+using System.Drawing;
+
+namespace AldaVio
+{
+    /// <summary>
+    /// Images of the program.
+    /// </summary>
+    public static class Resources
+    {
+        /// <summary>An empty (transparent, one pixel) image.</summary>
+        public static Bitmap Empty => new Bitmap(1, 1);
+    }
+}
