@@ -91,6 +91,7 @@ namespace VectorDraw.Professional.vdCollections
         public vdBlocks(vdDocument doc) : base(doc) { }
         public vdBlocks() { }
         public bool TryGetBlock(string name, out vdBlock block) { block = FindName(name); return block != null; }
+        public vdBlock GetBlock(string name) => FindName(name);
         public int IndexOf(string name) => IndexOf(FindName(name));
         protected override string NameOf(vdBlock b) => b.Name;
         protected override vdBlock Create(string name) => new vdBlock(Document, name);

@@ -112,6 +112,9 @@ namespace VectorDraw.Professional.vdObjects
         public vdSelection Selections { get; } = new vdSelection();
         public bool IsModified { get; set; }
         public vdDimStyles DimStyles { get; private set; }
+        // the document manages its own blocks: TheBlockManager.TheBlockList is its block table
+        public vdDocument TheBlockManager => this;
+        public vdBlocks TheBlockList => Blocks;
         public vdUnitManager umanager { get; } = new vdUnitManager();
         public List<vdPropertyDefinition> PropertyDefinitions { get; } = Enumerable.Range(0, 256).Select(i => new vdPropertyDefinition(i)).ToList();
         public vdApproximation ApproximationArcs { get; } = new vdApproximation();

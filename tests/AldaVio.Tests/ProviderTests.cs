@@ -1,5 +1,6 @@
 using System.Linq;
 using AldaVio.Markers;
+using AldaVio.BodyProviders;
 using AldaVio.GroupMarkers;
 using AldaVio.MechanicalProviders;
 using AldaVio.PortProviders;
@@ -201,6 +202,34 @@ namespace AldaVio.Tests
             AssertPoint(14, 3.5, lines[0].EndPoint);
             // second division one row lower: y = 5 - 3 + 0.5 = 2.5
             AssertPoint(4, 2.5, lines[1].StartPoint);
+        }
+        [Fact]
+        public void BodyFromListDrawsCapHoles()
+        {
+            vdBlock capBody = doc.Blocks.Add("$FlexCapBody");
+            doc.Layers.Add("Layer 1");
+            BodyProviderConfig config = new BodyProviderConfig();
+            Color_SizeConfig cs = config.colorSizeSettings;
+            cs.Case.LocalType = ProductTypes.Local_LIT_CAP;
+            cs.Size1A = 2.0;
+            cs.ExtraInputs[0, 0].BoolValue = true;   // side hole
+            cs.ExtraInputs[0, 1].DoubleValue = 1.0;  // its diameter, shrunk by 0.2
+            cs.ExtraInputs[0, 2].DoubleValue = 0.8;  // center hole length
+            cs.ExtraInputs[0, 4].BoolValue = true;   // center hole
+
+            new BodyList(doc).FindName("BodyDA1").Draw(config);
+
+            Assert.Equal(2, capBody.Entities.Count);
+            vdLine center = Assert.IsType<vdLine>(capBody.Entities[0]);
+            // from (0, -0.8/2) to (0, 0.8/2)
+            AssertPoint(0, -0.4, center.StartPoint);
+            AssertPoint(0, 0.4, center.EndPoint);
+            vdCircle hole = Assert.IsType<vdCircle>(capBody.Entities[1]);
+            // radius (1.0 - 0.2) / 2 = 0.4, floored to sixteenths: 6/16 = 0.375
+            Assert.Equal(0.375, hole.Radius, 6);
+            // taper radius 2 - 0.125 / sin 30deg = 1.75, at 180 - 30/2 = 165deg: (1.75 cos 165, 1.75 sin 165)
+            AssertPoint(-1.690370196, 0.452933329, hole.Center);
+            Assert.Equal("Layer 1", hole.Layer.Name);
         }
     }
 }

@@ -13,12 +13,12 @@ namespace AldaVio.BodyProviders
 	using EntitySpaces.Interfaces;
 	using EntitySpaces.DynamicQuery;
 
-	public partial class BodyRectangleCenterLine : AldaVio.BodyProviders.Components.BodyProviderBase
+	public partial class BodyRectangleCenterLine : BodyProviderBase
 	{
         #region ExProps Class
 
         [Serializable]
-		public class ExProps : AldaVio.BodyProviders.Components.ExtendedPropertyBase
+		public class ExProps : ExtendedPropertyBase
 		{
 			[System.ComponentModel.Category("Body")]
 			[System.ComponentModel.DisplayName("Center Line Pen Width")]

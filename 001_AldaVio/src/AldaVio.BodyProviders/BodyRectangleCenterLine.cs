@@ -9,7 +9,6 @@ namespace AldaVio.BodyProviders
     using VectorDraw.Render;
     using VectorDraw.Geometry;
 
-    using AldaVio.BodyProviders.Components;
 
     using vdPropertyGridLib;
     

@@ -39,6 +39,10 @@ namespace AldaVio.BodyProviders
         }
         public BodyProviderBase Provider => _TheBody;
         /// <summary>
+        /// Colors and sizes of an old-style shape.
+        /// </summary>
+        public Color_SizeConfig colorSizeSettings { get; set; } = new Color_SizeConfig();
+        /// <summary>
         /// Total height of the body.
         /// </summary>
         public double Height => (_PropPrecision < 3) ? 0 : Layout.BodyHeightNumberOfUnits(_PropPrecision, _TextPrecision);

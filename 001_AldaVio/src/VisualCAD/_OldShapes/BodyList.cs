@@ -27,12 +27,19 @@ namespace AldaVio.BodyProviders
         {
             items = new List<BodyProviderBase>();
             document = doc;
+            Reset();
         }
 
         // Methods
         public void Reset()
         {
             items.Clear();
+            foreach (BodyProviderBase body in new BodyProviderBase[] { new BodyNone(document), new BodyRectangle(document), new BodyRectangleCenterLine(), new BodyDA1() })
+            {
+                body.TheDocument = document;
+                body.Parent = this;
+                items.Add(body);
+            }
         }
 
         // Indexed Property

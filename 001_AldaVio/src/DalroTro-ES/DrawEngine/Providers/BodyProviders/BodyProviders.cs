@@ -23,10 +23,16 @@ namespace AldaVio.BodyProviders {
 
         public BodyProviderBase(vdDocument doc) => m_doc = doc;
 
+        protected BodyProviderBase()
+        {
+        }
+
         #region Properties
 
         public vdDocument TheDocument { get => m_doc; set => m_doc = value; }
         public VectorDraw.Professional.vdPrimaries.vdBlock Block { get; set; }
+        // the drawing the body is drawn in
+        protected AldaVio.Canvas.DrawingCanvas current => new AldaVio.Canvas.DrawingCanvas { ActiveDocument = m_doc };
         public BodyList Parent { get => m_parent; set => m_parent = value; }
         public ExtendedPropertyBase ExtendedProperties { get => m_exProps; set => m_exProps = value; }
 
@@ -42,7 +48,7 @@ namespace AldaVio.BodyProviders {
         {
         }
 
-        public string Name { get => m_name; set => m_name = value; }
+        public string Name { get => m_name ?? GetType().Name; set => m_name = value; }
         public int OldShapeNumber { get => m_oldShapeNumber; set => m_oldShapeNumber = value; }
         public int PreviewInputCount { get => m_PreviewInputCount; set => m_PreviewInputCount = value; }
         public int PreviewOuputCount { get => m_PreviewOuputCount; set => m_PreviewOuputCount = value; }
