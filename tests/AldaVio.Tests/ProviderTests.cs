@@ -231,5 +231,44 @@ namespace AldaVio.Tests
             AssertPoint(-1.690370196, 0.452933329, hole.Center);
             Assert.Equal("Layer 1", hole.Layer.Name);
         }
+        private class BodyPins : IInputPortsProvider
+        {
+            public System.Collections.Generic.List<InputPinProviderBase> Pins = new System.Collections.Generic.List<InputPinProviderBase>();
+            public void ReloadProviders() { }
+            public System.Collections.Generic.IEnumerable<InputPinProviderBase> InputPortsProvider => Pins;
+        }
+
+        [Fact]
+        public void InputPinsOfTheBodyAreListedByConnectionPointName()
+        {
+            BodyPins body = new BodyPins();
+            body.Pins.Add(new InputPinNormal { CPName = "Port 2" });
+            body.Pins.Add(new InputPinOval { CPName = "Port 1" });
+            vdFigure holder = new vdLine(doc) { StrongName = "__Body" };
+            holder.XProperties.Add(new vdXProperty { Name = "CP_Body", PropValue = body });
+            doc.Model.AddItem(holder);
+
+            InputPortsList list = new InputPortsList(doc);
+            list.Reset();
+
+            // sorted by name and numbered from 1
+            Assert.Equal(2, list.FindName("Port 2").LocalIndex);
+            Assert.IsType<InputPinOval>(list[0]);
+            // a renamed pin takes its place in the order
+            list.FindName("Port 2").CPName = "A";
+            Assert.Equal("A", list[0].CPName);
+            Assert.Equal(1, list[0].LocalIndex);
+        }
+
+        [Fact]
+        public void InputPinConnectionPointNameIsItsProviderOrPortNumber()
+        {
+            InputPortProviderConfig config = new InputPortProviderConfig { Input = new AldaVio.GlobalDataAccess.Inputs { PortIndex = 3, CustomProviderTag = "X" } };
+            // no provider: "Port " + port number, then "@" + tag
+            Assert.Equal("Port 3@X", config.GetCPName());
+            config.Input.ProviderName = "Oval-Pin";
+            config.Input.CustomProviderTag = "";
+            Assert.Equal("Oval-Pin", config.GetCPName());
+        }
     }
 }
