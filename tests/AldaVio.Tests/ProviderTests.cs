@@ -270,5 +270,29 @@ namespace AldaVio.Tests
             config.Input.CustomProviderTag = "";
             Assert.Equal("Oval-Pin", config.GetCPName());
         }
+        [Fact]
+        public void SolidArrowFillsOnlyItsOwnOutline()
+        {
+            block.Entities.AddItem(new vdCircle(doc, new gPoint(20, 0), 1));
+            new MarkerList(doc).FindName("Arrow1LeftSolid").Draw(0, 0, 2, doc.ActiveLayer, block);
+
+            vdHatch fill = block.Entities.OfType<vdHatch>().Single();
+            // one boundary: the arrow (-2,0) (0,-1) (-1,0) (0,1) (-2,0), not the circle already in the block
+            gPoints boundary = Assert.Single(fill.Boundaries);
+            AssertPoint(-2, 0, boundary[0]);
+            AssertPoint(0, 1, boundary[3]);
+        }
+
+        [Fact]
+        public void ArrowXLeftBoxDrawsEachSideOnce()
+        {
+            new MarkerList(doc).FindName("ArrowXLeftBox").Draw(0, 0, 20, doc.ActiveLayer, block);
+
+            // the outline polyline and one line for each of its six sides
+            Assert.Single(block.Entities.OfType<vdPolyline>());
+            vdLine[] sides = block.Entities.OfType<vdLine>().ToArray();
+            Assert.Equal(6, sides.Length);
+            Assert.Equal(6, sides.Select(l => l.StartPoint.ToString()).Distinct().Count());
+        }
     }
 }

@@ -72,7 +72,6 @@ namespace AldaVio.Markers
             vdLine l5 = new vdLine();
             l5.StartPoint = new Point(x4, y4, 0.0);
             l5.EndPoint = new Point(x5, y5, 0.0);
-            block.AddEntity(l5);
             vdLine l6 = new vdLine();
             l6.StartPoint = new Point(x5, y5, 0.0);
             l6.EndPoint = new Point(x6, y6, 0.0);

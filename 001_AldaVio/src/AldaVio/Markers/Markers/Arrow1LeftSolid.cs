@@ -25,7 +25,7 @@ namespace AldaVio.Markers
             _hatch.ColorIndex = block.ColorIndex;
             _hatch.Routes.Add(new gVector(orginX-size/2.0, orginY));
             _hatch.ColorIndex = ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
            
 
             block.Entities.AddItem(_hatch);
@@ -49,7 +49,7 @@ namespace AldaVio.Markers
             _hatch.Layer = polyline.Layer;
             _hatch.HatchFillMode = vdFigures.FillMode.FillWithColor;
             _hatch.ColorIndex = block.ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
 
             block.Entities.AddItem(_hatch);
         }
@@ -70,7 +70,7 @@ namespace AldaVio.Markers
             _hatch.Layer = polyline.Layer;
             _hatch.HatchFillMode = vdFigures.FillMode.FillWithColor;
             _hatch.ColorIndex = block.ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
             block.Entities.AddItem(_hatch);
         }
     }

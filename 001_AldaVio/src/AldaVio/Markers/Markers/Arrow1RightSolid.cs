@@ -23,7 +23,7 @@ namespace AldaVio.Markers
             _hatch.Layer = polyline.Layer;
             _hatch.HatchFillMode = vdFigures.FillMode.FillWithColor;
             _hatch.ColorIndex = block.ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
 
             block.Entities.AddItem(_hatch);
         }
@@ -46,7 +46,7 @@ namespace AldaVio.Markers
             _hatch.Layer = polyline.Layer;
             _hatch.HatchFillMode = vdFigures.FillMode.FillWithColor;
             _hatch.ColorIndex = block.ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
             _hatch.Routes.Add(new gVector(orginX, orginY));
             block.Entities.AddItem(_hatch);
         }
@@ -68,7 +68,7 @@ namespace AldaVio.Markers
             _hatch.Layer = polyline.Layer;
             _hatch.HatchFillMode = vdFigures.FillMode.FillWithColor;
             _hatch.ColorIndex = block.ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
             block.Entities.AddItem(_hatch);
         }
     }
