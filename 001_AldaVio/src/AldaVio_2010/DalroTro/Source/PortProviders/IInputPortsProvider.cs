@@ -10,13 +10,4 @@ namespace AldaVio.PortProviders
         void ReloadProviders();
         IEnumerable<InputPinProviderBase> InputPortsProvider { get; }
     }
-
-    public partial class InputPortsList
-    {
-        // a pin renamed: the list is kept in name order
-        void p_Updated(bool value)
-        {
-            Sort();
-        }
-    }
 }
