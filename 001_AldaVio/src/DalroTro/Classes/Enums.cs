@@ -1,6 +1,6 @@
 namespace AldaVio.Enums
 {
-    public enum CreationModes { Normal, Preview }
+    public enum CreationModes { Normal }
 
     public enum MechanicalViewRules { Off }
 
