@@ -37,6 +37,11 @@ namespace AldaVio.BodyProviders
             get => _TheBody;
             set => _TheBody = value;
         }
+        public BodyProviderBase Provider => _TheBody;
+        /// <summary>
+        /// Colors and sizes of an old-style shape.
+        /// </summary>
+        public Color_SizeConfig colorSizeSettings { get; set; } = new Color_SizeConfig();
         /// <summary>
         /// Total height of the body.
         /// </summary>

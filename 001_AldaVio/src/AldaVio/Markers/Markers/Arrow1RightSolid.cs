@@ -16,13 +16,14 @@ namespace AldaVio.Markers
             polyline.VertexList.Add(new gPoint(orginX + size, orginY - size / 2.0));
             polyline.VertexList.Add(new gPoint(orginX + size / 2.0, orginY));
             polyline.VertexList.Add(new gPoint(orginX + size, orginY + size / 2.0));
+            polyline.VertexList.Add(new gPoint(orginX, orginY));
             block.Entities.AddItem(polyline);
 
             vdHatch _hatch = new vdHatch();
             _hatch.Layer = polyline.Layer;
             _hatch.HatchFillMode = vdFigures.FillMode.FillWithColor;
             _hatch.ColorIndex = block.ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
 
             block.Entities.AddItem(_hatch);
         }
@@ -45,7 +46,7 @@ namespace AldaVio.Markers
             _hatch.Layer = polyline.Layer;
             _hatch.HatchFillMode = vdFigures.FillMode.FillWithColor;
             _hatch.ColorIndex = block.ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
             _hatch.Routes.Add(new gVector(orginX, orginY));
             block.Entities.AddItem(_hatch);
         }
@@ -67,7 +68,7 @@ namespace AldaVio.Markers
             _hatch.Layer = polyline.Layer;
             _hatch.HatchFillMode = vdFigures.FillMode.FillWithColor;
             _hatch.ColorIndex = block.ColorIndex;
-            _hatch.GenerateBoundaryFromEntities(block.Entities, new gVector(1, 0));
+            _hatch.GenerateBoundaryFromEntities(new VectorDraw.Professional.vdCollections.vdEntities { polyline }, new gVector(1, 0));
             block.Entities.AddItem(_hatch);
         }
     }

@@ -1,0 +1,298 @@
+using System.Linq;
+using AldaVio.Markers;
+using AldaVio.BodyProviders;
+using AldaVio.GroupMarkers;
+using AldaVio.MechanicalProviders;
+using AldaVio.PortProviders;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.Geometry;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    // Each drawing family: a provider taken from its list by name draws into a block of a new document.
+    public class ProviderTests
+    {
+        private readonly vdDocument doc = new vdDocument();
+        private readonly vdBlock block;
+
+        public ProviderTests()
+        {
+            block = doc.Blocks.Add("SYMBOL");
+        }
+
+        private static void AssertPoint(double x, double y, gPoint p)
+        {
+            Assert.Equal(x, p.x, 6);
+            Assert.Equal(y, p.y, 6);
+        }
+
+        [Fact]
+        public void MarkerFromListDrawsArrowAndBox()
+        {
+            MarkerProviderBase marker = new MarkerList(doc).FindName("Arrow1LeftBox");
+            marker.Draw(10, 5, 4, doc.ActiveLayer, block);
+
+            Assert.Equal(3, block.Entities.Count);
+            vdPolyline arrow = Assert.IsType<vdPolyline>(block.Entities[0]);
+            // Arrow1Left: (x-size, y), (x, y-size/2), (x-size/2, y), (x, y+size/2) = (6,5) (10,3) (8,5) (10,7)
+            Assert.Equal(new[] { "6,5,0", "10,3,0", "8,5,0", "10,7,0" }, arrow.VertexList.Select(v => v.ToString()));
+            vdLine top = Assert.IsType<vdLine>(block.Entities[1]);
+            vdLine side = Assert.IsType<vdLine>(block.Entities[2]);
+            // top from (x+size/2, y+size/2) to (x-size, y+size/2) = (12,7)-(6,7); side (6,7)-(6,3)
+            AssertPoint(12, 7, top.StartPoint); AssertPoint(6, 7, top.EndPoint);
+            AssertPoint(6, 7, side.StartPoint); AssertPoint(6, 3, side.EndPoint);
+        }
+
+        [Fact]
+        public void ArrowXLeftScalesLikeTheOtherConnectorMarkers()
+        {
+            MarkerProviderBase marker = new MarkerList(doc).FindName("ArrowXLeft");
+            marker.Draw(0, 0, 20, doc.ActiveLayer, block);
+
+            vdPolyline outline = Assert.IsType<vdPolyline>(block.Entities[0]);
+            // scale = size 20 kept within [12, 160] = 20; first point x = -2.290658 * 20 = -45.81316
+            AssertPoint(-45.81316, 0, outline.VertexList[0]);
+            // third point (-1.011840 * 20, -1.786574 * 20)
+            AssertPoint(-20.2368, -35.73148, outline.VertexList[2]);
+        }
+
+        [Fact]
+        public void Arrow1RightSolidOutlineIsClosed()
+        {
+            new MarkerList(doc).FindName("Arrow1RightSolid").Draw(0, 0, 2, doc.ActiveLayer, block);
+
+            vdPolyline outline = Assert.IsType<vdPolyline>(block.Entities[0]);
+            // (0,0) (2,-1) (1,0) (2,1) and back to (0,0)
+            Assert.Equal(5, outline.VertexList.Count);
+            AssertPoint(0, 0, outline.VertexList[4]);
+            Assert.IsType<vdHatch>(block.Entities[1]);
+        }
+        [Fact]
+        public void StencilFromListDrawsRackTray()
+        {
+            MechanicalStencilProviderBase stencil = new MechanicalStencilsList(doc).FindName("RackTrayStencil");
+            stencil.Draw(new MechanicalStencilProviderConfig { Master = block, Layer = "0", InducedScale = 1.0 });
+
+            Assert.Equal(5, block.Entities.Count);
+            vdPolyline border = Assert.IsType<vdPolyline>(block.Entities[4]);
+            // the 17.7987 x 7.4089 frame starts at (-8.89935, 3.70445), is moved so that this corner is at the base point (0,0),
+            // then mirrored about both axes: (x, y) -> (-x, -y)
+            AssertPoint(0, 0, border.VertexList[0]);
+            AssertPoint(-17.7987, 0, border.VertexList[1]);
+            AssertPoint(-17.7987, 7.4089, border.VertexList[2]);
+            vdPolyline corner = Assert.IsType<vdPolyline>(block.Entities[0]);
+            // first corner angle: 5% of each side, 0.889935 x 0.370445
+            AssertPoint(-0.889935, 0.370445, corner.VertexList[2]);
+        }
+
+        [Fact]
+        public void RackStencilAddsItsDoorBlockOnce()
+        {
+            new MechanicalStencilsList(doc).FindName("RackStencil").Draw(new MechanicalStencilProviderConfig { Master = block, Layer = "0", InducedScale = 1.0 });
+
+            Assert.Single(block.Entities.OfType<vdBlock>());
+            // the 1 x 3.3 border (-0.5, 1.65) (-0.5, -1.65) ... is moved by (0.5, -1.65) to put its first corner on the base point (0,0)
+            vdPolyline border = Assert.Single(block.Entities.OfType<vdPolyline>());
+            AssertPoint(0, 0, border.VertexList[0]);
+            AssertPoint(0, -3.3, border.VertexList[1]);
+        }
+        [Fact]
+        public void OutputPinFromListDrawsLeadBaseLineStudAndNameBox()
+        {
+            OutputPinProviderBase pin = new OutputPortsList(doc).FindName("OutputPinNone");
+            OutputPortProviderConfig config = new OutputPortProviderConfig
+            {
+                Canvas = new AldaVio.Canvas.DrawingCanvas { ActiveDocument = doc },
+                DrawingData = new PinDrawingData { BaseInsertLocation = new gPoint(0, 2), StudDimension = 0.5, BaseLineLen = 2.4 },
+            };
+            config.SetOrigin(5, 0);
+
+            gPoints lead = pin.Draw(config);
+
+            vdPolyline[] figures = doc.Model.Entities.OfType<vdPolyline>().ToArray();
+            Assert.Equal(7, figures.Length);
+            // lead from (0,2) down by 2/2 + 0.5 + 0.5/2 = 1.75 to (0, 0.25)
+            AssertPoint(0, 0.25, lead[1]);
+            // base line from the origin (5,0) to (5 + 2.4, 0): no left connection
+            AssertPoint(7.4, 0, figures[1].VertexList[1]);
+            // stud: closed, (5 -+ 2.4/4, 0 +- 0.5)
+            Assert.True(figures[2].Closed);
+            AssertPoint(4.4, 0.5, figures[2].VertexList[0]);
+            AssertPoint(5.6, -0.5, figures[2].VertexList[2]);
+            // name box left side x = 5 - 2.4/2.4 = 4, from y 0.25 to -0.25
+            AssertPoint(4, 0.25, figures[4].VertexList[0]);
+            AssertPoint(4, -0.25, figures[4].VertexList[1]);
+            // connection point: middle of x 0..7.4, y -0.25..2
+            AssertPoint(3.7, 0.875, config.ConPtg);
+        }
+
+        [Fact]
+        public void OutputPinConnectionPointNameHoldsXAndY()
+        {
+            OutputPortProviderConfig config = new OutputPortProviderConfig
+            {
+                Output = new AldaVio.GlobalDataAccess.Outputs { Name = "OUT" },
+                ParentBodyConfig = new AldaVio.BodyProviders.BodyProviderConfig()
+            };
+            config.SetOrigin(1.5, -2);
+
+            // x and y in thousandths, then the output's name
+            Assert.Equal("1500--2000-OUT", config.GetCPName());
+        }
+        [Fact]
+        public void InputGroupMarkerFromListDrawsClosedBracket()
+        {
+            InputGroupMarkerProviderBase marker = new InputGroupMarkerList(doc).FindName("InputGroupMarkerVerticalLine");
+            marker.Draw(new InputGroupMarkerConfig { Layer = doc.ActiveLayer, TopPortY = 2, BottomPortY = -1, LeftX = -0.5, RightX = -0.2, ClosePort = true });
+
+            vdPrimaryPolyline bracket = Assert.IsType<vdPrimaryPolyline>(Assert.Single(doc.Model.Entities));
+            // (left, top) (left, bottom) (right, bottom) (right, top), then the closing top edge twice over
+            Assert.Equal(new[] { "-0.5,2,0", "-0.5,-1,0", "-0.2,-1,0", "-0.2,2,0", "-0.5,2,0", "-0.5,2,0", "-0.2,2,0", "-0.2,2,0" },
+                bracket.VertexList.Select(v => v.ToString()));
+            Assert.True(bracket.Closed);
+            Assert.False(bracket.IsSelectable);
+        }
+
+        [Fact]
+        public void InputGroupMarkerWithTextWidensBracketPastItsText()
+        {
+            InputGroupMarkerConfig config = new InputGroupMarkerConfig { Layer = doc.ActiveLayer, TopPortY = 2, BottomPortY = -1, LeftX = -0.5, RightX = -0.2, GroupText = "AB" };
+            new InputGroupMarkerList(doc).FindName("InputGroupMarkerVerticalLineWGroupText").Draw(config);
+
+            vdPrimaryPolyline bracket = doc.Model.Entities.OfType<vdPrimaryPolyline>().Single();
+            vdPrimaryText text = doc.Model.Entities.OfType<vdPrimaryText>().Single();
+            // text "AB" 1 high is 2 * 0.6 = 1.2 wide: right x = -0.2 + 1.2 + 6 + 3 = 10; last vertex x = (10 - -0.5) + 6 = 16.5
+            Assert.Equal(10, config.RightX, 6);
+            AssertPoint(16.5, 2, bracket.VertexList[3]);
+            // text at x 6, raised above the top by twice half of 2 * height
+            AssertPoint(6, 4, text.Position);
+        }
+
+        [Fact]
+        public void InputGroupMarkerRefusesConversionToNumbers()
+        {
+            InputGroupMarkerProviderBase marker = new InputGroupMarkerList(doc).FindName("InputGroupMarkerNone");
+            Assert.Throws<System.InvalidCastException>(() => System.Convert.ToBoolean(marker));
+            Assert.Throws<System.InvalidCastException>(() => System.Convert.ToInt32(marker));
+        }
+        [Fact]
+        public void OutputGroupMarkerFromListDrawsDivisionLines()
+        {
+            OutputGroupMarkerProviderBase marker = new OutputGroupMarkerList(doc).FindName("OutputGroupMarkerVerticalLine");
+            OutputGroupMarkerConfig config = new OutputGroupMarkerConfig
+            {
+                BlockInsertPoint = new gPoint(10, 5),
+                ParentBlock = new MarkedBlock { Width = 4 },
+                General_TextXPosition = GroupMarkerTextPosition.Left,
+                General_TextXScale = 1.5,
+                OffsetYUp = 0.5
+            };
+            config.DocView.Model.DivisionPoints.Add(new DivisionPoint { Value = 2 });
+            config.DocView.Model.DivisionPoints.Add(new DivisionPoint { Value = 3 });
+            marker.Draw(config);
+
+            VectorDraw.Professional.dbObjects.dbLine[] lines = doc.Model.Entities.OfType<VectorDraw.Professional.dbObjects.dbLine>().ToArray();
+            Assert.Equal(2, lines.Length);
+            // text on the left: from x = 10 - 4 * 1.5 = 4 to 10 + 4 = 14, at y = 5 - 2 * 1 + 0.5 = 3.5
+            AssertPoint(4, 3.5, lines[0].StartPoint);
+            AssertPoint(14, 3.5, lines[0].EndPoint);
+            // second division one row lower: y = 5 - 3 + 0.5 = 2.5
+            AssertPoint(4, 2.5, lines[1].StartPoint);
+        }
+        [Fact]
+        public void BodyFromListDrawsCapHoles()
+        {
+            vdBlock capBody = doc.Blocks.Add("$FlexCapBody");
+            doc.Layers.Add("Layer 1");
+            BodyProviderConfig config = new BodyProviderConfig();
+            Color_SizeConfig cs = config.colorSizeSettings;
+            cs.Case.LocalType = ProductTypes.Local_LIT_CAP;
+            cs.Size1A = 2.0;
+            cs.ExtraInputs[0, 0].BoolValue = true;   // side hole
+            cs.ExtraInputs[0, 1].DoubleValue = 1.0;  // its diameter, shrunk by 0.2
+            cs.ExtraInputs[0, 2].DoubleValue = 0.8;  // center hole length
+            cs.ExtraInputs[0, 4].BoolValue = true;   // center hole
+
+            new BodyList(doc).FindName("BodyDA1").Draw(config);
+
+            Assert.Equal(2, capBody.Entities.Count);
+            vdLine center = Assert.IsType<vdLine>(capBody.Entities[0]);
+            // from (0, -0.8/2) to (0, 0.8/2)
+            AssertPoint(0, -0.4, center.StartPoint);
+            AssertPoint(0, 0.4, center.EndPoint);
+            vdCircle hole = Assert.IsType<vdCircle>(capBody.Entities[1]);
+            // radius (1.0 - 0.2) / 2 = 0.4, floored to sixteenths: 6/16 = 0.375
+            Assert.Equal(0.375, hole.Radius, 6);
+            // taper radius 2 - 0.125 / sin 30deg = 1.75, at 180 - 30/2 = 165deg: (1.75 cos 165, 1.75 sin 165)
+            AssertPoint(-1.690370196, 0.452933329, hole.Center);
+            Assert.Equal("Layer 1", hole.Layer.Name);
+        }
+        private class BodyPins : IInputPortsProvider
+        {
+            public System.Collections.Generic.List<InputPinProviderBase> Pins = new System.Collections.Generic.List<InputPinProviderBase>();
+            public void ReloadProviders() { }
+            public System.Collections.Generic.IEnumerable<InputPinProviderBase> InputPortsProvider => Pins;
+        }
+
+        [Fact]
+        public void InputPinsOfTheBodyAreListedByConnectionPointName()
+        {
+            BodyPins body = new BodyPins();
+            body.Pins.Add(new InputPinNormal { CPName = "Port 2" });
+            body.Pins.Add(new InputPinOval { CPName = "Port 1" });
+            vdFigure holder = new vdLine(doc) { StrongName = "__Body" };
+            holder.XProperties.Add(new vdXProperty { Name = "CP_Body", PropValue = body });
+            doc.Model.AddItem(holder);
+
+            InputPortsList list = new InputPortsList(doc);
+            list.Reset();
+
+            // sorted by name and numbered from 1
+            Assert.Equal(2, list.FindName("Port 2").LocalIndex);
+            Assert.IsType<InputPinOval>(list[0]);
+            // a renamed pin takes its place in the order
+            list.FindName("Port 2").CPName = "A";
+            Assert.Equal("A", list[0].CPName);
+            Assert.Equal(1, list[0].LocalIndex);
+        }
+
+        [Fact]
+        public void InputPinConnectionPointNameIsItsProviderOrPortNumber()
+        {
+            InputPortProviderConfig config = new InputPortProviderConfig { Input = new AldaVio.GlobalDataAccess.Inputs { PortIndex = 3, CustomProviderTag = "X" } };
+            // no provider: "Port " + port number, then "@" + tag
+            Assert.Equal("Port 3@X", config.GetCPName());
+            config.Input.ProviderName = "Oval-Pin";
+            config.Input.CustomProviderTag = "";
+            Assert.Equal("Oval-Pin", config.GetCPName());
+        }
+        [Fact]
+        public void SolidArrowFillsOnlyItsOwnOutline()
+        {
+            block.Entities.AddItem(new vdCircle(doc, new gPoint(20, 0), 1));
+            new MarkerList(doc).FindName("Arrow1LeftSolid").Draw(0, 0, 2, doc.ActiveLayer, block);
+
+            vdHatch fill = block.Entities.OfType<vdHatch>().Single();
+            // one boundary: the arrow (-2,0) (0,-1) (-1,0) (0,1) (-2,0), not the circle already in the block
+            gPoints boundary = Assert.Single(fill.Boundaries);
+            AssertPoint(-2, 0, boundary[0]);
+            AssertPoint(0, 1, boundary[3]);
+        }
+
+        [Fact]
+        public void ArrowXLeftBoxDrawsEachSideOnce()
+        {
+            new MarkerList(doc).FindName("ArrowXLeftBox").Draw(0, 0, 20, doc.ActiveLayer, block);
+
+            // the outline polyline and one line for each of its six sides
+            Assert.Single(block.Entities.OfType<vdPolyline>());
+            vdLine[] sides = block.Entities.OfType<vdLine>().ToArray();
+            Assert.Equal(6, sides.Length);
+            Assert.Equal(6, sides.Select(l => l.StartPoint.ToString()).Distinct().Count());
+        }
+    }
+}
