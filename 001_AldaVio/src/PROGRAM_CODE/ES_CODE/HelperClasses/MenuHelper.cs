@@ -1,0 +1,9 @@
+namespace AldaVio.HelperClasses
+{
+    /// <summary>
+    /// Helps the main window build and update its menus.
+    /// </summary>
+    public class MenuHelper
+    {
+    }
+}
