@@ -111,6 +111,9 @@ namespace VectorDraw.Professional.vdObjects
         public vdLineType ActiveLineType { get; set; }
         public vdSelection Selections { get; } = new vdSelection();
         public bool IsModified { get; set; }
+        public bool IsClosed { get; private set; }
+        // closes the drawing: it stays in memory and keeps what it holds
+        public void Close() => IsClosed = true;
         public vdDimStyles DimStyles { get; private set; }
         public vdUnitManager umanager { get; } = new vdUnitManager();
         public List<vdPropertyDefinition> PropertyDefinitions { get; } = Enumerable.Range(0, 256).Select(i => new vdPropertyDefinition(i)).ToList();

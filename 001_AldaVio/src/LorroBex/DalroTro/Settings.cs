@@ -8,7 +8,7 @@ using AldaVio.Delegates;
 
 namespace AldaVio
 {
-	public class Settings
+	public partial class Settings
 	{
 		private Workspace workSpace;
 
