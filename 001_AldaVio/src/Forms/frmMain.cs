@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Repository;
 using AldaVio.Enums;
 using AldaVio.HelperClasses;
 using AldaVio.UserControls;
-using AldaVio.Project.ProjectDAL;
 
 namespace AldaVio.Forms
 {
@@ -406,9 +405,10 @@ namespace AldaVio.Forms
             beIMainPolarTrackAngle.Enabled = enabled;
             if (enabled)
             {
-                if (!((RepositoryItemComboBox)repositoryItemGALVAVIKRotationEdit1).Items.Contains(beIMainPolarTrackAngle.EditValue.ToString()))
+                RepositoryItemComboBox angleList = (RepositoryItem)repositoryItemGALVAVIKRotationEdit1 as RepositoryItemComboBox;
+                if (angleList != null && !angleList.Items.Contains(beIMainPolarTrackAngle.EditValue.ToString()))
                 {
-                    ((RepositoryItemComboBox)repositoryItemGALVAVIKRotationEdit1).Items.Add(beIMainPolarTrackAngle.EditValue.ToString());
+                    angleList.Items.Add(beIMainPolarTrackAngle.EditValue.ToString());
                 }
                 beIMainPolarTrackAngle.EditValue = _Application.Settings.PolarTrackAngle;
             }
@@ -1276,6 +1276,981 @@ namespace AldaVio.Forms
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.applicationMenu1 = new DevExpress.XtraBars.Ribbon.ApplicationMenu(this.components);
+            this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPage2 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPage3 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPage4 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPage5 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup3 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup4 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup5 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup6 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup7 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup8 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup9 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup10 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.ribbonPageGroup11 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.barButtonItem56 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem57 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem58 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem59 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem60 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem61 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem62 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem63 = new DevExpress.XtraBars.BarButtonItem();
+            this.barListItem1 = new DevExpress.XtraBars.BarListItem();
+            this.barButtonItem64 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem65 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem66 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem67 = new DevExpress.XtraBars.BarButtonItem();
+            this.barCheckItem1 = new DevExpress.XtraBars.BarCheckItem();
+            this.beIMainPolarTrackAngle = new DevExpress.XtraBars.BarEditItem();
+            this.repositoryItemGALVAVIKRotationEdit1 = new GALVAVIK.Controls.RepositoryItemGALVAVIKRotationEdit();
+            this.barButtonItem68 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem69 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem70 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem71 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem72 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem73 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem74 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem75 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem76 = new DevExpress.XtraBars.BarButtonItem();
+            this.barCheckItem2 = new DevExpress.XtraBars.BarCheckItem();
+            this.bciStartPage = new DevExpress.XtraBars.BarCheckItem();
+            this.barMdiChildrenListItem1 = new DevExpress.XtraBars.BarMdiChildrenListItem();
+            this.ribbonGalleryBarItem1 = new DevExpress.XtraBars.RibbonGalleryBarItem();
+            this.barButtonItem77 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem78 = new DevExpress.XtraBars.BarButtonItem();
+            this.reportGallery = new DevExpress.XtraBars.RibbonGalleryBarItem();
+            this.barButtonItem79 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem9 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem10 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem11 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem12 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem13 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem14 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem15 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem16 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem17 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem18 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem19 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem20 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem21 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem22 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem23 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem24 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem25 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem26 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem27 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem28 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem29 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem30 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem31 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem33 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem34 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem35 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem36 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem37 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem38 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem39 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem40 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem41 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem42 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem43 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem44 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem45 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem46 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem47 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem48 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem49 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem50 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem51 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem52 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem53 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem54 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem55 = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
+            this.statusInfoItem = new DevExpress.XtraBars.BarStaticItem();
+            this.lblCoord = new DevExpress.XtraBars.BarStaticItem();
+            this.barEditItem5 = new DevExpress.XtraBars.BarEditItem();
+            this.repositoryItemProgressBar3 = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
+            this.dockManager1 = new DevExpress.XtraBars.Docking.DockManager(this.components);
+            this.dockPanel1 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.projectExplorer = new AldaVio.UserControls.ucProjectExplorer();
+            this.splitterControl1 = new DevExpress.XtraEditors.SplitterControl();
+            this.find1 = new AldaVio.Find.ucFind();
+            this.dockPanel2 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel2_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.drawCables = new AldaVio.UserControls.ucDrawCables();
+            this.dockPanel3 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel3_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.CommandLine = new AldaVio.UserControls.ucCommandLine();
+            this.panelContainer1 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel4 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel4_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.propertyGrid = new vdPropertyGrid.vdPropertyGrid();
+            this.dockPanel5 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel5_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.ucDrawingProperties1 = new AldaVio.UserControls.ucDrawingProperties();
+            this.dockPanel6 = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel6_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.planViewLib = new AldaVio.UserControls.ucPlanViewLib();
+            this.tabbedMdiManager = new AldaVio.HelperClasses.MyXtraTabbedMdiManager(this.components);
+            this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
+            this.alertControl1 = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, null, true, true);
+            this.autoSaveTimer = new System.Windows.Forms.Timer(this.components);
+            this.portInfoTimer = new System.Windows.Forms.Timer(this.components);
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.closingWorker = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+            this.bgwIndex = new System.ComponentModel.BackgroundWorker();
+            this.printBarManager1 = new DevExpress.XtraPrinting.Preview.PrintBarManager();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).BeginInit();
+            this.dockPanel1.SuspendLayout();
+            this.dockPanel1_Container.SuspendLayout();
+            this.dockPanel2.SuspendLayout();
+            this.dockPanel2_Container.SuspendLayout();
+            this.dockPanel3.SuspendLayout();
+            this.dockPanel3_Container.SuspendLayout();
+            this.panelContainer1.SuspendLayout();
+            this.dockPanel4.SuspendLayout();
+            this.dockPanel4_Container.SuspendLayout();
+            this.dockPanel5.SuspendLayout();
+            this.dockPanel5_Container.SuspendLayout();
+            this.dockPanel6.SuspendLayout();
+            this.dockPanel6_Container.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ribbonControl1
+            // 
+            this.ribbonControl1.ApplicationButtonDropDownControl = this.applicationMenu1;
+            this.ribbonControl1.ApplicationButtonText = "Datei";
+            this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+                this.barButtonItem56,
+                this.barButtonItem57,
+                this.barButtonItem58,
+                this.barButtonItem59,
+                this.barButtonItem60,
+                this.barButtonItem61,
+                this.barButtonItem62,
+                this.barButtonItem63,
+                this.barListItem1,
+                this.barButtonItem64,
+                this.barButtonItem65,
+                this.barButtonItem66,
+                this.barButtonItem67,
+                this.barCheckItem1,
+                this.beIMainPolarTrackAngle,
+                this.barButtonItem68,
+                this.barButtonItem69,
+                this.barButtonItem70,
+                this.barButtonItem71,
+                this.barButtonItem72,
+                this.barButtonItem73,
+                this.barButtonItem74,
+                this.barButtonItem75,
+                this.barButtonItem76,
+                this.barCheckItem2,
+                this.bciStartPage,
+                this.barMdiChildrenListItem1,
+                this.ribbonGalleryBarItem1,
+                this.barButtonItem77,
+                this.barButtonItem78,
+                this.reportGallery,
+                this.barButtonItem79,
+                this.statusInfoItem,
+                this.lblCoord,
+                this.barEditItem5,
+                this.barButtonItem1,
+                this.barButtonItem2,
+                this.barButtonItem3,
+                this.barButtonItem4,
+                this.barButtonItem5,
+                this.barButtonItem7,
+                this.barButtonItem8,
+                this.barButtonItem9,
+                this.barButtonItem10,
+                this.barButtonItem11,
+                this.barButtonItem12,
+                this.barButtonItem13,
+                this.barButtonItem14,
+                this.barButtonItem15,
+                this.barButtonItem16,
+                this.barButtonItem17,
+                this.barButtonItem18,
+                this.barButtonItem19,
+                this.barButtonItem20,
+                this.barButtonItem21,
+                this.barButtonItem22,
+                this.barButtonItem23,
+                this.barButtonItem24,
+                this.barButtonItem25,
+                this.barButtonItem26,
+                this.barButtonItem27,
+                this.barButtonItem28,
+                this.barButtonItem29,
+                this.barButtonItem30,
+                this.barButtonItem31,
+                this.barButtonItem33,
+                this.barButtonItem34,
+                this.barButtonItem35,
+                this.barButtonItem36,
+                this.barButtonItem37,
+                this.barButtonItem38,
+                this.barButtonItem39,
+                this.barButtonItem40,
+                this.barButtonItem41,
+                this.barButtonItem42,
+                this.barButtonItem43,
+                this.barButtonItem44,
+                this.barButtonItem45,
+                this.barButtonItem46,
+                this.barButtonItem47,
+                this.barButtonItem48,
+                this.barButtonItem49,
+                this.barButtonItem50,
+                this.barButtonItem51,
+                this.barButtonItem52,
+                this.barButtonItem53,
+                this.barButtonItem54,
+                this.barButtonItem55});
+            this.ribbonControl1.Name = "ribbonControl1";
+            this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+                this.ribbonPage1,
+                this.ribbonPage2,
+                this.ribbonPage3,
+                this.ribbonPage4,
+                this.ribbonPage5});
+            this.ribbonControl1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+                this.repositoryItemGALVAVIKRotationEdit1,
+                this.repositoryItemProgressBar3});
+            this.ribbonControl1.StatusBar = this.ribbonStatusBar1;
+            this.ribbonControl1.ShortcutItemClick += new DevExpress.XtraBars.ShortcutItemClickEventHandler(this.ribbonControl1_ShortcutItemClick);
+            this.ribbonControl1.ShowCustomizationMenu += new DevExpress.XtraBars.Ribbon.RibbonCustomizationMenuEventHandler(this.ribbonControl1_ShowCustomizationMenu);
+            this.ribbonControl1.SelectedPageChanging += new DevExpress.XtraBars.Ribbon.RibbonPageChangingEventHandler(this.ribbonControl1_SelectedPageChanging);
+            this.ribbonControl1.Merge += new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(this.ribbonControl1_Merge);
+            this.ribbonControl1.UnMerge += new DevExpress.XtraBars.Ribbon.RibbonMergeEventHandler(this.ribbonControl1_UnMerge);
+            // 
+            // applicationMenu1: the file menu of the application button
+            // 
+            this.applicationMenu1.ItemLinks.Add(this.barButtonItem56);
+            this.applicationMenu1.ItemLinks.Add(this.barButtonItem57);
+            this.applicationMenu1.ItemLinks.Add(this.barButtonItem58);
+            this.applicationMenu1.ItemLinks.Add(this.barButtonItem59);
+            this.applicationMenu1.ItemLinks.Add(this.barListItem1, true);
+            this.applicationMenu1.ItemLinks.Add(this.barButtonItem63, true);
+            this.applicationMenu1.Name = "applicationMenu1";
+            this.applicationMenu1.Ribbon = this.ribbonControl1;
+            // 
+            // ribbonPage1: Start
+            // 
+            this.ribbonPage1.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+                this.ribbonPageGroup1,
+                this.ribbonPageGroup2,
+                this.ribbonPageGroup3});
+            this.ribbonPage1.Name = "ribbonPage1";
+            this.ribbonPage1.Text = "Start";
+            // 
+            // ribbonPageGroup1: file commands
+            // 
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem56);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem57);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem58);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem60, true);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem61);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem62);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barListItem1, true);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem63, true);
+            this.ribbonPageGroup1.Name = "ribbonPageGroup1";
+            this.ribbonPageGroup1.Text = "Datei";
+            this.ribbonPageGroup1.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPageGroup2: drawing tools
+            // 
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem64);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem65);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem66);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem67);
+            this.ribbonPageGroup2.Name = "ribbonPageGroup2";
+            this.ribbonPageGroup2.Text = "Zeichnen";
+            this.ribbonPageGroup2.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPageGroup3: object snap and polar tracking
+            // 
+            this.ribbonPageGroup3.ItemLinks.Add(this.barCheckItem1);
+            this.ribbonPageGroup3.ItemLinks.Add(this.beIMainPolarTrackAngle);
+            this.ribbonPageGroup3.Name = "ribbonPageGroup3";
+            this.ribbonPageGroup3.Text = "Fang";
+            this.ribbonPageGroup3.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPage2: Ansicht
+            // 
+            this.ribbonPage2.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+                this.ribbonPageGroup4,
+                this.ribbonPageGroup5,
+                this.ribbonPageGroup6});
+            this.ribbonPage2.Name = "ribbonPage2";
+            this.ribbonPage2.Text = "Ansicht";
+            // 
+            // ribbonPageGroup4: zoom and pan
+            // 
+            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem68);
+            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem69);
+            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem70);
+            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem71);
+            this.ribbonPageGroup4.ItemLinks.Add(this.barButtonItem72);
+            this.ribbonPageGroup4.Name = "ribbonPageGroup4";
+            this.ribbonPageGroup4.Text = "Ansicht";
+            this.ribbonPageGroup4.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPageGroup5: panels and windows
+            // 
+            this.ribbonPageGroup5.ItemLinks.Add(this.barButtonItem73);
+            this.ribbonPageGroup5.ItemLinks.Add(this.barButtonItem74);
+            this.ribbonPageGroup5.ItemLinks.Add(this.barButtonItem75);
+            this.ribbonPageGroup5.ItemLinks.Add(this.barButtonItem76);
+            this.ribbonPageGroup5.ItemLinks.Add(this.barCheckItem2);
+            this.ribbonPageGroup5.ItemLinks.Add(this.bciStartPage, true);
+            this.ribbonPageGroup5.ItemLinks.Add(this.barMdiChildrenListItem1);
+            this.ribbonPageGroup5.Name = "ribbonPageGroup5";
+            this.ribbonPageGroup5.Text = "Fenster";
+            this.ribbonPageGroup5.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPageGroup6: skins
+            // 
+            this.ribbonPageGroup6.ItemLinks.Add(this.ribbonGalleryBarItem1);
+            this.ribbonPageGroup6.Name = "ribbonPageGroup6";
+            this.ribbonPageGroup6.Text = "Design";
+            this.ribbonPageGroup6.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPage3: Schaltplan
+            // 
+            this.ribbonPage3.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+                this.ribbonPageGroup7,
+                this.ribbonPageGroup8});
+            this.ribbonPage3.Name = "ribbonPage3";
+            this.ribbonPage3.Text = "Schaltplan";
+            // 
+            // ribbonPageGroup7: switches
+            // 
+            this.ribbonPageGroup7.ItemLinks.Add(this.barButtonItem77);
+            this.ribbonPageGroup7.Name = "ribbonPageGroup7";
+            this.ribbonPageGroup7.Text = "Schalter";
+            this.ribbonPageGroup7.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPageGroup8: diodes
+            // 
+            this.ribbonPageGroup8.ItemLinks.Add(this.barButtonItem78);
+            this.ribbonPageGroup8.Name = "ribbonPageGroup8";
+            this.ribbonPageGroup8.Text = "Dioden";
+            this.ribbonPageGroup8.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPage4: Berichte
+            // 
+            this.ribbonPage4.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+                this.ribbonPageGroup10});
+            this.ribbonPage4.Name = "ribbonPage4";
+            this.ribbonPage4.Text = "Berichte";
+            // 
+            // ribbonPageGroup10: reports
+            // 
+            this.ribbonPageGroup10.ItemLinks.Add(this.reportGallery);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barButtonItem79);
+            this.ribbonPageGroup10.Name = "ribbonPageGroup10";
+            this.ribbonPageGroup10.Text = "Berichte";
+            this.ribbonPageGroup10.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPage5: Extras
+            // 
+            this.ribbonPage5.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+                this.ribbonPageGroup9,
+                this.ribbonPageGroup11});
+            this.ribbonPage5.Name = "ribbonPage5";
+            this.ribbonPage5.Text = "Extras";
+            // 
+            // ribbonPageGroup9, ribbonPageGroup11: the further commands
+            // 
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem1);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem2);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem3);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem4);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem5);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem7);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem8);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem9);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem10);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem11);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem12);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem13);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem14);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem15);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem16);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem17);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem18);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem19);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem20);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem21);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem22);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem23);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem24);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem25);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem26);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem27);
+            this.ribbonPageGroup9.Name = "ribbonPageGroup9";
+            this.ribbonPageGroup9.Text = "Befehle";
+            this.ribbonPageGroup9.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem28);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem29);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem30);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem31);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem33);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem34);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem35);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem36);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem37);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem38);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem39);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem40);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem41);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem42);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem43);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem44);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem45);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem46);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem47);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem48);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem49);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem50);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem51);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem52);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem53);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem54);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem55);
+            this.ribbonPageGroup11.Name = "ribbonPageGroup11";
+            this.ribbonPageGroup11.Text = "Weitere Befehle";
+            this.ribbonPageGroup11.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // file items
+            // 
+            this.barButtonItem56.Caption = "Öffnen";
+            this.barButtonItem56.Name = "barButtonItem56";
+            this.barButtonItem56.Tag = "OPEN";
+            this.barButtonItem56.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O);
+            this.barButtonItem56.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
+            this.barButtonItem57.Caption = "Speichern";
+            this.barButtonItem57.Name = "barButtonItem57";
+            this.barButtonItem57.Tag = "SAVE";
+            this.barButtonItem57.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S);
+            this.barButtonItem57.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
+            this.barButtonItem58.Caption = "Speichern unter";
+            this.barButtonItem58.Name = "barButtonItem58";
+            this.barButtonItem58.Tag = "SAVEAS";
+            this.barButtonItem58.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
+            this.barButtonItem59.Caption = "Projekt schließen";
+            this.barButtonItem59.Name = "barButtonItem59";
+            this.barButtonItem59.Tag = "CLOSE";
+            this.barButtonItem59.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
+            this.barButtonItem60.Caption = "Importieren";
+            this.barButtonItem60.Name = "barButtonItem60";
+            this.barButtonItem60.Tag = "IMPORT";
+            this.barButtonItem60.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
+            this.barButtonItem61.Caption = "Exportieren";
+            this.barButtonItem61.Name = "barButtonItem61";
+            this.barButtonItem61.Tag = "EXPORT";
+            this.barButtonItem61.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
+            this.barButtonItem62.Caption = "Sichern";
+            this.barButtonItem62.Name = "barButtonItem62";
+            this.barButtonItem62.Tag = "BACKUP";
+            this.barButtonItem62.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
+            this.barButtonItem63.Caption = "Beenden";
+            this.barButtonItem63.Name = "barButtonItem63";
+            this.barButtonItem63.Tag = "EXIT";
+            this.barButtonItem63.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
+            this.barListItem1.Caption = "Zuletzt geöffnet";
+            this.barListItem1.Name = "barListItem1";
+            this.barListItem1.ShowNumbers = true;
+            this.barListItem1.ListItemClick += new DevExpress.XtraBars.ListItemClickEventHandler(this.OnListItemClick);
+            // 
+            // drawing tool items
+            // 
+            this.barButtonItem64.Caption = "Kabel zeichnen";
+            this.barButtonItem64.Name = "barButtonItem64";
+            this.barButtonItem64.Tag = "DRAWCABLES";
+            this.barButtonItem64.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F3);
+            this.barButtonItem64.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDrawCablesItemClick);
+            this.barButtonItem65.Caption = "Linie";
+            this.barButtonItem65.Name = "barButtonItem65";
+            this.barButtonItem65.Tag = "LINE";
+            this.barButtonItem65.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToolCommandClick);
+            this.barButtonItem66.Caption = "Löschen";
+            this.barButtonItem66.Name = "barButtonItem66";
+            this.barButtonItem66.Tag = "ERASE";
+            this.barButtonItem66.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToolCommandClick);
+            this.barButtonItem67.Caption = "Verschieben";
+            this.barButtonItem67.Name = "barButtonItem67";
+            this.barButtonItem67.Tag = "MOVE";
+            this.barButtonItem67.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToolCommandClick);
+            this.barCheckItem1.Caption = "Automatische Wiederholung";
+            this.barCheckItem1.Name = "barCheckItem1";
+            this.barCheckItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOsnapOptionItemClick);
+            this.beIMainPolarTrackAngle.Caption = "Polarwinkel";
+            this.beIMainPolarTrackAngle.Edit = this.repositoryItemGALVAVIKRotationEdit1;
+            this.beIMainPolarTrackAngle.EditValue = 90D;
+            this.beIMainPolarTrackAngle.EditWidth = 80;
+            this.beIMainPolarTrackAngle.Name = "beIMainPolarTrackAngle";
+            this.repositoryItemGALVAVIKRotationEdit1.Name = "repositoryItemGALVAVIKRotationEdit1";
+            // 
+            // view items
+            // 
+            this.barButtonItem68.Caption = "Vergrößern";
+            this.barButtonItem68.Name = "barButtonItem68";
+            this.barButtonItem68.Tag = "ZOOMIN";
+            this.barButtonItem68.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barButtonItem69.Caption = "Verkleinern";
+            this.barButtonItem69.Name = "barButtonItem69";
+            this.barButtonItem69.Tag = "ZOOMOUT";
+            this.barButtonItem69.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barButtonItem70.Caption = "Ansicht verschieben";
+            this.barButtonItem70.Name = "barButtonItem70";
+            this.barButtonItem70.Tag = "PAN";
+            this.barButtonItem70.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barButtonItem71.Caption = "Alles zeigen";
+            this.barButtonItem71.Name = "barButtonItem71";
+            this.barButtonItem71.Tag = "ZOOMEXTENTS";
+            this.barButtonItem71.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barButtonItem72.Caption = "Neu zeichnen";
+            this.barButtonItem72.Name = "barButtonItem72";
+            this.barButtonItem72.Tag = "REDRAW";
+            this.barButtonItem72.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barButtonItem73.Caption = "Projekt-Explorer";
+            this.barButtonItem73.Name = "barButtonItem73";
+            this.barButtonItem73.Tag = "WC_SHOW_EXPLORER_PANEL";
+            this.barButtonItem73.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barButtonItem74.Caption = "Kabel zeichnen";
+            this.barButtonItem74.Name = "barButtonItem74";
+            this.barButtonItem74.Tag = "WC_SHOW_DRAW_CABLES_PANEL";
+            this.barButtonItem74.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barButtonItem75.Caption = "Eigenschaften";
+            this.barButtonItem75.Name = "barButtonItem75";
+            this.barButtonItem75.Tag = "WC_SHOW_PROPERTY_GRID_PANEL";
+            this.barButtonItem75.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barButtonItem76.Caption = "Planansicht-Bibliothek";
+            this.barButtonItem76.Name = "barButtonItem76";
+            this.barButtonItem76.Tag = "WC_SHOW_PLAN_VIEW_PANEL";
+            this.barButtonItem76.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnViewItemClick);
+            this.barCheckItem2.Caption = "Planansicht";
+            this.barCheckItem2.Name = "barCheckItem2";
+            this.barCheckItem2.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTogglePlanView);
+            this.bciStartPage.Caption = "Startseite";
+            this.bciStartPage.Name = "bciStartPage";
+            this.barMdiChildrenListItem1.Caption = "Fenster";
+            this.barMdiChildrenListItem1.Name = "barMdiChildrenListItem1";
+            this.ribbonGalleryBarItem1.Caption = "Design";
+            this.ribbonGalleryBarItem1.Name = "ribbonGalleryBarItem1";
+            this.ribbonGalleryBarItem1.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.OnColorThemeChanged);
+            // 
+            // schematic items
+            // 
+            this.barButtonItem77.Caption = "Schalter umschalten";
+            this.barButtonItem77.Name = "barButtonItem77";
+            this.barButtonItem77.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleSwitchItemClick);
+            this.barButtonItem78.Caption = "Diodenoptionen";
+            this.barButtonItem78.Name = "barButtonItem78";
+            this.barButtonItem78.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDiodeOptionItemClick);
+            // 
+            // report items
+            // 
+            this.reportGallery.Caption = "Berichte";
+            this.reportGallery.Name = "reportGallery";
+            this.reportGallery.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.reportGallery_GalleryItemClick);
+            this.barButtonItem79.Caption = "Bericht öffnen";
+            this.barButtonItem79.Name = "barButtonItem79";
+            this.barButtonItem79.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnReportItemClick);
+            // 
+            // further command items
+            // 
+            this.barButtonItem1.Caption = "Befehl 1";
+            this.barButtonItem1.Name = "barButtonItem1";
+            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick1);
+            this.barButtonItem2.Caption = "Befehl 2";
+            this.barButtonItem2.Name = "barButtonItem2";
+            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick2);
+            this.barButtonItem3.Caption = "Befehl 3";
+            this.barButtonItem3.Name = "barButtonItem3";
+            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick3);
+            this.barButtonItem4.Caption = "Befehl 4";
+            this.barButtonItem4.Name = "barButtonItem4";
+            this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick4);
+            this.barButtonItem5.Caption = "Befehl 5";
+            this.barButtonItem5.Name = "barButtonItem5";
+            this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick5);
+            this.barButtonItem7.Caption = "Befehl 7";
+            this.barButtonItem7.Name = "barButtonItem7";
+            this.barButtonItem7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick7);
+            this.barButtonItem8.Caption = "Befehl 8";
+            this.barButtonItem8.Name = "barButtonItem8";
+            this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick8);
+            this.barButtonItem9.Caption = "Befehl 9";
+            this.barButtonItem9.Name = "barButtonItem9";
+            this.barButtonItem9.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick9);
+            this.barButtonItem10.Caption = "Befehl 10";
+            this.barButtonItem10.Name = "barButtonItem10";
+            this.barButtonItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick10);
+            this.barButtonItem11.Caption = "Befehl 11";
+            this.barButtonItem11.Name = "barButtonItem11";
+            this.barButtonItem11.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick11);
+            this.barButtonItem12.Caption = "Befehl 12";
+            this.barButtonItem12.Name = "barButtonItem12";
+            this.barButtonItem12.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick12);
+            this.barButtonItem13.Caption = "Befehl 13";
+            this.barButtonItem13.Name = "barButtonItem13";
+            this.barButtonItem13.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick13);
+            this.barButtonItem14.Caption = "Befehl 14";
+            this.barButtonItem14.Name = "barButtonItem14";
+            this.barButtonItem14.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick14);
+            this.barButtonItem15.Caption = "Befehl 15";
+            this.barButtonItem15.Name = "barButtonItem15";
+            this.barButtonItem15.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick15);
+            this.barButtonItem16.Caption = "Befehl 16";
+            this.barButtonItem16.Name = "barButtonItem16";
+            this.barButtonItem16.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick16);
+            this.barButtonItem17.Caption = "Befehl 17";
+            this.barButtonItem17.Name = "barButtonItem17";
+            this.barButtonItem17.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick17);
+            this.barButtonItem18.Caption = "Befehl 18";
+            this.barButtonItem18.Name = "barButtonItem18";
+            this.barButtonItem18.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick18);
+            this.barButtonItem19.Caption = "Befehl 19";
+            this.barButtonItem19.Name = "barButtonItem19";
+            this.barButtonItem19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick19);
+            this.barButtonItem20.Caption = "Befehl 20";
+            this.barButtonItem20.Name = "barButtonItem20";
+            this.barButtonItem20.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick20);
+            this.barButtonItem21.Caption = "Befehl 21";
+            this.barButtonItem21.Name = "barButtonItem21";
+            this.barButtonItem21.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick21);
+            this.barButtonItem22.Caption = "Befehl 22";
+            this.barButtonItem22.Name = "barButtonItem22";
+            this.barButtonItem22.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick22);
+            this.barButtonItem23.Caption = "Befehl 23";
+            this.barButtonItem23.Name = "barButtonItem23";
+            this.barButtonItem23.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick23);
+            this.barButtonItem24.Caption = "Befehl 24";
+            this.barButtonItem24.Name = "barButtonItem24";
+            this.barButtonItem24.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick24);
+            this.barButtonItem25.Caption = "Befehl 25";
+            this.barButtonItem25.Name = "barButtonItem25";
+            this.barButtonItem25.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick25);
+            this.barButtonItem26.Caption = "Befehl 26";
+            this.barButtonItem26.Name = "barButtonItem26";
+            this.barButtonItem26.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick26);
+            this.barButtonItem27.Caption = "Befehl 27";
+            this.barButtonItem27.Name = "barButtonItem27";
+            this.barButtonItem27.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick27);
+            this.barButtonItem28.Caption = "Befehl 28";
+            this.barButtonItem28.Name = "barButtonItem28";
+            this.barButtonItem28.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick28);
+            this.barButtonItem29.Caption = "Befehl 29";
+            this.barButtonItem29.Name = "barButtonItem29";
+            this.barButtonItem29.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick29);
+            this.barButtonItem30.Caption = "Befehl 30";
+            this.barButtonItem30.Name = "barButtonItem30";
+            this.barButtonItem30.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick30);
+            this.barButtonItem31.Caption = "Befehl 31";
+            this.barButtonItem31.Name = "barButtonItem31";
+            this.barButtonItem31.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick31);
+            this.barButtonItem33.Caption = "Befehl 33";
+            this.barButtonItem33.Name = "barButtonItem33";
+            this.barButtonItem33.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick33);
+            this.barButtonItem34.Caption = "Befehl 34";
+            this.barButtonItem34.Name = "barButtonItem34";
+            this.barButtonItem34.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick34);
+            this.barButtonItem35.Caption = "Befehl 35";
+            this.barButtonItem35.Name = "barButtonItem35";
+            this.barButtonItem35.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick35);
+            this.barButtonItem36.Caption = "Befehl 36";
+            this.barButtonItem36.Name = "barButtonItem36";
+            this.barButtonItem36.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick36);
+            this.barButtonItem37.Caption = "Befehl 37";
+            this.barButtonItem37.Name = "barButtonItem37";
+            this.barButtonItem37.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick37);
+            this.barButtonItem38.Caption = "Befehl 38";
+            this.barButtonItem38.Name = "barButtonItem38";
+            this.barButtonItem38.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick38);
+            this.barButtonItem39.Caption = "Befehl 39";
+            this.barButtonItem39.Name = "barButtonItem39";
+            this.barButtonItem39.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick39);
+            this.barButtonItem40.Caption = "Befehl 40";
+            this.barButtonItem40.Name = "barButtonItem40";
+            this.barButtonItem40.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick40);
+            this.barButtonItem41.Caption = "Befehl 41";
+            this.barButtonItem41.Name = "barButtonItem41";
+            this.barButtonItem41.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick41);
+            this.barButtonItem42.Caption = "Befehl 42";
+            this.barButtonItem42.Name = "barButtonItem42";
+            this.barButtonItem42.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick42);
+            this.barButtonItem43.Caption = "Befehl 43";
+            this.barButtonItem43.Name = "barButtonItem43";
+            this.barButtonItem43.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick43);
+            this.barButtonItem44.Caption = "Befehl 44";
+            this.barButtonItem44.Name = "barButtonItem44";
+            this.barButtonItem44.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick44);
+            this.barButtonItem45.Caption = "Befehl 45";
+            this.barButtonItem45.Name = "barButtonItem45";
+            this.barButtonItem45.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick45);
+            this.barButtonItem46.Caption = "Befehl 46";
+            this.barButtonItem46.Name = "barButtonItem46";
+            this.barButtonItem46.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick46);
+            this.barButtonItem47.Caption = "Befehl 47";
+            this.barButtonItem47.Name = "barButtonItem47";
+            this.barButtonItem47.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick47);
+            this.barButtonItem48.Caption = "Befehl 48";
+            this.barButtonItem48.Name = "barButtonItem48";
+            this.barButtonItem48.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick48);
+            this.barButtonItem49.Caption = "Befehl 49";
+            this.barButtonItem49.Name = "barButtonItem49";
+            this.barButtonItem49.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick49);
+            this.barButtonItem50.Caption = "Befehl 50";
+            this.barButtonItem50.Name = "barButtonItem50";
+            this.barButtonItem50.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick50);
+            this.barButtonItem51.Caption = "Befehl 51";
+            this.barButtonItem51.Name = "barButtonItem51";
+            this.barButtonItem51.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick51);
+            this.barButtonItem52.Caption = "Befehl 52";
+            this.barButtonItem52.Name = "barButtonItem52";
+            this.barButtonItem52.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick52);
+            this.barButtonItem53.Caption = "Befehl 53";
+            this.barButtonItem53.Name = "barButtonItem53";
+            this.barButtonItem53.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick53);
+            this.barButtonItem54.Caption = "Befehl 54";
+            this.barButtonItem54.Name = "barButtonItem54";
+            this.barButtonItem54.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick54);
+            this.barButtonItem55.Caption = "Befehl 55";
+            this.barButtonItem55.Name = "barButtonItem55";
+            this.barButtonItem55.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick55);
+            // 
+            // ribbonStatusBar1
+            // 
+            this.ribbonStatusBar1.ItemLinks.Add(this.statusInfoItem);
+            this.ribbonStatusBar1.ItemLinks.Add(this.lblCoord);
+            this.ribbonStatusBar1.ItemLinks.Add(this.barEditItem5);
+            this.ribbonStatusBar1.Name = "ribbonStatusBar1";
+            this.ribbonStatusBar1.Ribbon = this.ribbonControl1;
+            this.statusInfoItem.AllowHtmlText = true;
+            this.statusInfoItem.Caption = "Bereit";
+            this.statusInfoItem.Name = "statusInfoItem";
+            this.lblCoord.Caption = "0.00, 0.00";
+            this.lblCoord.Name = "lblCoord";
+            this.barEditItem5.Edit = this.repositoryItemProgressBar3;
+            this.barEditItem5.EditWidth = 150;
+            this.barEditItem5.Name = "barEditItem5";
+            this.repositoryItemProgressBar3.Name = "repositoryItemProgressBar3";
+            // 
+            // dockManager1
+            // 
+            this.dockManager1.Form = this;
+            this.dockManager1.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
+                this.dockPanel1,
+                this.dockPanel2,
+                this.panelContainer1,
+                this.dockPanel6,
+                this.dockPanel3});
+            this.dockManager1.ShownPanel += new DevExpress.XtraBars.Docking.DockPanelEventHandler(this.OnDockPanelShown);
+            this.dockManager1.ClosedPanel += new DevExpress.XtraBars.Docking.DockPanelEventHandler(this.OnDockPanelEvent2);
+            this.dockManager1.VisibilityChanged += new DevExpress.XtraBars.Docking.VisibilityChangedEventHandler(this.dockManager1_VisibilityChanged);
+            this.dockManager1.ActivePanelChanged += new DevExpress.XtraBars.Docking.ActivePanelChangedEventHandler(this.dockManager1_ActivePanelChanged);
+            // 
+            // dockPanel1: project explorer above the find panel
+            // 
+            this.dockPanel1.Controls.Add(this.dockPanel1_Container);
+            this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Left;
+            this.dockPanel1.Name = "dockPanel1";
+            this.dockPanel1.OriginalSize = new System.Drawing.Size(250, 200);
+            this.dockPanel1.Size = new System.Drawing.Size(250, 600);
+            this.dockPanel1.Text = "Projekt-Explorer";
+            this.dockPanel1.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick1);
+            this.dockPanel1_Container.Controls.Add(this.projectExplorer);
+            this.dockPanel1_Container.Controls.Add(this.splitterControl1);
+            this.dockPanel1_Container.Controls.Add(this.find1);
+            this.dockPanel1_Container.Name = "dockPanel1_Container";
+            this.projectExplorer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.projectExplorer.Name = "projectExplorer";
+            this.projectExplorer.PopupMenuShowing += new AldaVio.HelperClasses.PopupMenuShowingEventHandler(this.OnPopupMenuShowing);
+            this.splitterControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.splitterControl1.Name = "splitterControl1";
+            this.find1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.find1.Name = "find1";
+            this.find1.Size = new System.Drawing.Size(250, 200);
+            // 
+            // dockPanel2: draw cables
+            // 
+            this.dockPanel2.Controls.Add(this.dockPanel2_Container);
+            this.dockPanel2.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.dockPanel2.Name = "dockPanel2";
+            this.dockPanel2.OriginalSize = new System.Drawing.Size(220, 200);
+            this.dockPanel2.Size = new System.Drawing.Size(220, 600);
+            this.dockPanel2.Text = "Kabel zeichnen";
+            this.dockPanel2.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick2);
+            this.dockPanel2_Container.Controls.Add(this.drawCables);
+            this.dockPanel2_Container.Name = "dockPanel2_Container";
+            this.drawCables.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.drawCables.Name = "drawCables";
+            // 
+            // dockPanel3: command line
+            // 
+            this.dockPanel3.Controls.Add(this.dockPanel3_Container);
+            this.dockPanel3.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
+            this.dockPanel3.Name = "dockPanel3";
+            this.dockPanel3.OriginalSize = new System.Drawing.Size(200, 110);
+            this.dockPanel3.Size = new System.Drawing.Size(1000, 110);
+            this.dockPanel3.Text = "Befehlszeile";
+            this.dockPanel3.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick3);
+            this.dockPanel3_Container.Controls.Add(this.CommandLine);
+            this.dockPanel3_Container.Name = "dockPanel3_Container";
+            this.CommandLine.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.CommandLine.Name = "CommandLine";
+            // 
+            // panelContainer1: property grid and drawing properties, one above the other
+            // 
+            this.panelContainer1.Controls.Add(this.dockPanel4);
+            this.panelContainer1.Controls.Add(this.dockPanel5);
+            this.panelContainer1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.panelContainer1.Name = "panelContainer1";
+            this.panelContainer1.OriginalSize = new System.Drawing.Size(250, 200);
+            this.panelContainer1.Size = new System.Drawing.Size(250, 600);
+            this.panelContainer1.Text = "Eigenschaften";
+            // 
+            // dockPanel4: property grid
+            // 
+            this.dockPanel4.Controls.Add(this.dockPanel4_Container);
+            this.dockPanel4.Dock = DevExpress.XtraBars.Docking.DockingStyle.Fill;
+            this.dockPanel4.Name = "dockPanel4";
+            this.dockPanel4.Text = "Eigenschaften";
+            this.dockPanel4.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick4);
+            this.dockPanel4_Container.Controls.Add(this.propertyGrid);
+            this.dockPanel4_Container.Name = "dockPanel4_Container";
+            this.propertyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.propertyGrid.Name = "propertyGrid";
+            // 
+            // dockPanel5: drawing properties
+            // 
+            this.dockPanel5.Controls.Add(this.dockPanel5_Container);
+            this.dockPanel5.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
+            this.dockPanel5.Name = "dockPanel5";
+            this.dockPanel5.Size = new System.Drawing.Size(250, 260);
+            this.dockPanel5.Text = "Zeichnungseigenschaften";
+            this.dockPanel5.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick5);
+            this.dockPanel5_Container.Controls.Add(this.ucDrawingProperties1);
+            this.dockPanel5_Container.Name = "dockPanel5_Container";
+            this.ucDrawingProperties1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ucDrawingProperties1.Name = "ucDrawingProperties1";
+            // 
+            // dockPanel6: plan-view library
+            // 
+            this.dockPanel6.Controls.Add(this.dockPanel6_Container);
+            this.dockPanel6.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.dockPanel6.Name = "dockPanel6";
+            this.dockPanel6.OriginalSize = new System.Drawing.Size(260, 200);
+            this.dockPanel6.Size = new System.Drawing.Size(260, 600);
+            this.dockPanel6.Text = "Planansicht-Bibliothek";
+            this.dockPanel6_Container.Controls.Add(this.planViewLib);
+            this.dockPanel6_Container.Name = "dockPanel6_Container";
+            this.planViewLib.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.planViewLib.Name = "planViewLib";
+            // 
+            // tabbedMdiManager
+            // 
+            this.tabbedMdiManager.MdiParent = this;
+            this.tabbedMdiManager.PageAdded += new DevExpress.XtraTabbedMdi.MdiTabPageEventHandler(this.tabbedMdiManager_PageAdded);
+            this.tabbedMdiManager.Floating += new DevExpress.XtraTabbedMdi.FloatingEventHandler(this.tabbedMdiManager_Floating);
+            // 
+            // defaultLookAndFeel1
+            // 
+            this.defaultLookAndFeel1.LookAndFeel.StyleChanged += new System.EventHandler(this.OnStyleChanged);
+            // 
+            // alertControl1
+            // 
+            this.alertControl1.AlertClick += new DevExpress.XtraBars.Alerter.AlertClickEventHandler(this.alertControl1_AlertClick);
+            // 
+            // printBarManager1: the customization form and toolbars menu of the window's bars
+            // 
+            this.printBarManager1.Form = this;
+            this.printBarManager1.CreateCustomizationForm += new DevExpress.XtraBars.CreateCustomizationFormEventHandler(this.OnCreateCustomizationForm);
+            this.printBarManager1.ShowToolbarsContextMenu += new DevExpress.XtraBars.ShowToolbarsContextMenuEventHandler(this.OnShowToolbarsContextMenu);
+            // 
+            // autoSaveTimer: every ten minutes
+            // 
+            this.autoSaveTimer.Interval = 600000;
+            // 
+            // portInfoTimer: clears the port information in the status bar
+            // 
+            this.portInfoTimer.Interval = 15000;
+            this.portInfoTimer.Tick += new System.EventHandler(this.portInfoTimer_Tick);
+            // 
+            // timer1: checks the closing time
+            // 
+            this.timer1.Interval = 60000;
+            this.timer1.Tick += new System.EventHandler(this.OnEvent3);
+            // 
+            // closingWorker, backgroundWorker1, bgwIndex
+            // 
+            this.closingWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_DoWork1);
+            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_DoWork2);
+            this.bgwIndex.WorkerReportsProgress = true;
+            this.bgwIndex.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_DoWork3);
+            this.bgwIndex.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker_ProgressChanged);
+            this.bgwIndex.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker_RunWorkerCompleted);
+            // 
+            // frmMain
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1260, 960);
+            this.Controls.Add(this.ribbonStatusBar1);
+            this.Controls.Add(this.ribbonControl1);
+            this.IsMdiContainer = true;
+            this.KeyPreview = true;
+            this.Name = "frmMain";
+            this.Ribbon = this.ribbonControl1;
+            this.StatusBar = this.ribbonStatusBar1;
+            this.Text = "AldaVio";
+            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.Shown += new System.EventHandler(this.OnRunStartupScripts);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMain_KeyDown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmMain_KeyUp);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
+            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
+            this.dockPanel6_Container.ResumeLayout(false);
+            this.dockPanel6.ResumeLayout(false);
+            this.dockPanel5_Container.ResumeLayout(false);
+            this.dockPanel5.ResumeLayout(false);
+            this.dockPanel4_Container.ResumeLayout(false);
+            this.dockPanel4.ResumeLayout(false);
+            this.panelContainer1.ResumeLayout(false);
+            this.dockPanel3_Container.ResumeLayout(false);
+            this.dockPanel3.ResumeLayout(false);
+            this.dockPanel2_Container.ResumeLayout(false);
+            this.dockPanel2.ResumeLayout(false);
+            this.dockPanel1_Container.ResumeLayout(false);
+            this.dockPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private void InitializeExtraComponents()
