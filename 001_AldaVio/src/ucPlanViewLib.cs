@@ -4,8 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using System.Windows.Forms;
 using System.IO;
-using AldaVio.ProjectFile.Logik.Symbol;
-using Gibraltar.Windows;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
 using VectorDraw.Generics;
@@ -19,10 +17,6 @@ using AldaVio.ES;
 using System.Diagnostics.CodeAnalysis;
 using VectorDraw.Professional.Actions;
 using AldaVio.Delegates;
-using AldaVio.Editor.Actions;
-using AldaVio.FolderSync;
-using AldaVio.ODA;
-using AldaVio.Service;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Docking2010.Views;
@@ -35,19 +29,13 @@ using DevExpress.Utils.KeyboardHandler;
 
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
-using AldaVio.Navigation.Library;
 using AldaVio.ProjectFile.DAL;
-using TreeList.Compatibility;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 
 using System.ComponentModel;
-using VDF.Actions;
-using AldaVio.DWG;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using AldaVio.HelpClasses;
-using AldaVio.ProjectFile.Logik.PlanView;
 using AldaVio.UserControls;
 namespace AldaVio.UserControls
 {

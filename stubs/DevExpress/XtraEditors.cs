@@ -176,7 +176,7 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public string ErrorText { get; set; }
         public object OldEditValue { get; private set; }
-        public string EditorTypeName => GetType().Name;
+        public virtual string EditorTypeName => GetType().Name;
         public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public SuperToolTip SuperTip { get; set; }

@@ -1,6 +1,5 @@
 namespace GALVAVIK.Controls
 {
-    using GALVAVIK.Controls.Base;
     using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.Utils.Controls;
