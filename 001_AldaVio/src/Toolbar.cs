@@ -34,20 +34,20 @@ namespace AldaVio
         /// <summary>True for the toolbar that the ribbon shows.</summary>
         public bool IsRibbonMenu { get; }
 
-        public ToolbarButton OpenButton { get; } = new ToolbarButton("OPEN", "Open");
-        public ToolbarButton SaveButton { get; } = new ToolbarButton("SAVE", "Save");
-        public ToolbarButton SaveAsButton { get; } = new ToolbarButton("SAVEAS", "Save As");
-        public ToolbarButton ImportButton { get; } = new ToolbarButton("IMPORT", "Import");
-        public ToolbarButton ExportButton { get; } = new ToolbarButton("EXPORT", "Export");
-        public ToolbarButton BackupButton { get; } = new ToolbarButton("BACKUP", "Backup");
-        public ToolbarButton ExitButton { get; } = new ToolbarButton("EXIT", "Exit");
-        public ToolbarButton EraseButton { get; } = new ToolbarButton("ERASE", "Erase");
-        public ToolbarButton MoveButton { get; } = new ToolbarButton("MOVE", "Move");
-        public ToolbarButton ZoomInButton { get; } = new ToolbarButton("ZOOMIN", "Zoom In");
-        public ToolbarButton ZoomOutButton { get; } = new ToolbarButton("ZOOMOUT", "Zoom Out");
-        public ToolbarButton MoveCanvasDrawingArea { get; } = new ToolbarButton("PAN", "Pan");
-        public ToolbarButton ZoomExtendToAllButton { get; } = new ToolbarButton("ZOOMEXTENTS", "Zoom Extents");
-        public ToolbarButton RedrawButton { get; } = new ToolbarButton("REDRAW", "Redraw");
+        public ToolbarButton OpenButton { get; } = new ToolbarButton("OPEN", "Öffnen");
+        public ToolbarButton SaveButton { get; } = new ToolbarButton("SAVE", "Speichern");
+        public ToolbarButton SaveAsButton { get; } = new ToolbarButton("SAVEAS", "Speichern unter");
+        public ToolbarButton ImportButton { get; } = new ToolbarButton("IMPORT", "Importieren");
+        public ToolbarButton ExportButton { get; } = new ToolbarButton("EXPORT", "Exportieren");
+        public ToolbarButton BackupButton { get; } = new ToolbarButton("BACKUP", "Sichern");
+        public ToolbarButton ExitButton { get; } = new ToolbarButton("EXIT", "Beenden");
+        public ToolbarButton EraseButton { get; } = new ToolbarButton("ERASE", "Löschen");
+        public ToolbarButton MoveButton { get; } = new ToolbarButton("MOVE", "Verschieben");
+        public ToolbarButton ZoomInButton { get; } = new ToolbarButton("ZOOMIN", "Vergrößern");
+        public ToolbarButton ZoomOutButton { get; } = new ToolbarButton("ZOOMOUT", "Verkleinern");
+        public ToolbarButton MoveCanvasDrawingArea { get; } = new ToolbarButton("PAN", "Ansicht verschieben");
+        public ToolbarButton ZoomExtendToAllButton { get; } = new ToolbarButton("ZOOMEXTENTS", "Alles zeigen");
+        public ToolbarButton RedrawButton { get; } = new ToolbarButton("REDRAW", "Neu zeichnen");
     }
 
     /// <summary>

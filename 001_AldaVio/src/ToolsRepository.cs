@@ -140,18 +140,18 @@ namespace AldaVio
             Add(view, ribbonToolbar.ZoomExtendToAllButton);
             Add(view, ribbonToolbar.RedrawButton);
             ToolGroup panels = repository.AddGroup("RIBBON_HOME_PAGE_VIEWBOX_GROUP");
-            panels.AddMenuItem("WC_SHOW_DRAW_CABLES_PANEL", "Draw Cables");
-            panels.AddMenuItem("WC_SHOW_EXPLORER_PANEL", "Project Explorer");
-            panels.AddMenuItem("WC_SHOW_FRONT_VIEW_PANEL", "Front View");
-            panels.AddMenuItem("WC_SHOW_LAYER_PANEL", "Layers");
-            panels.AddMenuItem("WC_SHOW_PLAN_VIEW_PANEL", "Plan View Library");
-            panels.AddMenuItem("WC_SHOW_PROPERTY_GRID_PANEL", "Properties");
-            panels.AddMenuItem("WC_SHOW_SIDE_VIEW_PANEL", "Side View");
+            panels.AddMenuItem("WC_SHOW_DRAW_CABLES_PANEL", "Kabel zeichnen");
+            panels.AddMenuItem("WC_SHOW_EXPLORER_PANEL", "Projekt-Explorer");
+            panels.AddMenuItem("WC_SHOW_FRONT_VIEW_PANEL", "Vorderansicht");
+            panels.AddMenuItem("WC_SHOW_LAYER_PANEL", "Layer");
+            panels.AddMenuItem("WC_SHOW_PLAN_VIEW_PANEL", "Planansicht-Bibliothek");
+            panels.AddMenuItem("WC_SHOW_PROPERTY_GRID_PANEL", "Eigenschaften");
+            panels.AddMenuItem("WC_SHOW_SIDE_VIEW_PANEL", "Seitenansicht");
             ToolGroup compare = repository.AddGroup("RIBBON_HX_COMPARE_VIEW_GROUP");
-            compare.AddMenuItem("HxFrontView", "Front View");
-            compare.AddMenuItem("HxPlanView", "Plan View");
-            compare.AddMenuItem("HxSideView", "Side View");
-            compare.AddMenuItem("HxFWPVIew", "Front, Side and Plan View");
+            compare.AddMenuItem("HxFrontView", "Vorderansicht");
+            compare.AddMenuItem("HxPlanView", "Draufsicht");
+            compare.AddMenuItem("HxSideView", "Seitenansicht");
+            compare.AddMenuItem("HxFWPVIew", "Vorder-, Seiten- und Draufsicht");
             return repository;
         }
 

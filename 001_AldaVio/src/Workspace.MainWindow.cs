@@ -118,7 +118,7 @@ namespace AldaVio
         {
             if (showWarnings && Document != null && Document.IsModified)
             {
-                return MessageBox.Show("The drawing has unsaved changes. Close the project anyway?", "AldaVio",
+                return MessageBox.Show("Die Zeichnung hat ungespeicherte Änderungen. Projekt trotzdem schließen?", "AldaVio",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
             }
             return true;

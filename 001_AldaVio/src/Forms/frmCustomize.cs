@@ -73,14 +73,14 @@ namespace AldaVio.Forms
             this.treeCommands.AfterCheck += new TreeViewEventHandler(this.treeCommands_AfterCheck);
             this.btnClose.Dock = DockStyle.Bottom;
             this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "Close";
+            this.btnClose.Text = "Schließen";
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
             this.Controls.Add(this.treeCommands);
             this.Controls.Add(this.btnClose);
             this.ClientSize = new System.Drawing.Size(320, 420);
             this.Name = "frmCustomize";
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Customize";
+            this.Text = "Anpassen";
             this.ResumeLayout(false);
         }
     }

@@ -1813,6 +1813,7 @@ namespace AldaVio.Forms
             this.beIMainPolarTrackAngle.EditValue = 90D;
             this.beIMainPolarTrackAngle.EditWidth = 80;
             this.beIMainPolarTrackAngle.Name = "beIMainPolarTrackAngle";
+            this.repositoryItemGALVAVIKRotationEdit1.EditValueIsRadians = false;
             this.repositoryItemGALVAVIKRotationEdit1.Name = "repositoryItemGALVAVIKRotationEdit1";
             // 
             // view items
@@ -2063,7 +2064,6 @@ namespace AldaVio.Forms
             // 
             // dockManager1
             // 
-            this.dockManager1.Form = this;
             this.dockManager1.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
                 this.dockPanel1,
                 this.dockPanel2,
@@ -2080,8 +2080,8 @@ namespace AldaVio.Forms
             this.dockPanel1.Controls.Add(this.dockPanel1_Container);
             this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Left;
             this.dockPanel1.Name = "dockPanel1";
-            this.dockPanel1.OriginalSize = new System.Drawing.Size(250, 200);
-            this.dockPanel1.Size = new System.Drawing.Size(250, 600);
+            this.dockPanel1.OriginalSize = new System.Drawing.Size(220, 200);
+            this.dockPanel1.Size = new System.Drawing.Size(220, 600);
             this.dockPanel1.Text = "Projekt-Explorer";
             this.dockPanel1.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick1);
             this.dockPanel1_Container.Controls.Add(this.projectExplorer);
@@ -2095,15 +2095,15 @@ namespace AldaVio.Forms
             this.splitterControl1.Name = "splitterControl1";
             this.find1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.find1.Name = "find1";
-            this.find1.Size = new System.Drawing.Size(250, 200);
+            this.find1.Size = new System.Drawing.Size(220, 200);
             // 
             // dockPanel2: draw cables
             // 
             this.dockPanel2.Controls.Add(this.dockPanel2_Container);
             this.dockPanel2.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
             this.dockPanel2.Name = "dockPanel2";
-            this.dockPanel2.OriginalSize = new System.Drawing.Size(220, 200);
-            this.dockPanel2.Size = new System.Drawing.Size(220, 600);
+            this.dockPanel2.OriginalSize = new System.Drawing.Size(180, 200);
+            this.dockPanel2.Size = new System.Drawing.Size(180, 600);
             this.dockPanel2.Text = "Kabel zeichnen";
             this.dockPanel2.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick2);
             this.dockPanel2_Container.Controls.Add(this.drawCables);
@@ -2131,8 +2131,8 @@ namespace AldaVio.Forms
             this.panelContainer1.Controls.Add(this.dockPanel5);
             this.panelContainer1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
             this.panelContainer1.Name = "panelContainer1";
-            this.panelContainer1.OriginalSize = new System.Drawing.Size(250, 200);
-            this.panelContainer1.Size = new System.Drawing.Size(250, 600);
+            this.panelContainer1.OriginalSize = new System.Drawing.Size(230, 200);
+            this.panelContainer1.Size = new System.Drawing.Size(230, 600);
             this.panelContainer1.Text = "Eigenschaften";
             // 
             // dockPanel4: property grid
@@ -2140,7 +2140,7 @@ namespace AldaVio.Forms
             this.dockPanel4.Controls.Add(this.dockPanel4_Container);
             this.dockPanel4.Dock = DevExpress.XtraBars.Docking.DockingStyle.Fill;
             this.dockPanel4.Name = "dockPanel4";
-            this.dockPanel4.Text = "Eigenschaften";
+            this.dockPanel4.Text = "Objekteigenschaften";
             this.dockPanel4.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick4);
             this.dockPanel4_Container.Controls.Add(this.propertyGrid);
             this.dockPanel4_Container.Name = "dockPanel4_Container";
@@ -2152,7 +2152,7 @@ namespace AldaVio.Forms
             this.dockPanel5.Controls.Add(this.dockPanel5_Container);
             this.dockPanel5.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
             this.dockPanel5.Name = "dockPanel5";
-            this.dockPanel5.Size = new System.Drawing.Size(250, 260);
+            this.dockPanel5.Size = new System.Drawing.Size(230, 260);
             this.dockPanel5.Text = "Zeichnungseigenschaften";
             this.dockPanel5.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick5);
             this.dockPanel5_Container.Controls.Add(this.ucDrawingProperties1);
@@ -2163,10 +2163,10 @@ namespace AldaVio.Forms
             // dockPanel6: plan-view library
             // 
             this.dockPanel6.Controls.Add(this.dockPanel6_Container);
-            this.dockPanel6.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.dockPanel6.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
             this.dockPanel6.Name = "dockPanel6";
-            this.dockPanel6.OriginalSize = new System.Drawing.Size(260, 200);
-            this.dockPanel6.Size = new System.Drawing.Size(260, 600);
+            this.dockPanel6.OriginalSize = new System.Drawing.Size(200, 220);
+            this.dockPanel6.Size = new System.Drawing.Size(800, 220);
             this.dockPanel6.Text = "Planansicht-Bibliothek";
             this.dockPanel6_Container.Controls.Add(this.planViewLib);
             this.dockPanel6_Container.Name = "dockPanel6_Container";
@@ -2221,6 +2221,7 @@ namespace AldaVio.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1260, 960);
+            this.dockManager1.Form = this;
             this.Controls.Add(this.ribbonStatusBar1);
             this.Controls.Add(this.ribbonControl1);
             this.IsMdiContainer = true;

@@ -55,7 +55,7 @@ namespace AldaVio.Find
             this.txtFind.Name = "txtFind";
             this.btnFind.Dock = DockStyle.Top;
             this.btnFind.Name = "btnFind";
-            this.btnFind.Text = "Find";
+            this.btnFind.Text = "Suchen";
             this.btnFind.Click += new EventHandler(this.btnFind_Click);
             this.lstResults.Dock = DockStyle.Fill;
             this.lstResults.Name = "lstResults";

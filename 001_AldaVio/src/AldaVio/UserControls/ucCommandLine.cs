@@ -38,7 +38,7 @@ namespace AldaVio.UserControls
             {
                 return;
             }
-            WriteLine("Command: " + command);
+            WriteLine("Befehl: " + command);
             CommandEntered?.Invoke(this, new CommandEnteredEventArgs(command));
         }
 

@@ -38,13 +38,13 @@ namespace AldaVio.UserControls
             this.SuspendLayout();
             this.lblCableType.Location = new System.Drawing.Point(8, 10);
             this.lblCableType.Name = "lblCableType";
-            this.lblCableType.Text = "Cable type";
+            this.lblCableType.Text = "Kabeltyp";
             this.cboCableType.Location = new System.Drawing.Point(8, 30);
             this.cboCableType.Name = "cboCableType";
             this.cboCableType.Width = 180;
             this.chkContinuous.Location = new System.Drawing.Point(8, 60);
             this.chkContinuous.Name = "chkContinuous";
-            this.chkContinuous.Text = "Draw continuously";
+            this.chkContinuous.Text = "Fortlaufend zeichnen";
             this.chkContinuous.Width = 180;
             this.Controls.Add(this.lblCableType);
             this.Controls.Add(this.cboCableType);

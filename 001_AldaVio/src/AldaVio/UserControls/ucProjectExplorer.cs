@@ -50,15 +50,15 @@ namespace AldaVio.UserControls
             string fileName = _workspace == null ? null : _workspace.ProjectFileName;
             if (fileName == null)
             {
-                treeProject.Nodes.Add("(no project open)");
+                treeProject.Nodes.Add("(kein Projekt geöffnet)");
             }
             else
             {
                 TreeNode root = treeProject.Nodes.Add(Path.GetFileNameWithoutExtension(fileName));
                 root.ToolTipText = fileName;
-                root.Nodes.Add("Drawings");
-                root.Nodes.Add("Systems");
-                root.Nodes.Add("Cables");
+                root.Nodes.Add("Zeichnungen");
+                root.Nodes.Add("Systeme");
+                root.Nodes.Add("Kabel");
                 root.Expand();
             }
             treeProject.EndUpdate();

@@ -35,11 +35,11 @@ namespace AldaVio.HelperClasses
                 BarItem item = FindItem(workspace, command);
                 if (item == null)
                 {
-                    report.AppendLine(command + ": unknown command");
+                    report.AppendLine(command + ": unbekannter Befehl");
                     continue;
                 }
                 item.PerformClick();
-                report.AppendLine(command + ": done" + (args != null && args.Length > 0 ? " (" + string.Join(", ", args) + ")" : ""));
+                report.AppendLine(command + ": ausgeführt" + (args != null && args.Length > 0 ? " (" + string.Join(", ", args) + ")" : ""));
             }
             return report.ToString();
         }

@@ -7,6 +7,6 @@ namespace AldaVio.HelperClasses
     {
         public const string Information = "Information";
 
-        public const string ExitingMessage = "AldaVio is closing. Please wait until the open work is saved.";
+        public const string ExitingMessage = "AldaVio wird beendet. Bitte warten, bis die offene Arbeit gespeichert ist.";
     }
 }
