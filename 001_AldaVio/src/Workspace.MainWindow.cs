@@ -93,14 +93,13 @@ namespace AldaVio
             get { return _projectFileName; }
         }
 
-        /// <summary>Opens the project file and puts it first in the recent files.</summary>
+        /// <summary>Opens the project file and adds it to the recent files.</summary>
         public void WQP_Open(string fileName)
         {
             _projectFileName = Path.GetFullPath(fileName);
             if (Settings != null)
             {
-                Settings.RecentFiles.Remove(_projectFileName);
-                Settings.RecentFiles.Insert(0, _projectFileName);
+                Settings.AddMRUFileName(_projectFileName);
             }
         }
 

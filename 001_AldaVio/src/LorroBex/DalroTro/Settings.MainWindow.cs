@@ -1,10 +1,10 @@
-using System.Collections.Generic;
 using AldaVio.Enums;
+using GALVAVIK.Utils;
 
 namespace AldaVio
 {
 	// The settings that the main window reads and changes: polar tracking, object snap and auto-save options
-	// and the recently opened project files.
+	// and the recently opened project files (the MRU list).
 	public partial class Settings
 	{
 		private double polarTrackAngle = 90.0;
@@ -14,8 +14,6 @@ namespace AldaVio
 		private bool drawOsnapRepeat;
 
 		private bool autoSaveDrawingsEnabled = true;
-
-		private readonly List<string> recentFiles = new List<string>();
 
 		public double PolarTrackAngle
 		{
@@ -65,11 +63,12 @@ namespace AldaVio
 			}
 		}
 
-		public List<string> RecentFiles
+		/// <summary>The recently opened project files: the MRU list.</summary>
+		public MruList<string, MRUItem> RecentFiles
 		{
 			get
 			{
-				return recentFiles;
+				return MRUList;
 			}
 		}
 	}
