@@ -135,11 +135,14 @@ namespace DevExpress.XtraBars.Docking
                 _visibility = value;
                 base.Visible = value == DockVisibility.Visible;
                 if (Splitter != null) Splitter.Visible = base.Visible;
-                DockManager?.RaiseVisibilityChanged(new VisibilityChangedEventArgs(this, value, old));
+                var e = new VisibilityChangedEventArgs(this, value, old);
+                VisibilityChanged?.Invoke(this, e);
+                DockManager?.RaiseVisibilityChanged(e);
             }
         }
         internal Splitter Splitter { get; set; }
         public event Docking2010.ButtonEventHandler CustomButtonClick;
+        public event VisibilityChangedEventHandler VisibilityChanged;
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);

@@ -2106,6 +2106,7 @@ namespace AldaVio.Forms
             this.dockPanel2.Size = new System.Drawing.Size(180, 600);
             this.dockPanel2.Text = "Kabel zeichnen";
             this.dockPanel2.CustomButtonClick += new DevExpress.XtraBars.Docking2010.ButtonEventHandler(this.OnButtonClick2);
+            this.dockPanel2.VisibilityChanged += new DevExpress.XtraBars.Docking.VisibilityChangedEventHandler(this.OnPanelVisibilityChanged);
             this.dockPanel2_Container.Controls.Add(this.drawCables);
             this.dockPanel2_Container.Name = "dockPanel2_Container";
             this.drawCables.Dock = System.Windows.Forms.DockStyle.Fill;
