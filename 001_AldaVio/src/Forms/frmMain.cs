@@ -1276,6 +1276,9 @@ namespace AldaVio.Forms
 
         private void InitializeComponent()
         {
+            DevExpress.XtraBars.Ribbon.GalleryItemGroup galleryItemGroup1 = new DevExpress.XtraBars.Ribbon.GalleryItemGroup();
+            DevExpress.XtraBars.Ribbon.GalleryItem galleryItem1 = new DevExpress.XtraBars.Ribbon.GalleryItem();
+            DevExpress.XtraBars.Ribbon.GalleryItem galleryItem2 = new DevExpress.XtraBars.Ribbon.GalleryItem();
             this.components = new System.ComponentModel.Container();
             this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.applicationMenu1 = new DevExpress.XtraBars.Ribbon.ApplicationMenu(this.components);
@@ -1877,6 +1880,14 @@ namespace AldaVio.Forms
             // report items
             // 
             this.reportGallery.Caption = "Berichte";
+            galleryItemGroup1.Caption = "Standard-Berichte";
+            galleryItem1.Caption = "Kabelliste";
+            galleryItem2.Caption = "Systemliste";
+            galleryItemGroup1.Items.AddRange(new DevExpress.XtraBars.Ribbon.GalleryItem[] {
+                galleryItem1,
+                galleryItem2});
+            this.reportGallery.Gallery.Groups.AddRange(new DevExpress.XtraBars.Ribbon.GalleryItemGroup[] {
+                galleryItemGroup1});
             this.reportGallery.Name = "reportGallery";
             this.reportGallery.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.reportGallery_GalleryItemClick);
             this.barButtonItem79.Caption = "Bericht öffnen";

@@ -25,13 +25,19 @@ namespace AldaVio.UserControls
             txtHistory.AppendText((txtHistory.TextLength > 0 ? Environment.NewLine : "") + text);
         }
 
-        private void txtInput_KeyDown(object sender, KeyEventArgs e)
+        // Enter is taken here, before the main window's key preview sees it.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (e.KeyCode != Keys.Enter)
+            if (keyData == Keys.Enter && txtInput.Focused)
             {
-                return;
+                RunInput();
+                return true;
             }
-            e.SuppressKeyPress = true;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void RunInput()
+        {
             string command = txtInput.Text.Trim();
             txtInput.Clear();
             if (command.Length == 0)
@@ -54,7 +60,6 @@ namespace AldaVio.UserControls
             this.txtHistory.Name = "txtHistory";
             this.txtInput.Dock = DockStyle.Bottom;
             this.txtInput.Name = "txtInput";
-            this.txtInput.KeyDown += new KeyEventHandler(this.txtInput_KeyDown);
             this.Controls.Add(this.txtHistory);
             this.Controls.Add(this.txtInput);
             this.Name = "ucCommandLine";
