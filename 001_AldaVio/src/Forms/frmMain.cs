@@ -2216,6 +2216,7 @@ namespace AldaVio.Forms
             // 
             // timer1: checks the closing time
             // 
+            this.timer1.Enabled = true;
             this.timer1.Interval = 60000;
             this.timer1.Tick += new System.EventHandler(this.OnEvent3);
             // 
