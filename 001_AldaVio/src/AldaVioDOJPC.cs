@@ -25,19 +25,12 @@ using VectorDraw.Professional.vdCommandLine;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.Delegates;
-using AldaVio.Enums.Valves;
 using AldaVio.Equipment_Library;
-using AldaVio.Exceptions;
 using AldaVio.Forms;
-using AldaVio.GlobalDAL.Newton;
-using AldaVio.GlobalDAL.SQLServer;
 using AldaVio.HelperClasses;
 using AldaVio.Plugins;
 using AldaVio.ProjectFileFunctions;
-using AldaVio.ProjectForms;
-using AldaVio.QueryForms;
 using AldaVio.SettingsForm;
-using AldaVio.SteelTagDataForms;
 using System.Net.Mail;
 using System.Security;
 using System.Security.Permissions;
@@ -46,20 +39,10 @@ using System.Security.Principal;
 using System.Xml.Serialization;
 using DevExpress.XtraSplashScreen;
 using EntitySpaces.Core;
-using GlobalDAL.Newton;
-using GlobalDAL.SQLServer;
-using InputBoxes;
-using ProjectDAL.Newton;
-using ProjectDAL.SQLServer;
 using VectorDraw.Render;
-using AldaVio.Equipment_Library.SQLServer;
 using Gibraltar.Agent;
 using FormPersistence;
-using FormPersistence.Persistence;
-using PermissionsDAL.Newton;
-using PermissionsDAL.SQLServer;
 using VectorDraw.Editor;
-using AldaVio.Forms.ClientForms;
 using AldaVio.FormPersistence;
 using AldaVio.Interfaces;
 using DevExpress.XtraLayout.Utils;
@@ -130,6 +113,7 @@ namespace AldaVio
         protected Workspace(string[] args)
         {
             CommandLineArgs = args;
+            _settings = new Settings(this);
         }
 
         public static Workspace GetWorkSpace(string[] args)
@@ -148,6 +132,12 @@ namespace AldaVio
 
         public void ConnectToGlobalDatabase()
         {
+            _dataAccess = new DataAccess(this);
+            GlobalEquipmentConnection = _dataAccess.GetGlobalConnection(false);
+            _dataAccess.SetGlobalCollectionConnections(GlobalEquipmentConnection);
+            _dataAccess.GlobalDataLoadAll();
+            if (GlobalDataInitialized != null)
+                GlobalDataInitialized(this, EventArgs.Empty);
         }
 
         public bool IsInCommandLineArgs(string TestFor)

@@ -6,7 +6,7 @@ using VDrawBaseControl;
 
 namespace AldaVio
 {
-    public enum AppModes { eAldaVio = 0, eVisio = 1 , eAuto = 2}
+    public enum AppModes { eAldaVio = 0, eVisio = 1 , eAuto = 2, Professional = 3}
     public partial class Workspace
     {
         public AppModes Mode

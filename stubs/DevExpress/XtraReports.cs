@@ -165,6 +165,7 @@ namespace DevExpress.XtraReports.UI
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public ReportUnit ReportUnit { get; set; }
         public string DisplayName { get; set; }
+        public string DocumentName { get; set; }
         public string Version { get; set; }
         public int Width { get; set; }
         public int Left { get; set; }

@@ -21,6 +21,34 @@ namespace EntitySpaces.Interfaces
         public esSqlAccessType SqlAccessType { get; set; } = esSqlAccessType.DynamicSQL;
         public string Schema { get; set; }
 
+        private System.Data.IDbConnection connection;
+
+        // An open ADO.NET connection of this element's own, for code that works on it directly.
+        public System.Data.IDbConnection Connection
+        {
+            get
+            {
+                if (connection == null)
+                    connection = EntitySpaces.Loader.esDataProviderFactory.CreateConnection(this);
+                if (connection.State != System.Data.ConnectionState.Open)
+                    connection.Open();
+                return connection;
+            }
+        }
+
+        public void Close()
+        {
+            if (connection != null)
+                connection.Close();
+        }
+
+        public void Dispose()
+        {
+            if (connection != null)
+                connection.Dispose();
+            connection = null;
+        }
+
         // The database (catalog) named in the connection string.
         public string SQLServerDatabase
         {

@@ -15,7 +15,7 @@ namespace VectorDraw.Professional.vdObjects // ePlotStyles
     public enum ePlotStyles { clPlotStyle_ByLayer = 0, clPlotStyle_ByBlock = 1, clPlotStyle_Named = 2 }
 }
 
-namespace VectorDraw.Professional.vdObjects // vdLine
+namespace VectorDraw.Professional.vdFigures // vdLine
 {
     public class vdLine : vdFigure
     {
@@ -45,7 +45,7 @@ namespace VectorDraw.Professional.vdObjects // vdLine
     }
 }
 
-namespace VectorDraw.Professional.vdObjects // vdCircle
+namespace VectorDraw.Professional.vdFigures // vdCircle
 {
     public class vdCircle : vdFigure
     {
@@ -62,7 +62,7 @@ namespace VectorDraw.Professional.vdObjects // vdCircle
     }
 }
 
-namespace VectorDraw.Professional.vdObjects // vdArc
+namespace VectorDraw.Professional.vdFigures // vdArc
 {
     public class vdArc : vdCircle
     {
@@ -156,7 +156,7 @@ namespace VectorDraw.Professional.vdObjects // vdMathUtility
     }
 }
 
-namespace VectorDraw.Professional.vdObjects // vdText
+namespace VectorDraw.Professional.vdFigures // vdText
 {
     public class vdText : vdFigure
     {

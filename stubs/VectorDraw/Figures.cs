@@ -10,7 +10,7 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 
-namespace VectorDraw.Professional.vdPrimaries // vdPolyline
+namespace VectorDraw.Professional.vdFigures // vdPolyline
 {
     public class vdPolyline : vdFigure
     {

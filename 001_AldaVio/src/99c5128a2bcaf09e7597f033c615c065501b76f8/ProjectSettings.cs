@@ -12,7 +12,6 @@ namespace AldaVio
 	using VectorDraw.Professional.vdObjects;
 	using VectorDraw.Geometry;
 
-	using ProjectDAL.Classes;
 	using GALVAVIK.Controls;
 	using AldaVio.Enums;
 

@@ -42,93 +42,28 @@ using EntitySpaces.DynamicQuery;
 
 using GlobalDAL;
 
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Zip;
 
-using LanguagesDAL7;
 
-using OpenVDF;
 
-using PermissionsDAL7;
 
-using ProjectDAL7;
 
-using QWhale.Common;
-using QWhale.Syntax;
-using QWhale.Syntax.Parsers;
-using QWhale.Editor;
 
 
 using AldaVio;
 using AldaVio.BodyProviders;
-using AldaVio.Comparers;
-using AldaVio.DataAccess;
-using AldaVio.DataAccess.DALHelpers;
-using AldaVio.Displayables;
 using AldaVio.Enums;
 using AldaVio.Equipment_Library;
-using AldaVio.Equipment_Library.Controls;
-using AldaVio.Equipment_Library.Controls.Equipment_Library_Controls;
-using AldaVio.Equipment_Library.Controls.GridViews;
-using AldaVio.Equipment_Library.WinForms;
-using AldaVio.Events;
-using AldaVio.Exceptions;
-using AldaVio.Flags;
 using AldaVio.Forms;
-using AldaVio.FormulaConnections;
 using AldaVio.GlobalDataAccess;
 using AldaVio.GroupMarkers;
 using AldaVio.Interfaces;
 using AldaVio.Markers;
 using AldaVio.MechanicalProviders;
-using AldaVio.Nodes;
-using AldaVio.Nodes.NavigationNodes;
 using AldaVio.PortProviders;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.DALOpt;
-using AldaVio.ProjectManager;
-using AldaVio.ProjectManager.Controls;
-using AldaVio.ProjectManager.Controls.ClassEditors;
-using AldaVio.ProjectManager.ProjectManagerContextMenu;
 using AldaVio.Properties;
-using AldaVio.Settings;
-using AldaVio.StateTracking;
 using AldaVio.Tools;
-using AldaVio.Utilities;
-using AldaVio.Utilities.Global.Exceptions;
-using AldaVio.Utilities.Global.Mechanicals;
-using AldaVio.Utilities.DataAccessUtilities;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.Entities;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.EntityMaps;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.EntityPartials;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.Exceptions;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.Queries;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.QueryHelpers;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.QueryMaps;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.CodeGenerated.QuerySerializers;
-using AldaVio.Utilities.DataAccessUtilities.DALExtenders.Communities.Models;
-using AldaVio.Utilities.DataAccessUtilities.DALHelpers;
-using AldaVio.Utilities.DataAccessUtilities.Exceptions;
-using AldaVio.Utilities.Enumerations;
-using AldaVio.Utilities.FormsUtilities;
-using AldaVio.Utilities.FormsUtilities.Draggers;
-using AldaVio.Utilities.MyXmlSerializer;
-using AldaVio.Utilities.PathUtilities;
-using AldaVio.Utilities.SettingsUtilities;
-using AldaVio.Utilities.WorkspaceUtilities;
-using AldaVio.Utilities.WorkspaceUtilities.CleanupTasks;
-using AldaVio.Utilities.WorkspaceUtilities.FileSaveUtilities;
-using AldaVio.Utilities.WorkspaceUtilities.InputBlockUtilities;
-using AldaVio.Utilities.WorkspaceUtilities.OutputBlockUtilities;
-using AldaVio.Utilities.WorkspaceUtilities.PathDependencies;
-using AldaVio.Utilities.WorkspaceUtilities.PathDependencies.Dependables;
-using AldaVio.Utilities.WorkspaceUtilities.PathDependencies.DependencyStores;
-using AldaVio.Utilities.WorkspaceUtilities.PathDependencies.SaveAsers;
-using AldaVio.Utilities.WorkspaceUtilities.StencilUtilities.MechanicalStencilUtilities;
-using AldaVio.Utilities.WorkspaceUtilities.StencilUtilities.PortUtilities;
-using AldaVio.Utilities.WorkspaceUtilities.StencilUtilities.PortUtilities.RectanglePorts;
 
 namespace AldaVio.Equipment_Library
 {

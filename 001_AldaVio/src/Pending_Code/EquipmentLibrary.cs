@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AldaVio.Interfaces;
 using Microsoft.Win32;
-using AldaVio.ODA;
 using System.Linq;
 using VectorDraw.Professional.vdCollections; 
 using DevExpress.XtraBars.Ribbon.Customization;
@@ -15,30 +14,20 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
-using AldaVio.Projects;
 using VectorDraw.Professional.vdObjects;
 using System.Resources;
 using VectorDraw.Geometry;
 using AldaVio.ES.Common;
 using VectorDraw.Render;
-using AldaVio.Systems;
 using VectorDraw.Professional.ActionUtilities;
-using AldaVio.Equipment_Library_2;
 using VectorDraw.Professional.vdFigures.Shapes;
-using AldaVio.Utility_Forms;
-using VisioDocument = Microsoft.Office.Interop.Visio.Document;
-using AldaVio.Reports;
 using System.Collections.Concurrent;
-using AldaVio.WCCommandsAndUtils;
 using DevExpress.XtraTab;
 using AldaVio.VisioConverter;
 using DevExpress.XtraEditors;
-using AldaVio.ISO_GD_T;
 using AldaVio.Common;
 using DevExpress.Utils.Drawing;
 
-using AldaVio.Generic;
-using AldaVio.Settings_User_Control;
 using AldaVio.Properties;
 using DevExpress.XtraPdfViewer;
 using System.Drawing.Printing;
@@ -77,6 +66,7 @@ namespace AldaVio.Equipment_Library
 
         public enum EquipmentLibraryEditModes
         {
+            Invalid,
             /// <summary>
             /// Standard mode, when open from ES Explorer
             /// </summary>

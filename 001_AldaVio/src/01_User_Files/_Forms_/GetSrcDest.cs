@@ -7,7 +7,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Serialize;
-using AldaVio.Entity.SchemBuilder.Common;
 using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.HelperClasses

@@ -2,10 +2,8 @@ using System;
 using System.Reflection;
 using System.Drawing;
 using System.Windows.Forms;
-using ProjectDAL7;
-using QWhale.Editor;
 using GALVAVIK.Utils;
-using AldaVio.GlobalDataAccess.wcSynchronizer;
+using static AldaVio.GlobalDataAccess.wcSynchronizer;
 using AldaVio.Equipment_Library;
 
 namespace AldaVio
@@ -18,7 +16,6 @@ namespace AldaVio
         internal static UserSettings instance;
         #endregion
         #region Constructor
-        [Obfuscation(Feature = "virtualization", Exclude = false)]
         public UserSettings(Settings settings)
         {
             
@@ -809,7 +806,7 @@ namespace AldaVio
         {
             get
             {
-                GlobalTablesToSynchronize ret = null;
+                GlobalTablesToSynchronize ret = default(GlobalTablesToSynchronize);
                 return ret;
             }
             set

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using AldaVio.Extensions;
 
 namespace AldaVio.SettingsForm
 {

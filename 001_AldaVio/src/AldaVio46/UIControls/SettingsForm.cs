@@ -4,11 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AldaVio.ES.Common;
-using AldaVio.Extensions;
 
 namespace AldaVio.SettingsForm
 {
-    public class QueryPanelsEventArgs : EventArgs
+    public partial class QueryPanelsEventArgs : EventArgs
     {
         #region Properties
         public UserControl Panel { get; set; }

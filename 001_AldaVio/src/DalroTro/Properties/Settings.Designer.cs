@@ -20,5 +20,9 @@ namespace AldaVio.Properties
         [ApplicationScopedSetting, DebuggerNonUserCode, DefaultSettingValue("False")]
         public bool DisableLogging =>
             ((bool) this["DisableLogging"]);
+
+        [UserScopedSetting, DebuggerNonUserCode, DefaultSettingValue("DevExpress Style")]
+        public string ThemeColor =>
+            ((string) this["ThemeColor"]);
     }
 }

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
-using AldaVio.DAL;
 using AldaVio.Enums;
 
 namespace AldaVio

@@ -58,9 +58,9 @@ namespace AldaVio
 			SupportPathFilePath = "/SuppPatchList.txt";
 		}
 
-		private void workSpace_CurrentProjectConnectionChanged(object sender, WCCurrentProjectChangedEventArgs e)
+		private void workSpace_CurrentProjectConnectionChanged(WCCurrentProjectChangedEventArgs e)
 		{
-			ProjectSettingsFilePath = e.Project.Path + "/ProjectSettings.xml";
+			ProjectSettingsFilePath = workSpace.CurrentProjectLocation.ProjectPath + "/ProjectSettings.xml";
 			ProjectSettings = (ProjectSettings)GALVAVIK.Utils.Settings.Load(ProjectSettingsFilePath, typeof(ProjectSettings));
 			MRUList.LoadMru();
 			SaveProjectSettings();
@@ -176,7 +176,7 @@ namespace AldaVio
 
 		private static bool KeyCompare(string key, MRUItem item)
 		{
-			return string.Equals(key, item.Name, StringComparison.OrdinalIgnoreCase);
+			return string.Equals(key, item.FilePath, StringComparison.OrdinalIgnoreCase);
 		}
 
 		public List<string> SkinNamesList
@@ -200,7 +200,7 @@ namespace AldaVio
 				where !fName.StartsWith("AldaVio.UserPermissions")
 				select fName)
 			{
-				if (SecurityDAL.IsUserAllowedForActionWithoutCheckingCurrentUser(GlobalDAL.CurrentUser, item, accessModifiers.ToString(), workSpace.ActiveProfile.App))
+				if (SecurityDAL.IsUserAllowedForActionWithoutCheckingCurrentUser(Environment.UserName, item, accessModifiers.ToString(), workSpace.ActiveProfile.App))
 				{
 					skinNamesList.Add(item);
 				}
@@ -222,9 +222,8 @@ namespace AldaVio
 
 		public void AddMRUFileName(string filePath)
 		{
-			MRUItem mRUItem = default(MRUItem);
-			mRUItem.Path = filePath;
-			mRUItem.Name = Path.GetFileName(filePath);
+			MRUItem mRUItem = new MRUItem();
+			mRUItem.FilePath = filePath;
 			MRUList.Add(filePath, mRUItem, KeyCompare);
 			workSpace.RaiseMRUChanged();
 		}

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AldaVio.NewForms;
+using AldaVio.Forms;
 using AldaVio.UIHelpers;
 using VectorDraw.Professional.vdPrimaries;
 using DevExpress.XtraEditors;
@@ -16,8 +16,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.LookAndFeel;
 using VectorDraw.Professional.Primitives;
 using DevExpress.Skins;
-using AldaVio.Helpers;
-using AldaVio.Bridge.Model;
 
 
 namespace AldaVio
@@ -34,10 +32,11 @@ namespace AldaVio
         {
             get
             {
-                return null;
+                return mTheApp;
             }
             set
             {
+                mTheApp = value;
             }
         }
 
@@ -66,13 +65,22 @@ namespace AldaVio
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
             #region Settings for application exception handling
+            System.Windows.Forms.Application.ThreadException += (sender, e) => Gibraltar.Agent.Log.RecordException(e.Exception, "Unhandled", true);
+            Gibraltar.Agent.Log.MessageAlert += Log_MessageAlert;
             App MyApp = new App(true);
+            TheApp = MyApp;
             MyApp.Run(args);
             #endregion
             Gibraltar.Agent.Log.EndSession("Application exit");
         }
 
-		private static void Log_MessageAlert(object sender, Gibraltar.Agent.LogMessageAlertEventArgs e) { }
+		private static void Log_MessageAlert(object sender, Gibraltar.Agent.LogMessageAlertEventArgs e)
+		{
+			if (frmExcep == null || frmExcep.IsDisposed)
+				frmExcep = new frmException(e, CurrentSkinName);
+			else
+				frmExcep.DisplayException(e, CurrentSkinName);
+		}
 		public static void Log_Initializing(object sender, Gibraltar.Agent.LogInitializingEventArgs e) { }
 
         internal static bool ProcessCommandLine(string[] args)
@@ -82,6 +90,7 @@ namespace AldaVio
 
         internal static void WorkSpaceCreated(Workspace workspace)
         {
+            mMainWorkSpace = workspace;
         }
 
         private static bool Processing(string arg, string[] args)
@@ -93,7 +102,7 @@ namespace AldaVio
         {
             get
             {
-                return null;
+                return mMainWorkSpace;
             }
         }
     }
@@ -127,6 +136,11 @@ namespace AldaVio
 
         protected override bool OnInitialize(System.Collections.ObjectModel.ReadOnlyCollection<string> commandLineArgs)
         {
+            string[] args = new string[commandLineArgs.Count];
+            commandLineArgs.CopyTo(args, 0);
+            if (!Program.ProcessCommandLine(args))
+                return false;
+            Program.WorkSpaceCreated(Workspace.GetWorkSpace(args));
             return true;
         }
         protected override void OnCreateSplashScreen()
@@ -139,10 +153,12 @@ namespace AldaVio
         }
         protected override void OnShutdown()
         {
+            Program.MainWorkSpace.Dispose();
             base.OnShutdown();
         }
         protected override bool OnStartup(Microsoft.VisualBasic.ApplicationServices.StartupEventArgs eventArgs)
         {
+            Program.MainWorkSpace.ConnectToGlobalDatabase();
             return true;
         }
 
@@ -153,7 +169,10 @@ namespace AldaVio
         }
         protected override void OnCreateMainForm()
         {
-            MainForm = new frmMain("");
+            frmMain mainForm = new frmMain(Program.MainWorkSpace);
+            Program.MainWorkSpace.SetMainForm(mainForm);
+            mainForm.Shown += (sender, e) => mainForm.ProcessParameters(sender, Program.MainWorkSpace.CommandLineArgs);
+            MainForm = mainForm;
             _IsMainFormCreated = true;
         }
         protected override void OnStartupNextInstance(Microsoft.VisualBasic.ApplicationServices.StartupNextInstanceEventArgs eventArgs)

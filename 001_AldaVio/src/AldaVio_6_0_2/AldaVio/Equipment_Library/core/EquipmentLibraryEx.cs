@@ -10,7 +10,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon.Gallery;
 
 using ES = EntitySpaces.DynamicQuery;
-using ESQ = ProjectDAL.GeneratedQuerys;
 
 using DevExpress.XtraBars.Navigation;
 
@@ -19,12 +18,9 @@ using AldaVio.BodyProviders;
 using AldaVio.GroupMarkers;
 using AldaVio.Markers;
 using AldaVio.PortProviders;
-using AldaVio.OptionsLayer;
-using AldaVio.DataAccess;
 
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
-using GALVAVIK.Desktop;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;

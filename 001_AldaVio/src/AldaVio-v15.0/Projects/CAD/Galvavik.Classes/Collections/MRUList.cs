@@ -32,6 +32,40 @@ namespace GALVAVIK.Utils
             maxCapacity = maxCap;
         }
 
+        [NonSerialized]
+        private string fileName;
+
+        public MruList(string fileName, int maxCap)
+        {
+            items = new LinkedList<T>();
+            this.fileName = fileName;
+            maxCapacity = maxCap;
+        }
+
+        public void LoadMru()
+        {
+            if (System.IO.File.Exists(fileName))
+                foreach (T item in LoadFromFile(fileName))
+                    items.AddLast(item);
+        }
+
+        public void SaveMru()
+        {
+            SaveToFile(fileName);
+        }
+
+        public void Add(K key, T item, MruEqualityComparer<K, T> compFunc)
+        {
+            CompareFunc = compFunc;
+            var node = FindNode(key);
+            if (node != null)
+            {
+                items.Remove(node);
+            }
+            items.AddFirst(item);
+            MaxCapacityChanged();
+        }
+
         public MruList()
         {
             items = new LinkedList<T>();

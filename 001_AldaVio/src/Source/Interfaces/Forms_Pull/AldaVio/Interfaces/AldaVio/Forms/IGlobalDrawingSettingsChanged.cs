@@ -5,6 +5,5 @@ namespace AldaVio.Interfaces
     /// </summary>
     public interface IGlobalDrawingSettingsChanged
     {
-        void SettingsChanged();
     }
 }
