@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using AldaVio.Plugins;
 using AldaVio.ReportDesign;
+using FolderZipper;
 using GALVAVIK.Utils;
 using ObdeNex;
 using Xunit;
@@ -88,6 +89,24 @@ namespace AldaVio.Tests
             Assert.Equal("Loading libraries", loaded.Message);
             Assert.Equal("ESSINTEL", loaded.AppMode);
             Assert.Equal(new Size(4, 3), loaded.PluginIcon.Size);
+        }
+
+        [Fact]
+        public void AFolderZippedWithAPasswordUnzipsToTheSameFiles()
+        {
+            string project = Path.Combine(folder, "Project");
+            Directory.CreateDirectory(Path.Combine(project, "Drawings"));
+            File.WriteAllText(Path.Combine(project, "cables.txt"), "W1;W2");
+            File.WriteAllBytes(Path.Combine(project, "Drawings", "plan.vdml"), new byte[] { 1, 2, 3 });
+
+            string zip = Path.Combine(folder, "project.zip");
+            ZipUtilities.ZipFiles(project, zip, "secret");
+            string target = Path.Combine(folder, "out");
+            ZipUtilities.UnZipFiles(zip, target, "secret", true, null);
+
+            Assert.Equal("W1;W2", File.ReadAllText(Path.Combine(target, "Project", "cables.txt")));
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(target, "Project", "Drawings", "plan.vdml")));
+            Assert.False(File.Exists(zip));
         }
 
         [Fact]

@@ -17,23 +17,27 @@ namespace AldaVio.Tests
             if (File.Exists(database))
                 File.Delete(database);
 
+            string report = Path.Combine(Path.GetTempPath(), "aldavio-start-" + Guid.NewGuid().ToString("N") + ".txt");
+            string[] args = { "-m", "Beenden", "-e", report };
             frmMain window = null;
+            int ticks = 0;
             string[] pages = null;
             Exception failure = null;
             var ui = new Thread(() =>
             {
                 try
                 {
-                    var timer = new System.Windows.Forms.Timer { Interval = 500 };
-                    timer.Tick += (s, e) =>
+                    new Thread(() =>
                     {
-                        timer.Stop();
-                        window = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
-                        pages = window?.TheRibbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Select(p => p.Text).ToArray();
-                        window?.Close();
-                    };
-                    timer.Start();
-                    new App(true).Run(new[] { "-e", Path.Combine(Path.GetTempPath(), "aldavio-start.txt") });
+                        while (++ticks < 300 && (!File.Exists(report) || (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) == null))
+                            Thread.Sleep(100);
+                        window?.Invoke((Action)(() =>
+                        {
+                            pages = window.TheRibbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Select(p => p.Text).ToArray();
+                            window.Close();
+                        }));
+                    }) { IsBackground = true }.Start();
+                    new App(true).Run(args);
                 }
                 catch (Exception ex)
                 {
@@ -41,14 +45,16 @@ namespace AldaVio.Tests
                 }
             });
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
             Assert.True(ui.Join(60000), "the program did not end after its main window closed");
             Assert.Null(failure);
 
             Assert.NotNull(window);
             Assert.Same(window, Program.MainWorkSpace.MainForm);
-            Assert.Equal(new[] { "-e", Path.Combine(Path.GetTempPath(), "aldavio-start.txt") }, Program.MainWorkSpace.CommandLineArgs);
-            Assert.NotEmpty(pages);
+            Assert.Equal(args, Program.MainWorkSpace.CommandLineArgs);
+            Assert.Contains("Start", pages);
+            Assert.Contains("Beenden: ausgeführt", File.ReadAllText(report));
             Assert.True(File.Exists(database), "the first start makes the global database");
             Assert.NotNull(Program.MainWorkSpace.GlobalEquipmentConnection);
         }
