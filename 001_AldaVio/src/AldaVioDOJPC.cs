@@ -134,6 +134,7 @@ namespace AldaVio
         {
             _dataAccess = new DataAccess(this);
             GlobalEquipmentConnection = _dataAccess.GetGlobalConnection(false);
+            _dataAccess.AddHistory(false, GlobalEquipmentConnection);
             _dataAccess.SetGlobalCollectionConnections(GlobalEquipmentConnection);
             _dataAccess.GlobalDataLoadAll();
             if (GlobalDataInitialized != null)
