@@ -874,8 +874,10 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemZoomTrackBar Properties => (RepositoryItemZoomTrackBar)base.Properties;
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public IStyleController StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();

@@ -10,6 +10,12 @@ namespace AldaVio.Tests
 {
     public class StartTests
     {
+        // each start is a new process's start: the workspace of an earlier start in this test process is let go
+        public StartTests()
+        {
+            typeof(Workspace).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        }
+
         [Fact]
         public void TheProgramStartsWithItsWorkspaceAndGlobalDatabaseAndShowsTheMainWindow()
         {
@@ -47,7 +53,7 @@ namespace AldaVio.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            Assert.True(ui.Join(60000), "the program did not end after its main window closed");
+            Assert.True(ui.Join(60000), "the program did not end after its main window closed " + ticks + " " + File.Exists(report) + " " + (window != null) + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible)));
             Assert.Null(failure);
 
             Assert.NotNull(window);
@@ -57,6 +63,51 @@ namespace AldaVio.Tests
             Assert.Contains("Beenden: ausgeführt", File.ReadAllText(report));
             Assert.True(File.Exists(database), "the first start makes the global database");
             Assert.NotNull(Program.MainWorkSpace.GlobalEquipmentConnection);
+        }
+    
+
+        [Fact]
+        public void AnUnhandledExceptionInTheRunningProgramShowsTheExceptionDialog()
+        {
+            frmException dialog = null;
+            string shown = null;
+            var main = typeof(Program).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var ui = new Thread(() =>
+            {
+                new Thread(() =>
+                {
+                    frmMain window = null;
+                    for (int i = 0; i < 300 && (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) == null; i++)
+                        Thread.Sleep(100);
+                    window?.Invoke((Action)(() =>
+                    {
+                        bool thrown = false;
+                        window.Paint += (s, e) =>
+                        {
+                            if (thrown) return;
+                            thrown = true;
+                            throw new InvalidOperationException("cable table is locked");
+                        };
+                        window.Invalidate();
+                    }));
+                    for (int i = 0; i < 300 && (dialog = Application.OpenForms.OfType<frmException>().FirstOrDefault()) == null; i++)
+                        Thread.Sleep(100);
+                    window?.Invoke((Action)(() =>
+                    {
+                        shown = dialog == null ? null : string.Join("\n", dialog.Controls.Find("lstMessages", true).OfType<DevExpress.XtraEditors.ListBoxControl>().SelectMany(l => l.Items.Cast<object>()));
+                        dialog?.Close();
+                        window.Close();
+                    }));
+                }) { IsBackground = true }.Start();
+                main.Invoke(null, new object[] { new string[0] });
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ui.Join(60000), "the program did not end after its main window closed");
+
+            Assert.NotNull(dialog);
+            Assert.Contains("cable table is locked", shown);
         }
     }
 }
