@@ -53,7 +53,7 @@ namespace AldaVio.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            Assert.True(ui.Join(60000), "the program did not end after its main window closed " + ticks + " " + File.Exists(report) + " " + (window != null) + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible)));
+            Assert.True(ui.Join(60000), "the program did not end after its main window closed");
             Assert.Null(failure);
 
             Assert.NotNull(window);
