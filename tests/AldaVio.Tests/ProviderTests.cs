@@ -231,6 +231,40 @@ namespace AldaVio.Tests
             AssertPoint(-1.690370196, 0.452933329, hole.Center);
             Assert.Equal("Layer 1", hole.Layer.Name);
         }
+        [Fact]
+        public void BodyDA2FromListDrawsItsFourArcs()
+        {
+            BodyProviderConfig config = new BodyProviderConfig();
+            Color_SizeConfig cs = config.colorSizeSettings;
+            cs.Case.LocalType = ProductTypes.Local_DA_DACD_LIF;
+            cs.Size1A = 1.0;
+            cs.WallThickness = 0.05;
+            BodyProviderBase body = new BodyList(doc).FindName("BodyDA2");
+            body.Block = block;
+
+            body.Draw(config);
+
+            vdArc[] arcs = block.Entities.OfType<vdArc>().ToArray();
+            Assert.Equal(4, arcs.Length);
+            // right quarter: radius 1 + 0, from -pi/4 to -pi/4 + pi/2
+            Assert.Equal(1.0, arcs[0].Radius, 6);
+            Assert.Equal(-System.Math.PI / 4, arcs[0].StartAngle, 6);
+            Assert.Equal(System.Math.PI / 4, arcs[0].EndAngle, 6);
+            // the rest: radius 1 + 0.866 * 0.188 = 1.162808, from pi/4 to pi/4 + 3pi/2
+            Assert.Equal(1.162808, arcs[1].Radius, 6);
+            Assert.Equal(7 * System.Math.PI / 4, arcs[1].EndAngle, 6);
+            // lower right quarter, same radius, from -pi/2 to 0
+            Assert.Equal(1.162808, arcs[2].Radius, 6);
+            Assert.Equal(0.0, arcs[2].EndAngle, 6);
+            // full wall circle: radius 1 + 2 * 0.05 = 1.1, 0 to 2pi
+            Assert.Equal(1.1, arcs[3].Radius, 6);
+            Assert.Equal(2 * System.Math.PI, arcs[3].EndAngle, 6);
+            // additions of a DA_DACD_LIF: 0.033 and 0.162808; first part 0.033 + 0.162808
+            Assert.Equal(0.033, cs.Hot.AddPlus[2, 0], 6);
+            Assert.Equal(0.162808, cs.Hot.AddPlus[2, 1], 6);
+            Assert.Equal(0.195808, cs.Hot.AddPlus[0, 0], 6);
+            Assert.Equal(0.162808, cs.Hot.AddPlus[0, 1], 6);
+        }
         private class BodyPins : IInputPortsProvider
         {
             public System.Collections.Generic.List<InputPinProviderBase> Pins = new System.Collections.Generic.List<InputPinProviderBase>();

@@ -4,7 +4,8 @@ namespace AldaVio.BodyProviders
 {
     public enum ProductTypes
     {
-        Local_LIT_CAP
+        Local_LIT_CAP,
+        Local_DA_DACD_LIF
     }
 
     /// <summary>
@@ -21,6 +22,7 @@ namespace AldaVio.BodyProviders
         }
 
         public double Size1A { get; set; }
+        public double WallThickness { get; set; }
         public string TheUFONumber { get; set; }
         public CaseInfo Case { get; } = new CaseInfo();
         public ExtraInput[,] ExtraInputs { get; } = new ExtraInput[1, 5];
@@ -48,6 +50,8 @@ namespace AldaVio.BodyProviders
         {
             public bool ForceRebuild { get; set; }
             public bool ForceRebuild4Parts { get; set; }
+            /// <summary>Additions to the sizes of a shape's parts, [part, side].</summary>
+            public double[,] AddPlus { get; } = new double[3, 2];
         }
     }
 

@@ -48,6 +48,17 @@ namespace AldaVio.BodyProviders {
         {
         }
 
+        // one arc of an old-style DA shape in the body's block: around (0,0), radius Size1A + addTo, from startAng over deltaAng
+        protected void processDAsOldShape(Color_SizeConfig CS, double startAng, double deltaAng, double addTo)
+        {
+            VectorDraw.Professional.vdFigures.vdArc arc = new VectorDraw.Professional.vdFigures.vdArc(m_doc);
+            arc.Center = new gPoint(0.0, 0.0);
+            arc.Radius = CS.Size1A + addTo;
+            arc.StartAngle = startAng;
+            arc.EndAngle = startAng + deltaAng;
+            Block?.Entities.AddItem(arc);
+        }
+
         public string Name { get => m_name ?? GetType().Name; set => m_name = value; }
         public int OldShapeNumber { get => m_oldShapeNumber; set => m_oldShapeNumber = value; }
         public int PreviewInputCount { get => m_PreviewInputCount; set => m_PreviewInputCount = value; }
