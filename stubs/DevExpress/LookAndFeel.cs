@@ -14,13 +14,9 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public event EventHandler StyleChanged;
         public string SkinName { get => _skin; set { _skin = value; StyleChanged?.Invoke(this, EventArgs.Empty); } }
-        public string ActiveSkinName => _skin;
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public LookAndFeelStyle ActiveStyle => Style;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public Color SkinMaskColor { get; set; }
-        public Color SkinMaskColor2 { get; set; }
         public void Assign(UserLookAndFeel other) { _skin = other._skin; Style = other.Style; }
     }
 
@@ -68,7 +64,5 @@ namespace DevExpress.Skins
     {
         public static Skin GetSkin(LookAndFeel.UserLookAndFeel lf) => new Skin(lf?.SkinName ?? "DevExpress Style");
         public static Skin GetSkin(object provider) => new Skin("DevExpress Style");
-        public const string SkinGroupPanel = "GroupPanel";
-        public const string SkinForm = "Form";
     }
 }

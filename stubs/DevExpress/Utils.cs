@@ -149,7 +149,6 @@ namespace DevExpress.Utils
         public bool IsPopupOpen => Visible;
         public void ShowPopup() { if (OwnerControl != null && Parent == null) OwnerControl.Controls.Add(this); BringToFront(); Visible = true; }
         public void HidePopup() { Visible = false; }
-        protected void OnButtonClick(object button) => ButtonClick?.Invoke(this, new FlyoutPanelEventArgs(button));
     }
 
     public class FlyoutPanelControl : Panel

@@ -50,14 +50,7 @@ namespace DevExpress.XtraBars.Docking
         public bool ShowAutoHideButton { get; set; } = true;
         public bool ShowMaximizeButton { get; set; } = true;
         public bool AllowFloating { get; set; } = true;
-        public bool AllowDockFill { get; set; } = true;
-        public bool AllowDockLeft { get; set; } = true;
-        public bool AllowDockRight { get; set; } = true;
-        public bool AllowDockTop { get; set; } = true;
-        public bool AllowDockBottom { get; set; } = true;
-        public bool AllowDockAsTabbedDocument { get; set; }
         public bool FloatOnDblClick { get; set; } = true;
-        public bool ResizeDirection { get; set; }
     }
 
     // The client area of a dock panel.
@@ -87,14 +80,8 @@ namespace DevExpress.XtraBars.Docking
         public Size OriginalSize { get; set; }
         public Size FloatSize { get; set; } = new Size(250, 300);
         public Point FloatLocation { get; set; }
-        public Size FloatVertical { get; set; }
-        public DockingStyle SavedDock { get; set; }
-        public int SavedIndex { get; set; }
-        public DockPanel SavedParent { get; set; }
-        public bool SavedTabbed { get; set; }
         public bool Tabbed { get; set; }
         public TabsPosition TabsPosition { get; set; }
-        public bool TabsScroll { get; set; }
         public string TabText { get; set; }
         public string Hint { get; set; }
         public int ImageIndex { get; set; } = -1;
@@ -112,7 +99,6 @@ namespace DevExpress.XtraBars.Docking
             set { _activeChild = value; if (Tabbed) foreach (Control c in Controls) if (c is DockPanel p) p.Visible = p == value; }
         }
         public int Count => 0;
-        public bool IsActive => DockManager?.ActivePanel == this;
         public ControlContainer ControlContainer { get => _container; }
         public override string Text { get => base.Text; set { base.Text = value; _caption.Text = value; } }
         public new DockingStyle Dock
@@ -195,11 +181,7 @@ namespace DevExpress.XtraBars.Docking
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowAutoHideButton { get; set; } = true;
         public bool ShowMaximizeButton { get; set; } = true;
-        public bool HideImmediatelyOnAutoHide { get; set; }
         public bool FloatOnDblClick { get; set; } = true;
-        public bool AllowDockToCenter { get; set; } = true;
-        public bool CloseActiveTabOnly { get; set; } = true;
-        public bool ShowCaptionImage { get; set; }
     }
 
     // Docks its panels on its form; AddPanel creates a panel with a ControlContainer.
@@ -216,7 +198,6 @@ namespace DevExpress.XtraBars.Docking
         public BarAndDockingController Controller { get; set; }
         public object MenuManager { get; set; }
         public object Images { get; set; }
-        public List<string> TopZIndexControls { get; } = new List<string>();
         public Control DockingContainer { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public ContainerControl Form { get => _form; set { _form = value; foreach (var p in RootPanels) Attach(p); } }
@@ -229,8 +210,6 @@ namespace DevExpress.XtraBars.Docking
         public event ActivePanelChangedEventHandler ActivePanelChanged;
         public event DockPanelEventHandler ClosedPanel;
         public event DockPanelEventHandler ClosingPanel;
-        public event DockPanelEventHandler StartDocking;
-        public event DockPanelEventHandler EndDocking;
         public event DockPanelEventHandler RegisterDockPanel;
         public event DockPanelEventHandler Docking;
         public event DockPanelEventHandler ShownPanel;
@@ -309,7 +288,6 @@ namespace DevExpress.XtraBars.Navigation
         public Image Image { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public object Properties { get; } = new object();
-        public string PageText { get => Text; set => Text = value; }
     }
     public class NavigationPage : NavigationPageBase { }
     public class TabNavigationPage : NavigationPageBase { }
@@ -336,8 +314,6 @@ namespace DevExpress.XtraBars.Navigation
         NavigationPageBase _selected;
         public NavigationFrame() { Pages = new NavigationPageCollection(this); }
         public NavigationPageCollection Pages { get; }
-        public bool AllowTransitionAnimation { get; set; }
-        public object TransitionType { get; set; }
         public int SelectedPageIndex { get => _selected == null ? -1 : Pages.IndexOf(_selected); set => SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null; }
         public NavigationPageBase SelectedPage
         {

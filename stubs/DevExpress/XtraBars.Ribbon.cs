@@ -63,13 +63,10 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection ItemLinks { get; }
         public bool Visible { get => _visible; set { _visible = value; Page?.Ribbon?.Rebuild(); } }
         public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
-        public bool AllowMinimize { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
         public Image Glyph { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public RibbonPageGroupState State { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public string KeyTip { get; set; }
@@ -147,7 +144,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         internal RibbonQuickAccessToolbar(RibbonControl ribbon) { ItemLinks = new BarItemLinkCollection(this); ItemLinks.Changed += (s, e) => ribbon.Rebuild(); }
         public BarItemLinkCollection ItemLinks { get; }
-        public bool ShowCustomizeItem { get; set; } = true;
     }
 
     // Items created by a ribbon belong to its manager, so their ItemClick also reaches RibbonControl.ItemClick.
@@ -191,42 +187,21 @@ namespace DevExpress.XtraBars.Ribbon
         public object Images { get => _manager.Images; set => _manager.Images = value; }
         public object LargeImages { get => _manager.LargeImages; set => _manager.LargeImages = value; }
         public BarItem ExpandCollapseItem { get; set; }
-        public BarItem SearchEditItem { get; set; }
         public int MaxItemId { get => _manager.MaxItemId; set => _manager.MaxItemId = value; }
         public bool Minimized { get; set; }
-        public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonControlStyle Style { get => RibbonStyle; set => RibbonStyle = value; }
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; }
-        public DefaultBoolean ShowExpandCollapseButton { get; set; }
-        public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
-        public DefaultBoolean ShowToolbarCustomizeItem { get; set; }
         public ShowItemCaptionsInPageHeader ShowItemCaptionsInPageHeader { get; set; }
-        public bool ShowCategoryInCaption { get; set; } = true;
-        public bool ShowSearchItem { get; set; }
-        public bool AllowMinimizeRibbon { get; set; } = true;
-        public bool AllowKeyTips { get; set; } = true;
-        public bool AutoSizeItems { get; set; }
-        public bool AllowTrimPageText { get; set; } = true;
-        public bool AllowMdiChildButtons { get; set; } = true;
         public bool AllowCustomization { get; set; }
         public bool DrawGroupCaptions { get; set; } = true;
-        public bool DrawGroupsBorder { get; set; } = true;
-        public bool ShowQatLocationSelector { get; set; } = true;
-        public bool ShowPageKeyTipsMode { get; set; }
         public string ApplicationButtonText { get; set; } = "File";
-        public string ApplicationCaption { get; set; }
-        public string ApplicationDocumentCaption { get; set; }
-        public Image ApplicationIcon { get; set; }
-        public Image ApplicationButtonImageOptions { get; set; }
         public BarAndDockingController Controller { get; set; }
         public object MenuManager => _manager;
         public Rectangle PageHeaderLeftBounds => Items.Count > 0 && base.Items.Count > 0 ? base.Items[0].Bounds : new Rectangle(0, 0, 0, Height);
         public RibbonControl MergeOwner { get; private set; }
-        public RibbonControl MergedRibbon => _merged.Count > 0 ? _merged[0] : null;
-        public IList<RibbonControl> MergedRibbons => _merged;
         public object ApplicationButtonDropDownControl { get => _appMenu; set { _appMenu = value; Rebuild(); } }
         public RibbonPage SelectedPage
         {
@@ -249,9 +224,7 @@ namespace DevExpress.XtraBars.Ribbon
         public event RibbonMergeEventHandler UnMerge;
         public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu;
         public event EventHandler ApplicationButtonClick;
-        public event EventHandler ApplicationButtonDoubleClick;
         public event ShortcutItemClickEventHandler ShortcutItemClick { add => _manager.ShortcutItemClick += value; remove => _manager.ShortcutItemClick -= value; }
-        public event EventHandler MinimizedChanged;
         internal void RaiseItemClick(ItemClickEventArgs e) => _manager.RaiseItemClick(e);
         public void BeginInit() => _update++;
         public void EndInit() { if (_update > 0) _update--; Rebuild(); }
@@ -338,7 +311,6 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection ItemLinks { get; }
         public RibbonControl Ribbon { get => _ribbon; set { _ribbon = value; if (value != null) value.StatusBar = this; } }
         public BarManager Manager => _ribbon?.Manager;
-        public bool ShowSizeGrip { get => SizingGrip; set => SizingGrip = value; }
     }
 
     public class RibbonForm : XtraEditors.XtraForm
@@ -348,7 +320,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar StatusBar { get; set; }
         public RibbonVisibility RibbonVisibility { get => _ribbon == null || _ribbon.Visible ? RibbonVisibility.Visible : RibbonVisibility.Hidden; set { if (_ribbon != null) _ribbon.Visible = value != RibbonVisibility.Hidden; } }
         public new bool AllowFormGlass { get; set; }
-        public bool AllowDisplayRibbon { get; set; } = true;
     }
 
     public class ApplicationMenu : PopupMenu
@@ -356,10 +327,6 @@ namespace DevExpress.XtraBars.Ribbon
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
         public string Text { get; set; }
-        public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; }
-        public Control RightPaneControlContainer { get; set; }
-        public Control BottomPaneControlContainer { get; set; }
     }
 
     public class RibbonMiniToolbar : Component
@@ -367,7 +334,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonMiniToolbar() { ItemLinks = new BarItemLinkCollection(this); }
         public RibbonMiniToolbar(IContainer container) : this() { container?.Add(this); }
         public BarItemLinkCollection ItemLinks { get; }
-        public Control ParentControl { get; set; }
         public void Show(Point p) { var m = new PopupMenu(); foreach (var l in ItemLinks) m.ItemLinks.Add(l.Item, l.BeginGroup); m.ShowPopup(p); }
         public void Hide() { }
     }
@@ -424,17 +390,11 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public GalleryItemGroupCollection Groups { get; } = new GalleryItemGroupCollection();
         public object Images { get; set; }
-        public object HoverImages { get; set; }
         public Size ImageSize { get; set; }
         public int ColumnCount { get; set; }
         public int RowCount { get; set; }
-        public bool ShowItemText { get; set; }
-        public bool ShowGroupCaption { get; set; } = true;
-        public bool AllowHoverImages { get; set; }
-        public bool FixedHoverImageSize { get; set; }
         public ItemCheckMode ItemCheckMode { get; set; }
         public event GalleryItemClickEventHandler ItemClick;
-        public event GalleryItemClickEventHandler ItemCheckedChanged;
         public void RaiseItemClick(GalleryItem item)
         {
             if (ItemCheckMode == ItemCheckMode.SingleCheck || ItemCheckMode == ItemCheckMode.SingleRadio) foreach (var g in Groups) foreach (var i in g.Items) i.Checked = i == item;
@@ -494,8 +454,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class BackstageViewClientControl : Panel { }
     public class BackstageViewTabItem : BackstageViewItemBase
     {
-        public BackstageViewClientControl ContentControl { get; set; }
         public bool Selected { get; set; }
-        public event EventHandler SelectedChanged;
     }
 }

@@ -84,7 +84,6 @@ namespace DevExpress.XtraBars
     public class BarItemAppearance
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
         public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
@@ -115,12 +114,8 @@ namespace DevExpress.XtraBars
         public bool Visible => Item.Visibility != BarItemVisibility.Never;
         public bool Enabled => Item.Enabled;
         public BarItemPaintStyle PaintStyle { get; set; }
-        public BarLinkUserDefines UserDefine { get; set; }
-        public string UserCaption { get; set; }
         public object Data { get; set; }
         public Rectangle Bounds => _strip?.Bounds ?? Rectangle.Empty;
-        public Rectangle ScreenBounds => _strip?.Owner != null ? _strip.Owner.RectangleToScreen(_strip.Bounds) : Rectangle.Empty;
-        public object LinkedObject => Owner?.OwnerObject;
         // The Windows Forms item that shows this link; clicking it raises the item's ItemClick.
         public ToolStripItem ToolStripItem { get { if (_strip == null) { _strip = Item.CreateToolStripItem(this); Item.UpdateToolStripItem(_strip); } return _strip; } }
         internal bool HasToolStripItem => _strip != null;
@@ -146,7 +141,6 @@ namespace DevExpress.XtraBars
         public void Remove(BarItem item) { for (int i = Count - 1; i >= 0; i--) if (this[i].Item == item) RemoveAt(i); }
         public bool Contains(BarItem item) { foreach (var l in this) if (l.Item == item) return true; return false; }
         public BarItemLink this[BarItem item] { get { foreach (var l in this) if (l.Item == item) return l; return null; } }
-        public BarItemLink FirstVisibleLink { get { foreach (var l in this) if (l.Visible) return l; return null; } }
         internal void RaiseChanged() { if (_lock == 0) Changed?.Invoke(this, EventArgs.Empty); }
         protected override void InsertItem(int index, BarItemLink item) { item.Owner = this; base.InsertItem(index, item); RaiseChanged(); }
         protected override void RemoveItem(int index) { var l = this[index]; l.Item.RemoveLink(l); base.RemoveItem(index); RaiseChanged(); }
@@ -210,13 +204,9 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
-        public BarItemBorderStyle Border { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public Guid CategoryGuid { get; set; }
         public BarManagerCategory Category { get; set; }
-        public bool AllowRightClickInMenu { get; set; } = true;
         public bool CausesValidation { get; set; }
-        public bool CloseSubMenuOnClick { get; set; } = true;
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         public BarItemAppearance ItemInMenuAppearance { get; } = new BarItemAppearance();
         public AppearanceObject Appearance => ItemAppearance.Normal;
@@ -279,8 +269,6 @@ namespace DevExpress.XtraBars
         public int GroupIndex { get; set; }
         public bool ActAsDropDown { get; set; }
         public PopupControl DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
-        public bool RememberLastCommand { get; set; }
         public event ItemClickEventHandler DownChanged;
         protected internal override void OnClick(BarItemLink link)
         {
@@ -298,7 +286,6 @@ namespace DevExpress.XtraBars
         public BarCheckItem(BarManager manager) { Manager = manager; manager?.Items.Add(this); }
         public BarCheckItem(BarManager manager, bool check) : this(manager) { _checked = check; }
         public bool Checked { get => _checked; set { if (_checked == value) return; _checked = value; Refresh(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-        public bool BindableChecked { get => Checked; set => Checked = value; }
         public int GroupIndex { get; set; }
         public BarCheckStyles CheckStyle { get; set; }
         public CheckBoxVisibility CheckBoxVisibility { get; set; }
@@ -316,10 +303,7 @@ namespace DevExpress.XtraBars
     {
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public StringAlignment TextAlignment { get; set; }
-        public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
         public bool AllowHtmlText { get; set; }
-        public bool ShowImageInToolbar { get; set; } = true;
         public Size Size { get; set; }
         internal protected override ToolStripItem CreateToolStripItem(BarItemLink link)
         {
@@ -340,7 +324,6 @@ namespace DevExpress.XtraBars
         public MenuDrawMode MenuDrawMode { get; set; }
         public bool ShowNavigationHeader { get; set; }
         public bool ActAsDropDown { get; set; }
-        public object MenuAppearance { get; set; }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         public event EventHandler GetItemData;
@@ -427,8 +410,6 @@ namespace DevExpress.XtraBars
         public RepositoryItem Edit { get => _edit; set { _edit = value; if (_edit is RepositoryItemComboBox cb) cb.Items.CollectionChanged += (s, e) => Refresh(); } }
         public int EditWidth { get; set; } = 100;
         public int EditHeight { get; set; }
-        public bool AutoFillWidth { get; set; }
-        public bool CanOpenEdit { get; set; } = true;
         public object EditValue
         {
             get => _value;
@@ -528,15 +509,11 @@ namespace DevExpress.XtraBars
 
     public class BarOptions
     {
-        public bool MultiLine { get; set; }
         public bool UseWholeRow { get; set; }
         public bool DrawDragBorder { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool DrawSizeGrip { get; set; }
         public bool AllowRename { get; set; }
-        public bool DisableClose { get; set; }
         public bool AllowDelete { get; set; } = true;
-        public bool DisableCustomization { get; set; }
         public bool RotateWhenVertical { get; set; } = true;
         public bool Hidden { get; set; }
     }
@@ -617,16 +594,9 @@ namespace DevExpress.XtraBars
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public BarPropertiesBar PropertiesBar { get; } = new BarPropertiesBar();
-        public object PaintStyleName { get; set; }
-        public object AppearancesBar { get; } = new BarItemAppearance();
     }
     public class BarPropertiesBar
     {
-        public bool AllowLinkLighting { get; set; }
-        public DefaultBoolean DefaultGlyphSize { get; set; }
-        public Size DefaultLargeGlyphSize { get; set; }
-        public bool ScaleIcons { get; set; }
     }
 
     // Owns the bars and items of a form; puts each bar on the form as a ToolStrip.
@@ -646,14 +616,8 @@ namespace DevExpress.XtraBars
         public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
-        public bool AllowMoveBarOnToolbar { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
-        public bool ShowScreenTipsInToolbars { get; set; } = true;
-        public bool TransparentEditors { get; set; }
         public BarAndDockingController Controller { get; set; }
         public Docking.DockManager DockManager { get; set; }
-        public bool IsDesignMode => DesignMode;
         public Control Form
         {
             get => _form;
@@ -663,7 +627,6 @@ namespace DevExpress.XtraBars
         public Bar StatusBar { get => _statusBar; set { _statusBar = value; if (value != null) value.DockStyle = BarDockStyle.Bottom; } }
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
-        public event ItemClickEventHandler HighlightedLinkChanged;
         public event ShortcutItemClickEventHandler ShortcutItemClick;
         public event CreateCustomizationFormEventHandler CreateCustomizationForm;
         public event ShowToolbarsContextMenuEventHandler ShowToolbarsContextMenu;
@@ -687,7 +650,6 @@ namespace DevExpress.XtraBars
         public void SaveLayoutToRegistry(string path) { }
         public void RestoreLayoutFromXml(string path) { }
         public void SaveLayoutToXml(string path) { }
-        internal bool RaiseShortcut(BarItem item, BarShortcut sc) { var e = new ShortcutItemClickEventArgs(item, sc); ShortcutItemClick?.Invoke(this, e); return !e.Cancel; }
     }
 
     public class PopupControl : Component
@@ -710,7 +672,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; }
         public string Name { get; set; }
         public MenuDrawMode MenuDrawMode { get; set; }
-        public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
         public bool ShowNavigationHeader { get; set; }
         public object Tag { get; set; }
@@ -811,12 +772,9 @@ namespace DevExpress.XtraBars.Alerter
         public AlertControl(IContainer container) { container?.Add(this); }
         public int AutoFormDelay { get; set; } = 7000;
         public AlertFormLocation FormLocation { get; set; } = AlertFormLocation.BottomRight;
-        public AlertFormLoadEffect FormShowingEffect { get; set; }
         public bool AllowHtmlText { get; set; }
-        public bool ShowPinButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceText { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public List<Form> AlertFormList { get; } = new List<Form>();
         public event AlertClickEventHandler AlertClick;

@@ -64,7 +64,6 @@ namespace DevExpress.XtraEditors.ViewInfo
     public class BaseEditViewInfo : BaseControlViewInfo
     {
         public BaseEditViewInfo(RepositoryItem item) : base(item) { }
-        public Rectangle ErrorIconBounds { get; set; }
     }
     public class TextEditViewInfo : BaseEditViewInfo { public TextEditViewInfo(RepositoryItem item) : base(item) { } }
     public class ButtonEditViewInfo : TextEditViewInfo

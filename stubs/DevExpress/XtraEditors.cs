@@ -162,7 +162,6 @@ namespace DevExpress.XtraEditors
         public BaseEdit() { }
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         protected RepositoryItem RepositoryProperties { get { if (_props == null) { _props = Registrator.EditorRegistrationInfo.Default.Editors[EditorTypeName]?.CreateRepositoryItem() ?? CreateRepositoryItem(); _props.Owner = this; } return _props; } }
-        public RepositoryItem Properties0 => RepositoryProperties;
         public RepositoryItem Properties => RepositoryProperties;
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event EventHandler EditValueChanged;
@@ -243,7 +242,6 @@ namespace DevExpress.XtraEditors
         public string DisplayText => Text;
         public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
         public void Reset() { EditValue = null; }
-        public bool IsEditorActive => Focused;
         public new void SelectAll() => base.SelectAll();
         public override string ToString() => Text;
         internal void RaiseButtonPressed(EditorButton b)
@@ -253,7 +251,6 @@ namespace DevExpress.XtraEditors
             ButtonClick?.Invoke(this, e);
             (RepositoryProperties as RepositoryItemButtonEdit)?.RaiseButton(this, b);
         }
-        protected void RaiseInvalidValue(InvalidValueExceptionEventArgs e) => InvalidValue?.Invoke(this, e);
         protected override void OnClick(EventArgs e) { base.OnClick(e); RepositoryProperties.RaiseClick(this); }
     }
 
@@ -602,7 +599,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
         RepositoryItemLookUpEditBase LookupProps => (RepositoryItemLookUpEditBase)RepositoryProperties;
         protected override object ValueOfItem(object item) => RepositoryItemLookUpEditBase.ReadMember(item, LookupProps.ValueMember);
-        public object GetSelectedDataRow() => SelectedIndex >= 0 ? base.Items[SelectedIndex] : null;
         public int ItemIndex { get => SelectedIndex; set => SelectedIndex = value; }
         public override void ApplyProperties()
         {
@@ -896,7 +892,6 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public CheckedListBoxControl() { CheckOnClick = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public List<object> CheckedItemsList { get { var l = new List<object>(); foreach (var i in CheckedItems) l.Add(i); return l; } }
         public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
         public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
         public int ItemCount => Items.Count;

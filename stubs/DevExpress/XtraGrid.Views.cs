@@ -24,12 +24,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column;
-        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
-        public bool InFilterPanel => HitTest == GridHitTest.FilterPanel;
-        public bool IsValid => HitTest != GridHitTest.None;
-        public bool InDataRow => InRow && RowHandle >= 0;
-        public bool InGroupRow => false;
     }
     public class GridViewInfo { public GridViewInfo(GridView view) { View = view; } public GridView View { get; } }
 }
@@ -55,7 +49,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn Column { get; }
         public object CellValue { get; }
         public bool Handled { get; set; }
-        public Point Location2 => new Point(X, Y);
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
@@ -264,7 +257,6 @@ namespace DevExpress.XtraGrid.Views.Layout
         public string CardCaptionFormat { get; set; }
         public List<XtraLayout.BaseLayoutItem> HiddenItems { get; } = new List<XtraLayout.BaseLayoutItem>();
         public LayoutViewOptionsItemText OptionsItemText { get; } = new LayoutViewOptionsItemText();
-        public int VisibleRecordIndex { get => FocusedRowHandle; set => FocusedRowHandle = value; }
         public bool ShowLoadAllButton { get; set; }
         public void ComputeLayout() => GridControl?.PerformLayout();
         public void ScrollRecordIntoView(int rowHandle) => MakeRowVisible(rowHandle);

@@ -54,8 +54,6 @@ namespace DevExpress.XtraGrid
             BackgroundColor = SystemColors.Window; ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
         }
         public BaseView MainView { get => _main ?? (MainView = new GridView()); set { _main = value; if (value != null) value.Attach(this); } }
-        public BaseView DefaultView => MainView;
-        public BaseView FocusedView { get => MainView; set { } }
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public ViewRepositoryCollection Views => ViewCollection;
         public const int AutoFilterRowHandle = GridControlConst.AutoFilterRowHandle;
@@ -284,7 +282,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
-        public bool IsForGroupRow => false;
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -384,9 +381,7 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl _grid;
         public GridControl GridControl { get => _grid; set { if (value != null) Attach(value); } }
         public string ViewCaption { get; set; }
-        public bool IsLoading => false;
         public virtual int RowCount => 0;
-        public BaseView ParentView => null;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseDown;
@@ -433,7 +428,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void RestoreLayoutFromStream(System.IO.Stream s) { }
         public void SaveLayoutToRegistry(string path) { }
         public void RestoreLayoutFromRegistry(string path) { }
-        public bool IsFocusedView => GridControl?.Focused ?? false;
         public bool IsPrintingAvailable => false;
     }
 
@@ -610,7 +604,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public override int RowCount { get { var g = GridControl; if (g == null) return 0; int n = g.Rows.Count; if (n > 0 && g.Rows[n - 1].IsNewRow) n--; return n; } }
         public int DataRowCount => RowCount;
         public int SelectedRowsCount => GetSelectedRows().Length;
-        public string ActiveFilterString { get => _filter; set { _filter = value ?? ""; ApplyFilter(); } }
         public bool ActiveFilterEnabled { get; set; } = true;
         public string FindFilterText { get; private set; }
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -770,7 +763,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetDataSourceRowIndex(int rowHandle) => rowHandle;
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex;
         public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
         public bool IsRowSelected(int rowHandle) => GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count && GridControl.Rows[rowHandle].Selected;
         public object GetRowCellValue(int rowHandle, string fieldName) { var c = Columns.ColumnByFieldName(fieldName); return c != null ? GetRowCellValue(rowHandle, c) : ReadField(GetRow(rowHandle), fieldName); }
         public object GetRowCellValue(int rowHandle, GridColumn column)
@@ -840,7 +832,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return new List<int>(rows).ToArray();
         }
         public void SelectRow(int rowHandle) { if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count) GridControl.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count) GridControl.Rows[rowHandle].Selected = false; }
         public void ClearSelection() => GridControl?.ClearSelection();
         public void SelectAll() => GridControl?.SelectAll();
         public void RefreshData() { GridControl?.Refresh(); }
@@ -879,7 +870,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (last >= 0) { FocusedRowHandle = last; InitNewRow?.Invoke(this, new InitNewRowEventArgs(last)); }
         }
         public void SetColumnError(GridColumn column, string error) { var g = GridControl; if (g == null || FocusedRowHandle < 0) return; var dc = column == null ? null : DataGridColumn(column); if (dc != null) g.Rows[FocusedRowHandle].Cells[dc.Index].ErrorText = error; else g.Rows[FocusedRowHandle].ErrorText = error; }
-        public bool HasColumnErrors => false;
         public List<GridColumn> VisibleColumns { get { var l = new List<GridColumn>(); foreach (var c in Columns) if (c.Visible) l.Add(c); l.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex)); return l; } }
         void ApplyFilter()
         {

@@ -21,7 +21,6 @@ namespace DevExpress.XtraPdfViewer
         public int PageCount { get; private set; }
         public bool ReadOnly { get; set; }
         public object MenuManager { get; set; }
-        public bool IsDocumentOpened => DocumentFilePath != null;
         public event PdfDocumentChangedEventHandler DocumentChanged;
         public void LoadDocument(string path) { DocumentFilePath = path; PageCount = 1; _label.Text = System.IO.Path.GetFileName(path); DocumentChanged?.Invoke(this, new PdfDocumentChangedEventArgs(path)); }
         public void LoadDocument(System.IO.Stream stream) { DocumentFilePath = ""; PageCount = 1; DocumentChanged?.Invoke(this, new PdfDocumentChangedEventArgs("")); }

@@ -97,7 +97,6 @@ namespace DevExpress.XtraReports.UI
         public SizeF SizeF { get; set; }
         public Point Location { get; set; }
         public Size Size { get; set; }
-        public float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
         public int Dpi { get; set; } = 100;
         public bool WordWrap { get; set; } = true;
@@ -145,7 +144,6 @@ namespace DevExpress.XtraReports.UI
         public BandCollection Bands { get; } = new BandCollection();
         public object DataSource { get; set; }
         public string DataMember { get; set; }
-        public string FilterString { get; set; }
         public override BandKind BandKind => BandKind.None;
     }
 
@@ -191,7 +189,6 @@ namespace DevExpress.XtraReports.UI
         public void ExportToCsv(string path) { }
         public void ExportToHtml(string path) { }
         public void SaveLayoutToXml(string path) { }
-        public static XtraReport FromFile(string path, bool loadState) => new XtraReport();
     }
 
     public class ReportPrintTool : IDisposable
@@ -233,7 +230,6 @@ namespace DevExpress.XtraReports.UserDesigner
         public void SaveReport() { ReportChanged = false; }
         public void ExecCommand(ReportCommand command) { }
         public void SetCommandVisibility(ReportCommand command, CommandVisibility visibility) { }
-        public void AddCommandHandler(object handler) { }
     }
     public interface ICommandHandler
     {

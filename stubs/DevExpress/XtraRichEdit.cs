@@ -39,7 +39,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         readonly RichTextBox _box;
         internal Document(RichTextBox box) { _box = box; }
         public string Text { get => _box.Text; set => _box.Text = value; }
-        public string RtfText { get => _box.Rtf; set => _box.Rtf = value; }
         public string HtmlText { get => _box.Text; set => _box.Text = value; }
         public void AppendText(string text) => _box.AppendText(text);
         public void BeginUpdate() { }

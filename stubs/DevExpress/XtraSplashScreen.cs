@@ -15,12 +15,9 @@ namespace DevExpress.XtraWaitForm
         public ProgressPanel() { Controls.Add(_description); Controls.Add(_caption); }
         public string Caption { get => _caption.Text; set => _caption.Text = value; }
         public string Description { get => _description.Text; set => _description.Text = value; }
-        public bool ShowDescription { get => _description.Visible; set => _description.Visible = value; }
         public Utils.AppearanceObject AppearanceCaption { get; } = new Utils.AppearanceObject();
         public Utils.AppearanceObject AppearanceDescription { get; } = new Utils.AppearanceObject();
-        public int AnimationToTextDistance { get; set; }
         public Utils.ToolTipController ToolTipController { get; set; }
-        public object WaitAnimationType { get; set; }
     }
 
     public class WaitForm : XtraEditors.XtraForm
@@ -57,10 +54,7 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreenManager(Form parent, Type formType, bool useFadeIn, bool useFadeOut, Type typeOfDescription) : this(parent, formType, useFadeIn, useFadeOut) { }
         public SplashScreenManager(IContainer container) { container?.Add(this); }
         public Form ParentForm { get; set; }
-        public string ActiveSplashFormTypeInfo { get; set; }
         public SplashFormStartPosition SplashFormStartPosition { get; set; }
-        public Point SplashFormLocation { get; set; }
-        public bool ClosingDelay { get; set; }
         public bool IsSplashFormVisible => _form != null && !_form.IsDisposed && _form.Visible;
         public static SplashScreenManager Default { get; private set; }
         public void ShowWaitForm()

@@ -25,10 +25,8 @@ namespace DevExpress.XtraTab
     {
         public XtraTabPage() { UseVisualStyleBackColor = true; }
         public XtraTabPage(string text) : this() { Text = text; }
-        public bool PageVisible { get => _visible; set { _visible = value; var tc = Parent as XtraTabControl ?? _owner; if (tc == null) return; _owner = tc; if (!value) tc.TabPages.Remove(this); else if (!tc.TabPages.Contains(this)) tc.TabPages.Add(this); } }
         bool _visible = true;
         XtraTabControl _owner;
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public Image Image { get; set; }
         public XtraEditors.ImageOptions ImageOptions { get; } = new XtraEditors.ImageOptions();
         public object Appearance { get; } = new XtraTabPageAppearance();

@@ -62,24 +62,16 @@ namespace DevExpress.XtraTabbedMdi
         public object MenuManager { get; set; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public FloatPageDragMode FloatPageDragMode { get; set; }
-        public bool FloatOnDoubleClick { get; set; }
-        public bool FloatOnDrag { get; set; }
-        public bool SetNextMdiChildMode { get; set; }
-        public bool UseFormIconAsPageImage { get; set; }
         public bool ShowToolTips { get; set; } = true;
-        public Utils.DefaultBoolean AllowDragDrop { get; set; }
         public object HeaderButtons { get; set; }
         public object HeaderButtonsShowMode { get; set; }
         public object HeaderLocation { get; set; }
-        public object HeaderOrientation { get; set; }
         public object PageImagePosition { get; set; }
         public Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
-        public Utils.AppearanceObject AppearancePage { get; } = new Utils.AppearanceObject();
         public event MdiTabPageEventHandler PageAdded;
         public event MdiTabPageEventHandler PageRemoved;
         public event EventHandler SelectedPageChanged;
         public event FloatingEventHandler Floating;
-        public event FloatingEventHandler EndFloating;
         public event MdiTabPageCancelEventHandler PageClosing;
         public event EventHandler MouseDown;
         public Form MdiParent

@@ -349,7 +349,6 @@ namespace DevExpress.XtraTreeList
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public PersistentRepository ExternalRepository { get; set; }
         public object StateImageList { get => base.StateImageList; set => base.StateImageList = value as ImageList; }
-        public object SelectImageList { get => ImageList; set => ImageList = value as ImageList; }
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
         public string PreviewFieldName { get; set; }
@@ -357,12 +356,9 @@ namespace DevExpress.XtraTreeList
         public object RootValue { get; set; }
         public object MenuManager { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public bool Compatibility { get; set; }
         public int RowHeight { get; set; }
         public int ColumnPanelRowHeight { get; set; }
-        public bool IsUnboundMode => _dataSource == null;
         public object DataSource { get => _dataSource; set { _dataSource = value; RefreshDataSource(); } }
-        public int AllNodesCount => GetNodeList().Count;
         public XtraEditors.BaseEdit ActiveEditor => null;
         public object EditingValue { get; set; }
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
@@ -381,7 +377,6 @@ namespace DevExpress.XtraTreeList
         public event FilterPopupExcelQueryFilterCriteriaEventHandler FilterPopupExcelQueryFilterCriteria;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
-        public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
@@ -443,7 +438,6 @@ namespace DevExpress.XtraTreeList
         public int GetVisibleNodesCount() { int n = 0; for (var t = base.Nodes.Count > 0 ? base.Nodes[0] : null; t != null; t = t.NextVisibleNode) n++; return n; }
         public TreeListNode GetNodeByVisibleIndex(int index) { int i = 0; for (var t = base.Nodes.Count > 0 ? base.Nodes[0] : null; t != null; t = t.NextVisibleNode, i++) if (i == index) return (TreeListNode)t.Tag; return null; }
         public TreeListNode FindNodeByID(int id) { foreach (var n in GetNodeList()) if (n.Id == id) return n; return null; }
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value) { foreach (var n in GetNodeList()) if (Equals(n.GetValue(fieldName)?.ToString(), value?.ToString())) return n; return null; }
         public TreeListNode FindNode(Predicate<TreeListNode> match) { foreach (var n in GetNodeList()) if (match(n)) return n; return null; }
         public object GetDataRecordByNode(TreeListNode node) => node?.DataRecord ?? node?.Tag;
         static void Iterate(TreeListNodes nodes, TreeListOperation op) { foreach (var n in nodes) { if (!op.CanContinueIteration(n)) return; op.Execute(n); if (op.NeedsVisitChildren(n)) Iterate(n.Nodes, op); } }

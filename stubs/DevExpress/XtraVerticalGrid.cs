@@ -62,7 +62,6 @@ namespace DevExpress.XtraVerticalGrid.Events
         public CellValueChangedEventArgs(BaseRow row, int recordIndex, object value) { Row = row; RecordIndex = recordIndex; Value = value; }
         public BaseRow Row { get; }
         public int RecordIndex { get; }
-        public int CellIndex => 0;
         public object Value { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);

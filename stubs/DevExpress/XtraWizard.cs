@@ -24,7 +24,6 @@ namespace DevExpress.XtraWizard
         internal void RaiseInit() => PageInit?.Invoke(this, EventArgs.Empty);
         internal void RaiseCommit() => PageCommit?.Invoke(this, EventArgs.Empty);
         internal void RaiseRollback() => PageRollback?.Invoke(this, EventArgs.Empty);
-        internal void RaiseValidating() => PageValidating?.Invoke(this, EventArgs.Empty);
     }
     public class WizardPage : BaseWizardPage { }
     public class WelcomeWizardPage : BaseWizardPage { public string ProceedText { get; set; } }
@@ -89,8 +88,6 @@ namespace DevExpress.XtraWizard
         public string PreviousText { get => _back.Text; set => _back.Text = value; }
         public string CancelText { get => _cancel.Text; set => _cancel.Text = value; }
         public string FinishText { get; set; } = "Finish";
-        public string HelpText { get => _help.Text; set => _help.Text = value; }
-        public bool HelpVisible { get => _help.Visible; set => _help.Visible = value; }
         public bool NextEnabled { get => _next.Enabled; set => _next.Enabled = value; }
         public bool BackEnabled { get => _back.Enabled; set => _back.Enabled = value; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
