@@ -225,12 +225,6 @@ namespace DevExpress.XtraBars.Docking
         }
         public DockPanel AddPanel(DockingStyle dock, Control content) { var p = AddPanel(dock); if (content != null) { content.Dock = System.Windows.Forms.DockStyle.Fill; p.ControlContainer.Controls.Add(content); } return p; }
         public DockPanel AddPanel(Point floatLocation) => AddPanel(DockingStyle.Float);
-        public void RemovePanel(DockPanel panel)
-        {
-            RootPanels.Remove(panel); Panels.Remove(panel); HiddenPanels.Remove(panel);
-            panel.Parent?.Controls.Remove(panel);
-            if (panel.Splitter != null) panel.Splitter.Parent?.Controls.Remove(panel.Splitter);
-        }
         void Attach(DockPanel p)
         {
             p.DockManager = this;

@@ -37,9 +37,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonMergeEventArgs : EventArgs
     {
-        public RibbonMergeEventArgs(RibbonControl merged) { MergedChild = merged; }
-        public RibbonControl MergedChild { get; }
-        public RibbonControl MergeOwner { get; internal set; }
     }
     public delegate void RibbonMergeEventHandler(object sender, RibbonMergeEventArgs e);
 
@@ -164,7 +161,6 @@ namespace DevExpress.XtraBars.Ribbon
         RibbonPage _selected;
         int _update;
         object _appMenu;
-        readonly List<RibbonControl> _merged = new List<RibbonControl>();
         public RibbonControl()
         {
             _manager = new RibbonBarManager(this);
@@ -201,7 +197,6 @@ namespace DevExpress.XtraBars.Ribbon
         public BarAndDockingController Controller { get; set; }
         public object MenuManager => _manager;
         public Rectangle PageHeaderLeftBounds => Items.Count > 0 && base.Items.Count > 0 ? base.Items[0].Bounds : new Rectangle(0, 0, 0, Height);
-        public RibbonControl MergeOwner { get; private set; }
         public object ApplicationButtonDropDownControl { get => _appMenu; set { _appMenu = value; Rebuild(); } }
         public RibbonPage SelectedPage
         {
@@ -232,19 +227,6 @@ namespace DevExpress.XtraBars.Ribbon
         public void EndUpdate() => EndInit();
         public void ForceInitialize() => Rebuild();
         public void SetPopupContextMenu(Control control, PopupMenu menu) => _manager.SetPopupContextMenu(control, menu);
-        public void MergeRibbon(RibbonControl child)
-        {
-            if (child == null || _merged.Contains(child)) return;
-            _merged.Add(child); child.MergeOwner = this;
-            Rebuild();
-            Merge?.Invoke(this, new RibbonMergeEventArgs(child) { MergeOwner = this });
-        }
-        public void UnMergeRibbon()
-        {
-            foreach (var c in _merged.ToArray()) { c.MergeOwner = null; UnMerge?.Invoke(this, new RibbonMergeEventArgs(c) { MergeOwner = this }); }
-            _merged.Clear();
-            Rebuild();
-        }
         public RibbonPage GetPageByText(string text) => Pages[text];
         public void ShowCustomization() => ShowCustomizationMenu?.Invoke(this, new RibbonCustomizationMenuEventArgs(new PopupMenu(), null));
 
@@ -300,7 +282,6 @@ namespace DevExpress.XtraBars.Ribbon
         {
             foreach (var p in Pages) yield return p;
             foreach (var c in PageCategories) if (c.Visible) foreach (var p in c.Pages) yield return p;
-            foreach (var m in _merged) foreach (var p in m.Pages) yield return p;
         }
     }
 
@@ -423,18 +404,6 @@ namespace DevExpress.XtraBars.Ribbon
         public GalleryControl() { Client = new GalleryControlClient { Dock = DockStyle.Fill }; Controls.Add(Client); Client.GalleryControl = this; }
         public BaseGallery Gallery { get; } = new BaseGallery();
         public GalleryControlClient Client { get; }
-        public void RefreshItems()
-        {
-            Client.Controls.Clear();
-            foreach (var g in Gallery.Groups)
-                foreach (var i in g.Items)
-                {
-                    var item = i;
-                    var b = new Button { Text = i.Caption, Image = i.Image, Size = Gallery.ImageSize.IsEmpty ? new Size(96, 72) : new Size(Gallery.ImageSize.Width + 8, Gallery.ImageSize.Height + 24), TextImageRelation = TextImageRelation.ImageAboveText, Tag = i };
-                    b.Click += (s, e) => Gallery.RaiseItemClick(item);
-                    Client.Controls.Add(b);
-                }
-        }
     }
     public class GalleryControlClient : FlowLayoutPanel
     {

@@ -217,13 +217,6 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
         public object GetDisplayValueByKeyValue(object keyValue) { var r = GetRowByKeyValue(keyValue); return r == null ? null : ReadMember(r, DisplayMember); }
-        public object GetKeyValueByDisplayValue(object displayValue)
-        {
-            var rows = DataRows;
-            if (rows == null) return null;
-            foreach (var r in rows) if (Equals(ReadMember(r, DisplayMember)?.ToString(), displayValue?.ToString())) return ReadMember(r, ValueMember);
-            return null;
-        }
         public override string FormatDisplayText(object editValue) => GetDisplayValueByKeyValue(editValue)?.ToString() ?? base.FormatDisplayText(editValue);
     }
 

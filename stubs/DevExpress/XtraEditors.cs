@@ -169,7 +169,6 @@ namespace DevExpress.XtraEditors
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event ConvertEditValueEventHandler ParseEditValue;
         public event ConvertEditValueEventHandler FormatEditValue;
-        public event InvalidValueExceptionEventHandler InvalidValue;
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         public AppearanceObject Appearance => RepositoryProperties.Appearance;

@@ -226,12 +226,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Handled = a.Handled;
             };
         }
-        public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
-        {
-            var a = new CustomRowCellEditEventArgs(rowHandle, column, column?.ColumnEdit);
-            CustomRowCellEdit?.Invoke(this, a);
-            return a.RepositoryItem;
-        }
     }
 }
 

@@ -849,16 +849,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
         public int LocateByValue(string fieldName, object value) { for (int i = 0; i < RowCount; i++) if (Equals(GetRowCellValue(i, fieldName)?.ToString(), value?.ToString())) return i; return GridControlConst.InvalidRowHandle; }
         public int LocateByValue(int startRowHandle, GridColumn column, object value) { for (int i = Math.Max(0, startRowHandle); i < RowCount; i++) if (Equals(GetRowCellValue(i, column)?.ToString(), value?.ToString())) return i; return GridControlConst.InvalidRowHandle; }
-        public void DeleteRow(int rowHandle)
-        {
-            var g = GridControl;
-            if (g == null || rowHandle < 0 || rowHandle >= g.Rows.Count || g.Rows[rowHandle].IsNewRow) return;
-            var item = g.Rows[rowHandle].DataBoundItem;
-            if (item is DataRowView drv) drv.Delete();
-            else if (g.DataSource is IBindingList bl && !bl.IsFixedSize && !bl.IsReadOnly && item != null) bl.Remove(item);
-            else if (ListBindingHelper.GetList(g.DataSource) is IList list && !list.IsFixedSize && !list.IsReadOnly && item != null) { list.Remove(item); RefreshData(); }
-            else if (g.DataSource == null) g.Rows.RemoveAt(rowHandle);
-        }
         public void AddNewRow()
         {
             var g = GridControl;

@@ -25,8 +25,6 @@ namespace DevExpress.XtraTab
     {
         public XtraTabPage() { UseVisualStyleBackColor = true; }
         public XtraTabPage(string text) : this() { Text = text; }
-        bool _visible = true;
-        XtraTabControl _owner;
         public Image Image { get; set; }
         public XtraEditors.ImageOptions ImageOptions { get; } = new XtraEditors.ImageOptions();
         public object Appearance { get; } = new XtraTabPageAppearance();

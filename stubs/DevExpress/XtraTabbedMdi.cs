@@ -72,7 +72,6 @@ namespace DevExpress.XtraTabbedMdi
         public event MdiTabPageEventHandler PageRemoved;
         public event EventHandler SelectedPageChanged;
         public event FloatingEventHandler Floating;
-        public event MdiTabPageCancelEventHandler PageClosing;
         public event EventHandler MouseDown;
         public Form MdiParent
         {
@@ -106,11 +105,5 @@ namespace DevExpress.XtraTabbedMdi
             if (_selected != page) { _selected = page; SelectedPageChanged?.Invoke(this, EventArgs.Empty); }
         }
         public void Float(XtraMdiTabPage page) => Floating?.Invoke(this, new FloatingEventArgs(page.MdiChild));
-        public void ClosePage(XtraMdiTabPage page)
-        {
-            var e = new MdiTabPageCancelEventArgs(page);
-            PageClosing?.Invoke(this, e);
-            if (!e.Cancel) page.MdiChild.Close();
-        }
     }
 }

@@ -18,7 +18,6 @@ namespace DevExpress.XtraWizard
         public bool AllowBack { get; set; } = true;
         public bool AllowCancel { get; set; } = true;
         public event EventHandler PageInit;
-        public event EventHandler PageValidating;
         public event EventHandler PageCommit;
         public event EventHandler PageRollback;
         internal void RaiseInit() => PageInit?.Invoke(this, EventArgs.Empty);

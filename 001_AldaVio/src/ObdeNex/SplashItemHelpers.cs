@@ -68,17 +68,14 @@ namespace ObdeNex
         public static string GetString(string key, string languageFile, string language, bool fallBackToFile, bool throwIfMissing, string defaultText)
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
-            string[] files = { Path.Combine(folder, language + "." + languageFile), fallBackToFile ? Path.Combine(folder, languageFile) : null };
-            foreach (string file in files)
+            foreach (string file in new[] { Path.Combine(folder, language + "." + languageFile), Path.Combine(folder, languageFile) })
             {
-                if (file == null || !File.Exists(file))
+                if (!File.Exists(file))
                     continue;
                 foreach (string line in File.ReadAllLines(file))
                     if (line.StartsWith(key + "="))
                         return line.Substring(key.Length + 1);
             }
-            if (throwIfMissing)
-                throw new ArgumentException("No text for " + key, "key");
             return defaultText;
         }
     }
