@@ -1,5 +1,9 @@
 using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
+using AldaVio.Delegates;
+using AldaVio.HelperClasses;
+using AldaVio.ProjectFileFunctions;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.Drawing.Tools;
 using AldaVio.Enums;
@@ -93,20 +97,48 @@ namespace AldaVio
             get { return _projectFileName; }
         }
 
-        /// <summary>Opens the project file and adds it to the recent files.</summary>
+        /// <summary>
+        /// Opens the project file (.wqp): connects its project database, loads the project's data, adds the file to
+        /// the recent files and tells the program that the project is open. An open project is closed first.
+        /// </summary>
         public void WQP_Open(string fileName)
         {
+            if (_projectFileName != null)
+            {
+                WQP_Close(false);
+            }
+            ProjectLocatorFile project;
+            using (StreamReader reader = new StreamReader(fileName))
+            {
+                project = (ProjectLocatorFile)new XmlSerializer(typeof(ProjectLocatorFile)).Deserialize(reader);
+            }
             _projectFileName = Path.GetFullPath(fileName);
+            project.FileName = _projectFileName;
+            project.ProjectPath = Path.GetDirectoryName(_projectFileName);
+            CurrentProjectLocation = project;
+            CurrentProjectConnection = CommonFunctions.GetConnection("data source = " + Path.Combine(project.ProjectPath, project.DatabaseFileName));
+            DataAccess.SetProjectCollectionsConnections(CurrentProjectConnection);
+            DataAccess.ProjectDataLoadAll();
             if (Settings != null)
             {
                 Settings.AddMRUFileName(_projectFileName);
             }
+            OnCurrentProjectConnectionChanged(new WCCurrentProjectChangedEventArgs(CurrentProjectConnection));
+            OnProjectOpened(new WCProjectChangingEventArgs(null, project));
         }
 
-        /// <summary>Closes the open project file.</summary>
+        /// <summary>Closes the open project file, when showWarnings is set after asking about unsaved changes.</summary>
         public void WQP_Close(bool showWarnings)
         {
+            if (_projectFileName == null || !CloseCurrentProject(showWarnings))
+            {
+                return;
+            }
+            ProjectLocatorFile project = CurrentProjectLocation;
             _projectFileName = null;
+            CurrentProjectLocation = null;
+            CurrentProjectConnection = null;
+            OnProjectClosed(new WCProjectChangingEventArgs(project, null));
         }
 
         /// <summary>

@@ -62,7 +62,8 @@ namespace DevExpress.XtraWizard
         protected override void RemoveItem(int index) { _owner.Body.Controls.Remove(this[index]); base.RemoveItem(index); _owner.ShowPage(); }
     }
 
-    // Shows the selected page above a row of command buttons; Next and Back move through Pages.
+    // Shows the selected page above a row of command buttons; Next and Back move through Pages. On the last page
+    // Next is the Finish button: it raises NextClick for that page, then finishes unless the handler set Handled.
     public class WizardControl : Panel, ISupportInitialize
     {
         int _index;
@@ -75,7 +76,7 @@ namespace DevExpress.XtraWizard
             Pages = new WizardPageCollection(this);
             _buttons.Controls.AddRange(new Control[] { _cancel, _next, _back, _help });
             Controls.Add(Body); Controls.Add(_buttons);
-            _next.Click += (s, e) => { if (_index >= Pages.Count - 1) Finish(); else Move(1); };
+            _next.Click += (s, e) => { if (_index >= Pages.Count - 1) FinishFromNext(); else Move(1); };
             _back.Click += (s, e) => Move(-1);
             _cancel.Click += (s, e) => { var a = new CancelEventArgs(); CancelClick?.Invoke(this, a); if (!a.Cancel) FindForm()?.Close(); };
             _help.Click += (s, e) => HelpClick?.Invoke(this, new WizardCommandButtonClickEventArgs(SelectedPage));
@@ -116,6 +117,12 @@ namespace DevExpress.XtraWizard
             _index = Math.Max(0, Pages.IndexOf(e.Page));
             ShowPage();
             SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(page, SelectedPage, dir));
+        }
+        void FinishFromNext()
+        {
+            var click = new WizardCommandButtonClickEventArgs(SelectedPage);
+            NextClick?.Invoke(this, click);
+            if (!click.Handled) Finish();
         }
         public void Finish() { var a = new CancelEventArgs(); FinishClick?.Invoke(this, a); if (!a.Cancel) { SelectedPage?.RaiseCommit(); var f = FindForm(); if (f != null) { f.DialogResult = DialogResult.OK; if (!f.Modal) f.Close(); } } }
         internal void ShowPage()

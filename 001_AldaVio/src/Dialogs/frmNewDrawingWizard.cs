@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraWizard;
 using InputBoxes;
-using ProjectDAL7;
+using AldaVio.ProjectFile.DAL;
 using AldaVio.FormPersistence.Configuration;
 
 namespace AldaVio.Dialogs
@@ -253,14 +253,14 @@ namespace AldaVio.Dialogs
 					}
 				}
 
-				if(dalProject.Check_ProjectFileName(Path.GetDirectoryName(fn) + "\\" + Path.GetFileNameWithoutExtension(fn) + ".wdp", out projectFileName)>-1){
+				if(dalProject.Check_ProjectFileName(Path.Combine(fn, Path.GetFileNameWithoutExtension(fn) + ".wdp"), out projectFileName)>-1){
 					DevExpress.XtraEditors.XtraMessageBox.Show("A Project with the same name and path already exists." + "\r\n\r\n" + "Project: \"" + Path.GetFileNameWithoutExtension(fn) + "\" already exists in folder \"" + Path.GetDirectoryName(fn) + "\"");
 					e.Cancel = true;
 					return;
 				}
 			}
 
-			string pname = Path.GetDirectoryName(fn)+"\\" + txtProjectTitle.Text.Trim();
+			string pname = Path.Combine(Path.GetDirectoryName(fn), txtProjectTitle.Text.Trim());
 			if (!ValidFileName.Validate (ref pname)) {
 				DevExpress.XtraEditors.XtraMessageBox.Show ("Invalid Project Name");
 				e.Cancel = true;
@@ -297,6 +297,9 @@ namespace AldaVio.Dialogs
 
 		private void WizardCommandButtonClick(object sender, WizardCommandButtonClickEventArgs e)
 		{
+			if (e.Page == completionWizardPage1) {
+				CreateProject();
+			}
 		}
 
 		private void Persistence_TrackingOperation(object sender, TrackingOperationEventArgs e)

@@ -333,6 +333,8 @@ namespace AldaVio.Forms
             : this()
         {
             _Application = application;
+            _Application.MRUChanged += (sender, e) => UpdateMRU();
+            UpdateMRU();
             if (!GlobalSettingsServiceProvider.GetSettingsService(application).GetSettings(application).AutoSaveDrawingsEnabled)
             {
                 autoSaveTimer.Stop();
@@ -589,6 +591,36 @@ namespace AldaVio.Forms
 
         private void OnFileMenuItemClick(object sender, ItemClickEventArgs e)
         {
+            switch (e.Item.Tag as string)
+            {
+                case "NEW":
+                    using (AldaVio.Dialogs.frmNewDrawingWizard wizard = new AldaVio.Dialogs.frmNewDrawingWizard(_Application))
+                    {
+                        wizard.ShowDialog(this);
+                    }
+                    break;
+                case "OPEN":
+                    using (OpenFileDialog dialog = new OpenFileDialog { Filter = "AldaVio-Projekte (*.wqp)|*.wqp" })
+                    {
+                        if (dialog.ShowDialog(this) == DialogResult.OK)
+                        {
+                            _Application.WQP_Open(dialog.FileName);
+                        }
+                    }
+                    break;
+                case "SAVE":
+                    if (_Application.ProjectFileName != null)
+                    {
+                        _Application.DataAccess.SaveProjectDataIfChanged();
+                    }
+                    break;
+                case "CLOSE":
+                    CloseCurrentProject(true);
+                    break;
+                case "EXIT":
+                    Close();
+                    break;
+            }
         }
 
         private void barItem_ItemClick2(object sender, ItemClickEventArgs e)
@@ -913,6 +945,11 @@ namespace AldaVio.Forms
 
         public void UpdateMRU()
         {
+            barListItem1.Strings.Clear();
+            foreach (GALVAVIK.Utils.MRUItem item in _Application.Settings.RecentFiles)
+            {
+                barListItem1.Strings.Add(item.FilePath);
+            }
         }
 
         private void OnEvent12(object sender, EventArgs e)
@@ -921,6 +958,7 @@ namespace AldaVio.Forms
 
         private void OnListItemClick(object sender, ListItemClickEventArgs e)
         {
+            _Application.WQP_Open(barListItem1.Strings[e.Index]);
         }
 
         private void barItem_ItemClick29(object sender, ItemClickEventArgs e)
@@ -1304,7 +1342,7 @@ namespace AldaVio.Forms
             this.barButtonItem59 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem60 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem61 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem62 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem80 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem63 = new DevExpress.XtraBars.BarButtonItem();
             this.barListItem1 = new DevExpress.XtraBars.BarListItem();
             this.barButtonItem64 = new DevExpress.XtraBars.BarButtonItem();
@@ -1450,7 +1488,7 @@ namespace AldaVio.Forms
                 this.barButtonItem59,
                 this.barButtonItem60,
                 this.barButtonItem61,
-                this.barButtonItem62,
+                this.barButtonItem80,
                 this.barButtonItem63,
                 this.barListItem1,
                 this.barButtonItem64,
@@ -1551,6 +1589,7 @@ namespace AldaVio.Forms
             // 
             // applicationMenu1: the file menu of the application button
             // 
+            this.applicationMenu1.ItemLinks.Add(this.barButtonItem80);
             this.applicationMenu1.ItemLinks.Add(this.barButtonItem56);
             this.applicationMenu1.ItemLinks.Add(this.barButtonItem57);
             this.applicationMenu1.ItemLinks.Add(this.barButtonItem58);
@@ -1571,12 +1610,13 @@ namespace AldaVio.Forms
             // 
             // ribbonPageGroup1: file commands
             // 
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem80);
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem56);
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem57);
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem58);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem59);
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem60, true);
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem61);
-            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem62);
             this.ribbonPageGroup1.ItemLinks.Add(this.barListItem1, true);
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem63, true);
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
@@ -1750,6 +1790,11 @@ namespace AldaVio.Forms
             // 
             // file items
             // 
+            this.barButtonItem80.Caption = "Neu";
+            this.barButtonItem80.Name = "barButtonItem80";
+            this.barButtonItem80.Tag = "NEW";
+            this.barButtonItem80.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N);
+            this.barButtonItem80.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
             this.barButtonItem56.Caption = "Öffnen";
             this.barButtonItem56.Name = "barButtonItem56";
             this.barButtonItem56.Tag = "OPEN";
@@ -1776,10 +1821,6 @@ namespace AldaVio.Forms
             this.barButtonItem61.Name = "barButtonItem61";
             this.barButtonItem61.Tag = "EXPORT";
             this.barButtonItem61.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
-            this.barButtonItem62.Caption = "Sichern";
-            this.barButtonItem62.Name = "barButtonItem62";
-            this.barButtonItem62.Tag = "BACKUP";
-            this.barButtonItem62.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFileMenuItemClick);
             this.barButtonItem63.Caption = "Beenden";
             this.barButtonItem63.Name = "barButtonItem63";
             this.barButtonItem63.Tag = "EXIT";

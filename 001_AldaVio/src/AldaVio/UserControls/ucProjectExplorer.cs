@@ -6,7 +6,8 @@ using AldaVio.HelperClasses;
 namespace AldaVio.UserControls
 {
     /// <summary>
-    /// The project explorer panel: a tree with the open project and its drawings; a right click asks for a context menu.
+    /// The project explorer panel: a tree with the open project and its drawings, systems and cables, refreshed when
+    /// a project opens or closes; a right click asks for a context menu.
     /// </summary>
     public class ucProjectExplorer : DevExpress.XtraEditors.XtraUserControl
     {
@@ -32,7 +33,17 @@ namespace AldaVio.UserControls
             get { return _workspace; }
             set
             {
+                if (_workspace != null)
+                {
+                    _workspace.ProjectOpened -= OnProjectChanged;
+                    _workspace.ProjectClosed -= OnProjectChanged;
+                }
                 _workspace = value;
+                if (_workspace != null)
+                {
+                    _workspace.ProjectOpened += OnProjectChanged;
+                    _workspace.ProjectClosed += OnProjectChanged;
+                }
                 RefreshTree();
             }
         }
@@ -42,7 +53,12 @@ namespace AldaVio.UserControls
             get { return treeProject; }
         }
 
-        /// <summary>Fills the tree with the open project file, or a single node saying that none is open.</summary>
+        private void OnProjectChanged(AldaVio.Delegates.WCProjectChangingEventArgs ea)
+        {
+            RefreshTree();
+        }
+
+        /// <summary>Fills the tree with the open project, or a single node saying that none is open.</summary>
         public void RefreshTree()
         {
             treeProject.BeginUpdate();
@@ -54,12 +70,28 @@ namespace AldaVio.UserControls
             }
             else
             {
-                TreeNode root = treeProject.Nodes.Add(Path.GetFileNameWithoutExtension(fileName));
+                AldaVio.ProjectFileFunctions.ProjectLocatorFile project = _workspace.CurrentProjectLocation;
+                TreeNode root = treeProject.Nodes.Add(string.IsNullOrEmpty(project.ProjectName) ? Path.GetFileNameWithoutExtension(fileName) : project.ProjectName);
                 root.ToolTipText = fileName;
-                root.Nodes.Add("Zeichnungen");
-                root.Nodes.Add("Systeme");
-                root.Nodes.Add("Kabel");
-                root.Expand();
+                TreeNode drawings = root.Nodes.Add("Zeichnungen");
+                if (Directory.Exists(project.ProjectDrawingsPath))
+                {
+                    foreach (string drawing in Directory.GetFiles(project.ProjectDrawingsPath))
+                    {
+                        drawings.Nodes.Add(Path.GetFileName(drawing)).Tag = drawing;
+                    }
+                }
+                TreeNode systems = root.Nodes.Add("Systeme");
+                foreach (AldaVio.ProjectFile.DAL.Systems system in _workspace.DataAccess.SystemsCollection)
+                {
+                    systems.Nodes.Add(system.SysName).Tag = system;
+                }
+                TreeNode cables = root.Nodes.Add("Kabel");
+                foreach (AldaVio.ProjectFile.DAL.Cables cable in _workspace.DataAccess.CablesCollection)
+                {
+                    cables.Nodes.Add(cable.Number).Tag = cable;
+                }
+                root.ExpandAll();
             }
             treeProject.EndUpdate();
         }

@@ -221,6 +221,8 @@ CREATE TABLE IF NOT EXISTS NamedPaths (
 CREATE TABLE IF NOT EXISTS ProjectInfo (
     GUID guid,
     FileName nvarchar(255),
+    ProjectTitle nvarchar(255),
+    ProjectCode nvarchar(255),
     PRIMARY KEY (GUID)
 );
 

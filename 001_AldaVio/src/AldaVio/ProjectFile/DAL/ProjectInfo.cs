@@ -67,6 +67,18 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemString(ProjectInfoMetadata.ColumnNames.FileName, value)) this.OnPropertyChanged(ProjectInfoMetadata.PropertyNames.FileName); }
 		}
 
+		public virtual string ProjectTitle
+		{
+			get { return base.GetSystemString(ProjectInfoMetadata.ColumnNames.ProjectTitle); }
+			set { if (base.SetSystemString(ProjectInfoMetadata.ColumnNames.ProjectTitle, value)) this.OnPropertyChanged(ProjectInfoMetadata.PropertyNames.ProjectTitle); }
+		}
+
+		public virtual string ProjectCode
+		{
+			get { return base.GetSystemString(ProjectInfoMetadata.ColumnNames.ProjectCode); }
+			set { if (base.SetSystemString(ProjectInfoMetadata.ColumnNames.ProjectCode, value)) this.OnPropertyChanged(ProjectInfoMetadata.PropertyNames.ProjectCode); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -194,12 +206,16 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				case "GUID": return this.GUID;
 				case "FileName": return this.FileName;
+				case "ProjectTitle": return this.ProjectTitle;
+				case "ProjectCode": return this.ProjectCode;
 				default: return null;
 			}
 		}
 
 		public esQueryItem GUID { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 		public esQueryItem FileName { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.FileName, esSystemType.String); } }
+		public esQueryItem ProjectTitle { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.ProjectTitle, esSystemType.String); } }
+		public esQueryItem ProjectCode { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.ProjectCode, esSystemType.String); } }
 
 		#endregion
 	}
@@ -281,6 +297,10 @@ namespace AldaVio.ProjectFile.DAL
 			col.PropertyName = "GUID"; col.IsInPrimaryKey = true; this.m_columns.Add(col);
 			col = new esColumnMetadata("FileName", 1, typeof(System.String), esSystemType.String);
 			col.PropertyName = "FileName"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ProjectTitle", 2, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ProjectTitle"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ProjectCode", 3, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ProjectCode"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -310,6 +330,8 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			public const string GUID = "GUID";
 			public const string FileName = "FileName";
+			public const string ProjectTitle = "ProjectTitle";
+			public const string ProjectCode = "ProjectCode";
 		}
 		#endregion
 
@@ -319,6 +341,8 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			public const string GUID = "GUID";
 			public const string FileName = "FileName";
+			public const string ProjectTitle = "ProjectTitle";
+			public const string ProjectCode = "ProjectCode";
 		}
 		#endregion
 
@@ -364,6 +388,8 @@ namespace AldaVio.ProjectFile.DAL
 
 				meta.AddTypeMap("GUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("FileName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProjectTitle", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProjectCode", new esTypeMap("nvarchar", "System.String"));
 
 				meta.Source = "ProjectInfo";
 				meta.Destination = "ProjectInfo";

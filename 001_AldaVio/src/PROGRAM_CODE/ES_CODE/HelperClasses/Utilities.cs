@@ -5,5 +5,14 @@ namespace AldaVio.HelperClasses
     /// </summary>
     public class Utilities
     {
+        /// <summary>How far a system's snapshot follows the systems connected to it.</summary>
+        public enum SnapshotRecursionModes
+        {
+        }
+
+        /// <summary>The outcome of renaming a system.</summary>
+        public enum RenameSysNameResults
+        {
+        }
     }
 }

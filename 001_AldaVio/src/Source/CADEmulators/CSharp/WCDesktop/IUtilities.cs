@@ -9,11 +9,11 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using AldaVio.Delegates;
 using AldaVio.Enums;
-using AldaVio.ES.DAL;
+using AldaVio.ES.Common;
 using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.HelperClasses;
-using ProjectDAL7;
+using AldaVio.ProjectFile.DAL;
 
 
 

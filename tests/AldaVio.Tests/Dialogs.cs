@@ -1,0 +1,53 @@
+// Test helper: answers the modal dialogs (message boxes, prompts) that the code under test shows, and records their texts.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace AldaVio.Tests
+{
+    sealed class Dialogs : IDisposable
+    {
+        readonly List<string> _shown = new List<string>();
+        readonly Func<Form, DialogResult> _answer;
+        volatile bool _stop;
+        readonly Thread _thread;
+
+        // answer gets each new dialog on its own thread and returns the button to press (None: the answer closed it itself)
+        public Dialogs(Func<Form, DialogResult> answer)
+        {
+            _answer = answer;
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            _thread = new Thread(() =>
+            {
+                while (!_stop)
+                {
+                    Thread.Sleep(50);
+                    Form dialog;
+                    try { dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !known.Contains(f)); }
+                    catch (InvalidOperationException) { continue; }
+                    if (dialog == null) continue;
+                    known.Add(dialog);
+                    dialog.Invoke((Action)(() =>
+                    {
+                        var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) as string;
+                        lock (_shown) _shown.Add(text ?? string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                        var result = _answer(dialog);
+                        if (result != DialogResult.None)
+                        {
+                            dialog.DialogResult = result;
+                            dialog.Close();
+                        }
+                    }));
+                }
+            }) { IsBackground = true };
+            _thread.Start();
+        }
+
+        public string[] Shown { get { lock (_shown) return _shown.ToArray(); } }
+
+        public void Dispose() { _stop = true; _thread.Join(); }
+    }
+}

@@ -1,0 +1,127 @@
+// Projects as the main window's File menu makes and opens them: the new-project wizard, WQP_Open and WQP_Close.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AldaVio.Dialogs;
+using AldaVio.ProjectFile.DAL;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    public class ProjectTests
+    {
+        // The workspace of a started program, its global database connected.
+        internal static Workspace StartedWorkspace()
+        {
+            Workspace ws = Workspace.GetWorkSpace(new string[0]);
+            typeof(Program).GetMethod("WorkSpaceCreated", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { ws });
+            ws.ConnectToGlobalDatabase();
+            return ws;
+        }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        // Opens the wizard as the File menu does, fills its fields and presses Finish on its last page, as a user does.
+        internal static string CreateWithWizard(Workspace ws, string folder, string title, int code)
+        {
+            using (var wizard = new frmNewDrawingWizard(ws))
+            using (new Dialogs(d =>
+            {
+                Find<Control>(d, "txtProjectPath").Text = folder;
+                Find<Control>(d, "txtProjectTitle").Text = title;
+                Find<DevExpress.XtraEditors.SpinEdit>(d, "spnProjectCode").EditValue = code;
+                var control = Find<DevExpress.XtraWizard.WizardControl>(d, "wizardControl1");
+                control.SelectedPage = control.Pages.Last();
+                control.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == control.FinishText).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                Assert.Equal(DialogResult.OK, wizard.ShowDialog());
+            }
+            return ws.ProjectFileName;
+        }
+
+        internal static string NewFolder(string name)
+        {
+            return Path.Combine(Path.GetTempPath(), "aldavio-projects-" + Guid.NewGuid().ToString("N"), name);
+        }
+
+        [Fact]
+        public void AProjectMadeByTheWizardOpensAgainWithItsSystemsAndCables()
+        {
+            Workspace ws = StartedWorkspace();
+            string folder = NewFolder("Nordwerk");
+            string file = CreateWithWizard(ws, folder, "Kraftwerk Nord", 4711);
+            Assert.Equal(Path.Combine(folder, "Nordwerk.wqp"), file);
+
+            var systems = ws.DataAccess.SystemsCollection;
+            systems.AddNew().SysName = "RACK-01";
+            systems.AddNew().SysName = "RACK-02";
+            systems.Save();
+            var cables = ws.DataAccess.CablesCollection;
+            var cable = cables.AddNew();
+            cable.Number = "C-0001";
+            cable.FromSys = "RACK-01";
+            cable.ToSys = "RACK-02";
+            cables.Save();
+            ws.WQP_Close(false);
+            Assert.Null(ws.ProjectFileName);
+
+            ws.WQP_Open(file);
+            Assert.Equal(new[] { "RACK-01", "RACK-02" }, ws.DataAccess.SystemsCollection.Select(s => s.SysName).OrderBy(n => n));
+            var read = ws.DataAccess.CablesCollection.Single();
+            Assert.Equal(new[] { "C-0001", "RACK-01", "RACK-02" }, new[] { read.Number, read.FromSys, read.ToSys });
+            var info = ws.DataAccess.ProjectInfoCollection.Single();
+            Assert.Equal(new[] { "Kraftwerk Nord", "4711" }, new[] { info.ProjectTitle, info.ProjectCode });
+            Assert.Equal(file, ws.Settings.RecentFiles.First().FilePath);
+            ws.WQP_Close(false);
+        }
+
+        [Fact]
+        public void TheWizardsChecksAnswerAsTheirCodeSays()
+        {
+            Workspace ws = StartedWorkspace();
+            string folder = NewFolder("Suedwerk");
+            CreateWithWizard(ws, folder, "Kraftwerk Süd", 1234);
+            ws.WQP_Close(false);
+
+            var validate = typeof(frmNewDrawingWizard).GetMethod("ValidateProjectName", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (var wizard = new frmNewDrawingWizard(ws))
+            using (var dialogs = new Dialogs(d => DialogResult.OK))
+            {
+                wizard.Show();
+                Find<Control>(wizard, "txtProjectTitle").Text = "Kraftwerk Süd";
+
+                // the same project name on another path, then the same name and path
+                Find<Control>(wizard, "txtProjectPath").Text = NewFolder("Suedwerk");
+                var elsewhere = new System.ComponentModel.CancelEventArgs();
+                validate.Invoke(wizard, new object[] { null, elsewhere });
+                Find<Control>(wizard, "txtProjectPath").Text = folder;
+                var here = new System.ComponentModel.CancelEventArgs();
+                validate.Invoke(wizard, new object[] { null, here });
+
+                Assert.True(elsewhere.Cancel);
+                Assert.True(here.Cancel);
+                Assert.StartsWith("Project with the same name exists on another path.", dialogs.Shown[0]);
+                Assert.StartsWith("A Project with the same name and path already exists.", dialogs.Shown[1]);
+            }
+
+            // a code of 3 characters asks again; cancelling the prompt leaves no code
+            using (var wizard = new frmNewDrawingWizard(ws))
+            using (var dialogs = new Dialogs(d => DialogResult.Cancel))
+            {
+                wizard.Show();
+                var code = Find<DevExpress.XtraEditors.SpinEdit>(wizard, "spnProjectCode");
+                code.EditValue = 123;
+                typeof(frmNewDrawingWizard).GetMethod("spnProjectCode_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] { code, EventArgs.Empty });
+                Assert.Contains("Project Code must be either a number of 4 digits or 4 characters long", dialogs.Shown.Single());
+                Assert.Equal(0m, code.EditValue);
+            }
+        }
+    }
+}
