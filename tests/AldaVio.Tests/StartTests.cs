@@ -24,7 +24,7 @@ namespace AldaVio.Tests
                 File.Delete(database);
 
             string report = Path.Combine(Path.GetTempPath(), "aldavio-start-" + Guid.NewGuid().ToString("N") + ".txt");
-            string[] args = { "-m", "Beenden", "-e", report };
+            string[] args = { "-m", "Speichern", "-e", report };
             frmMain window = null;
             int ticks = 0;
             string[] pages = null;
@@ -60,7 +60,7 @@ namespace AldaVio.Tests
             Assert.Same(window, Program.MainWorkSpace.MainForm);
             Assert.Equal(args, Program.MainWorkSpace.CommandLineArgs);
             Assert.Contains("Start", pages);
-            Assert.Contains("Beenden: ausgeführt", File.ReadAllText(report));
+            Assert.Contains("Speichern: ausgeführt", File.ReadAllText(report));
             Assert.True(File.Exists(database), "the first start makes the global database");
             Assert.NotNull(Program.MainWorkSpace.GlobalEquipmentConnection);
         }
