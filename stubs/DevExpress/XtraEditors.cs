@@ -792,7 +792,7 @@ namespace DevExpress.XtraEditors
         public object EditValue { get => Value; set => Position = Convert.ToInt32(value ?? 0); }
         public event EventHandler PositionChanged;
         public new void PerformStep() { base.PerformStep(); PositionChanged?.Invoke(this, EventArgs.Empty); }
-        public void Increment(int value) { Position += value; PositionChanged?.Invoke(this, EventArgs.Empty); }
+        public int Increment { get => Step; set => Step = value; }
         public void ApplyProperties() { Minimum = _props.Minimum; Maximum = Math.Max(_props.Minimum, _props.Maximum); Step = _props.Step; }
     }
 

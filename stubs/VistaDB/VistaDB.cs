@@ -46,10 +46,26 @@ namespace VistaDB
 
     internal class SqliteDDA : IVistaDBDDA
     {
+        // Packing rewrites the database file without its free space: SQLite's VACUUM.
+        public void PackDatabase(string fileName, OperationCallbackDelegate operationCallbackDelegate)
+        {
+            using (var cn = SqliteFile.Open(fileName))
+            using (var cmd = cn.CreateCommand())
+            {
+                cmd.CommandText = "VACUUM";
+                cmd.ExecuteNonQuery();
+            }
+            operationCallbackDelegate?.Invoke(new PackStatus());
+        }
+
         public IVistaDBDatabase OpenDatabase(string fileName, VistaDBDatabaseOpenMode mode, string encryptionPhrase)
         {
             return new SqliteDatabase(SqliteFile.Open(fileName));
         }
+    }
+
+    internal class PackStatus : IVistaDBOperationCallbackStatus
+    {
     }
 
     internal class SqliteDatabase : IVistaDBDatabase
@@ -72,8 +88,11 @@ namespace VistaDB.DDA
 {
     public enum VistaDBDatabaseOpenMode { NonexclusiveReadWrite }
 
+    public delegate void OperationCallbackDelegate(IVistaDBOperationCallbackStatus operationCallbackStatus);
+
     public interface IVistaDBDDA
     {
+        void PackDatabase(string fileName, OperationCallbackDelegate operationCallbackDelegate);
         IVistaDBDatabase OpenDatabase(string fileName, VistaDBDatabaseOpenMode mode, string encryptionPhrase);
     }
 

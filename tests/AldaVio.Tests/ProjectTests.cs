@@ -26,6 +26,11 @@ namespace AldaVio.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
         // Opens the wizard as the File menu does, fills its fields and presses Finish on its last page, as a user does.
         internal static string CreateWithWizard(Workspace ws, string folder, string title, int code)
         {
@@ -122,6 +127,43 @@ namespace AldaVio.Tests
                 Assert.Contains("Project Code must be either a number of 4 digits or 4 characters long", dialogs.Shown.Single());
                 Assert.Equal(0m, code.EditValue);
             }
+        }
+        [Fact]
+        public void APackageWrittenByExportOpensThroughTheUnpackWizardWithTheSameRows()
+        {
+            Workspace ws = StartedWorkspace();
+            string folder = NewFolder("Westwerk");
+            CreateWithWizard(ws, folder, "Umspannwerk West", 2222);
+            var systems = ws.DataAccess.SystemsCollection;
+            systems.AddNew().SysName = "TRAFO-1";
+            systems.Save();
+            var cables = ws.DataAccess.CablesCollection;
+            cables.AddNew().Number = "W-17";
+            cables.Save();
+            string package = Path.Combine(Path.GetDirectoryName(folder), "Westwerk.wpkz");
+            ws.ZipProject(package);
+            ws.WQP_Close(false);
+
+            string local = NewFolder("Eingang");
+            using (var unPack = new frmUnPack(ws) { IsCheckIn = false })
+            using (new Dialogs(d =>
+            {
+                Field<Control>(d, "buttonEditPackPath").Text = package;
+                Field<Control>(d, "buttonEditLocalPath").Text = local;
+                var next = Field<DevExpress.XtraWizard.WizardControl>(d, "wizardControl").Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Next >");
+                next.PerformClick();
+                next.PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                unPack.ShowDialog();
+            }
+
+            Assert.Equal(Path.Combine(local, "Westwerk", "Westwerk.wqp"), ws.ProjectFileName);
+            Assert.Equal("TRAFO-1", ws.DataAccess.SystemsCollection.Single().SysName);
+            Assert.Equal("W-17", ws.DataAccess.CablesCollection.Single().Number);
+            Assert.Equal("Umspannwerk West", ws.CurrentProjectLocation.ProjectName);
+            ws.WQP_Close(false);
         }
     }
 }

@@ -27,6 +27,8 @@ namespace AldaVio.ES.Common
         public int Total { get; private set; }
         public int Current { get; private set; }
         public string Message { get; private set; }
+        public int MinValue { get { return 0; } }
+        public int MaxValue { get { return Total; } }
     }
 
     /// <summary>What one collection's Sync did: "Here" is this collection's database, "There" the incoming one.</summary>

@@ -34,6 +34,9 @@ namespace AldaVio.ProjectFileFunctions
 
         }
 
+        /// <summary>What a project extracted from a package is, for checking it back in.</summary>
+        public enum CheckinChoice { none, master, subFile }
+
         #region Properties
 
         [Localizable(true), Category("Project"), ReadOnly(true), Description("Unique ID")]

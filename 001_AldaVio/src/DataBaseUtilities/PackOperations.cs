@@ -18,6 +18,9 @@ namespace AldaVio.DatabaseUtilities
         #region "Common"
         public static void PackProjectVistaDB ( Workspace ws )
         {
+            ws.DataAccess.SaveProjectDataIfChanged();
+            string database = System.IO.Path.Combine(ws.CurrentProjectLocation.ProjectPath, ws.CurrentProjectLocation.DatabaseFileName);
+            VistaDB.VistaDBEngine.Connections.OpenDDA().PackDatabase(database, OnPackInfo);
         }
 
 

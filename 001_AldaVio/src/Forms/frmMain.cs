@@ -333,6 +333,7 @@ namespace AldaVio.Forms
             : this()
         {
             _Application = application;
+            projectExplorer.Workspace = application;
             _Application.MRUChanged += (sender, e) => UpdateMRU();
             UpdateMRU();
             if (!GlobalSettingsServiceProvider.GetSettingsService(application).GetSettings(application).AutoSaveDrawingsEnabled)
@@ -616,6 +617,22 @@ namespace AldaVio.Forms
                     break;
                 case "CLOSE":
                     CloseCurrentProject(true);
+                    break;
+                case "EXPORT":
+                    Directory.CreateDirectory(Workspace.PackageStoreFolder);
+                    using (SaveFileDialog dialog = new SaveFileDialog { Filter = "AldaVio-Projektpakete (*.wpkz)|*.wpkz", InitialDirectory = Workspace.PackageStoreFolder })
+                    {
+                        if (_Application.ProjectFileName != null && dialog.ShowDialog(this) == DialogResult.OK)
+                        {
+                            _Application.ZipProject(dialog.FileName);
+                        }
+                    }
+                    break;
+                case "IMPORT":
+                    using (AldaVio.Dialogs.frmUnPack unPack = new AldaVio.Dialogs.frmUnPack(_Application) { IsCheckIn = false })
+                    {
+                        unPack.ShowDialog(this);
+                    }
                     break;
                 case "EXIT":
                     Close();

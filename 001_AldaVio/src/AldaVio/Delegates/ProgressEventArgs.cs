@@ -27,5 +27,15 @@ namespace AldaVio
         {
             get { return _maximum; }
         }
+
+        public int MinValue
+        {
+            get { return 0; }
+        }
+
+        public int MaxValue
+        {
+            get { return _maximum; }
+        }
     }
 }

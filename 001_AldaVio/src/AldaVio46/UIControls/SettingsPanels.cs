@@ -72,6 +72,18 @@ namespace AldaVio.SettingsForm
         }
 
         public MainFormOptions Options { get; } = new MainFormOptions();
+
+        /// <summary>The workspace of the main window.</summary>
+        public static Workspace ActiveWorkspace
+        {
+            get { return Program.MainWorkSpace; }
+        }
+
+        /// <summary>Opens the project of a workspace (one that carried it out of a package) in the main window.</summary>
+        public static void OpenProject(Workspace ws)
+        {
+            Program.MainWorkSpace.WQP_Open(ws.ProjectFileName);
+        }
     }
 
     public class MainFormOptions

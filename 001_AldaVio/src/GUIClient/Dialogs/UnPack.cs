@@ -20,6 +20,7 @@ using AldaVio.PackageManagement;
 using AldaVio.FolderSync;
 using System.Security;
 using AldaVio.ProjectFileFunctions;
+using AldaVio.SettingsForm;
 
 
 namespace AldaVio.Dialogs
@@ -113,6 +114,7 @@ namespace AldaVio.Dialogs
 
                 Application.DoEvents();
 
+                DoSync(null);
                 Workspace ws = new Workspace();
                 ws.UnCheckoutChoice = ProjectLocatorFile.CheckinChoice.subFile;
                 string fileToOpen = Path.Combine(buttonEditLocalPath.Text, "Project.wpjz");

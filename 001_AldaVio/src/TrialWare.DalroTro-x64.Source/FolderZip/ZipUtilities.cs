@@ -94,7 +94,7 @@ namespace FolderZipper
 
                 }
 
-                if (!Fil.ToLower().EndsWith(Path.GetExtension(AldaVio.Globals.projectFileName).ToLower()) && (Path.GetFileNameWithoutExtension(Fil) != Path.GetFileNameWithoutExtension(AldaVio.Globals.projectFileName)))
+                if (!Fil.ToLower().EndsWith(Path.GetExtension(AldaVio.Globals.projectFileName).ToLower()) || (Path.GetFileNameWithoutExtension(Fil) != Path.GetFileNameWithoutExtension(AldaVio.Globals.projectFileName)))
                 {
                     progressstep += 1;
                     try
