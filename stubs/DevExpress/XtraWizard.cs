@@ -10,9 +10,16 @@ namespace DevExpress.XtraWizard
     public enum WizardStyle { Wizard97, WizardAero }
     public enum Direction { Forward, Backward }
 
+    // A page shows its Text as a title above its controls, and its description (ProceedText, FinishText) below it.
     public class BaseWizardPage : Panel
     {
-        public BaseWizardPage() { Dock = DockStyle.Fill; }
+        readonly Label _title = new Label { Dock = DockStyle.Top, Height = 30, Font = new Font(SystemFonts.DefaultFont.FontFamily, 11f, FontStyle.Bold) };
+        readonly Label _description = new Label { Dock = DockStyle.Top, Height = 40, Visible = false };
+        public BaseWizardPage() { Dock = DockStyle.Fill; Controls.Add(_description); Controls.Add(_title); }
+        public override string Text { get => base.Text; set { base.Text = value; _title.Text = value; } }
+        protected string Description { get => _description.Text; set { _description.Text = value; _description.Visible = !string.IsNullOrEmpty(value); } }
+        // the title and description are docked first, so that a control filling the page takes the rest
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != _title && e.Control != _description) { Controls.SetChildIndex(_description, Controls.Count - 1); Controls.SetChildIndex(_title, Controls.Count - 1); } }
         public WizardControl Owner => Parent as WizardControl;
         public bool AllowNext { get; set; } = true;
         public bool AllowBack { get; set; } = true;
@@ -25,8 +32,8 @@ namespace DevExpress.XtraWizard
         internal void RaiseRollback() => PageRollback?.Invoke(this, EventArgs.Empty);
     }
     public class WizardPage : BaseWizardPage { }
-    public class WelcomeWizardPage : BaseWizardPage { public string ProceedText { get; set; } }
-    public class CompletionWizardPage : BaseWizardPage { public string FinishText { get; set; } public string ProceedText { get; set; } }
+    public class WelcomeWizardPage : BaseWizardPage { public string ProceedText { get => Description; set => Description = value; } }
+    public class CompletionWizardPage : BaseWizardPage { public string FinishText { get => Description; set => Description = value; } public string ProceedText { get; set; } }
 
     public class WizardPageChangingEventArgs : EventArgs
     {

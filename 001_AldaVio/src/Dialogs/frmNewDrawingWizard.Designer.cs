@@ -94,12 +94,16 @@ namespace AldaVio.Dialogs
 			// spnProjectCode
 			//
 			this.spnProjectCode.Name = "spnProjectCode";
+			this.spnProjectCode.Properties.IsFloatValue = false;
+			this.spnProjectCode.ApplyProperties();
 			this.spnProjectCode.EditValueChanged += new System.EventHandler(this.Field_EditValueChanged);
 			this.spnProjectCode.Leave += new System.EventHandler(this.spnProjectCode_Leave);
 			//
 			// spinEdit1
 			//
 			this.spinEdit1.Name = "spinEdit1";
+			this.spinEdit1.Properties.IsFloatValue = false;
+			this.spinEdit1.ApplyProperties();
 			this.spinEdit1.EditValueChanged += new System.EventHandler(this.Field_EditValueChanged);
 			//
 			// layoutControlGroup1

@@ -1611,6 +1611,8 @@ namespace AldaVio.Forms
             this.applicationMenu1.ItemLinks.Add(this.barButtonItem57);
             this.applicationMenu1.ItemLinks.Add(this.barButtonItem58);
             this.applicationMenu1.ItemLinks.Add(this.barButtonItem59);
+            this.applicationMenu1.ItemLinks.Add(this.barButtonItem60, true);
+            this.applicationMenu1.ItemLinks.Add(this.barButtonItem61);
             this.applicationMenu1.ItemLinks.Add(this.barListItem1, true);
             this.applicationMenu1.ItemLinks.Add(this.barButtonItem63, true);
             this.applicationMenu1.Name = "applicationMenu1";
