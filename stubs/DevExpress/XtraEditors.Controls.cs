@@ -45,7 +45,7 @@ namespace DevExpress.XtraEditors.Controls
         public string ToolTip { get; set; }
         public Utils.KeyShortcut Shortcut { get; set; }
         public int Index { get; internal set; }
-        public object ImageOptions => this;
+        public EditorButton ImageOptions => this;
         internal string DisplayText => !string.IsNullOrEmpty(Caption) ? Caption : Kind switch
         {
             ButtonPredefines.Ellipsis => "...", ButtonPredefines.Combo => "v", ButtonPredefines.DropDown => "v", ButtonPredefines.Close => "x", ButtonPredefines.Delete => "x",

@@ -60,6 +60,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public ValidationMode ValidationMode { get; set; }
         public event EventHandler<ValidationFailedEventArgs> ValidationFailed;
         public event EventHandler<ValidationSucceededEventArgs> ValidationSucceeded;
+        public void SetValidationRule(Control control, ValidationRule rule) { if (rule == null) _rules.Remove(control); else _rules[control] = rule; }
         public bool Validate()
         {
             bool ok = true;

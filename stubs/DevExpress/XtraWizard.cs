@@ -58,6 +58,7 @@ namespace DevExpress.XtraWizard
         readonly WizardControl _owner;
         internal WizardPageCollection(WizardControl owner) { _owner = owner; }
         public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) Add(p); }
+        public BaseWizardPage this[string name] { get { foreach (var p in this) if (p.Name == name) return p; return null; } }
         protected override void InsertItem(int index, BaseWizardPage item) { base.InsertItem(index, item); if (item.Parent != _owner.Body) _owner.Body.Controls.Add(item); _owner.ShowPage(); }
         protected override void RemoveItem(int index) { _owner.Body.Controls.Remove(this[index]); base.RemoveItem(index); _owner.ShowPage(); }
     }
@@ -91,7 +92,7 @@ namespace DevExpress.XtraWizard
         public bool NextEnabled { get => _next.Enabled; set => _next.Enabled = value; }
         public bool BackEnabled { get => _back.Enabled; set => _back.Enabled = value; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public BaseWizardPage SelectedPage { get => _index >= 0 && _index < Pages.Count ? Pages[_index] : null; set { int i = Pages.IndexOf(value); if (i >= 0) { _index = i; ShowPage(); } } }
+        public BaseWizardPage SelectedPage { get => _index >= 0 && _index < Pages.Count ? Pages[_index] : null; set { int i = Pages.IndexOf(value); if (i >= 0) Select(i); } }
         public int SelectedPageIndex { get => _index; set { _index = value; ShowPage(); } }
         public event WizardPageChangingEventHandler SelectedPageChanging;
         public event WizardPageChangedEventHandler SelectedPageChanged;
@@ -114,6 +115,18 @@ namespace DevExpress.XtraWizard
             SelectedPageChanging?.Invoke(this, e);
             if (e.Cancel) return;
             if (delta > 0) page?.RaiseCommit(); else page?.RaiseRollback();
+            _index = Math.Max(0, Pages.IndexOf(e.Page));
+            ShowPage();
+            SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(page, SelectedPage, dir));
+        }
+        // Selecting a page in code raises SelectedPageChanging and SelectedPageChanged as Next and Back do.
+        void Select(int target)
+        {
+            var page = SelectedPage;
+            var dir = target >= _index ? Direction.Forward : Direction.Backward;
+            var e = new WizardPageChangingEventArgs(page, Pages[target], dir);
+            SelectedPageChanging?.Invoke(this, e);
+            if (e.Cancel) return;
             _index = Math.Max(0, Pages.IndexOf(e.Page));
             ShowPage();
             SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(page, SelectedPage, dir));

@@ -58,17 +58,7 @@ namespace AldaVio.Tests
             string folder = NewFolder("Nordwerk");
             string file = CreateWithWizard(ws, folder, "Kraftwerk Nord", 4711);
             Assert.Equal(Path.Combine(folder, "Nordwerk.wqp"), file);
-
-            var systems = ws.DataAccess.SystemsCollection;
-            systems.AddNew().SysName = "RACK-01";
-            systems.AddNew().SysName = "RACK-02";
-            systems.Save();
-            var cables = ws.DataAccess.CablesCollection;
-            var cable = cables.AddNew();
-            cable.Number = "C-0001";
-            cable.FromSys = "RACK-01";
-            cable.ToSys = "RACK-02";
-            cables.Save();
+            AddSystemsAndCable(ws);
             ws.WQP_Close(false);
             Assert.Null(ws.ProjectFileName);
 
@@ -79,6 +69,80 @@ namespace AldaVio.Tests
             var info = ws.DataAccess.ProjectInfoCollection.Single();
             Assert.Equal(new[] { "Kraftwerk Nord", "4711" }, new[] { info.ProjectTitle, info.ProjectCode });
             Assert.Equal(file, ws.Settings.RecentFiles.First().FilePath);
+            ws.WQP_Close(false);
+        }
+
+        // Adds two systems and a cable between them to the open project and saves them.
+        static void AddSystemsAndCable(Workspace ws)
+        {
+            var systems = ws.DataAccess.SystemsCollection;
+            systems.AddNew().SysName = "RACK-01";
+            systems.AddNew().SysName = "RACK-02";
+            systems.Save();
+            var cables = ws.DataAccess.CablesCollection;
+            var cable = cables.AddNew();
+            cable.Number = "C-0001";
+            cable.FromSys = "RACK-01";
+            cable.ToSys = "RACK-02";
+            cables.Save();
+        }
+
+        // The open project's systems, cable and title.
+        static string[] Rows(Workspace ws)
+        {
+            var cable = ws.DataAccess.CablesCollection.Single();
+            return ws.DataAccess.SystemsCollection.Select(s => s.SysName).OrderBy(n => n)
+                .Concat(new[] { cable.Number, cable.FromSys, cable.ToSys, ws.DataAccess.ProjectInfoCollection.Single().ProjectTitle }).ToArray();
+        }
+
+        static void Press(DevExpress.XtraWizard.WizardControl control, string text)
+        {
+            control.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+        }
+
+        [Fact]
+        public void SaveAsCopiesTheOpenProjectUnderANewNameAndOpensTheCopy()
+        {
+            Workspace ws = StartedWorkspace();
+            string folder = NewFolder("Westwerk");
+            string original = CreateWithWizard(ws, folder, "Kraftwerk West", 2468);
+            AddSystemsAndCable(ws);
+            File.WriteAllText(Path.Combine(folder, "drawings", "Plan.vdml"), "Plan");
+            string saveFolder = Path.GetDirectoryName(folder);
+            string[] originalFiles = Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Select(f => f + File.GetLastWriteTimeUtc(f).Ticks).ToArray();
+
+            using (var wizard = new frmSaveProjectAsWizard(ws))
+            {
+                wizard.Show();
+                var control = Find<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
+                Press(control, control.NextText);
+                Find<Control>(wizard, "txtProjectName").Text = "Westwerk 2";
+                Find<Control>(wizard, "btnBrowseSaveFolder").Text = saveFolder;
+                Find<DevExpress.XtraEditors.ComboBoxEdit>(wizard, "cboSchemaProcedures").SelectedIndex = 0;
+                Press(control, control.NextText);
+                for (int i = 0; i < 600 && ws.ProjectFileName == original; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal("completionWizardPage", control.SelectedPage.Name);
+                Assert.StartsWith("Der Assistent hat seine Arbeit abgeschlossen.", Find<Control>(wizard, "labelCompletionDetails").Text);
+                var log = Find<ListBox>(wizard, "lstLoggedEvents").Items.Cast<string>().ToArray();
+                Assert.Equal("Beginning Project Back-Save Operation...", log.First());
+                Assert.Contains("Project Back-Save Operation Completed.", log);
+                Press(control, control.FinishText);
+            }
+
+            string copy = Path.Combine(saveFolder, "Westwerk 2", "Westwerk 2.wqp");
+            Assert.Equal(copy, ws.ProjectFileName);
+            Assert.Equal(new[] { "RACK-01", "RACK-02", "C-0001", "RACK-01", "RACK-02", "Westwerk 2" }, Rows(ws));
+            Assert.Equal("Westwerk 2", ws.CurrentProjectLocation.ProjectName);
+            Assert.Equal("Plan", File.ReadAllText(Path.Combine(saveFolder, "Westwerk 2", "drawings", "Plan.vdml")));
+
+            Assert.Equal(originalFiles, Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Select(f => f + File.GetLastWriteTimeUtc(f).Ticks).ToArray());
+
+            ws.WQP_Open(original);
+            Assert.Equal(new[] { "RACK-01", "RACK-02", "C-0001", "RACK-01", "RACK-02", "Kraftwerk West" }, Rows(ws));
             ws.WQP_Close(false);
         }
 

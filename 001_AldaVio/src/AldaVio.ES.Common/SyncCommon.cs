@@ -24,9 +24,19 @@ namespace AldaVio.ES.Common
             Message = message;
         }
 
+        /// <summary>A message of a long operation; division marks the start of one of its parts.</summary>
+        public DALProgressEventArgs(string message, bool division)
+        {
+            Message = message;
+            Division = division;
+        }
+
         public int Total { get; private set; }
         public int Current { get; private set; }
         public string Message { get; private set; }
+
+        /// <summary>True when the message starts a part of the operation.</summary>
+        public bool Division { get; private set; }
     }
 
     /// <summary>What one collection's Sync did: "Here" is this collection's database, "There" the incoming one.</summary>

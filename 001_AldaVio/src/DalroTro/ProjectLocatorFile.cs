@@ -233,6 +233,106 @@ namespace AldaVio.ProjectFileFunctions
 
         #endregion
 
+        #region Block definition
+
+        /// <summary>
+        /// The header of the block that a block definition file describes
+        /// </summary>
+        [Category("Block"), Description("The block's name, code and catalogue data")]
+        public BlockHeader Header { get; set; }
+
+        /// <summary>
+        /// The reset relay of the block's schematic
+        /// </summary>
+        [Category("Block")]
+        public string SchematicResetRelay { get; set; }
+
+        /// <summary>
+        /// The reset sequence of the block's schematic
+        /// </summary>
+        [Category("Block")]
+        public string SchematicResetSequence { get; set; }
+
+        /// <summary>
+        /// The block defining the schematic's connection points
+        /// </summary>
+        [Category("Block")]
+        public string SchematicBikPointsDefinitionBlock { get; set; }
+
+        /// <summary>
+        /// The power resistor values of the block's schematic
+        /// </summary>
+        [Category("Block")]
+        public string SchematicPowerResistorValues { get; set; }
+
+        /// <summary>
+        /// The pins of the schematic's multiple terminal contacts
+        /// </summary>
+        [Category("Block")]
+        public string SchematicMultipleTerminalContactsPins { get; set; }
+
+        /// <summary>
+        /// Whether the schematic's parts can be moved
+        /// </summary>
+        [Category("Block")]
+        public string SchematicMovable { get; set; }
+
+        /// <summary>
+        /// The cut arc geometry of the schematic's resistors
+        /// </summary>
+        [Category("Block")]
+        public string SchematicCutArcResistorGeometry { get; set; }
+
+        /// <summary>
+        /// The insulation jacketing of the block's schematic
+        /// </summary>
+        [Category("Block")]
+        public string SchematicInsulationJacketing { get; set; }
+
+        /// <summary>
+        /// The outline angles of the block's 3D geometry
+        /// </summary>
+        [Category("Block")]
+        public string Geometry3DOutlineAnglesDefinition { get; set; }
+
+        /// <summary>
+        /// The Euler extrusions of the block's 3D geometry
+        /// </summary>
+        [Category("Block")]
+        public string Geometry3DEulerExtrusions { get; set; }
+
+        /// <summary>
+        /// The symbol of the block's 2D geometry
+        /// </summary>
+        [Category("Block")]
+        public string Geometry2DBasicsSymbol { get; set; }
+
+        /// <summary>
+        /// The rated current attributes of the block's 2D geometry
+        /// </summary>
+        [Category("Block")]
+        public string Geometry2DBasicsRatedCurrentAttributes { get; set; }
+
+        /// <summary>
+        /// The rated voltage attributes of the block's 2D geometry
+        /// </summary>
+        [Category("Block")]
+        public string Geometry2DBasicsRatedVoltageAttributes { get; set; }
+
+        /// <summary>
+        /// The compiled point code segments of the block's 2D geometry
+        /// </summary>
+        [Category("Block")]
+        public string Geometry2DCompiledPointCodeSegments { get; set; }
+
+        /// <summary>
+        /// The 2D geometry parts of the block that have no kind
+        /// </summary>
+        [Category("Block")]
+        public string Geometry2DBasicsNone { get; set; }
+
+        #endregion
+
         public override string ToString()
         {
             return this.ProjectName;

@@ -35,6 +35,14 @@ namespace AldaVio.FormPersistence
         public string UserSettingsPath { get; set; }
 
         /// <summary>
+        /// The settings file that the manager keeps forms' states in
+        /// </summary>
+        public SettingsProvider Configuration
+        {
+            get { return new SettingsProvider(UserSettingsPath); }
+        }
+
+        /// <summary>
         /// Raised at each step of restoring and saving a form's state, and for each saved setting that changed
         /// </summary>
         public event TrackingOperationEventHandler TrackingOperation;

@@ -614,6 +614,15 @@ namespace AldaVio.Forms
                         _Application.DataAccess.SaveProjectDataIfChanged();
                     }
                     break;
+                case "SAVEAS":
+                    if (_Application.ProjectFileName != null)
+                    {
+                        using (AldaVio.Dialogs.frmSaveProjectAsWizard wizard = new AldaVio.Dialogs.frmSaveProjectAsWizard(_Application))
+                        {
+                            wizard.ShowDialog(this);
+                        }
+                    }
+                    break;
                 case "CLOSE":
                     CloseCurrentProject(true);
                     break;

@@ -305,3 +305,37 @@ CREATE TABLE IF NOT EXISTS WorkOrderDetail (
     GUID guid,
     PRIMARY KEY (GUID)
 );
+
+CREATE TABLE IF NOT EXISTS BlockGeometry (
+    BlockGeometryName nvarchar(255),
+    LastVisioEditDateTime datetime,
+    BlockGeometryVisioDocument blob,
+    BlockInsertGeometryVdmlDocument blob,
+    BlockInsertGeometryVDFDocument blob,
+    PRIMARY KEY (BlockGeometryName)
+);
+
+CREATE TABLE IF NOT EXISTS BlockData (
+    BlockName nvarchar(255),
+    BlockType nvarchar(255),
+    BlockManufacturer nvarchar(255),
+    BlockManufacturerPartNumber nvarchar(255),
+    BlockDisplayTag nvarchar(255),
+    BlockBaseTag nvarchar(255),
+    BlockArticleNumber nvarchar(255),
+    BlockCode nvarchar(255),
+    BlockOwner nvarchar(255),
+    BlockGroup nvarchar(255),
+    BlockRevision nvarchar(255),
+    BlockDescription nvarchar(255),
+    BlockArea nvarchar(255),
+    BlockSubarea nvarchar(255),
+    BlockDefinitionTypeID integer,
+    BlockArrowheadDirectionID integer,
+    PRIMARY KEY (BlockName)
+);
+
+CREATE TABLE IF NOT EXISTS BlockImage (
+    BlockAcronym nvarchar(255),
+    PRIMARY KEY (BlockAcronym)
+);

@@ -1,7 +1,7 @@
-using Gibraltar.Monitor;
+using Gibraltar.Agent;
 using AldaVio.FormPersistence;
 using AldaVio.FormPersistence.Enumerations;
-using ProjectDAL.Fields;
+using ProjectDAL7 = AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.Dialogs
 {
@@ -27,6 +27,7 @@ namespace AldaVio.Dialogs
 
       this.workspace = ws;
       InitializeComponent();
+      this.InitializePersistence();
 
       this.wizardControl.CancelClick += new CancelEventHandler(this.OnCancel);
       this.Load += new System.EventHandler(this.frmSaveProjectAsWizard_Load);
