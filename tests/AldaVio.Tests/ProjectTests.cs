@@ -116,6 +116,9 @@ namespace AldaVio.Tests
             string saveFolder = Path.GetDirectoryName(folder);
             string[] originalFiles = Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Select(f => f + File.GetLastWriteTimeUtc(f).Ticks).ToArray();
 
+            // the worker reports to the window's thread, as under the program's message loop
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var wizard = new frmSaveProjectAsWizard(ws))
             {
                 wizard.Show();
@@ -137,6 +140,7 @@ namespace AldaVio.Tests
                 Assert.Contains("Project Back-Save Operation Completed.", log);
                 Press(control, control.FinishText);
             }
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
 
             string copy = Path.Combine(saveFolder, "Westwerk 2", "Westwerk 2.wqp");
             Assert.Equal(copy, ws.ProjectFileName);
