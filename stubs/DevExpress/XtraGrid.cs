@@ -759,6 +759,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void PopulateColumns(object dataSource) { if (GridControl != null) GridControl.DataSource = dataSource; PopulateColumns(); }
         public object GetRow(int rowHandle) { var g = GridControl; return g != null && rowHandle >= 0 && rowHandle < g.Rows.Count ? g.Rows[rowHandle].DataBoundItem : null; }
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public int GetDataSourceRowIndex(int rowHandle) => rowHandle;
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex;

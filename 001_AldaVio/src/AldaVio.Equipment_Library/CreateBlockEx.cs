@@ -15,7 +15,6 @@ using AldaVio;
 using AldaVio.GlobalDataAccess;
 using AldaVio.HelperClasses;
 using AldaVio.Enums;
-using static AldaVio.PermissionsEnums;
 
 using VectorDraw.Render;
 
@@ -29,7 +28,7 @@ namespace AldaVio.Equipment_Library
             this.ShapeScaleMode = ShapeScaleModes.shapeFit;
             this.ShapeScaleFactor = 1.0;
             this.workspace = ws;
-            this.utilities = this.workspace.GetUtilities();
+            this.utilities = this.workspace.Utilities;
         }
         #endregion Constructor(s)
 

@@ -117,10 +117,37 @@ namespace AldaVio.Equipment_Library
     public EquipmentLibraryEx(Workspace ws)
     {
       //Constructor
+      workspace = ws;
+      InitializeComponent();
+      EditMode = EquipmentLibraryEditModes.Standard;
+
+      CurrentManufacturersCol = new GlobalDataAccess.ManufacturersCollection();
+      CurrentManufacturersCol.LoadAll();
+      CurrentEquipmentCol = new GlobalDataAccess.EquipmentCollection();
+      CurrentEquipmentCol.LoadAll();
+      gridControl1.DataSource = CurrentManufacturersCol;
+      gridControl2.DataSource = CurrentEquipmentCol;
+      RebindSigsAndConns();
     }
 
     public void RebindSigsAndConns()
     {
+      EquipmentToEdit = gridView2.GetFocusedRow() as GlobalDataAccess.Equipment;
+      CurrentInputsCol = new GlobalDataAccess.InputsCollection();
+      CurrentOutputsCol = new GlobalDataAccess.OutputsCollection();
+      if (EquipmentToEdit != null)
+      {
+        CurrentInputsCol.Query.Where(CurrentInputsCol.Query.FKEquip == EquipmentToEdit.EquipmentGUID);
+        CurrentInputsCol.Query.OrderBy(CurrentInputsCol.Query.DisplayOrder, esOrderByDirection.Ascending);
+        CurrentInputsCol.Query.Load();
+        CurrentOutputsCol.Query.Where(CurrentOutputsCol.Query.FkEquipment == EquipmentToEdit.EquipmentGUID);
+        CurrentOutputsCol.Query.OrderBy(CurrentOutputsCol.Query.DisplayOrder, esOrderByDirection.Ascending);
+        CurrentOutputsCol.Query.Load();
+      }
+      InputsToEdit = CurrentInputsCol;
+      OutputsToEdit = CurrentOutputsCol;
+      gridControl3.DataSource = CurrentInputsCol;
+      gridControl4.DataSource = CurrentOutputsCol;
     }
   }
 }

@@ -295,6 +295,8 @@ namespace AldaVio.Forms
         public DevExpress.XtraBars.Docking.DockPanel panelContainer1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem91;
         private DevExpress.XtraBars.BarButtonItem barButtonItem92;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageLibrary;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupLibrary;
 
         public AldaVio.HelperClasses.Utilities Util
         {
@@ -619,6 +621,17 @@ namespace AldaVio.Forms
                     break;
                 case "EXIT":
                     Close();
+                    break;
+            }
+        }
+
+        private void OnLibraryItemClick(object sender, ItemClickEventArgs e)
+        {
+            switch (e.Item.Tag as string)
+            {
+                case "EQUIPMENT":
+                    _Application.EquipmentLibrary = new AldaVio.Equipment_Library.EquipmentLibraryEx(_Application);
+                    ShowChildForm(_Application.EquipmentLibrary);
                     break;
             }
         }
@@ -1787,6 +1800,24 @@ namespace AldaVio.Forms
             this.ribbonPageGroup11.Name = "ribbonPageGroup11";
             this.ribbonPageGroup11.Text = "Weitere Befehle";
             this.ribbonPageGroup11.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPageLibrary: Bibliothek, the forms of the global library
+            // 
+            this.ribbonPageLibrary = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupLibrary = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.barButtonItem81 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem81.Caption = "Gerätebibliothek";
+            this.barButtonItem81.Name = "barButtonItem81";
+            this.barButtonItem81.Tag = "EQUIPMENT";
+            this.barButtonItem81.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem81);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem81);
+            this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
+            this.ribbonPageGroupLibrary.Text = "Bibliothek";
+            this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);
+            this.ribbonPageLibrary.Name = "ribbonPageLibrary";
+            this.ribbonPageLibrary.Text = "Bibliothek";
+            this.ribbonControl1.Pages.Add(this.ribbonPageLibrary);
             // 
             // file items
             // 
