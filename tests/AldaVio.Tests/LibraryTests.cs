@@ -47,5 +47,21 @@ namespace AldaVio.Tests
                 Assert.Equal("OUT", library.OutputsToEdit.Single().Name);
             }
         }
+
+        [Fact]
+        public void TheLibraryConceptDialogSetsTheWorkspacesCompanyConcept()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            using (var concept = new AldaVio.Dialogs.frmLibConcept(ws))
+            {
+                concept.Show();
+                var check = (DevExpress.XtraEditors.CheckEdit)concept.Controls.Find("checkEditCompanyConcept", true).Single();
+                Assert.Equal("Firmenkonzept der Bibliothek verwenden", check.Text);
+                check.Checked = true;
+                Assert.Equal(1, ws.CompanyConcept);
+                check.Checked = false;
+                Assert.Equal(0, ws.CompanyConcept);
+            }
+        }
     }
 }

@@ -633,6 +633,12 @@ namespace AldaVio.Forms
                     _Application.EquipmentLibrary = new AldaVio.Equipment_Library.EquipmentLibraryEx(_Application);
                     ShowChildForm(_Application.EquipmentLibrary);
                     break;
+                case "CONCEPT":
+                    using (AldaVio.Dialogs.frmLibConcept concept = new AldaVio.Dialogs.frmLibConcept(_Application))
+                    {
+                        concept.ShowDialog(this);
+                    }
+                    break;
             }
         }
 
@@ -1812,6 +1818,13 @@ namespace AldaVio.Forms
             this.barButtonItem81.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItem81);
             this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem81);
+            this.barButtonItem82 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem82.Caption = "Bibliothekskonzept";
+            this.barButtonItem82.Name = "barButtonItem82";
+            this.barButtonItem82.Tag = "CONCEPT";
+            this.barButtonItem82.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem82);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem82);
             this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
             this.ribbonPageGroupLibrary.Text = "Bibliothek";
             this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);
