@@ -494,6 +494,6 @@ namespace DevExpress.XtraDataLayout
     {
         public object DataSource { get; set; }
         public void RetrieveFields() { }
-        public bool Validate() => FindForm()?.Validate() ?? true;
+        public bool Validate() => FindForm()?.ValidateChildren() ?? true;
     }
 }

@@ -63,5 +63,65 @@ namespace AldaVio.Tests
                 Assert.Equal(0, ws.CompanyConcept);
             }
         }
+        static T Field<T>(System.Windows.Forms.Control form, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static void Click(System.Windows.Forms.Form form, string item)
+        {
+            ((DevExpress.XtraBars.BarItem)form.GetType().GetField(item, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick();
+        }
+
+        [Fact]
+        public void ANewManufacturerIsSavedWithItsAddressAndLogo()
+        {
+            Workspace ws = WorkspaceOnNewLibrary("maker");
+            using (var dialog = new AldaVio.Dialogs.frmNewManufacturer(ws))
+            using (var dialogs = new Dialogs(d => System.Windows.Forms.DialogResult.OK))
+            {
+                dialog.Show();
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtName").Text = " Bolt Audio ";
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtAddress").Text = "Hafenstrasse 4";
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtPhone1").Text = "040 123";
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtWebsite").Text = "bolt.example";
+                Field<DevExpress.XtraEditors.PictureEdit>(dialog, "picImage").EditValue = new System.Drawing.Bitmap(7, 5);
+                Click(dialog, "btnSave");
+                Assert.Empty(dialogs.Shown);
+                Assert.False(dialog.Visible);
+            }
+
+            var maker = new ManufacturersCollection();
+            maker.LoadAll();
+            var bolt = maker.Single();
+            Assert.Equal(new[] { "Bolt Audio", "Hafenstrasse 4", "040 123", "bolt.example", "image/png", Environment.UserName },
+                new[] { bolt.ManufacturerName, bolt.Address, bolt.Phone1, bolt.ManfacturerWebSite, bolt.MimeType, bolt.CreatedBy });
+            Assert.False(bolt.IsDeprecated);
+            using (var logo = System.Drawing.Image.FromStream(new System.IO.MemoryStream(bolt.ManufacturerImage)))
+                Assert.Equal(new System.Drawing.Size(7, 5), logo.Size);
+        }
+
+        [Fact]
+        public void ANewManufacturerWithoutANameOrWithLettersTheNameRefusesIsNotSaved()
+        {
+            Workspace ws = WorkspaceOnNewLibrary("maker-checks");
+            using (var dialog = new AldaVio.Dialogs.frmNewManufacturer(ws))
+            using (var dialogs = new Dialogs(d => System.Windows.Forms.DialogResult.OK))
+            {
+                dialog.Show();
+                var name = Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtName");
+                name.Focus();
+                Click(dialog, "btnSave");
+                Assert.True(dialog.Visible);
+
+                name.Text = "Müller & Söhne";
+                Click(dialog, "btnSave");
+                Assert.True(dialog.Visible);
+                Assert.StartsWith("Input string was in the wrong format.", dialogs.Shown.Single());
+            }
+            var maker = new ManufacturersCollection();
+            maker.LoadAll();
+            Assert.Empty(maker);
+        }
     }
 }

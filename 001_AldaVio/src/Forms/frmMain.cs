@@ -639,6 +639,12 @@ namespace AldaVio.Forms
                         concept.ShowDialog(this);
                     }
                     break;
+                case "MANUFACTURER":
+                    using (AldaVio.Dialogs.frmNewManufacturer manufacturer = new AldaVio.Dialogs.frmNewManufacturer(_Application))
+                    {
+                        manufacturer.ShowDialog(this);
+                    }
+                    break;
             }
         }
 
@@ -1825,6 +1831,13 @@ namespace AldaVio.Forms
             this.barButtonItem82.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItem82);
             this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem82);
+            this.barButtonItem83 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem83.Caption = "Neuer Hersteller";
+            this.barButtonItem83.Name = "barButtonItem83";
+            this.barButtonItem83.Tag = "MANUFACTURER";
+            this.barButtonItem83.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem83);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem83);
             this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
             this.ribbonPageGroupLibrary.Text = "Bibliothek";
             this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);

@@ -307,6 +307,13 @@ CREATE TABLE IF NOT EXISTS Manufacturers (
     CreatedOn datetime,
     ModifiedByUser text,
     CreatedBy text,
+    Address nvarchar(255),
+    AddressLine2 nvarchar(255),
+    Phone1 nvarchar(50),
+    Phone2 nvarchar(50),
+    Mobile nvarchar(50),
+    IsDeprecated bit,
+    MimeType nvarchar(50),
     PRIMARY KEY (ManuGUID)
 );
 

@@ -17,7 +17,7 @@ namespace AldaVio.GlobalDataAccess
     [KnownType(typeof(Manufacturers))]
     [XmlType("Manufacturers") ]
 	[DebuggerDisplay("Data = {Debug}")]
-	public class Manufacturers : esManufacturers
+	public partial class Manufacturers : esManufacturers
 	{
 
 		public Manufacturers()

@@ -90,6 +90,46 @@ namespace AldaVio.GlobalDataAccess
 			c.PropertyName = ManufacturersMetadata.PropertyNames.CreatedBy;
 			c.CharacterMaxLength = 1073741823;
 			c.IsNullable = true;
+			m_columns.Add(c);				
+			c = new EntitySpaces.Interfaces.esColumnMetadata(ManufacturersMetadata.ColumnNames.Address, 13, typeof(System.String), EntitySpaces.DynamicQuery.esSystemType.String);
+			c.PropertyName = ManufacturersMetadata.PropertyNames.Address;
+			c.CharacterMaxLength = 255;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new EntitySpaces.Interfaces.esColumnMetadata(ManufacturersMetadata.ColumnNames.AddressLine2, 14, typeof(System.String), EntitySpaces.DynamicQuery.esSystemType.String);
+			c.PropertyName = ManufacturersMetadata.PropertyNames.AddressLine2;
+			c.CharacterMaxLength = 255;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new EntitySpaces.Interfaces.esColumnMetadata(ManufacturersMetadata.ColumnNames.Phone1, 15, typeof(System.String), EntitySpaces.DynamicQuery.esSystemType.String);
+			c.PropertyName = ManufacturersMetadata.PropertyNames.Phone1;
+			c.CharacterMaxLength = 50;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new EntitySpaces.Interfaces.esColumnMetadata(ManufacturersMetadata.ColumnNames.Phone2, 16, typeof(System.String), EntitySpaces.DynamicQuery.esSystemType.String);
+			c.PropertyName = ManufacturersMetadata.PropertyNames.Phone2;
+			c.CharacterMaxLength = 50;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new EntitySpaces.Interfaces.esColumnMetadata(ManufacturersMetadata.ColumnNames.Mobile, 17, typeof(System.String), EntitySpaces.DynamicQuery.esSystemType.String);
+			c.PropertyName = ManufacturersMetadata.PropertyNames.Mobile;
+			c.CharacterMaxLength = 50;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new EntitySpaces.Interfaces.esColumnMetadata(ManufacturersMetadata.ColumnNames.IsDeprecated, 18, typeof(System.Boolean), EntitySpaces.DynamicQuery.esSystemType.Boolean);
+			c.PropertyName = ManufacturersMetadata.PropertyNames.IsDeprecated;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new EntitySpaces.Interfaces.esColumnMetadata(ManufacturersMetadata.ColumnNames.MimeType, 19, typeof(System.String), EntitySpaces.DynamicQuery.esSystemType.String);
+			c.PropertyName = ManufacturersMetadata.PropertyNames.MimeType;
+			c.CharacterMaxLength = 50;
+			c.IsNullable = true;
 			m_columns.Add(c);
 		}// End Constructor
 				
@@ -131,6 +171,13 @@ namespace AldaVio.GlobalDataAccess
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedByUser = "ModifiedByUser";
 			public const string CreatedBy = "CreatedBy";
+			public const string Address = "Address";
+			public const string AddressLine2 = "AddressLine2";
+			public const string Phone1 = "Phone1";
+			public const string Phone2 = "Phone2";
+			public const string Mobile = "Mobile";
+			public const string IsDeprecated = "IsDeprecated";
+			public const string MimeType = "MimeType";
 		}
 		#endregion
 		
@@ -150,6 +197,13 @@ namespace AldaVio.GlobalDataAccess
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedByUser = "ModifiedByUser";
 			public const string CreatedBy = "CreatedBy";
+			public const string Address = "Address";
+			public const string AddressLine2 = "AddressLine2";
+			public const string Phone1 = "Phone1";
+			public const string Phone2 = "Phone2";
+			public const string Mobile = "Mobile";
+			public const string IsDeprecated = "IsDeprecated";
+			public const string MimeType = "MimeType";
 		}
 		#endregion		
 
@@ -207,6 +261,13 @@ namespace AldaVio.GlobalDataAccess
 					_esDefault.AddTypeMap("ModifiedBy", new esTypeMap("int", "System.Int32"));
 					_esDefault.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 					_esDefault.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
+					_esDefault.AddTypeMap("Address", new esTypeMap("nvarchar", "System.String"));
+					_esDefault.AddTypeMap("AddressLine2", new esTypeMap("nvarchar", "System.String"));
+					_esDefault.AddTypeMap("Phone1", new esTypeMap("nvarchar", "System.String"));
+					_esDefault.AddTypeMap("Phone2", new esTypeMap("nvarchar", "System.String"));
+					_esDefault.AddTypeMap("Mobile", new esTypeMap("nvarchar", "System.String"));
+					_esDefault.AddTypeMap("IsDeprecated", new esTypeMap("bit", "System.Boolean"));
+					_esDefault.AddTypeMap("MimeType", new esTypeMap("nvarchar", "System.String"));
 					_esDefault.AddTypeMap("ModifiedByUser", new esTypeMap("nvarchar", "System.String"));
 					_esDefault.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));
 				
@@ -272,6 +333,13 @@ namespace AldaVio.GlobalDataAccess
 					_SQLITE.AddTypeMap("ModifiedBy", new esTypeMap("integer", "System.Int32"));
 					_SQLITE.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 					_SQLITE.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
+					_SQLITE.AddTypeMap("Address", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("AddressLine2", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("Phone1", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("Phone2", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("Mobile", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("IsDeprecated", new esTypeMap("bit", "System.Boolean"));
+					_SQLITE.AddTypeMap("MimeType", new esTypeMap("nvarchar", "System.String"));
 
 					
 					_SQLITE.Source = "Manufacturers";
@@ -335,6 +403,13 @@ namespace AldaVio.GlobalDataAccess
 					_VISTADB.AddTypeMap("ModifiedBy", new esTypeMap("Int", "System.Int32"));
 					_VISTADB.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 					_VISTADB.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
+					_VISTADB.AddTypeMap("Address", new esTypeMap("NVarChar", "System.String"));
+					_VISTADB.AddTypeMap("AddressLine2", new esTypeMap("NVarChar", "System.String"));
+					_VISTADB.AddTypeMap("Phone1", new esTypeMap("NVarChar", "System.String"));
+					_VISTADB.AddTypeMap("Phone2", new esTypeMap("NVarChar", "System.String"));
+					_VISTADB.AddTypeMap("Mobile", new esTypeMap("NVarChar", "System.String"));
+					_VISTADB.AddTypeMap("IsDeprecated", new esTypeMap("Bit", "System.Boolean"));
+					_VISTADB.AddTypeMap("MimeType", new esTypeMap("NVarChar", "System.String"));
 					_VISTADB.AddTypeMap("ModifiedByUser", new esTypeMap("NText", "System.String"));
 					_VISTADB.AddTypeMap("CreatedBy", new esTypeMap("NText", "System.String"));
 				
