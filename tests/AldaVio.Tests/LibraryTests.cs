@@ -123,5 +123,23 @@ namespace AldaVio.Tests
             maker.LoadAll();
             Assert.Empty(maker);
         }
+        [Fact]
+        public void TheIncomingSignalTypesDialogNamesItsRowsForSignalTypesOrConnectorsAndClosesWithOK()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            var dialog = new AldaVio.Dialogs.frmIncomingSignalTypes(ws);
+            var grid = Field<DevExpress.XtraVerticalGrid.VGridControl>(dialog, "vGridControl");
+            dialog.InitData(new System.Collections.Generic.List<string> { "Audio" });
+            Assert.Equal(new[] { "Incoming Signal Type", "Incoming Signal Type", "Selected Signal Types" },
+                new[] { dialog.Text, grid.Rows[1].Properties.Caption, grid.Rows[2].Properties.Caption });
+            dialog.InitData(null, true);
+            Assert.Equal(new[] { "Connector Type", "Connector Type", "Selected Connector Types" },
+                new[] { dialog.Text, grid.Rows[0].Properties.Caption, grid.Rows[2].Properties.Caption });
+            dialog.Show();
+            Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOK").PerformClick();
+            Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+            dialog.Dispose();
+            Assert.Equal("Steckertyp", ws.LangDAL.GetWord("wcmConnectorType2158", "Steckertyp"));
+        }
     }
 }

@@ -645,6 +645,18 @@ namespace AldaVio.Forms
                         manufacturer.ShowDialog(this);
                     }
                     break;
+                case "INCOMING":
+                    using (AldaVio.Dialogs.frmIncomingSignalTypes incoming = new AldaVio.Dialogs.frmIncomingSignalTypes(_Application))
+                    {
+                        System.Collections.Generic.List<string> signalTypes = new System.Collections.Generic.List<string>();
+                        foreach (AldaVio.GlobalDataAccess.SignalTypes signalType in _Application.DataAccess.GlobalSignalTypesCollection)
+                        {
+                            signalTypes.Add(signalType.SignalType);
+                        }
+                        incoming.InitData(signalTypes);
+                        incoming.ShowDialog(this);
+                    }
+                    break;
             }
         }
 
@@ -1838,6 +1850,13 @@ namespace AldaVio.Forms
             this.barButtonItem83.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItem83);
             this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem83);
+            this.barButtonItem84 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem84.Caption = "Eingehende Signaltypen";
+            this.barButtonItem84.Name = "barButtonItem84";
+            this.barButtonItem84.Tag = "INCOMING";
+            this.barButtonItem84.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem84);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem84);
             this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
             this.ribbonPageGroupLibrary.Text = "Bibliothek";
             this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);

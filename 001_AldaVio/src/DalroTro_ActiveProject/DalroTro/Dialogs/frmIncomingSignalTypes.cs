@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using AldaVio.Dialogs.Common;
 using AldaVio.FormPersistence.Configuration;
 
 namespace AldaVio.Dialogs
