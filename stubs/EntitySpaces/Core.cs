@@ -479,6 +479,7 @@ namespace EntitySpaces.Core
         public int Count { get { return Visible.Count; } }
 
         public bool IsDirty { get { return deleted.Count > 0 || entities.Any(e => e.es.IsDirty); } }
+        public bool HasChanged { get { return IsDirty; } }
 
         public IEnumerator GetEnumerator() { return Visible.ToList().GetEnumerator(); }
 

@@ -141,5 +141,20 @@ namespace AldaVio.Tests
             dialog.Dispose();
             Assert.Equal("Steckertyp", ws.LangDAL.GetWord("wcmConnectorType2158", "Steckertyp"));
         }
+        [Fact]
+        public void AListWindowSavesItsChangedCollectionWhenItClosesSilently()
+        {
+            WorkspaceOnNewLibrary("treelist");
+            var signals = new SignalTypesCollection();
+            signals.AddNew().SignalType = "Audio";
+            using (var window = new AldaVio.Forms.TreelistFormBase { Collection = signals, SilentSave = true })
+            {
+                window.Show();
+                window.Close();
+            }
+            var saved = new SignalTypesCollection();
+            saved.LoadAll();
+            Assert.Equal("Audio", saved.Single().SignalType);
+        }
     }
 }

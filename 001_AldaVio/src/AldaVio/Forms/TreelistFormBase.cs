@@ -5,29 +5,20 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using EntitySpaces.Loader;
 using EntitySpaces.Core;
-using AldaVio.Commands;
 using AldaVio.Dialogs;
 using System.ComponentModel;
 using AldaVio.Delegates;
-using AldaVio.RecordPickers;
 using AldaVio.Statics;
 using DevExpress.XtraTreeList;
-using AldaVio.Collections;
-using AldaVio.DAL.Generated;
 using static AldaVio.Statics.Global;
-using AldaVio.DAL.Entity;
-using AldaVio.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using AldaVio.Interfaces;
 using DevExpress.Data.Filtering;
-using AldaVio.Dialogs.Sheet;
-using AldaVio.Forms.Reports;
-using AldaVio.Dialogs.Views;
 
 
 namespace AldaVio.Forms
 {
-	public class TreelistFormBase : DevExpress.XtraBars.Ribbon.RibbonForm, AldaVio.Interfaces.IIsDirtySaveAndClose, IReloadableForm, AldaVio.Interfaces.IRibbonControlForm
+	public partial class TreelistFormBase : DevExpress.XtraBars.Ribbon.RibbonForm, AldaVio.Interfaces.IIsDirtySaveAndClose, IReloadableForm, AldaVio.Interfaces.IRibbonControlForm
 	{
     #region Constructors
     public TreelistFormBase()
@@ -172,6 +163,8 @@ namespace AldaVio.Forms
       }   /// <summary>Saves this instance.</summary>
 		public virtual void Save()
 		{
+			if (oCollection != null)
+				oCollection.Save();
 		}
 
         /// <summary>Handles progress notifications during saving.</summary>
@@ -199,7 +192,7 @@ namespace AldaVio.Forms
       /// <param name="e">The <see cref="DevExpress.XtraBars.ItemClickEventArgs" /> instance containing the event data.</param>
       private void nextButton_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        Global.oMainForm.ExecCommand("new");
+        Statics.Global.oMainForm.ExecCommand("new");
       }
 
       /// <summary>Handles the Click event of the help button.</summary>
@@ -372,7 +365,7 @@ namespace AldaVio.Forms
       /// <returns>A <see cref="System.String" /> that represents this instance.</returns>
       public override string ToString()
       {
-        return Global.oMainForm.GetNameForDynamicMenuItem(this);
+        return Statics.Global.oMainForm.GetNameForDynamicMenuItem(this);
       }
 
     #region Tools
