@@ -295,6 +295,8 @@ namespace AldaVio.Forms
         public DevExpress.XtraBars.Docking.DockPanel panelContainer1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem91;
         private DevExpress.XtraBars.BarButtonItem barButtonItem92;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageLibrary;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupLibrary;
 
         public AldaVio.HelperClasses.Utilities Util
         {
@@ -645,6 +647,41 @@ namespace AldaVio.Forms
                     break;
                 case "EXIT":
                     Close();
+                    break;
+            }
+        }
+
+        private void OnLibraryItemClick(object sender, ItemClickEventArgs e)
+        {
+            switch (e.Item.Tag as string)
+            {
+                case "EQUIPMENT":
+                    _Application.EquipmentLibrary = new AldaVio.Equipment_Library.EquipmentLibraryEx(_Application);
+                    ShowChildForm(_Application.EquipmentLibrary);
+                    break;
+                case "CONCEPT":
+                    using (AldaVio.Dialogs.frmLibConcept concept = new AldaVio.Dialogs.frmLibConcept(_Application))
+                    {
+                        concept.ShowDialog(this);
+                    }
+                    break;
+                case "MANUFACTURER":
+                    using (AldaVio.Dialogs.frmNewManufacturer manufacturer = new AldaVio.Dialogs.frmNewManufacturer(_Application))
+                    {
+                        manufacturer.ShowDialog(this);
+                    }
+                    break;
+                case "INCOMING":
+                    using (AldaVio.Dialogs.frmIncomingSignalTypes incoming = new AldaVio.Dialogs.frmIncomingSignalTypes(_Application))
+                    {
+                        System.Collections.Generic.List<string> signalTypes = new System.Collections.Generic.List<string>();
+                        foreach (AldaVio.GlobalDataAccess.SignalTypes signalType in _Application.DataAccess.GlobalSignalTypesCollection)
+                        {
+                            signalTypes.Add(signalType.SignalType);
+                        }
+                        incoming.InitData(signalTypes);
+                        incoming.ShowDialog(this);
+                    }
                     break;
             }
         }
@@ -1815,6 +1852,45 @@ namespace AldaVio.Forms
             this.ribbonPageGroup11.Name = "ribbonPageGroup11";
             this.ribbonPageGroup11.Text = "Weitere Befehle";
             this.ribbonPageGroup11.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
+            // 
+            // ribbonPageLibrary: Bibliothek, the forms of the global library
+            // 
+            this.ribbonPageLibrary = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupLibrary = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.barButtonItem81 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem81.Caption = "Gerätebibliothek";
+            this.barButtonItem81.Name = "barButtonItem81";
+            this.barButtonItem81.Tag = "EQUIPMENT";
+            this.barButtonItem81.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem81);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem81);
+            this.barButtonItem82 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem82.Caption = "Bibliothekskonzept";
+            this.barButtonItem82.Name = "barButtonItem82";
+            this.barButtonItem82.Tag = "CONCEPT";
+            this.barButtonItem82.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem82);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem82);
+            this.barButtonItem83 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem83.Caption = "Neuer Hersteller";
+            this.barButtonItem83.Name = "barButtonItem83";
+            this.barButtonItem83.Tag = "MANUFACTURER";
+            this.barButtonItem83.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem83);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem83);
+            this.barButtonItem84 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem84.Caption = "Eingehende Signaltypen";
+            this.barButtonItem84.Name = "barButtonItem84";
+            this.barButtonItem84.Tag = "INCOMING";
+            this.barButtonItem84.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem84);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem84);
+            this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
+            this.ribbonPageGroupLibrary.Text = "Bibliothek";
+            this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);
+            this.ribbonPageLibrary.Name = "ribbonPageLibrary";
+            this.ribbonPageLibrary.Text = "Bibliothek";
+            this.ribbonControl1.Pages.Add(this.ribbonPageLibrary);
             // 
             // file items
             // 
