@@ -310,6 +310,8 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get; set; }
     }
 
+    public class RadialMenu : PopupMenu { }
+
     public class RibbonMiniToolbar : Component
     {
         public RibbonMiniToolbar() { ItemLinks = new BarItemLinkCollection(this); }

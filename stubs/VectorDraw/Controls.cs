@@ -13,6 +13,13 @@ namespace VectorDraw.Professional.Control
     public class VectorDrawBaseControl : UserControl
     {
         public vdDocument ActiveDocument { get; set; } = new vdDocument();
+        // the view shows the active layout about its view centre at Zoom pixels a drawing unit, y upwards
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            var l = ActiveDocument.ActiveLayOut;
+            ActiveDocument.RaiseMouseDown(e, new gPoint(l.ViewCenter.x + (e.X - Width / 2.0) / l.Zoom, l.ViewCenter.y - (e.Y - Height / 2.0) / l.Zoom));
+        }
         public string ShowOpenDialog()
         {
             using (var d = new OpenFileDialog { Filter = "Drawings (*.vdml;*.vdcl;*.dwg;*.dxf)|*.vdml;*.vdcl;*.dwg;*.dxf|All files (*.*)|*.*" })

@@ -99,6 +99,9 @@ namespace VectorDraw.Serialize
 namespace VectorDraw.Actions
 {
     public class vdFrames { }
+
+    // an interactive command of the drawing control (no command runs in this stand-in)
+    public abstract class BaseAction { }
 }
 
 namespace VectorDraw.Professional.Actions

@@ -111,6 +111,25 @@ namespace VectorDraw.Professional.vdObjects
         public vdLineType ActiveLineType { get; set; }
         public vdSelection Selections { get; } = new vdSelection();
         public bool IsModified { get; set; }
+        // reads the drawing from a .vdml file written by SaveAs; false when there is no such file
+        public bool Open(string fileName)
+        {
+            if (!System.IO.File.Exists(fileName)) return false;
+            vdmlFile.Read(this, fileName); FileName = fileName; IsModified = false;
+            return true;
+        }
+        // writes the drawing to a .vdml file and makes it the document's file
+        public bool SaveAs(string fileName)
+        {
+            vdmlFile.Write(this, fileName); FileName = fileName; IsModified = false;
+            return true;
+        }
+        public delegate void MouseDownEventHandler(System.Windows.Forms.MouseEventArgs e, ref bool cancel);
+        // raised when a mouse button goes down on the control that shows the document; CCS_CursorPos is then where
+        public event MouseDownEventHandler OnMouseDown;
+        gPoint _cursor = new gPoint();
+        public gPoint CCS_CursorPos() => _cursor.Clone();
+        internal bool RaiseMouseDown(System.Windows.Forms.MouseEventArgs e, gPoint world) { _cursor = world; bool cancel = false; OnMouseDown?.Invoke(e, ref cancel); return cancel; }
         public bool IsClosed { get; private set; }
         // closes the drawing: it stays in memory and keeps what it holds
         public void Close() => IsClosed = true;

@@ -9,6 +9,7 @@ using AldaVio.BaseControlsClasses;
 using AldaVio.HelperClasses;
 using VectorDraw.Professional.vdCollections;
 using AldaVio.ProjectFile.DAL;
+using AldaVio.VisioConverter;
 
 
 namespace AldaVio

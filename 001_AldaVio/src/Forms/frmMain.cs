@@ -334,6 +334,7 @@ namespace AldaVio.Forms
         {
             _Application = application;
             projectExplorer.Workspace = application;
+            _Application.ActiveDrawingChanged += (drawingName, doc) => ucDrawingProperties1.SelectedObject = doc;
             _Application.MRUChanged += (sender, e) => UpdateMRU();
             UpdateMRU();
             if (!GlobalSettingsServiceProvider.GetSettingsService(application).GetSettings(application).AutoSaveDrawingsEnabled)
@@ -644,6 +645,20 @@ namespace AldaVio.Forms
         {
         }
 
+        /// <summary>Shows the drawing file in a drawing window; a window that already shows it is brought to the front.</summary>
+        public void OpenDrawing(string fileName)
+        {
+            foreach (System.Windows.Forms.Form child in MdiChildren)
+            {
+                if (child is AldaVio.Interfaces.IDrawingEditor editor && string.Equals(editor.Document.FileName, fileName, StringComparison.OrdinalIgnoreCase))
+                {
+                    child.Activate();
+                    return;
+                }
+            }
+            ShowMdiForm(new AldaVio.DrawingForm.frmDraw(_Application, fileName), true);
+        }
+
         internal void ShowChildForm(System.Windows.Forms.Form form)
         {
             form.MdiParent = this;
@@ -773,6 +788,10 @@ namespace AldaVio.Forms
             if (!_Application.CloseCurrentProject(showWarnings))
             {
                 return;
+            }
+            foreach (AldaVio.Interfaces.IIsDirtySaveAndClose child in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<AldaVio.Interfaces.IIsDirtySaveAndClose>(MdiChildren)))
+            {
+                child.CloseWithoutSave();
             }
             if (_Application.Document != null)
             {

@@ -116,6 +116,16 @@ namespace AldaVio.UserControls
             }
         }
 
+        // a drawing's node opens the drawing in the main window
+        private void treeProject_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            string drawing = e.Node.Tag as string;
+            if (drawing != null && _workspace != null && _workspace.MainForm != null)
+            {
+                _workspace.MainForm.OpenDrawing(drawing);
+            }
+        }
+
         private void InitializeComponent()
         {
             this.treeProject = new TreeView();
@@ -125,6 +135,7 @@ namespace AldaVio.UserControls
             this.treeProject.ShowNodeToolTips = true;
             this.treeProject.Name = "treeProject";
             this.treeProject.MouseUp += new MouseEventHandler(this.treeProject_MouseUp);
+            this.treeProject.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.treeProject_NodeMouseDoubleClick);
             this.Controls.Add(this.treeProject);
             this.Name = "ucProjectExplorer";
             this.Size = new System.Drawing.Size(250, 400);

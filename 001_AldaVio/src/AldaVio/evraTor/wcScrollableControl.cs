@@ -63,7 +63,7 @@ namespace evraTor
         /// </summary>
         public wcScrollableControl()
         {
-            return;
+            InitializeComponent();
         }
 
         #region Delgates
@@ -250,6 +250,38 @@ namespace evraTor
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.BaseControl = new VectorDraw.Professional.Control.VectorDrawBaseControl();
+            this.verticalScroll = new vScroll();
+            this.layouts = new ucLayouts();
+            this.SuspendLayout();
+            this.BaseControl.Dock = DockStyle.Fill;
+            this.BaseControl.BackColor = Color.FromArgb(33, 40, 48);
+            this.BaseControl.Name = "BaseControl";
+            this.BaseControl.SizeChanged += new EventHandler(this.On_SizeChanged);
+            this.verticalScroll.Dock = DockStyle.Right;
+            this.verticalScroll.Width = 24;
+            this.verticalScroll.Name = "verticalScroll";
+            this.verticalScroll.VScrollBar1.Scroll += new ScrollEventHandler(this.vScrollBar1_Scroll);
+            this.verticalScroll.VScrollBar1.ValueChanged += new EventHandler(this.vScrollBar1_ValueChanged);
+            this.layouts.Dock = DockStyle.Bottom;
+            this.layouts.Height = 26;
+            this.layouts.Name = "layouts";
+            this.layouts.HScrollBar1.Scroll += new ScrollEventHandler(this.hScrollBar1_Scroll);
+            this.layouts.HScrollBar1.ValueChanged += new EventHandler(this.hScrollBar1_ValueChanged);
+            this.layouts.XtraTabControl1.SelectedPageChanged += new TabPageChangedEventHandler(this.vscTabDisplay_TabPageChanged);
+            this.ruler = new wcRuler(this);
+            this.Controls.Add(this.BaseControl);
+            this.Controls.Add(this.verticalScroll);
+            this.Controls.Add(this.layouts);
+            this.Name = "wcScrollableControl";
+            this.Size = new Size(600, 400);
+            this.Load += new EventHandler(this.On_Load);
+            this.Resize += new EventHandler(this.On_Resize);
+            this.VisibleChanged += new EventHandler(this.On_VisibleChanged);
+            this.Enter += new EventHandler(this.On_Enter);
+            this.Leave += new EventHandler(this.On_Leave);
+            this.ResumeLayout(false);
         }
 
         #endregion

@@ -158,6 +158,11 @@ CREATE TABLE IF NOT EXISTS LockCables (
     PRIMARY KEY (ID)
 );
 
+CREATE TABLE IF NOT EXISTS NextNumbers (
+    ID integer,
+    PRIMARY KEY (ID)
+);
+
 CREATE TABLE IF NOT EXISTS AccountInfo (
     GUID guid,
     PRIMARY KEY (GUID)

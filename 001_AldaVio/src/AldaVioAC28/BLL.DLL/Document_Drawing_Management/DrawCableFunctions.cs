@@ -27,7 +27,6 @@ using AldaVio.ODA;
 using InputBoxes;
 using AldaVio.Tools;
 using DevExpress.XtraWizard;
-using AldaVio.Systems;
 using EntitySpaces.Core;
 using AldaVio.FormPersistence;
 using DevExpress.XtraGrid;

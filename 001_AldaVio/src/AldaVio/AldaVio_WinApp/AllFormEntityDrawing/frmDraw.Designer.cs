@@ -1,0 +1,95 @@
+namespace AldaVio.DrawingForm
+{
+    public partial class frmDraw
+    {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
+            this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
+            this.ContextMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.popAldaVioCable = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.popAldaVioInsert = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.vdScrollableControl1 = new evraTor.wcScrollableControl();
+            this.ribbonControl1.BeginInit();
+            this.SuspendLayout();
+            //
+            // ribbonControl1
+            //
+            this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+                this.barButtonItem1,
+                this.barStaticItem1});
+            this.ribbonControl1.Name = "ribbonControl1";
+            this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+                this.ribbonPage1});
+            this.ribbonControl1.StatusBar = this.ribbonStatusBar1;
+            //
+            // ribbonPage1: Zeichnung
+            //
+            this.ribbonPage1.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+                this.ribbonPageGroup1});
+            this.ribbonPage1.Name = "ribbonPage1";
+            this.ribbonPage1.Text = "Zeichnung";
+            this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem1);
+            this.ribbonPageGroup1.Name = "ribbonPageGroup1";
+            this.ribbonPageGroup1.Text = "Datei";
+            this.barButtonItem1.Caption = "Speichern";
+            this.barButtonItem1.Name = "barButtonItem1";
+            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            //
+            // ribbonStatusBar1
+            //
+            this.ribbonStatusBar1.ItemLinks.Add(this.barStaticItem1);
+            this.ribbonStatusBar1.Name = "ribbonStatusBar1";
+            this.ribbonStatusBar1.Ribbon = this.ribbonControl1;
+            this.barStaticItem1.Name = "barStaticItem1";
+            //
+            // context menus
+            //
+            this.ContextMenu.Name = "ContextMenu";
+            this.ContextMenu.Ribbon = this.ribbonControl1;
+            this.popAldaVioCable.Name = "popAldaVioCable";
+            this.popAldaVioCable.Ribbon = this.ribbonControl1;
+            this.popAldaVioInsert.Name = "popAldaVioInsert";
+            this.popAldaVioInsert.Ribbon = this.ribbonControl1;
+            //
+            // vdScrollableControl1
+            //
+            this.vdScrollableControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.vdScrollableControl1.Name = "vdScrollableControl1";
+            //
+            // frmDraw
+            //
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(900, 650);
+            this.Controls.Add(this.vdScrollableControl1);
+            this.Controls.Add(this.ribbonStatusBar1);
+            this.Controls.Add(this.ribbonControl1);
+            this.Name = "frmDraw";
+            this.Ribbon = this.ribbonControl1;
+            this.StatusBar = this.ribbonStatusBar1;
+            this.Text = "Zeichnung";
+            this.Load += new System.EventHandler(this.frmDraw_Load);
+            this.Activated += new System.EventHandler(this.frmDraw_Activated);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmDraw_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmDraw_FormClosed);
+            this.ribbonControl1.EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

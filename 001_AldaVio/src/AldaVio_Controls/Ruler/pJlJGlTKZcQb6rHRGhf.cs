@@ -1,0 +1,9 @@
+namespace evraTor
+{
+    /// <summary>
+    /// The screen of a drawing view, whose positions the ruler converts to and from drawing coordinates.
+    /// </summary>
+    internal class pJlJGlTKZcQb6rHRGhf
+    {
+    }
+}
