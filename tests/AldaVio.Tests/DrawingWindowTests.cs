@@ -7,9 +7,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using AldaVio.DrawingForm;
 using AldaVio.Forms;
+using AldaVio.ProjectFile.DAL;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using XDataFunctions = VisioConverter.XDataFunctions;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -48,6 +51,64 @@ namespace AldaVio.Tests
                 .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
             Application.DoEvents();
             return main.MdiChildren.OfType<frmDraw>().Single(f => f.FileName == file);
+        }
+
+        // a left click on the drawing control at the drawing point
+        internal static void Click(frmDraw window, double x, double y)
+        {
+            var control = window.vdScrollableControl1.BaseControl;
+            var layout = window.Document.ActiveLayOut;
+            int px = (int)Math.Round(control.Width / 2.0 + (x - layout.ViewCenter.x) * layout.Zoom);
+            int py = (int)Math.Round(control.Height / 2.0 - (y - layout.ViewCenter.y) * layout.Zoom);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, px, py, 0) });
+        }
+
+        // a 20 x 40 cabinet block placed for each system at its lower left corner
+        internal static void Cabinets(vdDocument d, params (string name, double x, double y)[] systems)
+        {
+            var block = d.Blocks.Add("SCHRANK");
+            block.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(0, 0), new gPoint(20, 0), new gPoint(20, 40), new gPoint(0, 40) })) { Closed = true });
+            foreach (var s in systems)
+            {
+                var insert = d.Model.Entities.AppendInsert(block, new gPoint(s.x, s.y), 1, 1, 1, 0);
+                XDataFunctions.SetWCXD(insert, "SYSTEM", s.name, "", "", "", "", "", "", "1");
+            }
+        }
+
+        [Fact]
+        public void ACableDrawnBetweenTwoSystemsLandsInTheDrawingAndInTheProjectDatabase()
+        {
+            var main = MainWindowWithProject("Nordhafen", out Workspace ws);
+            var systems = ws.DataAccess.SystemsCollection;
+            systems.AddNew().SysName = "RACK-01";
+            systems.AddNew().SysName = "RACK-02";
+            systems.Save();
+            string file = DrawingFile(ws, "Uebersicht", d => Cabinets(d, ("RACK-01", -150, -60), ("RACK-02", 100, 40)));
+            var window = OpenFromExplorer(main, file);
+
+            main.TheDrawCablesToolPanel.CableType = "NYM-J 3x1,5";
+            main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => (i.Tag as string) == "DRAWCABLES").PerformClick();
+            Click(window, 0, 0);
+            Click(window, -140, -40);
+            Click(window, 110, 60);
+
+            Assert.Equal(Enums.AutoCommandTypes.None, ws.AutoCommand);
+            var line = window.Document.Model.Entities.OfType<vdPolyline>().Single();
+            Assert.Equal(new[] { new gPoint(-130, -40), new gPoint(-15, -40), new gPoint(-15, 60), new gPoint(100, 60) }, line.VertexList.GetPoints());
+            Assert.Equal(new[] { "CABLE", "1", "RACK-01", "RACK-02" }, new[] { XDataFunctions.GetWCEntity_Type(line), XDataFunctions.GetWCDB_REF_1(line), XDataFunctions.GetWCSRC(line), XDataFunctions.GetWCDST(line) });
+            Assert.Equal("1", window.Document.Model.Entities.OfType<vdText>().Single().TextString);
+            Assert.True(window.IsDirty);
+            window.SaveAndClose();
+
+            ws.WQP_Close(false);
+            ws.WQP_Open(Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "Nordhafen.wqp"));
+            var cable = ws.DataAccess.CablesCollection.Single();
+            Assert.Equal(new[] { "1", "RACK-01", "RACK-02", "NYM-J 3x1,5", "Uebersicht" }, new[] { cable.Number, cable.FromSys, cable.ToSys, cable.Cable, cable.SheetName });
+            var saved = new vdDocument();
+            saved.Open(file);
+            Assert.Equal("CABLES", saved.Model.Entities.OfType<vdPolyline>().Single().Layer.Name);
+            ws.WQP_Close(false);
+            main.Dispose();
         }
 
         [Fact]

@@ -159,7 +159,11 @@ namespace AldaVio
         }
         public DynamicDrawHelper(AldaVio.DrawingForm.frmDraw parent)
         {
-            
+            this.parent = parent;
+            VD = parent.Document;
+            gridDraw = new DrawCableFunctions();
+            cableDrawingInfo = new DrawCableInfo();
+            u = parent._Utilities;
         }
         public bool ProcessGripsEx(gPoint CursorPos)
         {
@@ -174,7 +178,15 @@ namespace AldaVio
 
         public vdFigure GetEntityFromPoint(gPoint pos)
         {
-           return null;
+            vdEntities entities = VD.ActiveLayOut.Entities;
+            for (int i = entities.Count - 1; i >= 0; i--)
+            {
+                if (entities[i].BoundingBox.PointInBox(pos))
+                {
+                    return entities[i];
+                }
+            }
+            return null;
         }
         public bool Draw(object sender, BaseAction action)
         {
@@ -182,7 +194,14 @@ namespace AldaVio
         }       
         public void ResetProcs()
         {
-            
+            Mode = DrawType.wcDrawNone;
+            MouseCounter = 0;
+            VertexList = null;
+            OldPdiSrc = null;
+            OldPdiDst = null;
+            OldSrcPoint = null;
+            OldDestPoint = null;
+            MoveEnt = null;
         }
 
         private bool ignoreAll;

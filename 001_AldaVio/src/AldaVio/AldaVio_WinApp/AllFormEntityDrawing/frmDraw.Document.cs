@@ -22,6 +22,7 @@ namespace AldaVio.DrawingForm
             InitializeComponent();
             _Document = vdScrollableControl1.BaseControl.ActiveDocument;
             dynamicDrawHelper = new DynamicDrawHelper(this);
+            _Document.OnMouseDown += Document_OnMouseDown;
         }
 
         /// <summary>The drawing that the window edits.</summary>

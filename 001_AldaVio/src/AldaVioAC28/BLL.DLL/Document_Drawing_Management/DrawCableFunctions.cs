@@ -54,7 +54,7 @@ namespace AldaVio.VisioConverter
 
         public static PointOnSide PointHandSide( vdFigure Fig, gPoint PtToCheck)
         { 
-            return default(PointOnSide);
+            return PtToCheck.x < Fig.BoundingBox.MidPoint.x ? PointOnSide.LefthandSide : PointOnSide.RighthandSide;
             
         }
 
