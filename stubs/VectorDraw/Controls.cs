@@ -18,7 +18,7 @@ namespace VectorDraw.Professional.Control
         {
             base.OnMouseDown(e);
             var l = ActiveDocument.ActiveLayOut;
-            ActiveDocument.RaiseMouseDown(e, new gPoint(l.ViewCenter.x + (e.X - Width / 2.0) / l.Zoom, l.ViewCenter.y - (e.Y - Height / 2.0) / l.Zoom));
+            ActiveDocument.RaiseMouseDown(e, new gPoint(l.ViewCenter.x + (e.X - Width / 2) / l.Zoom, l.ViewCenter.y - (e.Y - Height / 2) / l.Zoom));
         }
         public string ShowOpenDialog()
         {

@@ -54,13 +54,13 @@ namespace AldaVio.Tests
         }
 
         // a left click on the drawing control at the drawing point
-        internal static void Click(frmDraw window, double x, double y)
+        internal static void Click(frmDraw window, double x, double y, MouseButtons button = MouseButtons.Left)
         {
             var control = window.vdScrollableControl1.BaseControl;
             var layout = window.Document.ActiveLayOut;
-            int px = (int)Math.Round(control.Width / 2.0 + (x - layout.ViewCenter.x) * layout.Zoom);
-            int py = (int)Math.Round(control.Height / 2.0 - (y - layout.ViewCenter.y) * layout.Zoom);
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, px, py, 0) });
+            int px = control.Width / 2 + (int)Math.Round((x - layout.ViewCenter.x) * layout.Zoom);
+            int py = control.Height / 2 - (int)Math.Round((y - layout.ViewCenter.y) * layout.Zoom);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(button, 1, px, py, 0) });
         }
 
         // a 20 x 40 cabinet block placed for each system at its lower left corner
@@ -107,6 +107,35 @@ namespace AldaVio.Tests
             var saved = new vdDocument();
             saved.Open(file);
             Assert.Equal("CABLES", saved.Model.Entities.OfType<vdPolyline>().Single().Layer.Name);
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ABlockMovedWithItsWiresTakesTheEndsOfTheWiresAlong()
+        {
+            var main = MainWindowWithProject("Suedhafen", out Workspace ws);
+            string file = DrawingFile(ws, "Verteilung", d =>
+            {
+                d.Model.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(-100, 20), new gPoint(0, 20) })));
+                d.Model.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(0, 20), new gPoint(-100, 60) })));
+                d.Model.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(-100, -20), new gPoint(-50, -20) })));
+                Cabinets(d, ("UV-1", 0, 0));
+            });
+            var window = OpenFromExplorer(main, file);
+
+            Click(window, 0, 20, MouseButtons.Right);
+            window.popAldaVioInsert.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "Mit Kabeln verschieben").Item.PerformClick();
+            window.popAldaVioInsert.HidePopup();
+            Click(window, 50, 20);
+
+            var wires = window.Document.Model.Entities.OfType<vdPolyline>().Select(p => p.VertexList.GetPoints().ToArray()).ToArray();
+            Assert.Equal(new[] { new gPoint(-100, 20), new gPoint(50, 20) }, wires[0]);
+            Assert.Equal(new[] { new gPoint(50, 20), new gPoint(-100, 60) }, wires[1]);
+            Assert.Equal(new[] { new gPoint(-100, -20), new gPoint(-50, -20) }, wires[2]);
+            Assert.Equal(new gPoint(50, 0), window.Document.Model.Entities.OfType<vdInsert>().Single().InsertionPoint);
+            Assert.True(window.IsDirty);
+            window.CloseWithoutSave();
             ws.WQP_Close(false);
             main.Dispose();
         }

@@ -1,4 +1,4 @@
-// Namespaces that the drawing window and the cable drawing import but take no type from.
+// Namespaces that the drawing window, the cable drawing and the drawing tools import but take no type from.
 namespace AldaVio.IDriver { internal static class NamespaceMarker { } }
 namespace AldaVio.BaseControlsClasses { internal static class NamespaceMarker { } }
 namespace AldaVio.WCCommandsAndUtils { internal static class NamespaceMarker { } }
@@ -9,3 +9,11 @@ namespace AldaVio.Data_Objects { internal static class NamespaceMarker { } }
 namespace AldaVio.Reports { internal static class NamespaceMarker { } }
 namespace AldaVio.ODA { internal static class NamespaceMarker { } }
 namespace AldaVio.Equipment_Library_2 { internal static class NamespaceMarker { } }
+namespace ProjectDAL.Classes { internal static class NamespaceMarker { } }
+namespace ProjectDAL.Entities { internal static class NamespaceMarker { } }
+namespace LanguagesDAL.Entities { internal static class NamespaceMarker { } }
+namespace PermissionsDAL.Classes { internal static class NamespaceMarker { } }
+namespace PermissionsDAL.Entities { internal static class NamespaceMarker { } }
+namespace AldaVio.Data.AldaVio.ES.BLL { internal static class NamespaceMarker { } }
+namespace AldaVio.Init { internal static class NamespaceMarker { } }
+namespace AldaVio.ProjectFileMng.Actions { internal static class NamespaceMarker { } }

@@ -22,15 +22,6 @@ namespace AldaVio.DrawingForm
     {
         private vdInsert _CableSourceInsert;
 
-        private void Document_OnMouseDown(MouseEventArgs e, ref bool cancel)
-        {
-            if (e.Button == MouseButtons.Left && application.AutoCommand == AutoCommandTypes.DrawCablesTool)
-            {
-                DrawCablePick(_Document.CCS_CursorPos());
-                cancel = true;
-            }
-        }
-
         /// <summary>A click of the draw-cables tool at the drawing point.</summary>
         internal void DrawCablePick(gPoint point)
         {

@@ -18,6 +18,7 @@ namespace AldaVio.DrawingForm
             this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
             this.ContextMenu = new DevExpress.XtraBars.PopupMenu(this.components);
@@ -31,6 +32,7 @@ namespace AldaVio.DrawingForm
             //
             this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
                 this.barButtonItem1,
+                this.barButtonItem2,
                 this.barStaticItem1});
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
@@ -49,6 +51,9 @@ namespace AldaVio.DrawingForm
             this.barButtonItem1.Caption = "Speichern";
             this.barButtonItem1.Name = "barButtonItem1";
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            this.barButtonItem2.Caption = "Mit Kabeln verschieben";
+            this.barButtonItem2.Name = "barButtonItem2";
+            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
             //
             // ribbonStatusBar1
             //
@@ -63,6 +68,7 @@ namespace AldaVio.DrawingForm
             this.ContextMenu.Ribbon = this.ribbonControl1;
             this.popAldaVioCable.Name = "popAldaVioCable";
             this.popAldaVioCable.Ribbon = this.ribbonControl1;
+            this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem2);
             this.popAldaVioInsert.Name = "popAldaVioInsert";
             this.popAldaVioInsert.Ribbon = this.ribbonControl1;
             //
