@@ -271,8 +271,16 @@ namespace DevExpress.XtraLayout
     {
         public bool HighlightFocusedItem { get; set; }
         public bool IsReadOnly { get; set; }
-        public bool AutoSizeInLayoutControl { get; set; }
+        public AutoSizeInLayoutControlOptions AutoSizeInLayoutControl { get; } = new AutoSizeInLayoutControlOptions();
         public bool AllowHotTrack { get; set; }
+    }
+    // how a layout control sizes itself when it stands in another layout control
+    public class AutoSizeInLayoutControlOptions
+    {
+        public bool Enabled { get; set; }
+        public bool AddPaddingToHeight { get; set; }
+        public bool AddPaddingToWidth { get; set; }
+        public System.Drawing.Size MaxSize { get; set; }
     }
     public class OptionsCustomizationForm
     {

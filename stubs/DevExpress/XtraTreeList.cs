@@ -116,7 +116,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Checked { get => TreeNode.Checked; set => TreeNode.Checked = value; }
         public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
         public bool Selected { get => TreeList.Selection.Contains(this); set { if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this); } }
-        public bool Focused => TreeList.FocusedNode == this;
+        public bool Focused { get => TreeList.FocusedNode == this; set { if (value) TreeList.FocusedNode = this; else if (Focused) TreeList.FocusedNode = null; } }
         public bool Visible { get; set; } = true;
         public int ImageIndex { get => TreeNode.ImageIndex; set => TreeNode.ImageIndex = value; }
         public int SelectImageIndex { get => TreeNode.SelectedImageIndex; set => TreeNode.SelectedImageIndex = value; }
@@ -401,7 +401,7 @@ namespace DevExpress.XtraTreeList
             var node = new TreeListNode(this, _nextId++) { Tag = tag };
             if (nodeData is object[] values) node.SetValues(values);
             else if (nodeData is System.Data.DataRow row) node.SetValues(row.ItemArray);
-            else if (nodeData != null) node.SetValues(new[] { nodeData });
+            else if (nodeData != null) { node.SetValues(new[] { nodeData }); node.DataRecord = nodeData; }
             node.TreeNode.Checked = checkState == CheckState.Checked;
             (parentNode == null ? base.Nodes : parentNode.TreeNode.Nodes).Add(node.TreeNode);
             RefreshNode(node);

@@ -224,7 +224,7 @@ namespace VectorDraw.Professional.vdObjects // vdHatch
         public gPoints Routes { get; } = new gPoints();
         public double CreationUCSScaleFactor { get; set; } = 1.0;
         public VectorDraw.Professional.vdObjects.vdFigures.FillMode HatchFillMode { get; set; } = VectorDraw.Professional.vdObjects.vdFigures.FillMode.FillWithColor;
-        public int ColorIndex { get => PenColor.ColorIndex; set => PenColor.ColorIndex = value; }
+        public int ColorIndex { get => PenColor.ColorIndex; set => PenColor.ColorIndex = (short)value; }
         // takes the closed outlines (polylines, circles, rectangles) among the entities as the hatch boundaries
         public bool GenerateBoundaryFromEntities(vdEntities ents, Vector direction)
         {

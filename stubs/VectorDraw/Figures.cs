@@ -99,7 +99,7 @@ namespace VectorDraw.Professional.vdFigures
         public vdAttrib AttributeEntity(int i) => i >= 0 && i < Attributes.Count ? Attributes[i] : null;
         public void UpdateEntities() { if (Block != null && Attributes.Count == 0) CreateDefaultAttributes(); }
         public vdDocument OwnerDocument => Document;
-        public int ColorIndex { get => PenColor.ColorIndex; set => PenColor.ColorIndex = value; }
+        public int ColorIndex { get => PenColor.ColorIndex; set => PenColor.ColorIndex = (short)value; }
         // the x axis of the insert; setting its angle (degrees) turns the insert
         public gPoint XAxis => new Axis(this);
         class Axis : gPoint

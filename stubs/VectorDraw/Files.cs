@@ -150,7 +150,7 @@ namespace VectorDraw.Professional.vdObjects
         {
             if (s == "L") return new vdColor();
             if (s == "B") return new vdColor { ByLayer = false, ByBlock = true };
-            if (s.StartsWith("i")) { var c = new vdColor(); c.ColorIndex = int.Parse(s.Substring(1), Inv); return c; }
+            if (s.StartsWith("i")) { var c = new vdColor(); c.ColorIndex = short.Parse(s.Substring(1), Inv); return c; }
             return new vdColor(System.Drawing.Color.FromArgb(int.Parse(s.Substring(1), NumberStyles.HexNumber, Inv)));
         }
     }

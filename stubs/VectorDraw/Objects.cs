@@ -23,7 +23,7 @@ namespace VectorDraw.Professional.vdObjects
         public vdColor(int r, int g, int b) : this(System.Drawing.Color.FromArgb(r, g, b)) { }
         // CAD color number: the palette index when set, else the RGB value packed as 0xRRGGBB
         public int ColorCAD => _index >= 0 ? _index : (_color.R << 16) | (_color.G << 8) | _color.B;
-        public void SetColorCAD(int c) { if (c >= 0 && c <= 256) ColorIndex = c; else SetRGB(c); }
+        public void SetColorCAD(int c) { if (c >= 0 && c <= 256) ColorIndex = (short)c; else SetRGB(c); }
         public enum ColorType { clrByLayer = 0, clrByBlock = 1, clrIndex = 2, clrRGB = 3 }
         public ColorType ColorMethod => ByLayer ? ColorType.clrByLayer : ByBlock ? ColorType.clrByBlock : _index >= 0 ? ColorType.clrIndex : ColorType.clrRGB;
         public void SetRGB(int r, int g, int b) => SystemColor = System.Drawing.Color.FromArgb(r, g, b);
@@ -31,9 +31,9 @@ namespace VectorDraw.Professional.vdObjects
         public void SetRGB(int rgb) => SystemColor = System.Drawing.Color.FromArgb((rgb >> 16) & 255, (rgb >> 8) & 255, rgb & 255);
         public bool ByLayer { get; set; }
         public bool ByBlock { get; set; }
-        public int ColorIndex
+        public short ColorIndex
         {
-            get => _index;
+            get => (short)_index;
             set { _index = value; ByLayer = value == 256; ByBlock = value == 0; if (value > 0 && value < Aci.Length) _color = Aci[value]; }
         }
         public System.Drawing.Color SystemColor { get => _color; set { _color = value; _index = -1; ByLayer = ByBlock = false; } }
@@ -243,7 +243,7 @@ namespace VectorDraw.Professional.vdObjects
 
     public class vdPalette : List<vdColor>
     {
-        public vdPalette() { for (int i = 0; i < 256; i++) { var c = new vdColor(); c.ColorIndex = i; Add(c); } }
+        public vdPalette() { for (int i = 0; i < 256; i++) { var c = new vdColor(); c.ColorIndex = (short)i; Add(c); } }
     }
 
     public class vdHandle

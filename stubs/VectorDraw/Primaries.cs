@@ -62,7 +62,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public vdColor EntityColor => PenColor;
         public colorMethodType colorMethod { get => ColorMethod == vdObjects.vdFigures.ColorMethodType.byEntity ? colorMethodType.byEntity : colorMethodType.byLayer; set => ColorMethod = value == colorMethodType.byEntity ? vdObjects.vdFigures.ColorMethodType.byEntity : vdObjects.vdFigures.ColorMethodType.byLayer; }
         public vdObjects.vdFigures.ColorMethodType ColorMethod { get; set; } = vdObjects.vdFigures.ColorMethodType.byLayer;
-        public int PaletteColor { get => PenColor.ColorIndex; set => PenColor.ColorIndex = value; }
+        public int PaletteColor { get => PenColor.ColorIndex; set => PenColor.ColorIndex = (short)value; }
         public void SetColor(vdColor c) { PenColor = c == null ? new vdColor() : (vdColor)c.Clone(); ColorMethod = vdObjects.vdFigures.ColorMethodType.byEntity; }
         public string LayerName { get => Layer?.Name; set => Layer = value == null ? null : Document?.Layers.Add(value) ?? new vdLayer(null, value); }
         public vdDocument OwnerGraphics => Document;
@@ -130,7 +130,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public vdLayer(vdDocument doc, string name) { Document = doc; Name = name; }
         public vdLayer(string name) { Name = name; }
         public bool IsOn { get; set; } = true;
-        public int ColorIndex { get => PenColor.ColorIndex; set => PenColor.ColorIndex = value; }
+        public int ColorIndex { get => PenColor.ColorIndex; set => PenColor.ColorIndex = (short)value; }
         public string Name { get; set; }
         public vdColor PenColor { get; set; } = new vdColor(System.Drawing.Color.White);
         public vdColor Color { get => PenColor; set => PenColor = value; }
@@ -218,7 +218,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public vdEntities Selections => Entities;
         public vdDataBag DataBag { get; } = new vdDataBag();
         public vdDocument OwnerDocument => Document;
-        public int ColorIndex { get => PenColor.ColorIndex; set => PenColor.ColorIndex = value; }
+        public int ColorIndex { get => PenColor.ColorIndex; set => PenColor.ColorIndex = (short)value; }
         public vdFigure AddItem(vdFigure f) { Entities.AddItem(f); return f; }
         public vdFigure AddEntity(vdFigure f) => AddItem(f);
         public override gPoints GetPoints() { var r = new gPoints(); foreach (var f in Entities) r.AddRange(f.GetPoints()); return r; }

@@ -125,8 +125,7 @@ namespace AldaVio.Tests
             var window = OpenFromExplorer(main, file);
 
             Click(window, 0, 20, MouseButtons.Right);
-            window.popAldaVioInsert.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == "Mit Kabeln verschieben").Item.PerformClick();
-            window.popAldaVioInsert.HidePopup();
+            MenuItem(window.popAldaVioInsert, "Mit Kabeln verschieben").PerformClick();
             Click(window, 50, 20);
 
             var wires = window.Document.Model.Entities.OfType<vdPolyline>().Select(p => p.VertexList.GetPoints().ToArray()).ToArray();
@@ -134,6 +133,52 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { new gPoint(50, 20), new gPoint(-100, 60) }, wires[1]);
             Assert.Equal(new[] { new gPoint(-100, -20), new gPoint(-50, -20) }, wires[2]);
             Assert.Equal(new gPoint(50, 0), window.Document.Model.Entities.OfType<vdInsert>().Single().InsertionPoint);
+            Assert.True(window.IsDirty);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        internal static DevExpress.XtraBars.BarItem MenuItem(DevExpress.XtraBars.PopupMenu menu, string caption)
+        {
+            menu.HidePopup();
+            return menu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == caption).Item;
+        }
+
+        [Fact]
+        public void ALineTypeAndAColourPickedInTheirDialogsGoToTheCable()
+        {
+            var main = MainWindowWithProject("Westhafen", out Workspace ws);
+            string file = DrawingFile(ws, "Leitungen", d =>
+            {
+                d.LineTypes.Add("DASHED").Description = "Gestrichelt";
+                d.Model.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(-50, 10), new gPoint(50, 10) })));
+            });
+            var window = OpenFromExplorer(main, file);
+            var cable = window.Document.Model.Entities.OfType<vdPolyline>().Single();
+            Click(window, 0, 10, MouseButtons.Right);
+
+            using (new Dialogs(d =>
+            {
+                var tree = (DevExpress.XtraTreeList.TreeList)d.Controls.Find("treeList1", true).Single();
+                tree.FocusedNode = tree.GetNodeList().First(n => (tree.GetDataRecordByNode(n) as vdLineType)?.Name == "DASHED");
+                ((Button)d.Controls.Find("okButton", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.popAldaVioCable, "Linientyp…").PerformClick();
+            }
+            Assert.Equal("DASHED", cable.LineType.Name);
+
+            using (new Dialogs(d =>
+            {
+                ((Button)d.Controls.Find("redButton", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.popAldaVioCable, "Farbe…").PerformClick();
+            }
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), cable.PenColor.SystemColor.ToArgb());
             Assert.True(window.IsDirty);
             window.CloseWithoutSave();
             ws.WQP_Close(false);

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using AldaVio.FormPersistence.Configuration;
+using HelpHandler = AldaVio.Equipment_Library.HelpServices;
 
 namespace AldaVio.VDFReplacementDialogs {
     /// <summary>

@@ -1,4 +1,4 @@
-// Namespaces that the drawing window, the cable drawing and the drawing tools import but take no type from.
+// Namespaces that the drawing window, its tools and its dialogs import but take no type from.
 namespace AldaVio.IDriver { internal static class NamespaceMarker { } }
 namespace AldaVio.BaseControlsClasses { internal static class NamespaceMarker { } }
 namespace AldaVio.WCCommandsAndUtils { internal static class NamespaceMarker { } }
@@ -17,3 +17,8 @@ namespace PermissionsDAL.Entities { internal static class NamespaceMarker { } }
 namespace AldaVio.Data.AldaVio.ES.BLL { internal static class NamespaceMarker { } }
 namespace AldaVio.Init { internal static class NamespaceMarker { } }
 namespace AldaVio.ProjectFileMng.Actions { internal static class NamespaceMarker { } }
+namespace AldaVio.Core { internal static class NamespaceMarker { } }
+namespace AldaVio.Classes.Helper { internal static class NamespaceMarker { } }
+namespace Classes { internal static class NamespaceMarker { } }
+namespace ProjectDAL7 { internal static class NamespaceMarker { } }
+namespace LanguagesDAL7 { internal static class NamespaceMarker { } }

@@ -19,6 +19,8 @@ namespace AldaVio.DrawingForm
             this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
             this.ContextMenu = new DevExpress.XtraBars.PopupMenu(this.components);
@@ -33,6 +35,8 @@ namespace AldaVio.DrawingForm
             this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
                 this.barButtonItem1,
                 this.barButtonItem2,
+                this.barButtonItem3,
+                this.barButtonItem4,
                 this.barStaticItem1});
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
@@ -54,6 +58,12 @@ namespace AldaVio.DrawingForm
             this.barButtonItem2.Caption = "Mit Kabeln verschieben";
             this.barButtonItem2.Name = "barButtonItem2";
             this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.barButtonItem3.Caption = "Linientyp…";
+            this.barButtonItem3.Name = "barButtonItem3";
+            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.barButtonItem4.Caption = "Farbe…";
+            this.barButtonItem4.Name = "barButtonItem4";
+            this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
             //
             // ribbonStatusBar1
             //
@@ -66,6 +76,8 @@ namespace AldaVio.DrawingForm
             //
             this.ContextMenu.Name = "ContextMenu";
             this.ContextMenu.Ribbon = this.ribbonControl1;
+            this.popAldaVioCable.ItemLinks.Add(this.barButtonItem3);
+            this.popAldaVioCable.ItemLinks.Add(this.barButtonItem4);
             this.popAldaVioCable.Name = "popAldaVioCable";
             this.popAldaVioCable.Ribbon = this.ribbonControl1;
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem2);

@@ -1,5 +1,8 @@
+using System;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 using AldaVio.Enums;
+using AldaVio.VDFReplacementDialogs;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
@@ -45,6 +48,76 @@ namespace AldaVio.DrawingForm
             _MyProperties = new GripMoveEntProperties { Handle = dynamicDrawHelper.MoveEnt.Handle };
             dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcInsertAndWires;
             WriteToCommandLine("Verschieben: Zielpunkt wählen.");
+        }
+
+        // popAldaVioCable: the line type of the cable, picked in the line-type dialog
+        private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            vdFigure figure = dynamicDrawHelper.MoveEnt;
+            GetLineTypeDialog dialog = GetLineTypeDialog.Show(_Document, application, figure.LineType == null ? "ByLayer" : figure.LineType.Name, true);
+            if (dialog != null && dialog.finalSelected.Length > 0)
+            {
+                figure.LineType = _Document.LineTypes.FindName(dialog.finalSelected);
+                figure.SetDocumentDirty();
+            }
+        }
+
+        // popAldaVioCable: the colour of the cable, picked in the colour picker
+        private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            vdFigure figure = dynamicDrawHelper.MoveEnt;
+            DropDownEditorService service = new DropDownEditorService(this);
+            using (ColorUIForm picker = new ColorUIForm(figure.PenColor, service))
+            {
+                service.DropDownControl(picker);
+                if (picker.Result == DialogResult.OK)
+                {
+                    figure.SetColor(picker.Value);
+                    figure.SetDocumentDirty();
+                }
+            }
+        }
+
+        /// <summary>Shows a drop-down editor in a small window of its own at the mouse, until the editor closes it.</summary>
+        private class DropDownEditorService : IWindowsFormsEditorService
+        {
+            private readonly IWin32Window _owner;
+            private Form _dropDown;
+
+            public DropDownEditorService(IWin32Window owner)
+            {
+                _owner = owner;
+            }
+
+            public void DropDownControl(Control control)
+            {
+                using (_dropDown = new Form())
+                {
+                    _dropDown.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+                    _dropDown.ShowInTaskbar = false;
+                    _dropDown.StartPosition = FormStartPosition.Manual;
+                    _dropDown.Location = Control.MousePosition;
+                    _dropDown.ClientSize = control.Size;
+                    _dropDown.Text = control.Text;
+                    _dropDown.Controls.Add(control);
+                    _dropDown.ShowDialog(_owner);
+                    _dropDown.Controls.Remove(control);
+                }
+                _dropDown = null;
+            }
+
+            public void CloseDropDown()
+            {
+                if (_dropDown != null)
+                {
+                    _dropDown.Close();
+                }
+            }
+
+            public DialogResult ShowDialog(Form dialog)
+            {
+                return dialog.ShowDialog(_owner);
+            }
         }
 
         /// <summary>Moves the block from the point it was taken at to the given point; the ends of the wires at that point follow.</summary>

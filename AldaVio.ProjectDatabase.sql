@@ -1,0 +1,312 @@
+-- Schema of the project database (SQLite): one table for each ...Metadata class of
+-- AldaVio.ProjectFile.DAL, with its columns and primary key. Guids are kept as text.
+
+CREATE TABLE IF NOT EXISTS Cables (
+    CableGuid guid,
+    ID integer,
+    Number nvarchar(255),
+    CableDesg nvarchar(255),
+    Location nvarchar(255),
+    FromSys nvarchar(255),
+    FromType nvarchar(255),
+    FromPort nvarchar(255),
+    FromConn nvarchar(255),
+    FromLocation nvarchar(255),
+    ToSys nvarchar(255),
+    ToType nvarchar(255),
+    ToPort nvarchar(255),
+    ToConn nvarchar(255),
+    ToLocation nvarchar(255),
+    SystemOri nvarchar(255),
+    SystemDest nvarchar(255),
+    Conn integer,
+    Strand integer,
+    StrandCount integer,
+    Ordinal integer,
+    Extra integer,
+    Total integer,
+    Priority integer,
+    IsEtc integer,
+    End1Name nvarchar(255),
+    End2Name nvarchar(255),
+    EqptIpOri nvarchar(255),
+    EqptIpDest nvarchar(255),
+    IsVariable bit,
+    IsPhots bit,
+    cCable bit,
+    LinkedCable bit,
+    PowerOn bit,
+    IsBackBone bit,
+    PortStart integer,
+    PortEnd integer,
+    SheetName nvarchar(255),
+    ToSheetName nvarchar(255),
+    LayerName nvarchar(255),
+    ConnectionElementId integer,
+    VerificationCellString nvarchar(255),
+    NO nvarchar(255),
+    SRLGUID guid,
+    DSTGUID guid,
+    LINK bit,
+    DIAMETER decimal,
+    CId integer,
+    VersionId integer,
+    Cable nvarchar(255),
+    Description nvarchar(255),
+    CSize nvarchar(255),
+    Cores integer,
+    ManufaturerId integer,
+    Manufacturer nvarchar(255),
+    StyleId integer,
+    Style nvarchar(255),
+    Imperial bit,
+    Topology nvarchar(255),
+    Insulation nvarchar(255),
+    Comment nvarchar(255),
+    Weight decimal,
+    WeightUnit nvarchar(255),
+    MinBendingRadius decimal,
+    OverallDiameter decimal,
+    VoltageRating nvarchar(255),
+    StockCode nvarchar(255),
+    Generated bit,
+    Tag nvarchar(255),
+    CableId integer,
+    PRIMARY KEY (CableGuid)
+);
+
+CREATE TABLE IF NOT EXISTS Systems (
+    GUID guid,
+    ID integer,
+    UID nvarchar(255),
+    SysName nvarchar(255),
+    SysType nvarchar(255),
+    SystemName nvarchar(255),
+    SystemType nvarchar(255),
+    Kind integer,
+    Location nvarchar(255),
+    Port integer,
+    PortRange integer,
+    FirstIndex integer,
+    StrandCount integer,
+    CFE1Name nvarchar(255),
+    CFE2Name nvarchar(255),
+    CFEStatus nvarchar(255),
+    CircuitUID guid,
+    CircuitPKVersion integer,
+    SId integer,
+    VersionId integer,
+    System nvarchar(255),
+    Voltage nvarchar(255),
+    SignalType integer,
+    SignalTypeAcr nvarchar(255),
+    Criticality nvarchar(255),
+    Position integer,
+    Color integer,
+    LType nvarchar(255),
+    LWeight integer,
+    LScale decimal,
+    ProtConfiguration nvarchar(255),
+    IndividuallyShieldedTriad bit,
+    MaximumCapacitance decimal,
+    MaximumVoltage decimal,
+    Tag nvarchar(255),
+    SystemId integer,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Drawings (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Locations (
+    GUID guid,
+    Id integer,
+    LocationName nvarchar(255),
+    ReferenceName nvarchar(255),
+    FilePath nvarchar(255),
+    Latitude decimal,
+    Longitude decimal,
+    Easting decimal,
+    Northing decimal,
+    Elevation decimal,
+    Tag nvarchar(255),
+    LocationId integer,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Circuits (
+    CircuitUID guid,
+    CircuitName nvarchar(255),
+    CircuitLabel nvarchar(255),
+    CircuitCableSpecType nvarchar(255),
+    Tag nvarchar(255),
+    CircuitId integer,
+    PRIMARY KEY (CircuitUID)
+);
+
+CREATE TABLE IF NOT EXISTS Vias (
+    GUID guid,
+    "23_S_PartNumber" nvarchar(255),
+    "24_C_PartNumber" nvarchar(255),
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS LockCables (
+    ID integer,
+    PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NextNumbers (
+    ID integer,
+    PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS AccountInfo (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS BOMDetail (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS CableConductors (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS CableNoFormatDetail (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS CableNoFormatMaster (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Chases (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS DefaultDisplaySettings (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS DiscrepancyReport (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS DrawingRevisions (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Groups (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS LockSys (
+    ID integer,
+    PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS NamedPaths (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectInfo (
+    GUID guid,
+    FileName nvarchar(255),
+    ProjectTitle nvarchar(255),
+    ProjectCode nvarchar(255),
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectRevisions (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectSettings (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectSignalTypes (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS RelatedProjects (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS RelatedProjectsSettings (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS Rules (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SalesMasterData (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SalesRowData (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SettingsValueEnums (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SysNameFormatDetail (
+    GUID guid,
+    FKSysNameFormatMaster guid,
+    TokenType integer,
+    CustomString nvarchar(255),
+    Regex nvarchar(255),
+    RangeTo integer,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS SysNameFormatMaster (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS TblProjectPrefs (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS TodoList (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS WorkOrder (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
+
+CREATE TABLE IF NOT EXISTS WorkOrderDetail (
+    GUID guid,
+    PRIMARY KEY (GUID)
+);
