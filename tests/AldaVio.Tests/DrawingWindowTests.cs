@@ -186,6 +186,36 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheReferenceManagerSaysWhenADrawingHasNoReferencesAndListsThoseItHas()
+        {
+            var main = MainWindowWithProject("Ringbahn", out Workspace ws);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Lageplan", d => { }));
+            var references = window.RibbonControl.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Referenzen…");
+            using (var dialogs = new Dialogs(d => DialogResult.OK))
+            {
+                references.PerformClick();
+                Assert.Equal("There is no xref that attached to the drawing.", dialogs.Shown.Single());
+            }
+
+            window.Document.vdXrefRefs.Add(new vdXref { Name = "Grundriss", AbsolutePath = "/plaene/grundriss.vdml" });
+            string[] listed = null;
+            using (new Dialogs(d =>
+            {
+                var tree = (DevExpress.XtraTreeList.TreeList)d.Controls.Find("treeList", true).Single();
+                listed = tree.GetNodeList().Select(n => n.GetValue(tree.Columns[0]) + " " + n.GetValue(tree.Columns[1])).ToArray();
+                ((Button)d.Controls.Find("simpleButton6", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                references.PerformClick();
+            }
+            Assert.Equal(new[] { "Lageplan.vdml vdDocument", "/plaene/grundriss.vdml Xref" }, listed);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void ADrawingOpensFromTheExplorerBecomesTheActiveDrawingAndAsksToSaveItsChanges()
         {
             var main = MainWindowWithProject("Ostwerk", out Workspace ws);

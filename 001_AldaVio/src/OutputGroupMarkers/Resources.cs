@@ -12,11 +12,5 @@ namespace AldaVio
 
         /// <summary>The background of the colour picker's wheel: an empty image.</summary>
         public static Bitmap ColorWheelTransparent => new Bitmap(1, 1);
-
-        /// <summary>The program's logo: an empty image.</summary>
-        public static Bitmap Logo => new Bitmap(1, 1);
-
-        /// <summary>The tick shown in the check column of a grid: an empty image.</summary>
-        public static Bitmap Check_Image => new Bitmap(1, 1);
     }
 }

@@ -22,7 +22,7 @@ namespace AldaVio.Dialogs
 		public frmTermAtts(Workspace ws)
 		{
 			m_ws = ws;
-			m_util = m_ws.StandardUtilities;
+			m_util = m_ws.Utilities;
 			InitializeComponent();
 		}
 

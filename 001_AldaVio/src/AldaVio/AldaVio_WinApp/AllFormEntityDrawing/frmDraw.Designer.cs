@@ -21,6 +21,10 @@ namespace AldaVio.DrawingForm
             this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
             this.ContextMenu = new DevExpress.XtraBars.PopupMenu(this.components);
@@ -37,6 +41,9 @@ namespace AldaVio.DrawingForm
                 this.barButtonItem2,
                 this.barButtonItem3,
                 this.barButtonItem4,
+                this.barButtonItem5,
+                this.barButtonItem6,
+                this.barButtonItem7,
                 this.barStaticItem1});
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
@@ -46,12 +53,16 @@ namespace AldaVio.DrawingForm
             // ribbonPage1: Zeichnung
             //
             this.ribbonPage1.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
-                this.ribbonPageGroup1});
+                this.ribbonPageGroup1,
+                this.ribbonPageGroup2});
             this.ribbonPage1.Name = "ribbonPage1";
             this.ribbonPage1.Text = "Zeichnung";
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonItem1);
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
             this.ribbonPageGroup1.Text = "Datei";
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem5);
+            this.ribbonPageGroup2.Name = "ribbonPageGroup2";
+            this.ribbonPageGroup2.Text = "Extras";
             this.barButtonItem1.Caption = "Speichern";
             this.barButtonItem1.Name = "barButtonItem1";
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
@@ -64,6 +75,15 @@ namespace AldaVio.DrawingForm
             this.barButtonItem4.Caption = "Farbe…";
             this.barButtonItem4.Name = "barButtonItem4";
             this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.barButtonItem5.Caption = "Referenzen…";
+            this.barButtonItem5.Name = "barButtonItem5";
+            this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
+            this.barButtonItem6.Caption = "X-Eigenschaften…";
+            this.barButtonItem6.Name = "barButtonItem6";
+            this.barButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick);
+            this.barButtonItem7.Caption = "Klemmenattribute…";
+            this.barButtonItem7.Name = "barButtonItem7";
+            this.barButtonItem7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem7_ItemClick);
             //
             // ribbonStatusBar1
             //
@@ -78,9 +98,12 @@ namespace AldaVio.DrawingForm
             this.ContextMenu.Ribbon = this.ribbonControl1;
             this.popAldaVioCable.ItemLinks.Add(this.barButtonItem3);
             this.popAldaVioCable.ItemLinks.Add(this.barButtonItem4);
+            this.popAldaVioCable.ItemLinks.Add(this.barButtonItem6);
             this.popAldaVioCable.Name = "popAldaVioCable";
             this.popAldaVioCable.Ribbon = this.ribbonControl1;
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem2);
+            this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem7);
+            this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem6);
             this.popAldaVioInsert.Name = "popAldaVioInsert";
             this.popAldaVioInsert.Ribbon = this.ribbonControl1;
             //

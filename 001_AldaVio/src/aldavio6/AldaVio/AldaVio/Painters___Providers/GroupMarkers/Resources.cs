@@ -11,6 +11,12 @@ namespace AldaVio.Properties
     {
         internal static ResourceManager ResourceManager { get; } = new EmbeddedImages();
 
+        /// <summary>The program's logo, the icon of its windows: a blank icon.</summary>
+        internal static Icon Logo => Icon.FromHandle(new Bitmap(16, 16).GetHicon());
+
+        /// <summary>The mark shown beside a checked value: a blank image.</summary>
+        internal static Bitmap Check_Image => new Bitmap(16, 16);
+
         private class EmbeddedImages : ResourceManager
         {
             // the embedded image of that name, or null when there is none
