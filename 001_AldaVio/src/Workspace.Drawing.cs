@@ -1,4 +1,6 @@
 using DevExpress.LookAndFeel;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
 
 namespace AldaVio
 {
@@ -9,6 +11,24 @@ namespace AldaVio
         public UserLookAndFeel LookAndFeel
         {
             get { return MainForm == null ? UserLookAndFeel.Default : MainForm.LookAndFeel; }
+        }
+
+        /// <summary>The drawing being worked on: the active drawing.</summary>
+        public vdDocument ActiveDocument
+        {
+            get { return ActiveDrawing; }
+        }
+
+        /// <summary>True while changes are applied to the drawing, which is redrawn once they are done.</summary>
+        public bool Loading { get; set; }
+
+        /// <summary>Has the entity redrawn with its changes, unless changes are being applied (Loading).</summary>
+        public void AsyncDrawEntity(vdFigure entity, bool update)
+        {
+            if (update && !Loading)
+            {
+                entity.Update();
+            }
         }
     }
 }

@@ -182,6 +182,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public vdTextstyle(vdDocument doc, string name) { Document = doc; Name = name; }
         public string Name { get; set; }
         public string FontFile { get; set; } = "Arial";
+        public double Height { get; set; }
         public override string ToString() => Name;
     }
 

@@ -186,6 +186,29 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ATextEditedInTheTextDialogChangesInTheDrawing()
+        {
+            var main = MainWindowWithProject("Talsperre", out Workspace ws);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Beschriftung", d => d.Model.Entities.AddItem(new vdText(d, "Pumpe 1", new gPoint(0, 0), 5))));
+            Click(window, 2, 2, MouseButtons.Right);
+            using (new Dialogs(d =>
+            {
+                var layout = d.Controls.OfType<DevExpress.XtraLayout.LayoutControl>().Single().Controls;
+                layout.OfType<DevExpress.XtraEditors.TextEdit>().Single().Text = "Pumpe 2";
+                layout.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.ContextMenu, "Text bearbeiten…").PerformClick();
+            }
+            Assert.Equal("Pumpe 2", window.Document.Model.Entities.OfType<vdText>().Single().TextString);
+            Assert.True(window.IsDirty);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void TheReferenceManagerSaysWhenADrawingHasNoReferencesAndListsThoseItHas()
         {
             var main = MainWindowWithProject("Ringbahn", out Workspace ws);

@@ -14,5 +14,11 @@ namespace AldaVio.Dialogs
             HelpServices.ShowTopic(form.Text);
             return true;
         }
+
+        /// <summary>Opens the help topic named by the dialog's title.</summary>
+        public static void ShowHelp(Form form)
+        {
+            HelpServices.ShowTopic(form.Text);
+        }
     }
 }

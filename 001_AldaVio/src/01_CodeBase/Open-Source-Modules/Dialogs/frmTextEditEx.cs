@@ -26,6 +26,8 @@ using System.Linq.Expressions;
 using AldaVio.FormPersistence;
 using AldaVio.FormPersistence.Configuration;
 using DevExpress.XtraEditors;
+using HelpProvider = AldaVio.Dialogs.HelpHelper;
+using vdTextStyle = VectorDraw.Professional.vdPrimaries.vdTextstyle;
 
 namespace AldaVio.Dialogs
 {
@@ -414,6 +416,7 @@ namespace AldaVio.Dialogs
             // btnOK
             // 
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.Click += delegate { this.ApplyText(this.txtText); };
             this.btnOK.Text = "OK";
             // 
             // btnCancel

@@ -24,6 +24,7 @@ namespace AldaVio.DrawingForm
             this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
@@ -44,6 +45,7 @@ namespace AldaVio.DrawingForm
                 this.barButtonItem5,
                 this.barButtonItem6,
                 this.barButtonItem7,
+                this.barButtonItem8,
                 this.barStaticItem1});
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
@@ -84,6 +86,9 @@ namespace AldaVio.DrawingForm
             this.barButtonItem7.Caption = "Klemmenattribute…";
             this.barButtonItem7.Name = "barButtonItem7";
             this.barButtonItem7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem7_ItemClick);
+            this.barButtonItem8.Caption = "Text bearbeiten…";
+            this.barButtonItem8.Name = "barButtonItem8";
+            this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem8_ItemClick);
             //
             // ribbonStatusBar1
             //
@@ -94,6 +99,7 @@ namespace AldaVio.DrawingForm
             //
             // context menus
             //
+            this.ContextMenu.ItemLinks.Add(this.barButtonItem8);
             this.ContextMenu.Name = "ContextMenu";
             this.ContextMenu.Ribbon = this.ribbonControl1;
             this.popAldaVioCable.ItemLinks.Add(this.barButtonItem3);

@@ -21,6 +21,16 @@ namespace AldaVio.DrawingForm
             frmShowXProperties.Show(_Document, dynamicDrawHelper.MoveEnt.XProperties);
         }
 
+        // ContextMenu of a text: its text, edited in the text dialog
+        private void barButtonItem8_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            using (frmTextEditEx dialog = new frmTextEditEx(application))
+            {
+                dialog.TextToEdit = (vdText)dynamicDrawHelper.MoveEnt;
+                dialog.ShowDialog(this);
+            }
+        }
+
         // popAldaVioInsert: the terminal attributes of the block
         private void barButtonItem7_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {

@@ -21,7 +21,7 @@ namespace AldaVio.DrawingForm
             if (e.Button == MouseButtons.Right)
             {
                 vdFigure figure = dynamicDrawHelper.GetEntityFromPoint(point);
-                DevExpress.XtraBars.PopupMenu menu = figure is vdInsert ? popAldaVioInsert : figure is vdPolyline ? popAldaVioCable : null;
+                DevExpress.XtraBars.PopupMenu menu = figure is vdInsert ? popAldaVioInsert : figure is vdPolyline ? popAldaVioCable : figure is vdText ? ContextMenu : null;
                 if (menu != null)
                 {
                     dynamicDrawHelper.MoveEnt = figure;
