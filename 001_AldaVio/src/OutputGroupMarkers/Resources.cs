@@ -9,5 +9,8 @@ namespace AldaVio
     {
         /// <summary>An empty (transparent, one pixel) image.</summary>
         public static Bitmap Empty => new Bitmap(1, 1);
+
+        /// <summary>The background of the colour picker's wheel: an empty image.</summary>
+        public static Bitmap ColorWheelTransparent => new Bitmap(1, 1);
     }
 }

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdFigures;
-using ProjectDAL.Classes;
-using ProjectDAL.Entities;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio
 {

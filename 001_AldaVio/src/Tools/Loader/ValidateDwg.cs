@@ -3,7 +3,7 @@ using EntitySpaces.Interfaces;
 using LanguagesDAL.Entities;
 using PermissionsDAL.Classes;
 using PermissionsDAL.Entities;
-using ProjectDAL.Entities;
+using AldaVio.ProjectFile.DAL;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using VectorDraw.Professional.vdObjects;

@@ -27,7 +27,6 @@ using AldaVio.ODA;
 using InputBoxes;
 using AldaVio.Tools;
 using DevExpress.XtraWizard;
-using AldaVio.Systems;
 using EntitySpaces.Core;
 using AldaVio.FormPersistence;
 using DevExpress.XtraGrid;
@@ -55,7 +54,7 @@ namespace AldaVio.VisioConverter
 
         public static PointOnSide PointHandSide( vdFigure Fig, gPoint PtToCheck)
         { 
-            return default(PointOnSide);
+            return PtToCheck.x < Fig.BoundingBox.MidPoint.x ? PointOnSide.LefthandSide : PointOnSide.RighthandSide;
             
         }
 

@@ -1,0 +1,280 @@
+// The drawing window: a drawing of the open project opens from the project explorer, becomes the active drawing and asks
+// to save its changes when it closes.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AldaVio.DrawingForm;
+using AldaVio.Forms;
+using AldaVio.ProjectFile.DAL;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using XDataFunctions = VisioConverter.XDataFunctions;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    public class DrawingWindowTests
+    {
+        // a started workspace whose main window is shown, with a new project open
+        internal static frmMain MainWindowWithProject(string name, out Workspace ws)
+        {
+            ws = ProjectTests.StartedWorkspace();
+            var main = new frmMain(ws);
+            typeof(Workspace).GetMethod("SetMainForm", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(frmMain) }, null).Invoke(ws, new object[] { main });
+            main.Show();
+            ProjectTests.CreateWithWizard(ws, ProjectTests.NewFolder(name), name, 1000);
+            return main;
+        }
+
+        // a drawing file in the project's drawings folder, written by the drawing engine
+        internal static string DrawingFile(Workspace ws, string name, Action<vdDocument> build)
+        {
+            var doc = new vdDocument();
+            build(doc);
+            Directory.CreateDirectory(ws.CurrentProjectLocation.ProjectDrawingsPath);
+            string file = Path.Combine(ws.CurrentProjectLocation.ProjectDrawingsPath, name + ".vdml");
+            doc.SaveAs(file);
+            return file;
+        }
+
+        // double-clicks the drawing's node in the project explorer
+        internal static frmDraw OpenFromExplorer(frmMain main, string file)
+        {
+            main.TheProjectExplorer.RefreshTree();
+            var tree = main.TheProjectExplorer.Tree;
+            var node = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(n => (string)n.Tag == file);
+            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+            Application.DoEvents();
+            return main.MdiChildren.OfType<frmDraw>().Single(f => f.FileName == file);
+        }
+
+        // a left click on the drawing control at the drawing point
+        internal static void Click(frmDraw window, double x, double y, MouseButtons button = MouseButtons.Left)
+        {
+            var control = window.vdScrollableControl1.BaseControl;
+            var layout = window.Document.ActiveLayOut;
+            int px = control.Width / 2 + (int)Math.Round((x - layout.ViewCenter.x) * layout.Zoom);
+            int py = control.Height / 2 - (int)Math.Round((y - layout.ViewCenter.y) * layout.Zoom);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(button, 1, px, py, 0) });
+        }
+
+        // a 20 x 40 cabinet block placed for each system at its lower left corner
+        internal static void Cabinets(vdDocument d, params (string name, double x, double y)[] systems)
+        {
+            var block = d.Blocks.Add("SCHRANK");
+            block.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(0, 0), new gPoint(20, 0), new gPoint(20, 40), new gPoint(0, 40) })) { Closed = true });
+            foreach (var s in systems)
+            {
+                var insert = d.Model.Entities.AppendInsert(block, new gPoint(s.x, s.y), 1, 1, 1, 0);
+                XDataFunctions.SetWCXD(insert, "SYSTEM", s.name, "", "", "", "", "", "", "1");
+            }
+        }
+
+        [Fact]
+        public void ACableDrawnBetweenTwoSystemsLandsInTheDrawingAndInTheProjectDatabase()
+        {
+            var main = MainWindowWithProject("Nordhafen", out Workspace ws);
+            var systems = ws.DataAccess.SystemsCollection;
+            systems.AddNew().SysName = "RACK-01";
+            systems.AddNew().SysName = "RACK-02";
+            systems.Save();
+            string file = DrawingFile(ws, "Uebersicht", d => Cabinets(d, ("RACK-01", -150, -60), ("RACK-02", 100, 40)));
+            var window = OpenFromExplorer(main, file);
+
+            main.TheDrawCablesToolPanel.CableType = "NYM-J 3x1,5";
+            main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => (i.Tag as string) == "DRAWCABLES").PerformClick();
+            Click(window, 0, 0);
+            Click(window, -140, -40);
+            Click(window, 110, 60);
+
+            Assert.Equal(Enums.AutoCommandTypes.None, ws.AutoCommand);
+            var line = window.Document.Model.Entities.OfType<vdPolyline>().Single();
+            Assert.Equal(new[] { new gPoint(-130, -40), new gPoint(-15, -40), new gPoint(-15, 60), new gPoint(100, 60) }, line.VertexList.GetPoints());
+            Assert.Equal(new[] { "CABLE", "1", "RACK-01", "RACK-02" }, new[] { XDataFunctions.GetWCEntity_Type(line), XDataFunctions.GetWCDB_REF_1(line), XDataFunctions.GetWCSRC(line), XDataFunctions.GetWCDST(line) });
+            Assert.Equal("1", window.Document.Model.Entities.OfType<vdText>().Single().TextString);
+            Assert.True(window.IsDirty);
+            window.SaveAndClose();
+
+            ws.WQP_Close(false);
+            ws.WQP_Open(Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), "Nordhafen.wqp"));
+            var cable = ws.DataAccess.CablesCollection.Single();
+            Assert.Equal(new[] { "1", "RACK-01", "RACK-02", "NYM-J 3x1,5", "Uebersicht" }, new[] { cable.Number, cable.FromSys, cable.ToSys, cable.Cable, cable.SheetName });
+            var saved = new vdDocument();
+            saved.Open(file);
+            Assert.Equal("CABLES", saved.Model.Entities.OfType<vdPolyline>().Single().Layer.Name);
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ABlockMovedWithItsWiresTakesTheEndsOfTheWiresAlong()
+        {
+            var main = MainWindowWithProject("Suedhafen", out Workspace ws);
+            string file = DrawingFile(ws, "Verteilung", d =>
+            {
+                d.Model.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(-100, 20), new gPoint(0, 20) })));
+                d.Model.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(0, 20), new gPoint(-100, 60) })));
+                d.Model.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(-100, -20), new gPoint(-50, -20) })));
+                Cabinets(d, ("UV-1", 0, 0));
+            });
+            var window = OpenFromExplorer(main, file);
+
+            Click(window, 0, 20, MouseButtons.Right);
+            MenuItem(window.popAldaVioInsert, "Mit Kabeln verschieben").PerformClick();
+            Click(window, 50, 20);
+
+            var wires = window.Document.Model.Entities.OfType<vdPolyline>().Select(p => p.VertexList.GetPoints().ToArray()).ToArray();
+            Assert.Equal(new[] { new gPoint(-100, 20), new gPoint(50, 20) }, wires[0]);
+            Assert.Equal(new[] { new gPoint(50, 20), new gPoint(-100, 60) }, wires[1]);
+            Assert.Equal(new[] { new gPoint(-100, -20), new gPoint(-50, -20) }, wires[2]);
+            Assert.Equal(new gPoint(50, 0), window.Document.Model.Entities.OfType<vdInsert>().Single().InsertionPoint);
+            Assert.True(window.IsDirty);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        internal static DevExpress.XtraBars.BarItem MenuItem(DevExpress.XtraBars.PopupMenu menu, string caption)
+        {
+            menu.HidePopup();
+            return menu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Item.Caption == caption).Item;
+        }
+
+        [Fact]
+        public void ALineTypeAndAColourPickedInTheirDialogsGoToTheCable()
+        {
+            var main = MainWindowWithProject("Westhafen", out Workspace ws);
+            string file = DrawingFile(ws, "Leitungen", d =>
+            {
+                d.LineTypes.Add("DASHED").Description = "Gestrichelt";
+                d.Model.Entities.AddItem(new vdPolyline(d, new Vertexes(new[] { new gPoint(-50, 10), new gPoint(50, 10) })));
+            });
+            var window = OpenFromExplorer(main, file);
+            var cable = window.Document.Model.Entities.OfType<vdPolyline>().Single();
+            Click(window, 0, 10, MouseButtons.Right);
+
+            using (new Dialogs(d =>
+            {
+                var tree = (DevExpress.XtraTreeList.TreeList)d.Controls.Find("treeList1", true).Single();
+                tree.FocusedNode = tree.GetNodeList().First(n => (tree.GetDataRecordByNode(n) as vdLineType)?.Name == "DASHED");
+                ((Button)d.Controls.Find("okButton", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.popAldaVioCable, "Linientyp…").PerformClick();
+            }
+            Assert.Equal("DASHED", cable.LineType.Name);
+
+            using (new Dialogs(d =>
+            {
+                ((Button)d.Controls.Find("redButton", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.popAldaVioCable, "Farbe…").PerformClick();
+            }
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), cable.PenColor.SystemColor.ToArgb());
+            Assert.True(window.IsDirty);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ATextEditedInTheTextDialogChangesInTheDrawing()
+        {
+            var main = MainWindowWithProject("Talsperre", out Workspace ws);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Beschriftung", d => d.Model.Entities.AddItem(new vdText(d, "Pumpe 1", new gPoint(0, 0), 5))));
+            Click(window, 2, 2, MouseButtons.Right);
+            using (new Dialogs(d =>
+            {
+                var layout = d.Controls.OfType<DevExpress.XtraLayout.LayoutControl>().Single().Controls;
+                layout.OfType<DevExpress.XtraEditors.TextEdit>().Single().Text = "Pumpe 2";
+                layout.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.ContextMenu, "Text bearbeiten…").PerformClick();
+            }
+            Assert.Equal("Pumpe 2", window.Document.Model.Entities.OfType<vdText>().Single().TextString);
+            Assert.True(window.IsDirty);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void TheReferenceManagerSaysWhenADrawingHasNoReferencesAndListsThoseItHas()
+        {
+            var main = MainWindowWithProject("Ringbahn", out Workspace ws);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Lageplan", d => { }));
+            var references = window.RibbonControl.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Referenzen…");
+            using (var dialogs = new Dialogs(d => DialogResult.OK))
+            {
+                references.PerformClick();
+                Assert.Equal("There is no xref that attached to the drawing.", dialogs.Shown.Single());
+            }
+
+            window.Document.vdXrefRefs.Add(new vdXref { Name = "Grundriss", AbsolutePath = "/plaene/grundriss.vdml" });
+            string[] listed = null;
+            using (new Dialogs(d =>
+            {
+                var tree = (DevExpress.XtraTreeList.TreeList)d.Controls.Find("treeList", true).Single();
+                listed = tree.GetNodeList().Select(n => n.GetValue(tree.Columns[0]) + " " + n.GetValue(tree.Columns[1])).ToArray();
+                ((Button)d.Controls.Find("simpleButton6", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                references.PerformClick();
+            }
+            Assert.Equal(new[] { "Lageplan.vdml vdDocument", "/plaene/grundriss.vdml Xref" }, listed);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ADrawingOpensFromTheExplorerBecomesTheActiveDrawingAndAsksToSaveItsChanges()
+        {
+            var main = MainWindowWithProject("Ostwerk", out Workspace ws);
+            string file = DrawingFile(ws, "Schaltplan", d => d.Model.Entities.AddItem(new vdLine(d, new gPoint(0, 0), new gPoint(100, 50))));
+            string active = null;
+            ws.ActiveDrawingChanged += (name, doc) => active = name;
+
+            var window = OpenFromExplorer(main, file);
+            Assert.Same(main, window.MdiParent);
+            Assert.Equal("Schaltplan", active);
+            Assert.Same(window.Document, ws.ActiveDrawing);
+            Assert.Same(window.Document, main.ucDrawingProperties1.SelectedObject);
+            Assert.Equal(new gPoint(100, 50), ((vdLine)window.Document.Model.Entities.Single()).EndPoint);
+            Assert.Same(window, OpenFromExplorer(main, file));
+            Assert.Single(main.MdiChildren);
+
+            window.Document.Model.Entities.AddItem(new vdCircle(window.Document, new gPoint(20, 20), 5));
+            window.Document.IsModified = true;
+            using (var dialogs = new Dialogs(d => DialogResult.Cancel))
+            {
+                window.Close();
+                Assert.Contains("Schaltplan.vdml", dialogs.Shown.Single());
+            }
+            Assert.False(window.IsDisposed);
+            using (new Dialogs(d => DialogResult.Yes))
+            {
+                window.Close();
+            }
+            Assert.True(window.IsDisposed);
+            Assert.Null(ws.ActiveDrawing);
+            Assert.Null(active);
+            var saved = new vdDocument();
+            Assert.True(saved.Open(file));
+            Assert.Equal(5, saved.Model.Entities.OfType<vdCircle>().Single().Radius);
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+    }
+}
