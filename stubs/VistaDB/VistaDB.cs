@@ -175,6 +175,12 @@ namespace VistaDB.Provider
             return command.ExecuteNonQuery();
         }
 
+        public IDataReader ExecuteReader()
+        {
+            command.Connection = connection.Inner ?? throw new InvalidOperationException("The connection is not open");
+            return command.ExecuteReader();
+        }
+
         public void Dispose() { command.Dispose(); }
     }
 

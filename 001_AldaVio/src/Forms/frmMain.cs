@@ -24,6 +24,9 @@ namespace AldaVio.Forms
 
         #endregion Events
 
+        /// <summary>The database of a guest project whose backbones the backbone look-ups read; none is attached by default.</summary>
+        public VectorDraw.Serialize.vdDatabase guestProjectDb;
+
         #region Variables
 
         private bool _loading;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -102,7 +103,7 @@ namespace AldaVio.TALDAREN
 			get { return maxIterations; }
 			set { maxIterations = value; }
 		}
-		private long maxIterations = 0;
+		private long maxIterations = 10000;
 
 		private bool found_route = false;
 		private bool searching = false;
@@ -119,14 +120,16 @@ namespace AldaVio.TALDAREN
 
 			BackboneHelper bbh = new BackboneHelper(this.ws);
 			List<Cables> all_backbones = bbh.GetBackboneSourcesWithPortRanges(this.fromSys);
+			foreach (Cables c in bbh.GetBackboneCollectionFromPrefix(""))
+				if (!all_backbones.Exists(b => b.CableGuid == c.CableGuid)) all_backbones.Add(c);
 			foreach (Cables c in all_backbones)
 			{
-				Systems sys_source = this.fromSys;
-				Systems sys_target = this.toSys;
+				Systems sys_source = this.ws.DataAccess.SystemsCollection.FirstOrDefault(s => s.SysName == c.FromSys);
+				Systems sys_target = this.ws.DataAccess.SystemsCollection.FirstOrDefault(s => s.SysName == c.ToSys);
 
 				if ((sys_source != null) && (sys_target != null))
 				{
-					Link l = new Link(c, new Vertex(sys_source.Port, sys_source.PortRange), new Vertex(sys_target.Port, sys_target.PortRange));
+					Link l = new Link(c, new Vertex(sys_target.Port, sys_target.PortRange), new Vertex(sys_source.Port, sys_source.PortRange));
 					possible_routes.Add(l);
 				}
 			}
@@ -138,6 +141,7 @@ namespace AldaVio.TALDAREN
 				foreach (Link l in possible_routes)
 				{
 					if (cancel_requested) break;
+					if (!l.Right.Equals(new Vertex(this.fromSys.Port, this.fromSys.PortRange))) continue;
 					if ((l.Right.X == this.start_point.X) && (l.Right.Y == this.start_point.Y))
 					{
 						v = l.Right;

@@ -47,7 +47,7 @@ namespace AldaVio.TALDAREN
 
 						if (fromLocationSystem.Equals(srcSysItem.Location))
 						{
-							if (fromLocationPortRange.Equals(srcSysItem.PortRange))
+							if (fromLocationPortRange.Equals(srcSysItem.PortRange.ToString()))
 							{
 								if (srcSysItem.Port <= c.Range.MaxValue)
 								{
@@ -83,7 +83,7 @@ namespace AldaVio.TALDAREN
 						}
 						if (toLocationSystem.Equals(SysItem.Location))
 						{
-							if (toLocationPortRange.Equals(SysItem.PortRange))
+							if (toLocationPortRange.Equals(SysItem.PortRange.ToString()))
 							{
 								if ((SysItem.Port >= c.PortStart) && (SysItem.Port <= c.PortEnd))
 								{

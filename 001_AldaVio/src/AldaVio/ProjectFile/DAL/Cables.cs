@@ -194,9 +194,9 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual int? Ordinal
+		public virtual int Ordinal
 		{
-			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.Ordinal); }
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.Ordinal) ?? 0; }
 			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.Ordinal, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Ordinal); }
 		}
 
@@ -825,6 +825,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public Cables()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
@@ -856,6 +857,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public CablesCollection()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		public CablesCollection(esConnectionElement conn)
@@ -920,10 +922,12 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public CablesQuery()
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 		}
 
 		public CablesQuery(string joinAlias)
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 			this.es.JoinAlias = joinAlias;
 		}
 

@@ -249,6 +249,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public Circuits()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
@@ -271,6 +272,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public CircuitsCollection()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		public CircuitsCollection(esConnectionElement conn)
@@ -290,10 +292,12 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public CircuitsQuery()
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 		}
 
 		public CircuitsQuery(string joinAlias)
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 			this.es.JoinAlias = joinAlias;
 		}
 

@@ -303,6 +303,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public Locations()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
@@ -325,6 +326,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public LocationsCollection()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		public LocationsCollection(esConnectionElement conn)
@@ -344,10 +346,12 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public LocationsQuery()
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 		}
 
 		public LocationsQuery(string joinAlias)
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 			this.es.JoinAlias = joinAlias;
 		}
 

@@ -204,6 +204,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public LockCables()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
@@ -226,6 +227,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public LockCablesCollection()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		public LockCablesCollection(esConnectionElement conn)
@@ -255,10 +257,12 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public LockCablesQuery()
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 		}
 
 		public LockCablesQuery(string joinAlias)
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 			this.es.JoinAlias = joinAlias;
 		}
 

@@ -117,30 +117,30 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual int? Port
+		public virtual int Port
 		{
-			get { return base.GetSystemInt32(SystemsMetadata.ColumnNames.Port); }
+			get { return base.GetSystemInt32(SystemsMetadata.ColumnNames.Port) ?? 0; }
 			set { if (base.SetSystemInt32(SystemsMetadata.ColumnNames.Port, value)) this.OnPropertyChanged(SystemsMetadata.PropertyNames.Port); }
 		}
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual int? PortRange
+		public virtual int PortRange
 		{
-			get { return base.GetSystemInt32(SystemsMetadata.ColumnNames.PortRange); }
+			get { return base.GetSystemInt32(SystemsMetadata.ColumnNames.PortRange) ?? 0; }
 			set { if (base.SetSystemInt32(SystemsMetadata.ColumnNames.PortRange, value)) this.OnPropertyChanged(SystemsMetadata.PropertyNames.PortRange); }
 		}
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual int? FirstIndex
+		public virtual int FirstIndex
 		{
-			get { return base.GetSystemInt32(SystemsMetadata.ColumnNames.FirstIndex); }
+			get { return base.GetSystemInt32(SystemsMetadata.ColumnNames.FirstIndex) ?? 0; }
 			set { if (base.SetSystemInt32(SystemsMetadata.ColumnNames.FirstIndex, value)) this.OnPropertyChanged(SystemsMetadata.PropertyNames.FirstIndex); }
 		}
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual int? StrandCount
+		public virtual int StrandCount
 		{
-			get { return base.GetSystemInt32(SystemsMetadata.ColumnNames.StrandCount); }
+			get { return base.GetSystemInt32(SystemsMetadata.ColumnNames.StrandCount) ?? 0; }
 			set { if (base.SetSystemInt32(SystemsMetadata.ColumnNames.StrandCount, value)) this.OnPropertyChanged(SystemsMetadata.PropertyNames.StrandCount); }
 		}
 
@@ -519,6 +519,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public Systems()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
@@ -556,6 +557,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public SystemsCollection()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		public SystemsCollection(esConnectionElement conn)
@@ -575,10 +577,12 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public SystemsQuery()
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 		}
 
 		public SystemsQuery(string joinAlias)
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 			this.es.JoinAlias = joinAlias;
 		}
 

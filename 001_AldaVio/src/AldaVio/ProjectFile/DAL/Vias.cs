@@ -222,6 +222,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public Vias()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
@@ -244,6 +245,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public ViasCollection()
 		{
+			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
 		public ViasCollection(esConnectionElement conn)
@@ -263,10 +265,12 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public ViasQuery()
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 		}
 
 		public ViasQuery(string joinAlias)
 		{
+			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
 			this.es.JoinAlias = joinAlias;
 		}
 

@@ -1,0 +1,74 @@
+using AldaVio.HelperClasses;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	// What the backbone and circuit code (AldaVio.TALDAREN) asks of the cables table beyond its generated members.
+
+	/// <summary>The ports that a backbone cable carries: up to its last port.</summary>
+	public class CableRange
+	{
+		private int maxValue;
+
+		public CableRange(int maxValue)
+		{
+			this.maxValue = maxValue;
+		}
+
+		/// <summary>The last port of the backbone.</summary>
+		public int MaxValue
+		{
+			get { return maxValue; }
+		}
+	}
+
+	public partial class Cables
+	{
+		/// <summary>A cable on the DBOptions' connection; with none, on the open project's.</summary>
+		public Cables(DBOptions options)
+			: this()
+		{
+			if (options != null)
+			{
+				this.es.Connection.Name = options.Connection.Name;
+			}
+		}
+
+		/// <summary>
+		/// A backbone cable made from a catalogue row of a guest project: its number, description, type, maker, ports,
+		/// locations and end systems and connectors; the catalogue's other values have no column here.
+		/// </summary>
+		public Cables(string partNumber, string title, string wesNumber, string manufacturerCode, string manufacturerName,
+			string nomenclature, string type, string colour, string colourCode, int portStart, int portEnd, string arrangement,
+			string function, string milStdClass, double lengthValue, double lengthMMValue, double lengthFTValue,
+			double lengthMValue, double lengthCMValue, double lengthInchValue, string note, string remarks, int id,
+			string matchNumberStart, string matchNumberEnd, string system1TagNumber, string system2TagNumber,
+			string fromLocation, string toLocation, string fromSystemDescription, string toSystemDescription,
+			string connector1Type, string connector2Type, string charging, string chargingUnit, double price,
+			string verificationCell, string verificationPN)
+			: this()
+		{
+			this.Number = partNumber;
+			this.Description = title;
+			this.CableDesg = nomenclature;
+			this.Cable = type;
+			this.Manufacturer = manufacturerName;
+			this.PortStart = portStart;
+			this.PortEnd = portEnd;
+			this.Comment = note;
+			this.CId = id;
+			this.FromSys = system1TagNumber;
+			this.ToSys = system2TagNumber;
+			this.FromLocation = fromLocation;
+			this.ToLocation = toLocation;
+			this.FromConn = connector1Type;
+			this.ToConn = connector2Type;
+			this.VerificationCellString = verificationCell;
+		}
+
+		/// <summary>The ports the backbone carries, or null when its port range is not set.</summary>
+		public CableRange Range
+		{
+			get { return this.PortEnd == null ? null : new CableRange(this.PortEnd.Value); }
+		}
+	}
+}
