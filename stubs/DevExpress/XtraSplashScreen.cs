@@ -78,5 +78,7 @@ namespace DevExpress.XtraSplashScreen
         public static void ShowDefaultWaitForm() => ShowForm(null, typeof(XtraWaitForm.DemoWaitForm), false, false);
         public static void ShowDefaultWaitForm(string caption, string description) { ShowDefaultWaitForm(); Default.SetWaitFormCaption(caption); Default.SetWaitFormDescription(description); }
         protected override void Dispose(bool disposing) { if (disposing) CloseWaitForm(); base.Dispose(disposing); }
+        // shows a wait form of type T over the owner until the returned manager is disposed
+        public static IDisposable ShowDialog<T>(Form owner) where T : Form { var manager = new SplashScreenManager(owner, typeof(T), false, false); manager.ShowWaitForm(); return manager; }
     }
 }

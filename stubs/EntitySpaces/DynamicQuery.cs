@@ -48,6 +48,8 @@ namespace EntitySpaces.DynamicQuery
         public static esComparison operator !=(esQueryItem item, object value) { return new esComparison(item, value == null ? "IS NOT NULL" : "<>", value); }
         public static esComparison operator >(esQueryItem item, object value) { return new esComparison(item, ">", value); }
         public static esComparison operator <(esQueryItem item, object value) { return new esComparison(item, "<", value); }
+        public static esComparison operator >=(esQueryItem item, object value) { return new esComparison(item, ">=", value); }
+        public static esComparison operator <=(esQueryItem item, object value) { return new esComparison(item, "<=", value); }
 
         public esComparison Like(object value) { return new esComparison(this, "LIKE", value); }
         public esComparison In(params object[] values) { return new esComparison(this, "IN", values); }

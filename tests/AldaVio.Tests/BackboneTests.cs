@@ -33,8 +33,9 @@ namespace AldaVio.Tests
                 var c = cables.AddNew();
                 c.Number = "BB-" + from + to;
                 c.IsBackBone = true;
-                c.FromSys = "PP-" + from;
-                c.ToSys = "PP-" + to;
+                c.FromSys = c.SystemOri = "PP-" + from;
+                c.ToSys = c.SystemDest = "PP-" + to;
+                c.OverallDiameter = 8;
                 c.FromLocation = "SITE-" + from + "-" + fromRange;
                 c.ToLocation = "SITE-" + to + "-" + toRange;
                 c.SheetName = from;
@@ -69,6 +70,21 @@ namespace AldaVio.Tests
             finder.FindBackbonesFromHere(Panel(ws, "A"), Panel(ws, "D"));
             Assert.Empty(finder.Winners);
             Assert.Null(first);
+            ws.WQP_Close(false);
+        }
+
+        [Fact]
+        public void ACircuitFromTheFirstToTheLastPanelIsFoundAcrossBothBackbones()
+        {
+            Workspace ws = ThreeLocations();
+            var finder = new CircuitFinderv1(ws);
+            var circuit = finder.FindCircuit(Panel(ws, "A"), Panel(ws, "C"), 1, "1");
+            Assert.Equal(new[] { "BB-AB", "BB-BC" }, circuit.Select(p => p.Cable.Number).OrderBy(n => n));
+            Assert.Equal(-2, circuit.Single(p => p.Cable.Number == "BB-BC").CktOrdinal);
+
+            // to the middle panel: both backbones touch it, the one leaving it as well as the one arriving
+            circuit = finder.FindCircuit(Panel(ws, "A"), Panel(ws, "B"), 1, "1");
+            Assert.All(circuit, p => Assert.Equal(-2, p.CktOrdinal));
             ws.WQP_Close(false);
         }
     }

@@ -8,7 +8,7 @@ using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.TALDAREN
 {
-	public class BackBoneFinder
+	public partial class BackBoneFinder
 	{
 		private List<string> visited_locations;
 		public List<string> VisitedLocations

@@ -172,7 +172,9 @@ namespace AldaVio.TALDAREN
 
 				CandidatesThatFailCount = 0;
 				CandidateRoutes = new List<PossibleCircuitItem>();
-				BackboneFinder = null;
+				BackboneFinder = new BackBoneFinder(m_ws);
+				BackboneFinder.FromSys = firstSys;
+				BackboneFinder.ToSys = ultimateSys;
 
 				FirstSysName = firstSys;
 				UltimateSysName = ultimateSys;
@@ -294,7 +296,7 @@ namespace AldaVio.TALDAREN
 				foreach( PossibleCircuitItem p in CandidateRoutes)
 				{
 					Cables c = p.Cable;
-					if( this.UltimateSysName.SysName == c.SystemDest || this.UltimateSysName.SysName ==c.SystemDest )
+					if( this.UltimateSysName.SysName == c.SystemDest || this.UltimateSysName.SysName ==c.SystemOri )
 						p.CktOrdinal = -2;				// only consider from back to front, so skip the annotation
 			
 					// we have the start

@@ -18,8 +18,8 @@ namespace AldaVio.TALDAREN
 	{
 		public static gPoint ConvertFromString(string s)
 		{
-			double x = VectorDraw.Serialize.FormatValConvertor.ConvertStringToDoubleSeparator(s.Substring(2), ',', '.');
-			double y = VectorDraw.Serialize.FormatValConvertor.ConvertStringToDoubleSeparator(s.Substring(0, 1), ',', '.');
+			double x = VectorDraw.Serialize.FormatValConvertor.ConvertStringToDoubleSeparator(s.Substring(0, 1), ',', '.');
+			double y = VectorDraw.Serialize.FormatValConvertor.ConvertStringToDoubleSeparator(s.Substring(2), ',', '.');
 			return new gPoint(x, y);
 		}
 	}

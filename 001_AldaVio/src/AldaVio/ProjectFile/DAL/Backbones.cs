@@ -70,5 +70,38 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return this.PortEnd == null ? null : new CableRange(this.PortEnd.Value); }
 		}
+
+		/// <summary>The name the circuit search shows for the cable: its number.</summary>
+		public string GetConnName()
+		{
+			return this.Number;
+		}
+	}
+
+	public partial class CablesCollection
+	{
+		/// <summary>Makes room for the given number of rows; rows are kept in a list that grows as they are added.</summary>
+		public void Allocate(int count)
+		{
+		}
+
+		/// <summary>Takes a cable that is already loaded into the collection's list.</summary>
+		public void Add(Cables entity)
+		{
+			this.AttachEntity(entity);
+		}
+	}
+
+	public partial class Systems
+	{
+		/// <summary>The cables that leave this system from the given strand on, in strand order.</summary>
+		public CablesCollection Cables(int fromStrand)
+		{
+			CablesCollection col = new CablesCollection();
+			col.Query.Where(col.Query.SystemOri == this.SysName, col.Query.Strand >= fromStrand | col.Query.Strand.IsNull());
+			col.Query.OrderBy(col.Query.Strand.Ascending);
+			col.Query.Load();
+			return col;
+		}
 	}
 }
