@@ -51,6 +51,8 @@ namespace VectorDraw.Professional.vdPrimaries
         public string ToolTip { get; set; }
         public string Label { get; set; }
         public bool Closed { get; set; }
+        public VdConstTextAlignment Alignment { get; set; }
+        public double TextHeight { get; set; }
 
         public double PenWidth { get; set; }
         public double ConstantWidth { get; set; }

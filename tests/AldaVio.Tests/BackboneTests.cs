@@ -74,7 +74,7 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void ACircuitFromTheFirstToTheLastPanelIsFoundAcrossBothBackbones()
+        public void ACircuitFromTheFirstToTheLastPanelIsFoundAcrossBothBackbonesAndBuilt()
         {
             Workspace ws = ThreeLocations();
             var finder = new CircuitFinderv1(ws);
@@ -82,10 +82,27 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { "BB-AB", "BB-BC" }, circuit.Select(p => p.Cable.Number).OrderBy(n => n));
             Assert.Equal(-2, circuit.Single(p => p.Cable.Number == "BB-BC").CktOrdinal);
 
+            // the circuit built into a drawing: a column heading for each of its two cables
+            var cables = new CablesCollection();
+            foreach (var p in circuit) cables.Add(p.Cable);
+            var doc = new VectorDraw.Professional.vdObjects.vdDocument();
+            doc.Blocks.Add("ldv");
+            new CircuitBuilder(ws).BuildIt(cables, doc, new VectorDraw.Geometry.gPoint(0, 0), 4, 10, null, null, null, "1", 1);
+            var headings = doc.ActiveLayOut.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().ToList();
+            Assert.Equal(new[] { "ldv", "ldv" }, headings.Select(i => i.BlockName));
+            Assert.NotEqual(headings[0].InsertionPoint.x, headings[1].InsertionPoint.x);
+
             // to the middle panel: both backbones touch it, the one leaving it as well as the one arriving
             circuit = finder.FindCircuit(Panel(ws, "A"), Panel(ws, "B"), 1, "1");
             Assert.All(circuit, p => Assert.Equal(-2, p.CktOrdinal));
             ws.WQP_Close(false);
+        }
+
+        [Fact]
+        public void APointReadFromTextTakesXBeforeY()
+        {
+            var p = gPointSerializer.ConvertFromString("3;4.5");
+            Assert.Equal((3.0, 4.5), (p.x, p.y));
         }
     }
 }

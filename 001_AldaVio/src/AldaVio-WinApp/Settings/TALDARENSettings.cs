@@ -19,7 +19,7 @@ using VectorDraw.Geometry;
 
 namespace AldaVio.TALDAREN
 {
-    public class TALDARENSettings
+    public partial class TALDARENSettings
     {
         #region Members
         private Workspace workSpace;

@@ -21,6 +21,14 @@ namespace AldaVio.Properties
         public bool DisableLogging =>
             ((bool) this["DisableLogging"]);
 
+        [ApplicationScopedSetting, DebuggerNonUserCode, DefaultSettingValue("420")]
+        public int PanelWidth =>
+            ((int) this["PanelWidth"]);
+
+        [ApplicationScopedSetting, DebuggerNonUserCode, DefaultSettingValue("297")]
+        public int PanelHeight =>
+            ((int) this["PanelHeight"]);
+
         [UserScopedSetting, DebuggerNonUserCode, DefaultSettingValue("DevExpress Style")]
         public string ThemeColor =>
             ((string) this["ThemeColor"]);

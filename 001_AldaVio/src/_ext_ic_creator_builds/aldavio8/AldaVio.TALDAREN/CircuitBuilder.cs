@@ -86,8 +86,8 @@ namespace AldaVio.TALDAREN
             _titleBlockVar = null;
 
             double dMaxCableWidth = cablesCol.GetMaxWidth();
-            int intMaxRowsPerColumn = (int)(Settings.Default.PanelWidth * 10 / dMaxCableWidth);
-            double dRowHeight = (double)Settings.Default.PanelHeight * 10 / intMaxRowsPerColumn;
+            int intMaxRowsPerColumn = (int)(Properties.Settings.Default.PanelWidth * 10 / dMaxCableWidth);
+            double dRowHeight = (double)Properties.Settings.Default.PanelHeight * 10 / intMaxRowsPerColumn;
 
             //write row heading
             DrawRowHeadings(doc, cablesCol, currentOrign, VdConstHorJust.VdTextHorCenter);

@@ -142,6 +142,26 @@ namespace GALVAVIK.Utils
             set { _FileNameAndPath = value; }
         }
 
+        /// <summary>
+        /// Takes the settings file and reads its keys when it exists; a missing file leaves the defaults.
+        /// </summary>
+        public void Load(string Filename)
+        {
+            FileNameAndPath = Filename;
+            if (File.Exists(Filename))
+                ReadKeysFromConfig(Filename);
+        }
+
+        /// <summary>
+        /// Writes the keys to the settings file that Load took, making its folder first when CreateFolder is set.
+        /// </summary>
+        public bool Save(bool CreateFolder = true)
+        {
+            if (CreateFolder)
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(FileNameAndPath)));
+            return WriteKeysToConfig();
+        }
+
 
 
 

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+
+namespace GALVAVIK.Security { internal static class NamespaceMarker { } }
+namespace AldaVio.TALDAREN.Renderer { internal static class NamespaceMarker { } }
+
+namespace AldaVio.TALDAREN
+{
+	/// <summary>How the backbones are shown (TALDARENProjectLevelSettings.BackboneDisplayMode).</summary>
+	public enum BackBoneDisplayModes
+	{
+	}
+
+	/// <summary>How the circuits are shown (the project-level circuit display setting).</summary>
+	public enum CircuitDisplayModes
+	{
+	}
+
+	// What the circuit import and export ask of the TALDAREN settings beyond their settings files.
+	public partial class TALDARENSettings
+	{
+		private int beforeImageImport;
+		private bool extendedExport;
+
+		/// <summary>The days before an import whose cables count as older than it.</summary>
+		public int BeforeIamge_Import
+		{
+			get { return beforeImageImport; }
+			set { beforeImageImport = value; }
+		}
+
+		/// <summary>Whether the import template also carries the devices, pins and circuits of each cable.</summary>
+		public bool Extended_Export
+		{
+			get { return extendedExport; }
+			set { extendedExport = value; }
+		}
+	}
+}
+
+namespace AldaVio
+{
+	/// <summary>Where the program runs from.</summary>
+	public static class BaseObjects
+	{
+		/// <summary>The folder of the program's executable.</summary>
+		public static string ExecutableDirectory
+		{
+			get { return Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath); }
+		}
+	}
+
+	/// <summary>The names and folder of the program's settings files.</summary>
+	public class WorkspaceApplication
+	{
+		/// <summary>The application-level settings file, in the Settings folder beside the program.</summary>
+		public string AppSettingsFilename
+		{
+			get { return "TALDARENSettings.xml"; }
+		}
+
+		/// <summary>The user-level settings file, in the application data folder.</summary>
+		public string UserSettingsFilename
+		{
+			get { return "TALDARENUserSettings.xml"; }
+		}
+
+		/// <summary>The user's application data folder of the program.</summary>
+		public string ApplicationDataDirectory
+		{
+			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "AldaVio"); }
+		}
+	}
+
+	/// <summary>The program's engine: the application whose settings files it uses.</summary>
+	public class WorkspaceEngine
+	{
+		private WorkspaceApplication application = new WorkspaceApplication();
+
+		public WorkspaceApplication Application
+		{
+			get { return application; }
+		}
+	}
+}
