@@ -1,6 +1,10 @@
 // Backbones and circuits (TALDAREN) on a project the test builds: patch panels in three locations joined by two
 // backbone cables, and a fourth location that no backbone reaches.
+using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.TALDAREN;
 using Xunit;
@@ -103,6 +107,76 @@ namespace AldaVio.Tests
         {
             var p = gPointSerializer.ConvertFromString("3;4.5");
             Assert.Equal((3.0, 4.5), (p.x, p.y));
+        }
+
+        [Fact]
+        public void ACircuitExportReadsBackToTheSameCircuitsAndAnEmptySheetDoesNotImport()
+        {
+            Workspace ws = ThreeLocations();
+            var circuits = ws.DataAccess.CircuitsCollection;
+            var circuit = circuits.AddNew();
+            circuit.CircuitUID = Guid.NewGuid();
+            circuit.CircuitId = 7;
+            circuit.CircuitName = "CKT-7";
+            circuit.Service = "Fibre";
+            circuit.Priority = "High";
+            circuit.ExpectedLength = 120.5m;
+            circuits.Save();
+            var cables = ws.DataAccess.CablesCollection;
+            foreach (var c in cables)
+            {
+                c.CircuitUID = circuit.CircuitUID;
+                c.CableId = c.Number == "BB-AB" ? 1 : 2;
+                c.Strand = 3;
+                c.Item_Zone = "Z" + c.CableId;
+            }
+            cables.Save();
+
+            var tool = new ImportCircuitsTool(ws);
+            string folder = Path.GetDirectoryName(ProjectTests.NewFolder("Workbench"));
+            ((TALDARENSettings)typeof(ImportCircuitsTool).GetField("_TALDARENSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool)).WiringWorkbenchFolder = folder;
+            var all = new ProjectFile.DAL.CircuitsCollection();
+            all.LoadAll();
+            string file = tool.GenerateCircuitExport(all);
+            Assert.True(File.Exists(file), file);
+
+            // the connectors sheet: each end's values under their own headers
+            using (var book = new Syncfusion.XlsIO.ExcelEngine().Excel.Workbooks.Open(file))
+            {
+                var sheet = book.Worksheets[1];
+                Func<int, string, string> under = (row, header) => sheet.Range[row, Enumerable.Range(1, 20).Single(col => sheet.Range[1, col].Text == header)].Text;
+                Assert.Equal(new[] { "FROM", "PP-A", "3", "CKT-7" }, new[] { under(2, " Cable Side"), under(2, " Connected Wire"), under(2, " CondId"), under(2, " CircuitName") });
+                Assert.Equal(new[] { "TO", "PP-B" }, new[] { under(3, " Cable Side"), under(3, " Connected Wire") });
+            }
+
+            circuit.Service = "Copper";
+            circuit.Priority = null;
+            circuits.Save();
+            foreach (var c in cables) c.Item_Zone = null;
+            cables.Save();
+            File.Copy(file, Path.Combine(folder, "C1.xlsx"));
+            using (var dialogs = new Dialogs(d => DialogResult.OK))
+                Assert.Equal("", tool.ImportCircuits());
+            var read = new ProjectFile.DAL.CircuitsCollection();
+            read.LoadAll();
+            var back = read.Single();
+            Assert.Equal(new object[] { 7, "CKT-7", "Fibre", "High", 120.5m }, new object[] { back.CircuitId, back.CircuitName, back.Service, back.Priority, back.ExpectedLength });
+            Assert.Equal(new[] { "BB-AB", "BB-BC" }, back.CircuitDevices.Select(d => d.Cable.Number));
+            Assert.Equal(new[] { "Z1", "Z2" }, back.CircuitDevices.Select(d => d.Cable.Item_Zone));
+
+            // an empty sheet: the import does not start and says why
+            using (var engine = new Syncfusion.XlsIO.ExcelEngine())
+            {
+                var empty = engine.Excel.Workbooks.Create(Syncfusion.XlsIO.ExcelVersion.Excel2013);
+                empty.SaveAs(Path.Combine(folder, "C1.xlsx"), Syncfusion.XlsIO.ExcelSaveType.SaveAsXLS);
+            }
+            using (var dialogs = new Dialogs(d => DialogResult.OK))
+            {
+                string answer = tool.ImportCircuits();
+                Assert.StartsWith("Circuit and Cable Import cannot start.", answer);
+                Assert.Contains(answer, dialogs.Shown);
+            }
+            ws.WQP_Close(false);
         }
     }
 }

@@ -16,7 +16,8 @@ namespace AldaVio.TALDAREN
 	{
 	}
 
-	// What the circuit import and export ask of the TALDAREN settings beyond their settings files.
+	// What the circuit import and export ask of the TALDAREN settings beyond their settings files: the spreadsheets'
+	// folder (where the code named fixed paths), the import's look-back and the extended template.
 	public partial class TALDARENSettings
 	{
 		private int beforeImageImport;
@@ -27,6 +28,22 @@ namespace AldaVio.TALDAREN
 		{
 			get { return beforeImageImport; }
 			set { beforeImageImport = value; }
+		}
+
+		private string wiringWorkbenchFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "AldaVio", "WiringWorkbench");
+
+		/// <summary>
+		/// The folder of the circuit spreadsheets: the import reads C1.xlsx from it, the exports write into it (made
+		/// when missing).
+		/// </summary>
+		public string WiringWorkbenchFolder
+		{
+			get
+			{
+				Directory.CreateDirectory(wiringWorkbenchFolder);
+				return wiringWorkbenchFolder;
+			}
+			set { wiringWorkbenchFolder = value; }
 		}
 
 		/// <summary>Whether the import template also carries the devices, pins and circuits of each cable.</summary>

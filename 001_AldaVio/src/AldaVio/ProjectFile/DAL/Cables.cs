@@ -543,6 +543,97 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.CableId, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CableId); }
 		}
 
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? CircuitUID
+		{
+			get { return base.GetSystemGuid(CablesMetadata.ColumnNames.CircuitUID); }
+			set { if (base.SetSystemGuid(CablesMetadata.ColumnNames.CircuitUID, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CircuitUID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string TFS_QRLink
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.TFS_QRLink); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.TFS_QRLink, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.TFS_QRLink); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Item_Zone
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Item_Zone); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Item_Zone, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Item_Zone); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Item_Area
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Item_Area); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Item_Area, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Item_Area); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string FromArea
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.FromArea); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.FromArea, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.FromArea); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ToArea
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ToArea); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ToArea, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ToArea); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string BuildOperation
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.BuildOperation); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.BuildOperation, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.BuildOperation); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string FunctionType
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.FunctionType); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.FunctionType, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.FunctionType); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved1
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Reserved1); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Reserved1, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Reserved1); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved2
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Reserved2); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Reserved2, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Reserved2); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved3
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Reserved3); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Reserved3, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Reserved3); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved4
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Reserved4); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Reserved4, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Reserved4); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved5
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Reserved5); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Reserved5, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Reserved5); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -738,6 +829,19 @@ namespace AldaVio.ProjectFile.DAL
 				case "Generated": return this.Generated;
 				case "Tag": return this.Tag;
 				case "CableId": return this.CableId;
+				case "CircuitUID": return this.CircuitUID;
+				case "TFS_QRLink": return this.TFS_QRLink;
+				case "Item_Zone": return this.Item_Zone;
+				case "Item_Area": return this.Item_Area;
+				case "FromArea": return this.FromArea;
+				case "ToArea": return this.ToArea;
+				case "BuildOperation": return this.BuildOperation;
+				case "FunctionType": return this.FunctionType;
+				case "Reserved1": return this.Reserved1;
+				case "Reserved2": return this.Reserved2;
+				case "Reserved3": return this.Reserved3;
+				case "Reserved4": return this.Reserved4;
+				case "Reserved5": return this.Reserved5;
 				default: return null;
 			}
 		}
@@ -812,6 +916,19 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem Generated { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Generated, esSystemType.Boolean); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Tag, esSystemType.String); } }
 		public esQueryItem CableId { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CableId, esSystemType.Int32); } }
+		public esQueryItem CircuitUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CircuitUID, esSystemType.Guid); } }
+		public esQueryItem TFS_QRLink { get { return new esQueryItem(this, CablesMetadata.ColumnNames.TFS_QRLink, esSystemType.String); } }
+		public esQueryItem Item_Zone { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Item_Zone, esSystemType.String); } }
+		public esQueryItem Item_Area { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Item_Area, esSystemType.String); } }
+		public esQueryItem FromArea { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FromArea, esSystemType.String); } }
+		public esQueryItem ToArea { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToArea, esSystemType.String); } }
+		public esQueryItem BuildOperation { get { return new esQueryItem(this, CablesMetadata.ColumnNames.BuildOperation, esSystemType.String); } }
+		public esQueryItem FunctionType { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FunctionType, esSystemType.String); } }
+		public esQueryItem Reserved1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved1, esSystemType.String); } }
+		public esQueryItem Reserved2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved2, esSystemType.String); } }
+		public esQueryItem Reserved3 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved3, esSystemType.String); } }
+		public esQueryItem Reserved4 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved4, esSystemType.String); } }
+		public esQueryItem Reserved5 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved5, esSystemType.String); } }
 
 		#endregion
 	}
@@ -1087,6 +1204,32 @@ namespace AldaVio.ProjectFile.DAL
 			col.PropertyName = "Tag"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 			col = new esColumnMetadata("CableId", 69, typeof(System.Int32), esSystemType.Int32);
 			col.PropertyName = "CableId"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("CircuitUID", 70, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "CircuitUID"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("TFS_QRLink", 71, typeof(System.String), esSystemType.String);
+			col.PropertyName = "TFS_QRLink"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Item_Zone", 72, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Item_Zone"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Item_Area", 73, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Item_Area"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("FromArea", 74, typeof(System.String), esSystemType.String);
+			col.PropertyName = "FromArea"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ToArea", 75, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ToArea"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("BuildOperation", 76, typeof(System.String), esSystemType.String);
+			col.PropertyName = "BuildOperation"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("FunctionType", 77, typeof(System.String), esSystemType.String);
+			col.PropertyName = "FunctionType"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved1", 78, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved1"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved2", 79, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved2"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved3", 80, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved3"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved4", 81, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved4"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved5", 82, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved5"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -1184,6 +1327,19 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Generated = "Generated";
 			public const string Tag = "Tag";
 			public const string CableId = "CableId";
+			public const string CircuitUID = "CircuitUID";
+			public const string TFS_QRLink = "TFS_QRLink";
+			public const string Item_Zone = "Item_Zone";
+			public const string Item_Area = "Item_Area";
+			public const string FromArea = "FromArea";
+			public const string ToArea = "ToArea";
+			public const string BuildOperation = "BuildOperation";
+			public const string FunctionType = "FunctionType";
+			public const string Reserved1 = "Reserved1";
+			public const string Reserved2 = "Reserved2";
+			public const string Reserved3 = "Reserved3";
+			public const string Reserved4 = "Reserved4";
+			public const string Reserved5 = "Reserved5";
 		}
 		#endregion
 
@@ -1261,6 +1417,19 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Generated = "Generated";
 			public const string Tag = "Tag";
 			public const string CableId = "CableId";
+			public const string CircuitUID = "CircuitUID";
+			public const string TFS_QRLink = "TFS_QRLink";
+			public const string Item_Zone = "Item_Zone";
+			public const string Item_Area = "Item_Area";
+			public const string FromArea = "FromArea";
+			public const string ToArea = "ToArea";
+			public const string BuildOperation = "BuildOperation";
+			public const string FunctionType = "FunctionType";
+			public const string Reserved1 = "Reserved1";
+			public const string Reserved2 = "Reserved2";
+			public const string Reserved3 = "Reserved3";
+			public const string Reserved4 = "Reserved4";
+			public const string Reserved5 = "Reserved5";
 		}
 		#endregion
 
@@ -1374,6 +1543,19 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("Generated", new esTypeMap("bit", "System.Boolean"));
 				meta.AddTypeMap("Tag", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CableId", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("CircuitUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("TFS_QRLink", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Item_Zone", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Item_Area", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("FromArea", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ToArea", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("BuildOperation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("FunctionType", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved3", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved4", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved5", new esTypeMap("nvarchar", "System.String"));
 
 				meta.Source = "Cables";
 				meta.Destination = "Cables";

@@ -89,10 +89,115 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual int? CircuitId
+		public virtual int CircuitId
 		{
-			get { return base.GetSystemInt32(CircuitsMetadata.ColumnNames.CircuitId); }
+			get { return base.GetSystemInt32(CircuitsMetadata.ColumnNames.CircuitId) ?? 0; }
 			set { if (base.SetSystemInt32(CircuitsMetadata.ColumnNames.CircuitId, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.CircuitId); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string CircuitCategory
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.CircuitCategory); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.CircuitCategory, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.CircuitCategory); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string CircuitDesignation
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.CircuitDesignation); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.CircuitDesignation, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.CircuitDesignation); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Service
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Service); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Service, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Service); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string EndReference
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.EndReference); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.EndReference, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.EndReference); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual decimal? ExpectedLength
+		{
+			get { return base.GetSystemDecimal(CircuitsMetadata.ColumnNames.ExpectedLength); }
+			set { if (base.SetSystemDecimal(CircuitsMetadata.ColumnNames.ExpectedLength, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.ExpectedLength); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string SafetyClass
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.SafetyClass); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.SafetyClass, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.SafetyClass); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Priority
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Priority); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Priority, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Priority); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string LifeStatus
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.LifeStatus); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.LifeStatus, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.LifeStatus); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Classification
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Classification); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Classification, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Classification); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Item_Safety_Designation
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Item_Safety_Designation); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Item_Safety_Designation, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Item_Safety_Designation); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved1
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Reserved1); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Reserved1, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Reserved1); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved2
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Reserved2); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Reserved2, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Reserved2); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved3
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Reserved3); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Reserved3, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Reserved3); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved4
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Reserved4); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Reserved4, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Reserved4); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Reserved5
+		{
+			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Reserved5); }
+			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.Reserved5, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.Reserved5); }
 		}
 
 		#endregion
@@ -226,6 +331,21 @@ namespace AldaVio.ProjectFile.DAL
 				case "CircuitCableSpecType": return this.CircuitCableSpecType;
 				case "Tag": return this.Tag;
 				case "CircuitId": return this.CircuitId;
+				case "CircuitCategory": return this.CircuitCategory;
+				case "CircuitDesignation": return this.CircuitDesignation;
+				case "Service": return this.Service;
+				case "EndReference": return this.EndReference;
+				case "ExpectedLength": return this.ExpectedLength;
+				case "SafetyClass": return this.SafetyClass;
+				case "Priority": return this.Priority;
+				case "LifeStatus": return this.LifeStatus;
+				case "Classification": return this.Classification;
+				case "Item_Safety_Designation": return this.Item_Safety_Designation;
+				case "Reserved1": return this.Reserved1;
+				case "Reserved2": return this.Reserved2;
+				case "Reserved3": return this.Reserved3;
+				case "Reserved4": return this.Reserved4;
+				case "Reserved5": return this.Reserved5;
 				default: return null;
 			}
 		}
@@ -236,6 +356,21 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem CircuitCableSpecType { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitCableSpecType, esSystemType.String); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Tag, esSystemType.String); } }
 		public esQueryItem CircuitId { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitId, esSystemType.Int32); } }
+		public esQueryItem CircuitCategory { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitCategory, esSystemType.String); } }
+		public esQueryItem CircuitDesignation { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitDesignation, esSystemType.String); } }
+		public esQueryItem Service { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Service, esSystemType.String); } }
+		public esQueryItem EndReference { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.EndReference, esSystemType.String); } }
+		public esQueryItem ExpectedLength { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.ExpectedLength, esSystemType.Decimal); } }
+		public esQueryItem SafetyClass { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.SafetyClass, esSystemType.String); } }
+		public esQueryItem Priority { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Priority, esSystemType.String); } }
+		public esQueryItem LifeStatus { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.LifeStatus, esSystemType.String); } }
+		public esQueryItem Classification { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Classification, esSystemType.String); } }
+		public esQueryItem Item_Safety_Designation { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Item_Safety_Designation, esSystemType.String); } }
+		public esQueryItem Reserved1 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved1, esSystemType.String); } }
+		public esQueryItem Reserved2 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved2, esSystemType.String); } }
+		public esQueryItem Reserved3 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved3, esSystemType.String); } }
+		public esQueryItem Reserved4 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved4, esSystemType.String); } }
+		public esQueryItem Reserved5 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved5, esSystemType.String); } }
 
 		#endregion
 	}
@@ -329,6 +464,36 @@ namespace AldaVio.ProjectFile.DAL
 			col.PropertyName = "Tag"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 			col = new esColumnMetadata("CircuitId", 5, typeof(System.Int32), esSystemType.Int32);
 			col.PropertyName = "CircuitId"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("CircuitCategory", 6, typeof(System.String), esSystemType.String);
+			col.PropertyName = "CircuitCategory"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("CircuitDesignation", 7, typeof(System.String), esSystemType.String);
+			col.PropertyName = "CircuitDesignation"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Service", 8, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Service"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("EndReference", 9, typeof(System.String), esSystemType.String);
+			col.PropertyName = "EndReference"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ExpectedLength", 10, typeof(System.Decimal), esSystemType.Decimal);
+			col.PropertyName = "ExpectedLength"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("SafetyClass", 11, typeof(System.String), esSystemType.String);
+			col.PropertyName = "SafetyClass"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Priority", 12, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Priority"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("LifeStatus", 13, typeof(System.String), esSystemType.String);
+			col.PropertyName = "LifeStatus"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Classification", 14, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Classification"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Item_Safety_Designation", 15, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Item_Safety_Designation"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved1", 16, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved1"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved2", 17, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved2"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved3", 18, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved3"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved4", 19, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved4"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Reserved5", 20, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Reserved5"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -362,6 +527,21 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CircuitCableSpecType = "CircuitCableSpecType";
 			public const string Tag = "Tag";
 			public const string CircuitId = "CircuitId";
+			public const string CircuitCategory = "CircuitCategory";
+			public const string CircuitDesignation = "CircuitDesignation";
+			public const string Service = "Service";
+			public const string EndReference = "EndReference";
+			public const string ExpectedLength = "ExpectedLength";
+			public const string SafetyClass = "SafetyClass";
+			public const string Priority = "Priority";
+			public const string LifeStatus = "LifeStatus";
+			public const string Classification = "Classification";
+			public const string Item_Safety_Designation = "Item_Safety_Designation";
+			public const string Reserved1 = "Reserved1";
+			public const string Reserved2 = "Reserved2";
+			public const string Reserved3 = "Reserved3";
+			public const string Reserved4 = "Reserved4";
+			public const string Reserved5 = "Reserved5";
 		}
 		#endregion
 
@@ -375,6 +555,21 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CircuitCableSpecType = "CircuitCableSpecType";
 			public const string Tag = "Tag";
 			public const string CircuitId = "CircuitId";
+			public const string CircuitCategory = "CircuitCategory";
+			public const string CircuitDesignation = "CircuitDesignation";
+			public const string Service = "Service";
+			public const string EndReference = "EndReference";
+			public const string ExpectedLength = "ExpectedLength";
+			public const string SafetyClass = "SafetyClass";
+			public const string Priority = "Priority";
+			public const string LifeStatus = "LifeStatus";
+			public const string Classification = "Classification";
+			public const string Item_Safety_Designation = "Item_Safety_Designation";
+			public const string Reserved1 = "Reserved1";
+			public const string Reserved2 = "Reserved2";
+			public const string Reserved3 = "Reserved3";
+			public const string Reserved4 = "Reserved4";
+			public const string Reserved5 = "Reserved5";
 		}
 		#endregion
 
@@ -424,6 +619,21 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CircuitCableSpecType", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Tag", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CircuitId", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("CircuitCategory", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CircuitDesignation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Service", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("EndReference", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ExpectedLength", new esTypeMap("decimal", "System.Decimal"));
+				meta.AddTypeMap("SafetyClass", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Priority", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("LifeStatus", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Classification", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Item_Safety_Designation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved3", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved4", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Reserved5", new esTypeMap("nvarchar", "System.String"));
 
 				meta.Source = "Circuits";
 				meta.Destination = "Circuits";

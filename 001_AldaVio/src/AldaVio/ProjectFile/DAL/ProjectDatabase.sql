@@ -72,6 +72,19 @@ CREATE TABLE IF NOT EXISTS Cables (
     Generated bit,
     Tag nvarchar(255),
     CableId integer,
+    CircuitUID guid,
+    TFS_QRLink nvarchar(255),
+    Item_Zone nvarchar(255),
+    Item_Area nvarchar(255),
+    FromArea nvarchar(255),
+    ToArea nvarchar(255),
+    BuildOperation nvarchar(255),
+    FunctionType nvarchar(255),
+    Reserved1 nvarchar(255),
+    Reserved2 nvarchar(255),
+    Reserved3 nvarchar(255),
+    Reserved4 nvarchar(255),
+    Reserved5 nvarchar(255),
     PRIMARY KEY (CableGuid)
 );
 
@@ -143,6 +156,21 @@ CREATE TABLE IF NOT EXISTS Circuits (
     CircuitCableSpecType nvarchar(255),
     Tag nvarchar(255),
     CircuitId integer,
+    CircuitCategory nvarchar(255),
+    CircuitDesignation nvarchar(255),
+    Service nvarchar(255),
+    EndReference nvarchar(255),
+    ExpectedLength decimal,
+    SafetyClass nvarchar(255),
+    Priority nvarchar(255),
+    LifeStatus nvarchar(255),
+    Classification nvarchar(255),
+    Item_Safety_Designation nvarchar(255),
+    Reserved1 nvarchar(255),
+    Reserved2 nvarchar(255),
+    Reserved3 nvarchar(255),
+    Reserved4 nvarchar(255),
+    Reserved5 nvarchar(255),
     PRIMARY KEY (CircuitUID)
 );
 

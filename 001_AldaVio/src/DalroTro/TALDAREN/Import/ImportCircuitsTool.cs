@@ -7,10 +7,12 @@ using System.Data;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ES.Common;
 using VdFileTypes;
-using vdFigures;
+using VectorDraw.Professional.vdFigures;
 using System.Drawing;
 using VectorDraw.Geometry;
-using WCRB = AldaVio.Resources.BL;
+using WCRB = AldaVio.TALDAREN.Messages;
+using Cable = AldaVio.ProjectFile.DAL.Cables;
+using Circuit = AldaVio.ProjectFile.DAL.Circuits;
 using System.Diagnostics;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
@@ -136,7 +138,7 @@ namespace AldaVio.TALDAREN
             IWorksheet sourceWorksheet = null;
 
             lineNumber = 4001;
-            string filename = @"K:\WiringWorkbench\C1.xlsx";
+            string filename = Path.Combine(_TALDARENSettings.WiringWorkbenchFolder, "C1.xlsx");
             DataSet results = null;
             try
             {
@@ -510,7 +512,7 @@ namespace AldaVio.TALDAREN
                             this._progress(this, new ProgressEventArgs(rowCounter, colToExport.Count));
 
                         application.Calculate();
-                        sourceWorkbook.SaveAs(@"C:\tmp\wiringworkbench\CPI_" + rowCounter + ".xlsx", ExcelSaveType.SaveAsXLS);
+                        sourceWorkbook.SaveAs(Path.Combine(_TALDARENSettings.WiringWorkbenchFolder, "CPI_" + rowCounter + ".xlsx"), ExcelSaveType.SaveAsXLS);
                     }
 
                     resultRow++;
@@ -522,9 +524,9 @@ namespace AldaVio.TALDAREN
                 //Save the information :) -- Order Dependent for .xlsx media type
                 application.Calculate();
                 DateTime dt = DateTime.Now;
-                sourceWorkbook.SaveAs(@"C:\tmp\wiringworkbench\CPX_" + dt.ToString().Replace(":", "").Replace("/", "").Replace(".", "") + ".xlsx", ExcelSaveType.SaveAsXLS);
+                sourceWorkbook.SaveAs(Path.Combine(_TALDARENSettings.WiringWorkbenchFolder, "CPX_" + dt.ToString().Replace(":", "").Replace("/", "").Replace(".", "") + ".xlsx"), ExcelSaveType.SaveAsXLS);
 
-                result = @"C:\tmp\wiringworkbench\CPX_" + dt.ToString().Replace(":", "").Replace("/", "").Replace(".", "") + ".xlsx";
+                result = Path.Combine(_TALDARENSettings.WiringWorkbenchFolder, "CPX_" + dt.ToString().Replace(":", "").Replace("/", "").Replace(".", "") + ".xlsx");
                 return result;
             }
             catch (Exception ex)
@@ -649,6 +651,7 @@ namespace AldaVio.TALDAREN
                 sourceWorksheet2.Range[1, 17].Text = " Area";
                 sourceWorksheet2.Range[1, 18].Text = " CircuitName";
                 sourceWorksheet2.Range[1, 19].Text = " Is Differential";
+                sourceWorksheet2.Range[1, 20].Text = " Connector ID";
 
                 //Format Headers
                 sourceWorksheet2.Range[1, 1].CellStyleName = firstExtendedColumn.Name;
@@ -756,21 +759,21 @@ namespace AldaVio.TALDAREN
                             if (crtCon.SubDevice != null)
                                 sourceWorksheet2.Range[secondaryResultRow, 9].Text = crtCon.SubDevice.SubDeviceName;
                             if (!crtCon.IsSubDeviceIdNull())
-                                     sourceWorksheet2.Range[secondaryResultRow, 11].Text = crtCon.SubDevice.WCCavityType;
+                                     sourceWorksheet2.Range[secondaryResultRow, 10].Text = crtCon.SubDevice.WCCavityType;
                             if (!crtCon.IsSubDeviceIdNull())
-                                    sourceWorksheet2.Range[secondaryResultRow, 12].Text = crtCon.SubDevice.CavityType;
+                                    sourceWorksheet2.Range[secondaryResultRow, 11].Text = crtCon.SubDevice.CavityType;
 
                             if (crtCon.PinTableItem != null)
-                                sourceWorksheet2.Range[secondaryResultRow, 13].Text = crtCon.PinTableItem.Function;
-                            sourceWorksheet2.Range[secondaryResultRow, 16].Text = crtCon.CableSide;
-                            sourceWorksheet2.Range[secondaryResultRow, 17].Number = crtCon.ConnectorId;
-                            sourceWorksheet2.Range[secondaryResultRow, 18].Text = crtCon.ConnectedTo;
-                            sourceWorksheet2.Range[secondaryResultRow, 19].Number = crtCon.AreaId;
-                            sourceWorksheet2.Range[secondaryResultRow, 20].Text = crtCon.BuildArea.Area;
-                            sourceWorksheet2.Range[secondaryResultRow, 21].Text = crtCon.Name;
-                            sourceWorksheet2.Range[secondaryResultRow, 22].Number = Convert.ToDouble(crtCon.CondId);
+                                sourceWorksheet2.Range[secondaryResultRow, 12].Text = crtCon.PinTableItem.Function;
+                            sourceWorksheet2.Range[secondaryResultRow, 13].Text = crtCon.CableSide;
+                            sourceWorksheet2.Range[secondaryResultRow, 20].Number = crtCon.ConnectorId;
+                            sourceWorksheet2.Range[secondaryResultRow, 15].Text = crtCon.ConnectedTo;
+                            sourceWorksheet2.Range[secondaryResultRow, 16].Number = crtCon.AreaId;
+                            sourceWorksheet2.Range[secondaryResultRow, 17].Text = crtCon.BuildArea.Area;
+                            sourceWorksheet2.Range[secondaryResultRow, 18].Text = crtCon.Name;
+                            sourceWorksheet2.Range[secondaryResultRow, 14].Number = Convert.ToDouble(crtCon.CondId);
                             if (!crtCon.IsIsDifferentialNull())
-                                sourceWorksheet2.Range[secondaryResultRow, 23].Number = Convert.ToDouble(crtCon.IsDifferential);
+                                sourceWorksheet2.Range[secondaryResultRow, 19].Number = Convert.ToDouble(crtCon.IsDifferential);
                         
                             secondaryResultRow++;
                         }
@@ -781,7 +784,7 @@ namespace AldaVio.TALDAREN
 
                             Gibraltar.Agent.Log.Debug("Generate Circuit/CircuitConnector - Exported Out " + rowCounter + " of " + circuitsCol.Count);
                             application.Calculate();
-                            sourceWorkbook.SaveAs(@"C:\tmp\wiringworkbench\CPXCC_" + rowCounter + ".xlsx", ExcelSaveType.SaveAsXLS);
+                            sourceWorkbook.SaveAs(Path.Combine(_TALDARENSettings.WiringWorkbenchFolder, "CPXCC_" + rowCounter + ".xlsx"), ExcelSaveType.SaveAsXLS);
                         }
                         resultRow++;
                     }
@@ -795,16 +798,16 @@ namespace AldaVio.TALDAREN
                 {
                     Gibraltar.Agent.Log.Debug("Generate Circuit/CircuitConnector - Exported Out " + rowCounter + " of " + circuitsCol.Count);
                     application.Calculate();
-                    sourceWorkbook.SaveAs(@"C:\tmp\wiringworkbench\CPXCC_" + rowCounter + ".xlsx", ExcelSaveType.SaveAsXLS);
+                    sourceWorkbook.SaveAs(Path.Combine(_TALDARENSettings.WiringWorkbenchFolder, "CPXCC_" + rowCounter + ".xlsx"), ExcelSaveType.SaveAsXLS);
                 }
 
                 //Save the information :) -- Order Dependent for .xlsx media type
 
                 application.Calculate();
                 DateTime dt = DateTime.Now;
-                sourceWorkbook.SaveAs(@"C:\tmp\wiringworkbench\CPXCC_" + dt.ToString().Replace(":", "").Replace("/", "").Replace(".", "") + ".xlsx", ExcelSaveType.SaveAsXLS);
+                sourceWorkbook.SaveAs(Path.Combine(_TALDARENSettings.WiringWorkbenchFolder, "CPXCC_" + dt.ToString().Replace(":", "").Replace("/", "").Replace(".", "") + ".xlsx"), ExcelSaveType.SaveAsXLS);
 
-                result = @"C:\tmp\wiringworkbench\CPXCC_" + dt.ToString().Replace(":", "").Replace("/", "").Replace(".", "") + ".xlsx";
+                result = Path.Combine(_TALDARENSettings.WiringWorkbenchFolder, "CPXCC_" + dt.ToString().Replace(":", "").Replace("/", "").Replace(".", "") + ".xlsx");
                 Gibraltar.Agent.Log.Debug("Generate Circuit/CircuitConnector - Exported Out " + rowCounter + " of " + circuitsCol.Count);
                 return result;
             }
