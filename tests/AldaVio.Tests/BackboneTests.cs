@@ -178,5 +178,15 @@ namespace AldaVio.Tests
             }
             ws.WQP_Close(false);
         }
+
+        [Fact]
+        public void ACircuitTriadEqualsEachOfItsThreeCablesAndNoOther()
+        {
+            Func<Cables> cable = () => new Cables { CableGuid = Guid.NewGuid() };
+            var triad = new CircuitTriad(null) { LeftBB = cable(), BlindJumper = cable(), RightBB = cable() };
+            Assert.True(triad.Equals(triad.BlindJumper));
+            Assert.True(triad.Equals(triad.RightBB));
+            Assert.False(triad.Equals(cable()));
+        }
     }
 }

@@ -7,6 +7,7 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
+using GALVAVIK.Controls;
 
 namespace AldaVio.TALDAREN
 {

@@ -25,8 +25,8 @@ using AldaVio.ProjectFile.DAL;
 using Group = DevExpress.XtraBars.Docking2010.Views.WindowsUI.Group;
 using VectorDraw.Professional.vdPrimaries;
 using AldaVio.Delegates;
-using Cable = AldaVio.ProjectFile.DAL.Cable;
-using Equipment = AldaVio.ProjectFile.DAL.Equipment;
+using Cable = AldaVio.ProjectFile.DAL.Cables;
+using Equipment = AldaVio.ProjectFile.DAL.Systems;
 using Locations = AldaVio.ProjectFile.DAL.Locations;
 using VectorDraw.Professional.Component;
 

@@ -8,7 +8,7 @@ using AldaVio.Enums;
 using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.BLL;
+using AldaVio.ProjectFile.DAL;
 using AldaVio.Common;
 using vdGeometry = VectorDraw.Geometry;
 using vdPrimaries = VectorDraw.Professional.vdPrimaries;

@@ -1,4 +1,10 @@
-// Namespaces that the backbone and circuit files import but take no type from; each holds one internal marker so that it exists.
-namespace AldaVio.ODA { internal static class NamespaceMarker { } }
-namespace AldaVio.CAD { internal static class NamespaceMarker { } }
-namespace VdFileTypes { internal static class NamespaceMarker { } }
+// Namespaces that the backbone, circuit and location files import but take no type from; each holds one internal marker so that it exists.
+namespace AldaVio.ODA { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.CAD { internal static class TaldarenNamespaceMarker { } }
+namespace VdFileTypes { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.GlobalAccess { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.Process { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.GlobalFunctions { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.Core { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.Logging { internal static class TaldarenNamespaceMarker { } }
+namespace GlobalDAL.LogInfo { internal static class TaldarenNamespaceMarker { } }

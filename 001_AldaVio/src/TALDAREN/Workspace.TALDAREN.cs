@@ -1,5 +1,8 @@
 using System;
 using AldaVio.Delegates;
+using AldaVio.Enums;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.TALDAREN;
 
 namespace AldaVio
 {
@@ -21,6 +24,35 @@ namespace AldaVio
 		public WorkspaceApplication Application
 		{
 			get { return engine.Application; }
+		}
+
+		/// <summary>
+		/// The key of the backbone end at a blind jumper's from end (GetFromBackboneKey) or to end (GetToBackboneKey):
+		/// its system, port and connector, as Cables.GetHashString gives them for a backbone's end.
+		/// </summary>
+		public static string GetFunction(eWorkFunction function, BlindJumper jumper)
+		{
+			return function == eWorkFunction.GetFromBackboneKey
+				? jumper.FromSys + "|" + jumper.FromPort + "|" + jumper.FromConn
+				: jumper.ToSys + "|" + jumper.ToPort + "|" + jumper.ToConn;
+		}
+
+		/// <summary>The backbone that arrives at a blind jumper's from system, or null.</summary>
+		public Cables GetFromEndBackbone(BlindJumper jumper)
+		{
+			CablesCollection col = new CablesCollection();
+			col.Query.Where(col.Query.IsBackBone == true, col.Query.ToSys == jumper.FromSys);
+			col.Query.Load();
+			return col.Count > 0 ? col[0] : null;
+		}
+
+		/// <summary>The backbone that leaves a blind jumper's to system, or null.</summary>
+		public Cables GetToEndBackbone(BlindJumper jumper)
+		{
+			CablesCollection col = new CablesCollection();
+			col.Query.Where(col.Query.IsBackBone == true, col.Query.FromSys == jumper.ToSys);
+			col.Query.Load();
+			return col.Count > 0 ? col[0] : null;
 		}
 
 		public void OnCurrentProjectChanged(WCCurrentProjectChangedEventArgs ea)

@@ -1,8 +1,8 @@
 using System;
 using System.IO;
 
-namespace GALVAVIK.Security { internal static class NamespaceMarker { } }
-namespace AldaVio.TALDAREN.Renderer { internal static class NamespaceMarker { } }
+namespace GALVAVIK.Security { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.TALDAREN.Renderer { internal static class TaldarenNamespaceMarker { } }
 
 namespace AldaVio.TALDAREN
 {

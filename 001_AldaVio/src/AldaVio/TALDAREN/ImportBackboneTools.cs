@@ -5,7 +5,7 @@ using AldaVio.GlobalAccess;
 using AldaVio.Delegates;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Process;
-using AldaVio.ProjectFile.BLL;
+using AldaVio.ProjectFile.DAL;
 using AldaVio;
 using AldaVio.ProjectFile.DAL;
 using GlobalDAL;

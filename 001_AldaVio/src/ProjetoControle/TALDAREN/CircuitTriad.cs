@@ -37,8 +37,8 @@ namespace AldaVio.TALDAREN
             bool res = true;
 
             if (((Cables)obj).CableGuid != LeftBB.CableGuid
-                || ((Cables)obj).CableGuid != BlindJumper.CableGuid
-                || ((Cables)obj).CableGuid != RightBB.CableGuid)
+                && ((Cables)obj).CableGuid != BlindJumper.CableGuid
+                && ((Cables)obj).CableGuid != RightBB.CableGuid)
                 return false;
 
             return res;

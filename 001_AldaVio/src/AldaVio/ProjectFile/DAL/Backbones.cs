@@ -71,6 +71,14 @@ namespace AldaVio.ProjectFile.DAL
 			get { return this.PortEnd == null ? null : new CableRange(this.PortEnd.Value); }
 		}
 
+		/// <summary>The key of the cable's from end (FunctionToLeft) or to end (FunctionToRight): system, port and connector.</summary>
+		public string GetHashString(AldaVio.Enums.LeftRightEndFunctionEnum end)
+		{
+			return end == AldaVio.Enums.LeftRightEndFunctionEnum.FunctionToLeft
+				? this.FromSys + "|" + this.FromPort + "|" + this.FromConn
+				: this.ToSys + "|" + this.ToPort + "|" + this.ToConn;
+		}
+
 		/// <summary>The name the circuit search shows for the cable: its number.</summary>
 		public string GetConnName()
 		{

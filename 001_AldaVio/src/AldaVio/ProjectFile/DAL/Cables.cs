@@ -634,6 +634,13 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Reserved5, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Reserved5); }
 		}
 
+		[DataMember(EmitDefaultValue = false)]
+		public virtual AldaVio.Enums.BlindJumperRowStates CircuitStatus
+		{
+			get { return (AldaVio.Enums.BlindJumperRowStates)(base.GetSystemInt32(CablesMetadata.ColumnNames.CircuitStatus) ?? 0); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.CircuitStatus, (int)value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CircuitStatus); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -842,6 +849,7 @@ namespace AldaVio.ProjectFile.DAL
 				case "Reserved3": return this.Reserved3;
 				case "Reserved4": return this.Reserved4;
 				case "Reserved5": return this.Reserved5;
+				case "CircuitStatus": return this.CircuitStatus;
 				default: return null;
 			}
 		}
@@ -929,6 +937,7 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem Reserved3 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved3, esSystemType.String); } }
 		public esQueryItem Reserved4 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved4, esSystemType.String); } }
 		public esQueryItem Reserved5 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved5, esSystemType.String); } }
+		public esQueryItem CircuitStatus { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CircuitStatus, esSystemType.Int32); } }
 
 		#endregion
 	}
@@ -1230,6 +1239,8 @@ namespace AldaVio.ProjectFile.DAL
 			col.PropertyName = "Reserved4"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 			col = new esColumnMetadata("Reserved5", 82, typeof(System.String), esSystemType.String);
 			col.PropertyName = "Reserved5"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("CircuitStatus", 83, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "CircuitStatus"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -1340,6 +1351,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Reserved3 = "Reserved3";
 			public const string Reserved4 = "Reserved4";
 			public const string Reserved5 = "Reserved5";
+			public const string CircuitStatus = "CircuitStatus";
 		}
 		#endregion
 
@@ -1430,6 +1442,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Reserved3 = "Reserved3";
 			public const string Reserved4 = "Reserved4";
 			public const string Reserved5 = "Reserved5";
+			public const string CircuitStatus = "CircuitStatus";
 		}
 		#endregion
 
@@ -1556,6 +1569,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("Reserved3", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Reserved4", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Reserved5", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CircuitStatus", new esTypeMap("int", "System.Int32"));
 
 				meta.Source = "Cables";
 				meta.Destination = "Cables";

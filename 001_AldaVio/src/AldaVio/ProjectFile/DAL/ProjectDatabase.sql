@@ -85,6 +85,7 @@ CREATE TABLE IF NOT EXISTS Cables (
     Reserved3 nvarchar(255),
     Reserved4 nvarchar(255),
     Reserved5 nvarchar(255),
+    CircuitStatus integer,
     PRIMARY KEY (CableGuid)
 );
 

@@ -1,5 +1,5 @@
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.BLL;
+using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.TALDAREN
 {

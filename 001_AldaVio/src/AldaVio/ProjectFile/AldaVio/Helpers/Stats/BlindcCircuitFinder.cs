@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.BLL;
+using AldaVio.ProjectFile.DAL;
 
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdCollections;
