@@ -6,7 +6,7 @@ namespace AldaVio.TALDAREN.Dialogs
     using System.ComponentModel;
     using DevExpress.XtraEditors;
     using System.Drawing;
-    using global::Utilities;
+    using AldaVio.TALDAREN.HelpTopics;
     using System.Collections.Generic;
 
     /// <summary>
