@@ -298,6 +298,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         RibbonControl _ribbon;
         public RibbonControl Ribbon { get => _ribbon; set { _ribbon = value; if (value != null) MainMenuStrip = value; } }
+        public bool MdiChildrenMinimizedAnchorBottom { get; set; } = true;
         public RibbonStatusBar StatusBar { get; set; }
         public RibbonVisibility RibbonVisibility { get => _ribbon == null || _ribbon.Visible ? RibbonVisibility.Visible : RibbonVisibility.Hidden; set { if (_ribbon != null) _ribbon.Visible = value != RibbonVisibility.Hidden; } }
         public new bool AllowFormGlass { get; set; }

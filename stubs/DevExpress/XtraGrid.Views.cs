@@ -118,7 +118,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
     public class GridOptionsNavigation { public bool AutoFocusNewRow { get; set; } public bool AutoMoveRowFocus { get; set; } = true; }
-    public class GridOptionsLayout { public bool StoreAllOptions { get; set; } public object Columns { get; } = new object(); }
+    public class GridOptionsLayout { public bool StoreAllOptions { get; set; } public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); }
+    public class OptionsColumnLayout { public bool StoreAllOptions { get; set; } }
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public class GridView : ColumnView
     {
         public GridView() { }
@@ -131,7 +133,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
         public event RowFilterEventHandler CustomRowFilter;
-        public int GroupCount => 0;
+        public int GroupCount { get; set; }
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
         public string PreviewFieldName { get; set; }

@@ -219,6 +219,7 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnSortInfo
     {
         public GridColumnSortInfo(GridColumn column, ColumnSortOrder order) { Column = column; SortOrder = order; }
+        public GridColumnSortInfo(GridColumn column) : this(column, ColumnSortOrder.Ascending) { }
         public GridColumn Column { get; }
         public ColumnSortOrder SortOrder { get; }
     }
@@ -241,7 +242,6 @@ namespace DevExpress.XtraGrid.Columns
 namespace DevExpress.XtraGrid
 {
     public enum ColumnSortMode { Default, Value, DisplayText, Custom }
-    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum NewItemRowPosition { None, Top, Bottom }
@@ -450,7 +450,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal Action Changed;
         bool _multi;
         public bool MultiSelect { get => _multi; set { _multi = value; Changed?.Invoke(); } }
-        public GridMultiSelectMode MultiSelectMode { get; set; }
+        public Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool InvertSelection { get; set; }

@@ -100,6 +100,8 @@ namespace VectorDraw.Professional.vdObjects
             Document = this;
         }
         public string FileName { get; set; }
+        public vdDocumentProperties Properties { get; } = new vdDocumentProperties();
+        public vdDocumentView ActiveView { get; } = new vdDocumentView();
         public vdLayers Layers { get; }
         public vdBlocks Blocks { get; }
         public vdTextstyles TextStyles { get; }

@@ -8,3 +8,9 @@ namespace AldaVio.GlobalFunctions { internal static class TaldarenNamespaceMarke
 namespace AldaVio.Core { internal static class TaldarenNamespaceMarker { } }
 namespace AldaVio.Logging { internal static class TaldarenNamespaceMarker { } }
 namespace GlobalDAL.LogInfo { internal static class TaldarenNamespaceMarker { } }
+namespace CDVector { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.ES.Common.Helpers { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.ES.StringHelper { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.Data { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.DataBinding { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.DevForm { internal static class TaldarenNamespaceMarker { } }

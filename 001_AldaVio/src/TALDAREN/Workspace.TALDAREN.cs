@@ -55,6 +55,26 @@ namespace AldaVio
 			return col.Count > 0 ? col[0] : null;
 		}
 
+		private DrawingEditorState activeEditor = new DrawingEditorState();
+
+		/// <summary>The drawing being worked on (the active drawing), in which the location markers are placed.</summary>
+		public VectorDraw.Professional.vdObjects.vdDocument ActiveDocument
+		{
+			get { return Document; }
+		}
+
+		/// <summary>The state of the editor of the active drawing.</summary>
+		public DrawingEditorState ActiveEditor
+		{
+			get { return activeEditor; }
+		}
+
+		/// <summary>The name that marks the figures of a kind the program places by itself (their label).</summary>
+		public static string LayTypeName(LayerInternalTypes type)
+		{
+			return "AV_" + type.ToString().ToUpperInvariant();
+		}
+
 		public void OnCurrentProjectChanged(WCCurrentProjectChangedEventArgs ea)
 		{
 			if (CurrentProjectChanged != null)
@@ -73,6 +93,25 @@ namespace AldaVio
 	/// </summary>
 	public abstract class LightWorkspace
 	{
+	}
+
+	/// <summary>The kinds of figures that the program places by itself.</summary>
+	public enum LayerInternalTypes
+	{
+		/// <summary>A location marker.</summary>
+		Spot
+	}
+
+	/// <summary>The state of a drawing's editor: whether it runs (takes the user's input).</summary>
+	public class DrawingEditorState
+	{
+		private bool running;
+
+		public bool Running
+		{
+			get { return running; }
+			set { running = value; }
+		}
 	}
 
 	/// <summary>A project named by the text of its GUID.</summary>

@@ -1,3 +1,5 @@
+using System.Linq;
+using EntitySpaces.Interfaces;
 using AldaVio.HelperClasses;
 
 namespace AldaVio.ProjectFile.DAL
@@ -110,6 +112,29 @@ namespace AldaVio.ProjectFile.DAL
 			col.Query.OrderBy(col.Query.Strand.Ascending);
 			col.Query.Load();
 			return col;
+		}
+	}
+
+	public partial class LocationsCollection
+	{
+		/// <summary>
+		/// Adds a location of another collection to this list, as a copy of its values (the location stays in its own
+		/// collection).
+		/// </summary>
+		public void Add(Locations entity)
+		{
+			Locations copy = this.AddNew();
+			foreach (esColumnMetadata column in LocationsMetadata.Meta().Columns)
+			{
+				copy.SetColumn(column.Name, entity.GetColumn(column.Name));
+			}
+			copy.AcceptChanges();
+		}
+
+		/// <summary>Empties the collection's list; nothing is deleted.</summary>
+		public void Clear()
+		{
+			this.OnQueryLoaded(null, new System.Data.DataTable());
 		}
 	}
 }
