@@ -203,7 +203,7 @@ namespace AldaVio.HelperClasses
                     break;
 
                 case SettingsPaths.UserApplicationSettings:
-                    ret = Strings.DirectoryPathForSettingsFiles + "\\" + Strings.UserApplicationSettingsFile;
+                    ret = System.IO.Path.Combine(Strings.DirectoryPathForSettingsFiles, Strings.UserApplicationSettingsFile);
                     break;
 
             }

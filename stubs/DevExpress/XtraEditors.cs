@@ -396,7 +396,7 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemColorEdit();
         public new RepositoryItemColorEdit Properties => (RepositoryItemColorEdit)RepositoryProperties;
-        public Color Color { get => EditValue is Color c ? c : EditValue is int i ? Color.FromArgb(i) : Color.Empty; set => EditValue = value; }
+        public Color Color { get => EditValue is Color c ? c : EditValue is int i ? Color.FromArgb(i) : EditValue is string t && t.Length > 0 ? (Color)new ColorConverter().ConvertFromInvariantString(t) : Color.Empty; set => EditValue = value; }
         public event EventHandler ColorChanged { add => EditValueChanged += value; remove => EditValueChanged -= value; }
         protected override string FormatValue(object value) => value is Color c ? (c.IsNamedColor ? c.Name : $"{c.R}, {c.G}, {c.B}") : base.FormatValue(value);
         public override void ShowPopup()

@@ -13,7 +13,9 @@ namespace DevExpress.XtraNavBar
     {
         public NavBarItem() { }
         public NavBarItem(string caption) { Caption = caption; }
-        public string Caption { get; set; }
+        string _caption;
+        internal NavBarControl Bar { get; set; }
+        public string Caption { get => _caption; set { _caption = value; Bar?.Rebuild(); } }
         public string Name { get; set; }
         public object Tag { get; set; }
         public bool Visible { get; set; } = true;
@@ -43,7 +45,7 @@ namespace DevExpress.XtraNavBar
         internal NavLinkCollection(NavBarGroup group) { _group = group; }
         public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item); Add(l); return l; }
         public void AddRange(NavBarItemLink[] links) { foreach (var l in links) Add(l); }
-        protected override void InsertItem(int index, NavBarItemLink item) { base.InsertItem(index, item); item.Group = _group; _group.NavBar?.Rebuild(); }
+        protected override void InsertItem(int index, NavBarItemLink item) { base.InsertItem(index, item); item.Group = _group; item.Item.Bar = _group.NavBar; _group.NavBar?.Rebuild(); }
     }
     public class NavBarGroup : Component
     {
@@ -110,7 +112,7 @@ namespace DevExpress.XtraNavBar
                 {
                     if (!l.Visible) continue;
                     var link = l;
-                    var ll = new LinkLabel { Text = l.Caption, AutoSize = true, Enabled = l.Item.Enabled, Padding = new Padding(12, 2, 0, 2) };
+                    var ll = new LinkLabel { Text = l.Caption, AutoSize = true, Enabled = l.Item.Enabled, Margin = new Padding(15, 3, 0, 3) };
                     ll.LinkClicked += (s, e) => { SelectedLink = link; link.Item.Raise(link); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); };
                     Controls.Add(ll);
                 }

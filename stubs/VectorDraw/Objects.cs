@@ -37,6 +37,7 @@ namespace VectorDraw.Professional.vdObjects
             set { _index = value; ByLayer = value == 256; ByBlock = value == 0; if (value > 0 && value < Aci.Length) _color = Aci[value]; }
         }
         public System.Drawing.Color SystemColor { get => _color; set { _color = value; _index = -1; ByLayer = ByBlock = false; } }
+        public System.Drawing.Color GDIColor => _color;
         public override object Clone() => new vdColor { _index = _index, _color = _color, ByLayer = ByLayer, ByBlock = ByBlock };
         public override string ToString() => ByLayer ? "ByLayer" : ByBlock ? "ByBlock" : _index >= 0 ? _index.ToString() : _color.Name;
     }

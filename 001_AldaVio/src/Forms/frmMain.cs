@@ -692,6 +692,14 @@ namespace AldaVio.Forms
         {
         }
 
+        private void OnOptionsItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (AldaVio.SettingsForm.frmSettings settings = new AldaVio.SettingsForm.frmSettings(_Application))
+            {
+                settings.ShowDialog(this);
+            }
+        }
+
         private void OnViewItemClick(object sender, ItemClickEventArgs e)
         {
         }
@@ -1325,6 +1333,7 @@ namespace AldaVio.Forms
             this.ribbonPage3 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPage4 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPage5 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.barButtonItem91 = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup3 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -1728,6 +1737,10 @@ namespace AldaVio.Forms
             // 
             // ribbonPageGroup9, ribbonPageGroup11: the further commands
             // 
+            this.barButtonItem91.Caption = "Optionen";
+            this.barButtonItem91.Name = "barButtonItem91";
+            this.barButtonItem91.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOptionsItemClick);
+            this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem91);
             this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem1);
             this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem2);
             this.ribbonPageGroup9.ItemLinks.Add(this.barButtonItem3);

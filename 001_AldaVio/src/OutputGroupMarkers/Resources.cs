@@ -9,5 +9,8 @@ namespace AldaVio
     {
         /// <summary>An empty (transparent, one pixel) image.</summary>
         public static Bitmap Empty => new Bitmap(1, 1);
+
+        /// <summary>The information icon.</summary>
+        public static Bitmap info => SystemIcons.Information.ToBitmap();
     }
 }

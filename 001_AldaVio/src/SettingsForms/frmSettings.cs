@@ -5,15 +5,12 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ES;
 using VectorDraw.Actions;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraLayout;
-using AldaVio3.Properties;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using VectorDraw.Geometry;
-using AldaVio.Client;
 using VectorDraw.Generics;
 
 namespace AldaVio.SettingsForm
@@ -57,7 +54,7 @@ namespace AldaVio.SettingsForm
             worker.WorkerSupportsCancellation = false;
             worker.WorkerReportsProgress = false;
             worker.DoWork += new DoWorkEventHandler(this.DoWork);
-            worker.RunWorkerAsync();
+            this.DoWork(worker, new DoWorkEventArgs(null));
         }
 
         private void DoWork(object sender, DoWorkEventArgs e)
@@ -69,7 +66,9 @@ namespace AldaVio.SettingsForm
                 Type formType = Type.GetType(sf.ProgFormName, false);
                 if (formType != null)
                 {
-                    var settForm = (ISettingsControlPanel)Activator.CreateInstance(formType, ws);
+                    var settForm = (ISettingsControlPanel)Activator.CreateInstance(formType);
+                    settForm.ws = ws;
+                    settForm.UserControl.Text = sf.MenuName;
                     settForm.installForm(loadedControles);
                 }
                 else
@@ -80,14 +79,13 @@ namespace AldaVio.SettingsForm
                     {
                         var pluginISettingsItem = pluginItem as ISettingsControlPanel;
                         pluginISettingsItem.ws = ws;
+                        pluginItem.Text = sf.MenuName;
                         pluginISettingsItem.installForm(loadedControles);
                     }
                 }
             }
 
             this.layoutControl5.AllowCustomization = !XtraEditors.Repository.RepositoryItem.ReadOnly;
-
-            this.ShowPanel(initPanelName);
 
             WindowState = FormWindowState.Maximized;
             StartPosition = FormStartPosition.CenterParent;
@@ -108,6 +106,7 @@ namespace AldaVio.SettingsForm
 
                 ctrl.UserControl.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.panelControl2.Controls.Add(ctrl.UserControl);
+                this.navBarControl1.AddSelectableItem(Resources.info).SetTag(ctrl.UserControl.GetType().FullName).Caption(ctrl.UserControl.Text).LinkClicked(navSettingsSectionChanged);
 
                 ctrl.UserControl.Visible = false;
             }
@@ -116,7 +115,7 @@ namespace AldaVio.SettingsForm
                 Select(x =>
                 {
                     var type = Type.GetType(x.ProgFormName);
-                    var ctrl = (UserControl)Activator.CreateInstance(type, ws);
+                    var ctrl = (UserControl)Activator.CreateInstance(type);
                     ctrl.Dock = DockStyle.Fill;
                     ctrl.Visible = false;
 
@@ -129,6 +128,8 @@ namespace AldaVio.SettingsForm
             }
 
             layoutControl5.EndUpdate();
+
+            this.ShowPanel(initPanelName);
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -140,6 +140,7 @@ namespace AldaVio.SettingsForm
             // 
             this.checkEditAutoSave.Name = "checkEditAutoSave";
             this.checkEditAutoSave.Properties.Caption = "Auto save";
+            this.checkEditAutoSave.CheckedChanged += new System.EventHandler(this.checkEditAutoSave_CheckedChanged);
             // 
             // checkEditAutoContribute
             // 

@@ -121,6 +121,7 @@ namespace AldaVio.SettingsForm
             // Images Tab
             this.checkEditCompress.CheckState = (MainForm.Instance.Options.ImageAutoCompress == false) ? CheckState.Unchecked : CheckState.Checked;
             this.checkEditImageAutoResize.CheckState = (MainForm.Instance.Options.ImageAutoResize == false) ? CheckState.Unchecked : CheckState.Checked;
+            this.checkEditAutoSave.CheckState = (MainForm.Instance.Options.AutoSave == false) ? CheckState.Unchecked : CheckState.Checked;
         }
 
         public void RestoreDefaults(Workspace ws)
@@ -145,6 +146,24 @@ namespace AldaVio.SettingsForm
         {
         }
 
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
+        }
+
         private void checkEditUndo_CheckedChanged(object sender, EventArgs e)
         {
             modified = true;
@@ -161,6 +180,12 @@ namespace AldaVio.SettingsForm
         {
             modified = true;
             MainForm.Instance.Options.ImageAutoResize = checkEditImageAutoResize.Checked;
+        }
+
+        private void checkEditAutoSave_CheckedChanged(object sender, EventArgs e)
+        {
+            modified = true;
+            MainForm.Instance.Options.AutoSave = checkEditAutoSave.Checked;
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using AldaVio.HelperClasses;
 
 namespace AldaVio.SettingsForm
 {
@@ -33,6 +35,10 @@ namespace AldaVio.SettingsForm
         private readonly DatabaseModes _mode;
         private readonly TextEdit _connection = new TextEdit { Dock = DockStyle.Top };
 
+        public DatabaseConnectionsPanel() : this("Global Database", DatabaseModes.FILE)
+        {
+        }
+
         public DatabaseConnectionsPanel(string caption, DatabaseModes mode)
         {
             _mode = mode;
@@ -52,6 +58,24 @@ namespace AldaVio.SettingsForm
         public void RestoreDefaults(Workspace ws) { GetSettings(ws); }
 
         public void ShowHelp(Workspace ws) { }
+
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
+        }
     }
 
     /// <summary>
@@ -74,12 +98,53 @@ namespace AldaVio.SettingsForm
         public MainFormOptions Options { get; } = new MainFormOptions();
     }
 
+    /// <summary>
+    /// The main window's options, kept in the user's settings file
+    /// </summary>
     public class MainFormOptions
     {
-        public bool UndoRedo { get; set; } = true;
-        public bool ImageAutoCompress { get; set; }
-        public bool ImageAutoResize { get; set; }
-        public bool AutoSave { get; set; }
-        public int AutoSaveInterval { get; set; } = 300;
+        public bool UndoRedo
+        {
+            get { return bool.Parse(Read("UndoRedo", "True")); }
+            set { Write("UndoRedo", value.ToString()); }
+        }
+
+        public bool ImageAutoCompress
+        {
+            get { return bool.Parse(Read("ImageAutoCompress", "False")); }
+            set { Write("ImageAutoCompress", value.ToString()); }
+        }
+
+        public bool ImageAutoResize
+        {
+            get { return bool.Parse(Read("ImageAutoResize", "False")); }
+            set { Write("ImageAutoResize", value.ToString()); }
+        }
+
+        public bool AutoSave
+        {
+            get { return bool.Parse(Read("AutoSave", "False")); }
+            set { Write("AutoSave", value.ToString()); }
+        }
+
+        /// <summary>
+        /// Seconds between automatic saves
+        /// </summary>
+        public int AutoSaveInterval
+        {
+            get { return int.Parse(Read("AutoSaveInterval", "300")); }
+            set { Write("AutoSaveInterval", value.ToString()); }
+        }
+
+        private static string Read(string name, string defaultValue)
+        {
+            return SettingsUtilities.GetProjectSetting(SettingsPaths.UserApplicationSettings, name, defaultValue);
+        }
+
+        private static void Write(string name, string value)
+        {
+            Directory.CreateDirectory(Strings.DirectoryPathForSettingsFiles);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.UserApplicationSettings, name, value);
+        }
     }
 }

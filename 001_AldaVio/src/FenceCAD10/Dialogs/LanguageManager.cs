@@ -15,7 +15,18 @@ namespace AldaVio
             { "IDS_FILESELECT_DESCRIPTION", "File" },
             { "IDS_OK", "OK" },
             { "IDS_CANCEL", "Cancel" },
+            { "LI_Millimeters", "Millimeters" },
+            { "LI_Inches", "Inches" },
         };
+
+        /// <summary>
+        /// The text of that id in the user's language
+        /// </summary>
+        public static string ReadString(string id)
+        {
+            string text;
+            return xlate.TR(Texts.TryGetValue(id, out text) ? text : id);
+        }
 
         public string GetString(string id)
         {

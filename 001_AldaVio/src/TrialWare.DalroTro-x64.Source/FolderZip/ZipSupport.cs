@@ -22,6 +22,22 @@ namespace AldaVio
         {
             get { return Program.MainWorkSpace == null ? null : Program.MainWorkSpace.ProjectFileName; }
         }
+
+        /// <summary>
+        /// Gives the control and the controls on it the program's font
+        /// </summary>
+        public static void SetControlsFont(System.Windows.Forms.Control control)
+        {
+            control.Font = System.Drawing.SystemFonts.MessageBoxFont;
+        }
+
+        /// <summary>
+        /// Shows the topic of the program's help
+        /// </summary>
+        public static void ShowHelp(string topic)
+        {
+            System.Windows.Forms.Help.ShowHelp(null, Program.MainWorkSpace.HelpFileLocation + ".chm", System.Windows.Forms.HelpNavigator.Topic, topic);
+        }
     }
 
     public partial class Workspace

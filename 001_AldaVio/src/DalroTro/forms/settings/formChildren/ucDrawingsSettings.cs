@@ -123,6 +123,24 @@ namespace AldaVio.SettingsForm
             Globals.ShowHelp("Project_Settings_Drawings.htm");
         }
 
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
+        }
+
         VectorDraw.Professional.vdObjects.vdColor StringToVdColor(string rgb)
         {
             string[] parts = rgb.Split(Convert.ToChar(","));

@@ -1,0 +1,83 @@
+// The settings dialog (frmSettings) with its panels, as the main window's Optionen item opens it.
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using AldaVio.SettingsForm;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    public class SettingsDialogTests
+    {
+        // A second workspace, as a new start of the program makes it.
+        class NewWorkspace : Workspace
+        {
+            public NewWorkspace() : base(new string[0]) { }
+        }
+
+        internal static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void SettingsSavedInTheDialogAreReadBackByANewWorkspace()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            string file = ProjectTests.CreateWithWizard(ws, ProjectTests.NewFolder("Westwerk"), "Kraftwerk West", 4242);
+            MainForm.Instance.Options.AutoSave = false;
+
+            using (var dialog = new frmSettings(ws))
+            {
+                dialog.Show();
+                var links = Find<DevExpress.XtraNavBar.NavBarControl>(dialog, "navBarControl1").Groups[0].ItemLinks;
+                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Datenbank" }, links.Select(l => l.Caption).Take(3));
+                Assert.True(Find<UserControl>(dialog, "ucAppSettings").Visible);
+
+                Find<CheckEdit>(dialog, "checkEditAutoSave").Checked = true;
+                Find<SpinEdit>(dialog, "spinDimLineGap").EditValue = 7.5m;
+                Find<ComboBoxEdit>(dialog, "txtTempUnit").SelectedIndex = 1;
+                Find<SimpleButton>(dialog, "btnOk").PerformClick();
+            }
+            Assert.Equal(300, ws.AutoSaveInterval);
+            Assert.True(ws.AutoSaveTimer.Enabled);
+            ws.WQP_Close(false);
+
+            Workspace second = new NewWorkspace();
+            second.ConnectToGlobalDatabase();
+            second.WQP_Open(file);
+            using (var dialog = new frmSettings(second))
+            {
+                dialog.Show();
+                Assert.True(Find<CheckEdit>(dialog, "checkEditAutoSave").Checked);
+                Assert.Equal(7.5m, Find<SpinEdit>(dialog, "spinDimLineGap").Value);
+                Assert.Equal(1, Find<ComboBoxEdit>(dialog, "txtTempUnit").SelectedIndex);
+            }
+            Assert.Equal(UnitsMetric.LI_Inches, second.Project.MeasuringUnits.Temperature);
+            second.WQP_Close(false);
+        }
+
+        [Fact]
+        public void RestoreDefaultsBringsTheDrawingPanelBackToItsDefaults()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            ProjectTests.CreateWithWizard(ws, ProjectTests.NewFolder("Ostwerk"), "Kraftwerk Ost", 4343);
+            var panel = new ucDrawingsSettings { ws = ws };
+            panel.installForm(new System.Collections.Generic.List<ISettingsControlPanel>());
+            Find<SpinEdit>(panel, "spinTerminalLeadGap").EditValue = 9m;
+            Find<CheckEdit>(panel, "checkPlaceDimText").Checked = false;
+            Find<ColorEdit>(panel, "colorTermLine").Color = Color.Blue;
+            panel.Save();
+            Assert.Equal(9d, ws.Project.Drawings.TerminalLeadGap);
+
+            panel.RestoreDefaults(ws);
+            panel.Save();
+
+            Assert.Equal(3d, ws.Project.Drawings.TerminalLeadGap);
+            Assert.True(ws.Project.Drawings.PlaceDimText);
+            Assert.Equal(Color.Red.ToArgb(), ws.Project.Drawings.Color_TerminalLine.GDIColor.ToArgb());
+            ws.WQP_Close(false);
+        }
+    }
+}
