@@ -1,7 +1,10 @@
 // The settings dialog (frmSettings) with its panels, as the main window's Optionen item opens it.
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AldaVio.Dialogs;
+using AldaVio.HelperClasses;
 using AldaVio.SettingsForm;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -78,6 +81,55 @@ namespace AldaVio.Tests
             Assert.True(ws.Project.Drawings.PlaceDimText);
             Assert.Equal(Color.Red.ToArgb(), ws.Project.Drawings.Color_TerminalLine.GDIColor.ToArgb());
             ws.WQP_Close(false);
+        }
+    
+        [Fact]
+        public void TheHostDialogKeepsItsValuesWhereTheDataAccessReadsThem()
+        {
+            string file = LoadDatabases.FileName;
+            string before = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                using (var form = new Form())
+                using (new Dialogs(d =>
+                {
+                    Find<TextEdit>(d, "_HostName_TextEdit").Text = "localhost";
+                    Find<TextEdit>(d, "SchemaNameTextEdit").Text = "aldavio";
+                    Find<TextEdit>(d, "UserNameTextEdit").Text = "planer";
+                    Find<TextEdit>(d, "PassWord_Edit").Text = "geheim";
+                    Find<SimpleButton>(d, "Done").PerformClick();
+                    return DialogResult.None;
+                }))
+                {
+                    form.Controls.Add(new DatabaseConnectionsPanel { ws = ProjectTests.StartedWorkspace() });
+                    form.Show();
+                    Find<SimpleButton>(form, "btnDatabaseHost").PerformClick();
+                }
+
+                var databases = new LoadDatabases();
+                databases.LoadXML();
+                var entry = databases.ConnectionStrings.Single(x => x.DatabaseProvider == DatabaseProviders.MSSQL);
+                Assert.Equal(new[] { "localhost", "aldavio", "planer", "geheim" }, new[] { entry.MdfFile, entry.DefaultValue, entry.UserName, entry.Password });
+
+                HostConfigurations.Instance.Load();
+                using (var dialog = new frmDBHostEdit(null))
+                {
+                    dialog.Show();
+                    Assert.Equal(new[] { "localhost", "aldavio", "planer", "geheim" }, new[] { dialog.HostName, dialog.SchemaName, dialog.UserName, dialog.PassWord });
+
+                    // logging in with the Windows user empties and locks user and password
+                    dialog.UseWindowsSecurity = true;
+                    Assert.Equal(new[] { "", "" }, new[] { dialog.UserName, dialog.PassWord });
+                }
+            }
+            finally
+            {
+                if (before == null)
+                    File.Delete(file);
+                else
+                    File.WriteAllText(file, before);
+                HostConfigurations.Instance.Load();
+            }
         }
     }
 }

@@ -38,6 +38,12 @@ namespace AldaVio.HelperClasses
 
         public string Password { get; set; }
 
+        /// <summary>The user that logs in to SQL Server, when not with Windows security.</summary>
+        public string UserName { get; set; }
+
+        /// <summary>Whether SQL Server is logged in to with the Windows user.</summary>
+        public bool UseWindowsSecurity { get; set; }
+
         public PathSaveAs SaveAs { get; set; }
     }
 

@@ -43,8 +43,22 @@ namespace AldaVio.SettingsForm
         {
             _mode = mode;
             Text = caption;
+            SimpleButton host = new SimpleButton { Name = "btnDatabaseHost", Text = "Datenbank-Host...", Dock = DockStyle.Top };
+            host.Click += (sender, e) => EditDatabaseHost();
+            Controls.Add(host);
             Controls.Add(_connection);
             Controls.Add(new LabelControl { Text = caption, Dock = DockStyle.Top });
+        }
+
+        /// <summary>
+        /// Opens the dialog of the SQL Server host of the databases
+        /// </summary>
+        private void EditDatabaseHost()
+        {
+            using (AldaVio.Dialogs.frmDBHostEdit dialog = new AldaVio.Dialogs.frmDBHostEdit(ws == null ? null : ws.CurrentProjectLocation))
+            {
+                dialog.ShowDialog(this);
+            }
         }
 
         public void GetSettings(Workspace ws)
