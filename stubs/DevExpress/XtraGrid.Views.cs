@@ -131,7 +131,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
         public event RowFilterEventHandler CustomRowFilter;
-        public int GroupCount => 0;
+        public int GroupCount { get; set; }
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
         public string PreviewFieldName { get; set; }

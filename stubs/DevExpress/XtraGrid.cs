@@ -732,7 +732,7 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (var c in Columns) if (c.Visible) visible.Add(c);
             visible.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
             int di = 0;
-            try { foreach (var c in visible) _map[c].DisplayIndex = Math.Min(di++, g.Columns.Count - 1); } catch (InvalidOperationException) { }
+            try { foreach (var c in visible) _map[c].DisplayIndex = Math.Min(di++, g.Columns.Count - 1); } catch (InvalidOperationException) { } catch (ArgumentOutOfRangeException) { }
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
         }
         bool HasField(string field)

@@ -35,7 +35,8 @@ namespace AldaVio.Tests
             {
                 dialog.Show();
                 var links = Find<DevExpress.XtraNavBar.NavBarControl>(dialog, "navBarControl1").Groups[0].ItemLinks;
-                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Datenbank" }, links.Select(l => l.Caption).Take(3));
+                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Erweiterte Zeichnungseinstellungen", "Projekt", "Projekt 2", "Projektregeln",
+                    "Suchfenster", "Tastenkürzel", "Expertenmodus", "Sprache", "Trassen", "Datenbank", "Systemraster", "Nächste Nummer" }, links.Select(l => l.Caption));
                 Assert.True(Find<UserControl>(dialog, "ucAppSettings").Visible);
 
                 Find<CheckEdit>(dialog, "checkEditAutoSave").Checked = true;

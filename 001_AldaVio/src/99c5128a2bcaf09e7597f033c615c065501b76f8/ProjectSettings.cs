@@ -20,7 +20,7 @@ namespace AldaVio
 	#endregion
 
 	[Serializable]
-	public class ProjectSettings : GALVAVIK.Utils.GALVAVIKAppConfiguration
+	public partial class ProjectSettings : GALVAVIK.Utils.GALVAVIKAppConfiguration
 	{
 
 		#region Private fields

@@ -51,7 +51,23 @@ namespace AldaVio.SettingsForm
             {
                 new SettingsMenuItem(1, "Allgemein", "AldaVio.SettingsForm.ucAppSettings, AldaVio", null),
                 new SettingsMenuItem(2, "Zeichnungen", "AldaVio.SettingsForm.ucDrawingsSettings, AldaVio", null),
+                new SettingsMenuItem(3, "Erweiterte Zeichnungseinstellungen", "AldaVio.SettingsForm.ucAdvandedDrawingSettings, AldaVio", null),
+                new SettingsMenuItem(4, "Projekt", "AldaVio.SettingsForm.ucProjectSettingsPanel, AldaVio", null),
+                new SettingsMenuItem(5, "Projekt 2", "AldaVio.SettingsForm.ucProjectSettings2, AldaVio", null),
+                new SettingsMenuItem(6, "Projektorte", "AldaVio.SettingsForm.ucProjectLocations, AldaVio", null),
+                new SettingsMenuItem(7, "Eigentümer", "AldaVio.SettingsForm.ucOwner, AldaVio", null),
+                new SettingsMenuItem(8, "Löschen", "AldaVio.SettingsForm.ucProjectDeletes, AldaVio", null),
+                new SettingsMenuItem(9, "Projektregeln", "AldaVio.SettingsForm.ucProjectRules, AldaVio", null),
+                new SettingsMenuItem(10, "Suchfenster", "AldaVio.SettingsForm.ucProjectSearchWindows, AldaVio", null),
+                new SettingsMenuItem(11, "Tastenkürzel", "AldaVio.SettingsForm.ucKBShortCuts, AldaVio", null),
+                new SettingsMenuItem(12, "Expertenmodus", "AldaVio.SettingsForm.ucUserExpertMode, AldaVio", null),
+                new SettingsMenuItem(13, "Sprache", "AldaVio.SettingsForm.ucLanguageSelector, AldaVio", null),
+                new SettingsMenuItem(14, "Plug-ins", "AldaVio.SettingsForm.ucManagePlugins, AldaVio", null),
+                new SettingsMenuItem(15, "Trassen", "AldaVio.TALDAREN.UserControls.ucTALDARENSettingsUser, AldaVio", null),
+                new SettingsMenuItem(16, "Ausgabe", "AldaVio.TALDAREN.UserControls.ucOuputcs, AldaVio", null),
                 new SettingsMenuItem(20, "Datenbank", "AldaVio.SettingsForm.DatabaseConnectionsPanel, AldaVio", null),
+                new SettingsMenuItem(30, "Systemraster", "AldaVio.UserControls.ucFrmProjectSystemGridSettings, AldaVio", "Projekt"),
+                new SettingsMenuItem(31, "Nächste Nummer", "AldaVio.UserControls.ucNewNextNumber, AldaVio", "Projekt"),
             };
         }
     }

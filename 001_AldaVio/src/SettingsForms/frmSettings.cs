@@ -59,7 +59,7 @@ namespace AldaVio.SettingsForm
 
         private void DoWork(object sender, DoWorkEventArgs e)
         {
-            var settingsForms = MenuRoutines.GetGeneralSettingsFormList(this.ws).OrderBy(x => x.MenuNO).ToList();
+            var settingsForms = MenuRoutines.GetGeneralSettingsFormList(this.ws).Where(x => string.IsNullOrEmpty(x.MenuCategory)).OrderBy(x => x.MenuNO).ToList();
 
             foreach (var sf in settingsForms)
             {
@@ -116,6 +116,7 @@ namespace AldaVio.SettingsForm
                 {
                     var type = Type.GetType(x.ProgFormName);
                     var ctrl = (UserControl)Activator.CreateInstance(type);
+                    ctrl.Text = x.MenuName;
                     ctrl.Dock = DockStyle.Fill;
                     ctrl.Visible = false;
 
@@ -125,6 +126,7 @@ namespace AldaVio.SettingsForm
             foreach (var c in this.additionalControls)
             {
                 this.panelControl2.Controls.Add(c);
+                this.navBarControl1.AddSelectableItem(Resources.info).SetTag(c.GetType().FullName).Caption(c.Text).LinkClicked(navSettingsSectionChanged);
             }
 
             layoutControl5.EndUpdate();

@@ -5,7 +5,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AldaVio.Core;
 using AldaVio.FormPersistence;
 
 namespace AldaVio.SettingsForm
@@ -125,6 +124,24 @@ namespace AldaVio.SettingsForm
 
 		public void ShowHelp(Workspace ws)
 		{
+		}
+
+		public Workspace ws { get; set; }
+
+		public UserControl UserControl
+		{
+			get { return this; }
+		}
+
+		public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+		{
+			GetSettings(ws);
+			forms.Add(this);
+		}
+
+		public void Save()
+		{
+			SaveSettings(ws);
 		}
 
 		private void checkAngularReduction_CheckedChanged(object a, EventArgs b)

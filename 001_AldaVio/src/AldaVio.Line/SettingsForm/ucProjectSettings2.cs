@@ -1,14 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Catalog;
 using DevExpress.XtraEditors.Repository;
 using VectorDraw.Actions;
 using System.Drawing.Imaging;
-using IniFiles;
-using ProjektAdat;
 using DevExpress.XtraLayout;
-using DALs;
 using EntitySpaces.Core;
 using AldaVio.ES;
 
@@ -36,6 +32,24 @@ namespace AldaVio.SettingsForm
 
         public void ShowHelp(Workspace ws)
         {
+        }
+
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
         }
 
         public void ApplySettingsToGui(ProjectSettings settings)

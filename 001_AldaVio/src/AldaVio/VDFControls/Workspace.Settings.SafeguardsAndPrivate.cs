@@ -21,6 +21,10 @@ namespace AldaVio.SettingsForm
         public void RestoreDefaults(Workspace ws) { }
         public void SaveSettings(Workspace ws) { }
         public void ShowHelp(Workspace ws) { }
+        public Workspace ws { get; set; }
+        public System.Windows.Forms.UserControl UserControl { get { return this; } }
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms) { GetSettings(ws); forms.Add(this); }
+        public void Save() { SaveSettings(ws); }
         private void cboLanguage_SelectedIndexChanged(object sender, System.EventArgs e) { }
         protected override void Dispose(bool disposing) { }
         private void InitializeComponent() { }
@@ -48,6 +52,10 @@ namespace AldaVio.SettingsForm
         public void GetSettings(Workspace ws) { }
         public void RestoreDefaults(Workspace ws) { }
         public void ShowHelp(Workspace ws) { }
+        public Workspace ws { get; set; }
+        public System.Windows.Forms.UserControl UserControl { get { return this; } }
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms) { GetSettings(ws); forms.Add(this); }
+        public void Save() { SaveSettings(ws); }
         protected override void Dispose(bool disposing) { }
         private void InitializeComponent() { }
     }

@@ -25,6 +25,24 @@ namespace AldaVio.SettingsForm
         {
         }
 
+        public Workspace ws { get; set; }
+
+        public System.Windows.Forms.UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
+        }
+
         private void InitializeGrid()
         {
         }

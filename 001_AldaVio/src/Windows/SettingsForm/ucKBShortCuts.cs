@@ -14,16 +14,10 @@ using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Loader;
 using Gibraltar;
-using ProjectDAL7;
-using ProjectDAL7.AccessViews;
-using ProjLib.Constants;
-using ProjLib.EventHandlers;
-using ProjLib.PersistForm;
-using ProjLib.Utils;
+using AldaVio.ProjectFile.DAL;
 using VectorDraw.Generics;
 using VectorDraw.Professional.vdObjects;
 
-using AldaVio.Constants;
 using AldaVio.Forms;
 
 namespace AldaVio.SettingsForm
@@ -125,6 +119,24 @@ namespace AldaVio.SettingsForm
 
         public void ShowHelp(Workspace ws)
         {
+        }
+
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
         }
 
         private void btnNew_Click(object sender, EventArgs b)

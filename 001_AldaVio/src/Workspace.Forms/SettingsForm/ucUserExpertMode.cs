@@ -81,6 +81,24 @@ namespace AldaVio.SettingsForm
 		{
 		}
 
+		public Workspace ws { get; set; }
+
+		public UserControl UserControl
+		{
+			get { return this; }
+		}
+
+		public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+		{
+			GetSettings(ws);
+			forms.Add(this);
+		}
+
+		public void Save()
+		{
+			SaveSettings(ws);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 		}

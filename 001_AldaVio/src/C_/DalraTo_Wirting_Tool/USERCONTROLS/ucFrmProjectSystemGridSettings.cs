@@ -13,17 +13,8 @@ namespace AldaVio.UserControls
     using VectorDraw.Professional.Actions;
     using VectorDraw.Professional.vdFigures;
     using VectorDraw.Professional.vdPrimaries;
-    using GALVAVIK.App.Interface;
     using GALVAVIK.Controls;
-    using GALVAVIK.ES.BLL;
-    using AldaVio.Data.Templates.Terminals;
-    using AldaVio.DataAccess;
-    using AldaVio.DataAccess.DataTypes;
-    using AldaVio.Guifx;
-    using AldaVio.ProjectSync_XFile;
     using DevExpress.XtraReports.UI;
-    using GALVAVIK.ES.Common;
-    using GALVAVIK.Devart.Entities;
     using DevExpress.XtraEditors.Repository;
 
     public class ucFrmProjectSystemGridSettings : XtraUserControl

@@ -10,10 +10,6 @@ namespace AldaVio.UserControls
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using Gibraltar.Agent;
-    using AldaVio.DataAccess;
-    using AldaVio.DataAccess.DataTypes;
-    using AldaVio.Guifx;
-    using WizardAssets.Dialogs;
 
     public class ucNewNextNumber : XtraUserControl
     {

@@ -52,6 +52,24 @@ namespace AldaVio.TALDAREN.UserControls
         {
         }
 
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
+        }
+
         protected override void Dispose(bool disposing)
         {
         }

@@ -3,8 +3,6 @@ using DevExpress.XtraLayout;
 using System.ComponentModel;
 using System.Windows.Forms;
 using AldaVio.SettingsForm;
-using AldaVio.GlobalData;
-using AldaVio.Data;
 using AldaVio.ES;
 
 namespace AldaVio.SettingsForm
@@ -55,6 +53,24 @@ namespace AldaVio.SettingsForm
 
         public void ShowHelp(Workspace ws)
         {
+        }
+
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
         }
 
         protected override void Dispose(bool disposing)
