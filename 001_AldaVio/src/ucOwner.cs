@@ -64,6 +64,24 @@ namespace AldaVio.SettingsForm
             System.Diagnostics.Process.Start(psi);
         }
 
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
+        }
+
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
@@ -258,7 +276,7 @@ namespace AldaVio.SettingsForm
             this.liAbbreviation});
             this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup1.Name = "layoutControlGroup1";
-            this.layoutControlGroup1.Padding = new DevExpress.XtraLayout.Padding(6, 6, 6, 6);
+            this.layoutControlGroup1.Padding = new DevExpress.XtraLayout.Utils.Padding(6, 6, 6, 6);
             this.layoutControlGroup1.Size = new System.Drawing.Size(625, 458);
             this.layoutControlGroup1.TextVisible = false;
             // 

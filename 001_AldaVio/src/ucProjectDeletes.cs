@@ -54,6 +54,24 @@ namespace AldaVio.SettingsForm
             System.Diagnostics.Process.Start(psi);
         }
 
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
+        }
+
         private void chkActAsLocal_CheckedChanged(object sender, EventArgs e)
         {
             if (this.chkActAsLocal.Checked)
@@ -216,7 +234,7 @@ namespace AldaVio.SettingsForm
             this.lblReuseProperties});
             this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup1.Name = "layoutControlGroup1";
-            this.layoutControlGroup1.Padding = new DevExpress.XtraLayout.Padding(6, 6, 6, 6);
+            this.layoutControlGroup1.Padding = new DevExpress.XtraLayout.Utils.Padding(6, 6, 6, 6);
             this.layoutControlGroup1.Size = new System.Drawing.Size(669, 336);
             this.layoutControlGroup1.TextVisible = false;
             // 

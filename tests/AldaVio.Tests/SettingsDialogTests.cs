@@ -35,7 +35,7 @@ namespace AldaVio.Tests
             {
                 dialog.Show();
                 var links = Find<DevExpress.XtraNavBar.NavBarControl>(dialog, "navBarControl1").Groups[0].ItemLinks;
-                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Erweiterte Zeichnungseinstellungen", "Projekt", "Projekt 2", "Projektregeln",
+                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Erweiterte Zeichnungseinstellungen", "Projekt", "Projekt 2", "Eigentümer", "Löschen", "Projektregeln",
                     "Suchfenster", "Tastenkürzel", "Expertenmodus", "Sprache", "Trassen", "Datenbank", "Systemraster", "Nächste Nummer" }, links.Select(l => l.Caption));
                 Assert.True(Find<UserControl>(dialog, "ucAppSettings").Visible);
 
@@ -130,6 +130,33 @@ namespace AldaVio.Tests
                 else
                     File.WriteAllText(file, before);
                 HostConfigurations.Instance.Load();
+            }
+        }
+    
+        [Fact]
+        public void TheOwnerPanelKeepsTheOwnerAndTheDeletesPanelKeepsOneScopeChecked()
+        {
+            using (var form = new Form())
+            {
+                var owner = new ucOwner { ws = ProjectTests.StartedWorkspace() };
+                var deletes = new ucProjectDeletes();
+                form.Controls.Add(owner);
+                form.Controls.Add(deletes);
+                form.Show();
+
+                var city = Find<TextEdit>(owner, "txtCity");
+                city.EditValue = "Kiel";
+                city.DataBindings["EditValue"].WriteValue();
+                owner.Save();
+                Assert.Contains("<City>Kiel</City>", File.ReadAllText(AldaVio.VectorDrawSet.OwnersHelper.FileName));
+
+                // local and global scope exclude each other
+                var local = Find<CheckEdit>(deletes, "chkActAsLocal");
+                var global = Find<CheckEdit>(deletes, "chkActAsGlobal");
+                local.Checked = true;
+                Assert.False(global.Checked);
+                local.Checked = false;
+                Assert.True(global.Checked);
             }
         }
     }
