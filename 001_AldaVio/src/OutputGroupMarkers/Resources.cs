@@ -12,5 +12,7 @@ namespace AldaVio
 
         /// <summary>The background of the colour picker's wheel: an empty image.</summary>
         public static Bitmap ColorWheelTransparent => new Bitmap(1, 1);
+        /// <summary>The information icon.</summary>
+        public static Bitmap info => SystemIcons.Information.ToBitmap();
     }
 }
