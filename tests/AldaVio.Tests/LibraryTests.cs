@@ -156,5 +156,18 @@ namespace AldaVio.Tests
             saved.LoadAll();
             Assert.Equal("Audio", saved.Single().SignalType);
         }
+        [Fact]
+        public void ThePublishWizardTakesTheOpenProjectsFileAndName()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            string file = ProjectTests.CreateWithWizard(ws, ProjectTests.NewFolder("Hafen"), "Hafenkran", 2024);
+            using (var wizard = new AldaVio.Dialogs.frmPublishToPortal(ws))
+            {
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                Assert.Equal("Hafen.wqp", typeof(AldaVio.Dialogs.frmPublishToPortal).GetField("_projectFile", flags).GetValue(wizard));
+                Assert.Equal("Hafen", typeof(AldaVio.Dialogs.frmPublishToPortal).GetField("_projectId", flags).GetValue(wizard));
+            }
+            ws.WQP_Close(false);
+        }
     }
 }

@@ -657,6 +657,15 @@ namespace AldaVio.Forms
                         incoming.ShowDialog(this);
                     }
                     break;
+                case "PORTAL":
+                    if (_Application.ProjectInfo != null)
+                    {
+                        using (AldaVio.Dialogs.frmPublishToPortal portal = new AldaVio.Dialogs.frmPublishToPortal(_Application))
+                        {
+                            portal.ShowDialog(this);
+                        }
+                    }
+                    break;
             }
         }
 
@@ -1857,6 +1866,13 @@ namespace AldaVio.Forms
             this.barButtonItem84.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItem84);
             this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem84);
+            this.barButtonItem85 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem85.Caption = "Im Portal veröffentlichen";
+            this.barButtonItem85.Name = "barButtonItem85";
+            this.barButtonItem85.Tag = "PORTAL";
+            this.barButtonItem85.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem85);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem85);
             this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
             this.ribbonPageGroupLibrary.Text = "Bibliothek";
             this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);

@@ -2,7 +2,6 @@ using DevExpress.XtraWizard;
 using AldaVio.ProjectFile.DAL;
 using System;
 using System.ComponentModel;
-using AldaVio.ODA;
 using AldaVio.ES.Common.Helpers;
 using System.IO;
 using DevExpress.XtraEditors;
