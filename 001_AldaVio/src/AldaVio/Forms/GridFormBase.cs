@@ -1,0 +1,182 @@
+using System;
+using DevExpress.XtraBars;
+
+namespace AldaVio.Forms
+{
+    /// <summary>
+    /// The base of the list windows that show a grid: the grid and its view, a ribbon with the Tools menu and Import,
+    /// and the hyperlink editor of the grid's cells; the windows fill the grid and answer the tools
+    /// </summary>
+    public class GridFormBase : DevExpress.XtraBars.Ribbon.RibbonForm
+    {
+        #region Constructors
+        public GridFormBase()
+        {
+            InitializeComponent();
+        }
+
+        public GridFormBase(Workspace ws)
+            : this()
+        {
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>The grid of the window</summary>
+        public DevExpress.XtraGrid.GridControl GridControl
+        {
+            get { return gridControl1; }
+        }
+
+        /// <summary>The view of the window's grid</summary>
+        public DevExpress.XtraGrid.Views.Grid.GridView View
+        {
+            get { return gridView1; }
+        }
+
+        /// <summary>Whether the window has answered the request for help itself</summary>
+        public bool HelpRequestedHandled { get; set; }
+        #endregion
+
+        #region Tools and import
+        private void bbiTool1_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OnTool1Click(sender, e);
+        }
+
+        private void bbiTool2_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OnTool2Click(sender, e);
+        }
+
+        private void bbiTool3_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OnTool3Click(sender, e);
+        }
+
+        private void bbiTool4_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OnTool4Click(sender, e);
+        }
+
+        private void bbiImport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DoImport();
+        }
+
+        private void repositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
+        {
+            OnRepositoryItemHyperLinkEdit1_Click(sender, e);
+        }
+
+        /// <summary>Called when tool 1 is clicked</summary>
+        public virtual void OnTool1Click(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        /// <summary>Called when tool 2 is clicked</summary>
+        public virtual void OnTool2Click(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        /// <summary>Called when tool 3 is clicked</summary>
+        public virtual void OnTool3Click(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        /// <summary>Called when tool 4 is clicked</summary>
+        public virtual void OnTool4Click(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        /// <summary>Imports into the window's list</summary>
+        public virtual void DoImport()
+        {
+        }
+
+        /// <summary>Called when a hyperlink of the grid is clicked</summary>
+        public virtual void OnRepositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region Designer
+        private System.ComponentModel.IContainer components;
+        public DevExpress.XtraGrid.GridControl gridControl1;
+        public DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        public DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit repositoryItemHyperLinkEdit1;
+        public DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl1;
+        public DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
+        public DevExpress.XtraBars.Ribbon.RibbonPageGroup pageGroupTools;
+        public BarSubItem bsiTools;
+        public BarButtonItem bbiTool1;
+        public BarButtonItem bbiTool2;
+        public BarButtonItem bbiTool3;
+        public BarButtonItem bbiTool4;
+        public BarButtonItem bbiImport;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.pageGroupTools = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.bsiTools = new BarSubItem();
+            this.bbiTool1 = new BarButtonItem();
+            this.bbiTool2 = new BarButtonItem();
+            this.bbiTool3 = new BarButtonItem();
+            this.bbiTool4 = new BarButtonItem();
+            this.bbiImport = new BarButtonItem();
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.repositoryItemHyperLinkEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit();
+            this.SuspendLayout();
+            // 
+            // ribbonControl1: the Tools menu and Import
+            // 
+            this.bsiTools.Caption = "Tools";
+            this.bsiTools.AddItems(new BarItem[] { this.bbiTool1, this.bbiTool2, this.bbiTool3, this.bbiTool4 });
+            this.bbiTool1.Caption = "Tool 1";
+            this.bbiTool2.Caption = "Tool 2";
+            this.bbiTool3.Caption = "Tool 3";
+            this.bbiTool4.Caption = "Tool 4";
+            this.bbiImport.Caption = "Import";
+            this.bbiTool1.ItemClick += new ItemClickEventHandler(this.bbiTool1_ItemClick);
+            this.bbiTool2.ItemClick += new ItemClickEventHandler(this.bbiTool2_ItemClick);
+            this.bbiTool3.ItemClick += new ItemClickEventHandler(this.bbiTool3_ItemClick);
+            this.bbiTool4.ItemClick += new ItemClickEventHandler(this.bbiTool4_ItemClick);
+            this.bbiImport.ItemClick += new ItemClickEventHandler(this.bbiImport_ItemClick);
+            this.ribbonControl1.Items.AddRange(new BarItem[] { this.bsiTools, this.bbiTool1, this.bbiTool2, this.bbiTool3, this.bbiTool4, this.bbiImport });
+            this.pageGroupTools.ItemLinks.Add(this.bsiTools);
+            this.pageGroupTools.ItemLinks.Add(this.bbiImport);
+            this.pageGroupTools.Text = "Tools";
+            this.ribbonPage1.Groups.Add(this.pageGroupTools);
+            this.ribbonPage1.Text = "Liste";
+            this.ribbonControl1.Pages.Add(this.ribbonPage1);
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.RepositoryItems.Add(this.repositoryItemHyperLinkEdit1);
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.Name = "gridControl1";
+            this.repositoryItemHyperLinkEdit1.Click += new EventHandler(this.repositoryItemHyperLinkEdit1_Click);
+            // 
+            // GridFormBase
+            // 
+            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.Controls.Add(this.gridControl1);
+            this.Controls.Add(this.ribbonControl1);
+            this.Ribbon = this.ribbonControl1;
+            this.ResumeLayout(false);
+        }
+        #endregion
+    }
+}
