@@ -114,6 +114,7 @@ namespace AldaVio
         {
             CommandLineArgs = args;
             _settings = new Settings(this);
+            QueryReportDataSource += Workspace_QueryReportDataSource;
         }
 
         public static Workspace GetWorkSpace(string[] args)

@@ -129,6 +129,12 @@ namespace DevExpress.XtraReports.UI
     }
     public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; public object MultiColumn { get; set; } }
     public class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
+    public class GroupHeaderBand : Band
+    {
+        public override BandKind BandKind => BandKind.GroupHeader;
+        public List<GroupField> GroupFields { get; } = new List<GroupField>();
+    }
+    public class XRLabel : XRControl { }
     public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
     public class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
     public class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
@@ -219,7 +225,7 @@ namespace DevExpress.XtraReports.UserDesigner
 {
     public enum ReportCommand { None, NewReport, NewReportWizard, OpenFile, SaveFile, SaveFileAs, Exit, Close, ShowPreviewTab, ShowDesignerTab, ShowScriptsTab, ShowHTMLViewTab, Undo, Redo, ShowTabbedInterface, ShowWindowInterface }
     public enum CommandVisibility { None, Menu, Toolbar, All }
-    public class XRDesignPanel : Panel
+    public partial class XRDesignPanel : Panel
     {
         public UI.XtraReport Report { get; private set; }
         public string FileName { get; set; }
@@ -228,8 +234,21 @@ namespace DevExpress.XtraReports.UserDesigner
         public void OpenReport(string fileName) { FileName = fileName; Report = new UI.XtraReport(); }
         public void SaveReport(string fileName) { FileName = fileName; ReportChanged = false; }
         public void SaveReport() { ReportChanged = false; }
-        public void ExecCommand(ReportCommand command) { }
+        public void ExecCommand(ReportCommand command)
+        {
+            foreach (var handler in _handlers.ToArray())
+            {
+                bool next = false;
+                if (handler.CanHandleCommand(command, ref next)) { handler.HandleCommand(command, new object[0]); if (!next) return; }
+            }
+        }
         public void SetCommandVisibility(ReportCommand command, CommandVisibility visibility) { }
+    }
+    // The designer panel hands each command to the first registered handler that takes it.
+    public partial class XRDesignPanel
+    {
+        readonly List<ICommandHandler> _handlers = new List<ICommandHandler>();
+        public void AddCommandHandler(ICommandHandler handler) { _handlers.Insert(0, handler); }
     }
     public interface ICommandHandler
     {
@@ -275,7 +294,10 @@ namespace DevExpress.XtraReports.Design
     }
 }
 
-namespace DevExpress.XtraReports.Wizards { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraReports.Wizards
+{
+    public enum ReportLayout { Columnar, Tabular, Justified, AlignLeft1, AlignLeft2, Stepped, Block, Outline1, Outline2 }
+}
 
 namespace DevExpress.Utils
 {

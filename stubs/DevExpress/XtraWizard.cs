@@ -57,7 +57,7 @@ namespace DevExpress.XtraWizard
     {
         readonly WizardControl _owner;
         internal WizardPageCollection(WizardControl owner) { _owner = owner; }
-        public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) Add(p); }
+        public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) if (!Contains(p)) Add(p); }
         protected override void InsertItem(int index, BaseWizardPage item) { base.InsertItem(index, item); if (item.Parent != _owner.Body) _owner.Body.Controls.Add(item); _owner.ShowPage(); }
         protected override void RemoveItem(int index) { _owner.Body.Controls.Remove(this[index]); base.RemoveItem(index); _owner.ShowPage(); }
     }

@@ -1050,6 +1050,9 @@ namespace AldaVio.Forms
 
         private void reportGallery_GalleryItemClick(object sender, DevExpress.XtraBars.Ribbon.GalleryItemClickEventArgs e)
         {
+            frmReports reports = new frmReports(_Application);
+            ShowChildForm(reports);
+            reports.OpenReport(e.Item.Caption, e.Item.Tag as BlankReport);
         }
 
         public void ClearReportGallery()
@@ -1075,6 +1078,7 @@ namespace AldaVio.Forms
 
         private void OnReportItemClick(object sender, ItemClickEventArgs e)
         {
+            ShowChildForm(new frmReports(_Application));
         }
 
         private void barItem_ItemClick33(object sender, ItemClickEventArgs e)

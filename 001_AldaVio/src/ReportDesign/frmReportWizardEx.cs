@@ -13,6 +13,7 @@ using InputBoxes;
 using AldaVio.ReportDesign;
 using AldaVio.ProjectFile.DAL;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 namespace AldaVio.ReportDesign
 {
     public class ListBoxItemObj
@@ -152,6 +153,8 @@ namespace AldaVio.ReportDesign
         {
             this.cablesCollection = new AldaVio.ProjectFile.DAL.CablesDrawingsCablesCollection(this.ws.Project.CablesDrawings);
             this.cablesCollection.LoadAllFields();
+            foreach (string field in this.cablesCollection.Fields)
+                this.fieldsListBox.Items.Add(new ListBoxItemObj() { DisplayName = field, Tag = field });
             this.tubeHosesListBox.SelectedIndexChanged -=
                new EventHandler(tubeHosesListBox_SelectedIndexChanged);
             HashSet<string> HashSec = new HashSet<string>();
@@ -284,11 +287,20 @@ namespace AldaVio.ReportDesign
                         this.TheWizard.ReportDescription = "";
                     }
                     this.TheWizard.ReportTitle = descriptionTextBox.Text;
+                    this.groupingControl.InitControl((AldaVioStandardReportWizard)TheWizard);
+                }
+                if (e.Page == groupingPage)
+                {
+                    this.groupingControl.PopulateGrouping();
+                    if (((AldaVioStandardReportWizard)TheWizard).GroupFields.Count > 0)
+                        this.reportLayoutControl.InitGroupLayoutControl((AldaVioStandardReportWizard)TheWizard);
+                    else
+                        this.reportLayoutControl.InitUnGroupedLayoutControl((AldaVioStandardReportWizard)TheWizard);
                 }
                 if (e.Page == pageLayoutPage && !Workspace.bOpenProjectMode)
                 {
                     this.groupingControl.PopulateGrouping();
-                    this.reportLayoutControl.UpdateReport();
+                    this.reportLayoutControl.ApplyChanges();
                 }
                 if (e.Page == pageLayoutPage && Workspace.bOpenProjectMode)
                 {

@@ -229,9 +229,9 @@ namespace AldaVio.ReportDesign
             float top = this.Padding.Top;
             float scaleX = (float)width / this.LabelInfo.PageWidth;
             float scaleY = (float)height / this.LabelInfo.PageHeight;
-            float labelLeft = left + (float.IsNaN(this.LabelInfo.LeftMargin) ? 0f : this.LabelInfo.LeftMargin * scaleX);
+            float labelLeft = left + (float.IsNaN(this.LabelInfo.SideMargin) ? 0f : this.LabelInfo.SideMargin * scaleX);
             float labelTop = top + (float.IsNaN(this.LabelInfo.TopMargin) ? 0f : this.LabelInfo.TopMargin * scaleY);
-            if (drawSideMargins && !string.IsNullOrEmpty(this.SRSideMargins) && !float.IsNaN(this.LabelInfo.LeftMargin))
+            if (drawSideMargins && !string.IsNullOrEmpty(this.SRSideMargins) && !float.IsNaN(this.LabelInfo.SideMargin))
             {
                 g.DrawLine(this.GuidePen, labelLeft, top, labelLeft, top + height);
                 this.DrawString(g, this.SRSideMargins, new RectangleF(labelLeft + 2f, top + height / 4f, this.MeasureWidth(g, this.SRSideMargins) + 1f, this.MeasureHeight(g, this.SRSideMargins) + 1f), StringAlignment.Near, StringAlignment.Near);
@@ -241,27 +241,27 @@ namespace AldaVio.ReportDesign
                 g.DrawLine(this.GuidePen, left, labelTop, left + width, labelTop);
                 this.DrawString(g, this.SRTopMargin, new RectangleF(left + width / 4f, labelTop + 1f, this.MeasureWidth(g, this.SRTopMargin) + 1f, this.MeasureHeight(g, this.SRTopMargin) + 1f), StringAlignment.Near, StringAlignment.Near);
             }
-            if (!string.IsNullOrEmpty(this.SRVertPitch) && !float.IsNaN(this.LabelInfo.VertPitch))
+            if (!string.IsNullOrEmpty(this.SRVertPitch) && !float.IsNaN(this.LabelInfo.VPitch))
             {
-                float y = labelTop + this.LabelInfo.VertPitch * scaleY;
+                float y = labelTop + this.LabelInfo.VPitch * scaleY;
                 g.DrawLine(this.GuidePen, left, y, left + width, y);
                 this.DrawString(g, this.SRVertPitch, new RectangleF(left + width / 2f, y + 1f, this.MeasureWidth(g, this.SRVertPitch) + 1f, this.MeasureHeight(g, this.SRVertPitch) + 1f), StringAlignment.Near, StringAlignment.Near);
             }
-            if (!string.IsNullOrEmpty(this.SRHorizPitch) && !float.IsNaN(this.LabelInfo.HorizPitch))
+            if (!string.IsNullOrEmpty(this.SRHorizPitch) && !float.IsNaN(this.LabelInfo.HPitch))
             {
-                float x = labelLeft + this.LabelInfo.HorizPitch * scaleX;
+                float x = labelLeft + this.LabelInfo.HPitch * scaleX;
                 g.DrawLine(this.GuidePen, x, top, x, top + height);
                 this.DrawString(g, this.SRHorizPitch, new RectangleF(x + 2f, top + height / 2f, this.MeasureWidth(g, this.SRHorizPitch) + 1f, this.MeasureHeight(g, this.SRHorizPitch) + 1f), StringAlignment.Near, StringAlignment.Near);
             }
-            if (!string.IsNullOrEmpty(this.SRWidth) && !float.IsNaN(this.LabelInfo.Width))
+            if (!string.IsNullOrEmpty(this.SRWidth) && !float.IsNaN(this.LabelInfo.LabelWidth))
             {
-                float x = labelLeft + this.LabelInfo.Width * scaleX;
+                float x = labelLeft + this.LabelInfo.LabelWidth * scaleX;
                 g.DrawLine(this.GuidePen, x, top, x, top + height);
                 this.DrawString(g, this.SRWidth, new RectangleF(x + 2f, top + height * 3f / 4f, this.MeasureWidth(g, this.SRWidth) + 1f, this.MeasureHeight(g, this.SRWidth) + 1f), StringAlignment.Near, StringAlignment.Near);
             }
-            if (!string.IsNullOrEmpty(this.SRHeight) && !float.IsNaN(this.LabelInfo.Height))
+            if (!string.IsNullOrEmpty(this.SRHeight) && !float.IsNaN(this.LabelInfo.LabelHeight))
             {
-                float y = labelTop + this.LabelInfo.Height * scaleY;
+                float y = labelTop + this.LabelInfo.LabelHeight * scaleY;
                 g.DrawLine(this.GuidePen, left, y, left + width, y);
                 this.DrawString(g, this.SRHeight, new RectangleF(left + width * 3f / 4f, y + 1f, this.MeasureWidth(g, this.SRHeight) + 1f, this.MeasureHeight(g, this.SRHeight) + 1f), StringAlignment.Near, StringAlignment.Near);
             }
@@ -273,21 +273,21 @@ namespace AldaVio.ReportDesign
 
         private void DrawLabels(Graphics g, int width, int height, bool fill)
         {
-            if (float.IsNaN(this.LabelInfo.Width) || float.IsNaN(this.LabelInfo.Height))
+            if (float.IsNaN(this.LabelInfo.LabelWidth) || float.IsNaN(this.LabelInfo.LabelHeight))
                 return;
             float scaleX = (float)width / this.LabelInfo.PageWidth;
             float scaleY = (float)height / this.LabelInfo.PageHeight;
-            float leftMargin = float.IsNaN(this.LabelInfo.LeftMargin) ? 0f : this.LabelInfo.LeftMargin;
+            float leftMargin = float.IsNaN(this.LabelInfo.SideMargin) ? 0f : this.LabelInfo.SideMargin;
             float topMargin = float.IsNaN(this.LabelInfo.TopMargin) ? 0f : this.LabelInfo.TopMargin;
-            float horizPitch = float.IsNaN(this.LabelInfo.HorizPitch) ? this.LabelInfo.Width : this.LabelInfo.HorizPitch;
-            float vertPitch = float.IsNaN(this.LabelInfo.VertPitch) ? this.LabelInfo.Height : this.LabelInfo.VertPitch;
+            float horizPitch = float.IsNaN(this.LabelInfo.HPitch) ? this.LabelInfo.LabelWidth : this.LabelInfo.HPitch;
+            float vertPitch = float.IsNaN(this.LabelInfo.VPitch) ? this.LabelInfo.LabelHeight : this.LabelInfo.VPitch;
             int across = Math.Max(1, (int)this.LabelInfo.NumbersAccross);
             int down = Math.Max(1, (int)this.LabelInfo.NumbersDown);
             for (int row = 0; row < down; row++)
             {
                 for (int column = 0; column < across; column++)
                 {
-                    RectangleF labelBounds = new RectangleF(this.Padding.Left + (leftMargin + column * horizPitch) * scaleX, this.Padding.Top + (topMargin + row * vertPitch) * scaleY, this.LabelInfo.Width * scaleX, this.LabelInfo.Height * scaleY);
+                    RectangleF labelBounds = new RectangleF(this.Padding.Left + (leftMargin + column * horizPitch) * scaleX, this.Padding.Top + (topMargin + row * vertPitch) * scaleY, this.LabelInfo.LabelWidth * scaleX, this.LabelInfo.LabelHeight * scaleY);
                     DrawRoundedRectangle(g, this.MarginBrush, this.NormalPen, Rectangle.Round(labelBounds), 3, fill);
                 }
             }

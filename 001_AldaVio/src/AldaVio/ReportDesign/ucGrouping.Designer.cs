@@ -6,7 +6,7 @@ namespace AldaVio.ReportDesign
     using DevExpress.XtraPrinting.Native;
     using DevExpress.XtraEditors;
 
-    public class ucGrouping: DevExpress.XtraEditors.XtraUserControl   {
+    public partial class ucGrouping: DevExpress.XtraEditors.XtraUserControl   {
 
         internal class PagePreviewPainter : PagePreviewPainterBase
         {

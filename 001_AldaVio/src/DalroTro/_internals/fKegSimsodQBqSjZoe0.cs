@@ -55,5 +55,9 @@ public class WizardCommandHandler : ICommandHandler
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void HandleCommand(ReportCommand command, object[] args)
 	{
+		if (command == ReportCommand.NewReportWizard)
+		{
+			parentForm.RunReportWizard();
+		}
 	}
 }

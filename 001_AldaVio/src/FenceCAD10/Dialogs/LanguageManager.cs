@@ -15,6 +15,8 @@ namespace AldaVio
             { "IDS_FILESELECT_DESCRIPTION", "File" },
             { "IDS_OK", "OK" },
             { "IDS_CANCEL", "Cancel" },
+            { "mnuTapeDrawing", "Tape Drawings" },
+            { "ptrMenu", "Menu" },
         };
 
         public string GetString(string id)

@@ -92,8 +92,8 @@ namespace AldaVio.PDF
             thisfileLoaded = false;
             readOnly = true;
             this.btnInspect.Visibility = BarItemVisibility.Never;
-            pdfRibbonPage1.Text = ws.LangManager.GetString("mnuTapeDrawing");
-            applicationMenu1.Text = ws.LangManager.GetString("ptrMenu");
+            pdfRibbonPage1.Text = ws.LanguageManager.GetString("mnuTapeDrawing");
+            applicationMenu1.Text = ws.LanguageManager.GetString("ptrMenu");
         }
         #endregion
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace AldaVio.ReportDesign
 {
-	public class LabelInfo
+	public partial class LabelInfo
 	{
 		private float labelWidth;
 
