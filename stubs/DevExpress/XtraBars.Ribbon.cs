@@ -303,11 +303,13 @@ namespace DevExpress.XtraBars.Ribbon
         public new bool AllowFormGlass { get; set; }
     }
 
-    public class ApplicationMenu : PopupMenu
+    public class ApplicationMenu : PopupMenu, ISupportInitialize
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
         public string Text { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class RibbonMiniToolbar : Component

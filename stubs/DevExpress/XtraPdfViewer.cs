@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraPdfViewer: a viewer panel that remembers the loaded PDF document, and its bar items; pages are not rendered.
+// Stand-in for DevExpress.XtraPdfViewer: a viewer panel that reads a PDF file, remembers the document and counts its pages, and its bar items; pages are not rendered.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,7 +22,16 @@ namespace DevExpress.XtraPdfViewer
         public bool ReadOnly { get; set; }
         public object MenuManager { get; set; }
         public event PdfDocumentChangedEventHandler DocumentChanged;
-        public void LoadDocument(string path) { DocumentFilePath = path; PageCount = 1; _label.Text = System.IO.Path.GetFileName(path); DocumentChanged?.Invoke(this, new PdfDocumentChangedEventArgs(path)); }
+        // Reads the file; one that is not a PDF document is refused as the viewer refuses it.
+        public void LoadDocument(string path)
+        {
+            string text = System.Text.Encoding.ASCII.GetString(System.IO.File.ReadAllBytes(path));
+            if (!text.StartsWith("%PDF-")) throw new System.IO.InvalidDataException("The file is not a PDF document: " + path);
+            DocumentFilePath = path;
+            PageCount = System.Text.RegularExpressions.Regex.Matches(text, @"/Type\s*/Page(?![a-z])").Count;
+            _label.Text = System.IO.Path.GetFileName(path);
+            DocumentChanged?.Invoke(this, new PdfDocumentChangedEventArgs(path));
+        }
         public void LoadDocument(System.IO.Stream stream) { DocumentFilePath = ""; PageCount = 1; DocumentChanged?.Invoke(this, new PdfDocumentChangedEventArgs("")); }
         public void CloseDocument() { DocumentFilePath = null; PageCount = 0; _label.Text = ""; }
         public void Print() { }
@@ -31,7 +40,7 @@ namespace DevExpress.XtraPdfViewer
 
 namespace DevExpress.XtraPdfViewer.Bars
 {
-    public class PdfBarController : Component { public PdfBarController() { } public PdfBarController(IContainer container) { container?.Add(this); } public PdfViewer Control { get; set; } public List<XtraBars.BarItem> BarItems { get; } = new List<XtraBars.BarItem>(); }
+    public class PdfBarController : Component, ISupportInitialize { public PdfBarController() { } public PdfBarController(IContainer container) { container?.Add(this); } public PdfViewer Control { get; set; } public List<XtraBars.BarItem> BarItems { get; } = new List<XtraBars.BarItem>(); public void BeginInit() { } public void EndInit() { } }
     public class PdfRibbonPage : XtraBars.Ribbon.RibbonPage { }
     public class PdfFileRibbonPageGroup : XtraBars.Ribbon.RibbonPageGroup { }
     public class PdfNavigationRibbonPageGroup : XtraBars.Ribbon.RibbonPageGroup { }

@@ -67,7 +67,7 @@ namespace Gibraltar.Agent
             }
         }
 
-        private static void Write(string severity, string text)
+        internal static void Write(string severity, string text)
         {
             lock (sync)
             {

@@ -80,5 +80,64 @@ namespace AldaVio.Tests
             }
             ws.WQP_Close(false);
         }
+
+        [Fact]
+        public void TheLabelPreviewPlacesAsManyLabelsAcrossAndDownAsTheChosenPaperHolds()
+        {
+            using (var options = new ucLabelOptions())
+            {
+                options.LabelSetup = new LabelSetup();
+                var paper = Field<DevExpress.XtraEditors.ComboBoxEdit>(options, "paperComboBox");
+                Assert.Equal("Letter", paper.Text);
+                Assert.Equal(new[] { 3f, 10f }, new[] { options.Preview.LabelInfo.NumbersAccross, options.Preview.LabelInfo.NumbersDown });
+
+                paper.SelectedIndex = paper.Items.IndexOf("A4");
+                Assert.Equal(new[] { 3f, 11f }, new[] { options.Preview.LabelInfo.NumbersAccross, options.Preview.LabelInfo.NumbersDown });
+                Assert.Equal(new[] { 827f, 1169f }, new[] { options.Preview.LabelInfo.PageWidth, options.Preview.LabelInfo.PageHeight });
+            }
+        }
+
+        [Fact]
+        public void ThePdfViewerHoldsThePdfFileItOpensAndRefusesAnotherFile()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            string folder = ProjectTests.NewFolder("Pdf");
+            System.IO.Directory.CreateDirectory(folder);
+            string pdfFile = System.IO.Path.Combine(folder, "Tape.pdf");
+            System.IO.File.WriteAllText(pdfFile, "%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n2 0 obj << /Type /Pages /Kids [3 0 R 4 0 R] /Count 2 >> endobj\n"
+                + "3 0 obj << /Type /Page /Parent 2 0 R >> endobj\n4 0 obj << /Type /Page /Parent 2 0 R >> endobj\ntrailer << /Root 1 0 R >>\n%%EOF\n");
+            string textFile = System.IO.Path.Combine(folder, "Notes.txt");
+            System.IO.File.WriteAllText(textFile, "no pdf");
+
+            using (var pdf = new AldaVio.PDF.frmPDF(ws))
+            {
+                Assert.True(pdf.OpenPDF(pdfFile));
+                var viewer = Field<DevExpress.XtraPdfViewer.PdfViewer>(pdf, "pdfViewer1");
+                Assert.Equal(new object[] { pdfFile, pdfFile, 2 }, new object[] { pdf.FileName, viewer.DocumentFilePath, viewer.PageCount });
+
+                Assert.False(pdf.OpenPDF(textFile));
+                Assert.Contains("not a PDF document", pdf.LastError);
+                Assert.Equal(pdfFile, viewer.DocumentFilePath);
+            }
+        }
+
+        [Fact]
+        public void ACaliperWritesItsMeasureToTheLogAndWarnsWhenItRunsPastItsTime()
+        {
+            string log = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Gibraltar", AppDomain.CurrentDomain.FriendlyName + ".log");
+            string name = "Report build " + Guid.NewGuid().ToString("N");
+            using (var caliper = new Gibraltar.Agent.Caliper(name, TimeSpan.FromMilliseconds(1)))
+            {
+                caliper.Start();
+                System.Threading.Thread.Sleep(20);
+                caliper.Stop();
+                Assert.True(caliper.ElapsedMilliseconds >= 20);
+            }
+            string text;
+            using (var reader = new System.IO.StreamReader(new System.IO.FileStream(log, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite)))
+                text = reader.ReadToEnd();
+            Assert.Contains("Performance of '" + name + "' is sub-optimal.", text);
+            Assert.Matches("Metric " + name + ": [0-9.]+ ms", text);
+        }
     }
 }

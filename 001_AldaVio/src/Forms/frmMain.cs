@@ -262,6 +262,7 @@ namespace AldaVio.Forms
         private DevExpress.XtraBars.BarEditItem barEditItem6;
         private DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar repositoryItemMarqueeProgressBar1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem79;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemOpenPdf;
         private DevExpress.XtraBars.BarButtonItem barButtonItem80;
         private DevExpress.XtraBars.BarButtonItem barButtonItem81;
         private DevExpress.XtraBars.BarButtonItem barButtonItem82;
@@ -1081,6 +1082,27 @@ namespace AldaVio.Forms
             ShowChildForm(new frmReports(_Application));
         }
 
+        private void OnOpenPdfItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "PDF (*.pdf)|*.pdf" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                AldaVio.PDF.frmPDF pdf = new AldaVio.PDF.frmPDF(_Application);
+                if (pdf.OpenPDF(dialog.FileName))
+                {
+                    ShowChildForm(pdf);
+                }
+                else
+                {
+                    MessageBox.Show(this, pdf.LastError, "PDF");
+                    pdf.Dispose();
+                }
+            }
+        }
+
         private void barItem_ItemClick33(object sender, ItemClickEventArgs e)
         {
         }
@@ -1390,6 +1412,7 @@ namespace AldaVio.Forms
             this.barButtonItem78 = new DevExpress.XtraBars.BarButtonItem();
             this.reportGallery = new DevExpress.XtraBars.RibbonGalleryBarItem();
             this.barButtonItem79 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemOpenPdf = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
@@ -1535,6 +1558,7 @@ namespace AldaVio.Forms
                 this.barButtonItem78,
                 this.reportGallery,
                 this.barButtonItem79,
+                this.barButtonItemOpenPdf,
                 this.statusInfoItem,
                 this.lblCoord,
                 this.barEditItem5,
@@ -1735,6 +1759,7 @@ namespace AldaVio.Forms
             // 
             this.ribbonPageGroup10.ItemLinks.Add(this.reportGallery);
             this.ribbonPageGroup10.ItemLinks.Add(this.barButtonItem79);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barButtonItemOpenPdf);
             this.ribbonPageGroup10.Name = "ribbonPageGroup10";
             this.ribbonPageGroup10.Text = "Berichte";
             this.ribbonPageGroup10.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
@@ -1955,6 +1980,9 @@ namespace AldaVio.Forms
             this.barButtonItem79.Caption = "Bericht öffnen";
             this.barButtonItem79.Name = "barButtonItem79";
             this.barButtonItem79.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnReportItemClick);
+            this.barButtonItemOpenPdf.Caption = "PDF öffnen";
+            this.barButtonItemOpenPdf.Name = "barButtonItemOpenPdf";
+            this.barButtonItemOpenPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOpenPdfItemClick);
             // 
             // further command items
             // 

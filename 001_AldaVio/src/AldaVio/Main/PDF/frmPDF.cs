@@ -140,12 +140,12 @@ namespace AldaVio.PDF
                 }
                 else
                 {
-                    VectorDraw.Professional.Dialogs.vdMessageBox mbox = new VectorDraw.Professional.Dialogs.vdMessageBox("Could not find the helpfile:\n" + Settings.HelpFilePath + "\nSet the correct file in Settings\\Help", "Error", VectorDraw.Professional.Dialogs.MessageBoxButtons.OK, VectorDraw.Professional.Dialogs.Icon.Error, 0, true);
+                    VectorDraw.Professional.Dialogs.vdMessageBox mbox = new VectorDraw.Professional.Dialogs.vdMessageBox("Could not find the helpfile:\n" + Settings.HelpFilePath + "\nSet the correct file in Settings\\Help", "Error", VectorDraw.Professional.Dialogs.MessageBoxButtons.OK, MessageBoxIcon.Error, 0, true);
                 }
             }
             else
             {
-                VectorDraw.Professional.Dialogs.vdMessageBox mbox = new VectorDraw.Professional.Dialogs.vdMessageBox("The helpfile name is not set.\nSet the correct file path in Settings\\Help", "Error", VectorDraw.Professional.Dialogs.MessageBoxButtons.OK, VectorDraw.Professional.Dialogs.Icon.Error, 0, true);
+                VectorDraw.Professional.Dialogs.vdMessageBox mbox = new VectorDraw.Professional.Dialogs.vdMessageBox("The helpfile name is not set.\nSet the correct file path in Settings\\Help", "Error", VectorDraw.Professional.Dialogs.MessageBoxButtons.OK, MessageBoxIcon.Error, 0, true);
             }
         }
         #endregion
