@@ -44,5 +44,19 @@ namespace DevExpress.XtraEditors.Controls
     public class Localizer : DevExpress.Utils.Localization.XtraLocalizer<StringId>
     {
         public static Localizer Active { get; set; } = new Localizer();
+        public override string GetLocalizedString(StringId id)
+        {
+            switch (id)
+            {
+                case StringId.ReportWizardNextBtn: return "Next >";
+                case StringId.ReportWizardBackBtn: return "< Back";
+                case StringId.ReportWizardFinishBtn: return "Finish";
+                case StringId.ReportWizardSectionLabel: return "Sections";
+                case StringId.ReportWizardTubeHoseLabel: return "Tube hoses";
+                case StringId.ReportWizardSelectSectionMessage: return "(select a section)";
+                case StringId.ReportWizardSelectTubeHoseMessage: return "(select a tube hose)";
+                default: return base.GetLocalizedString(id);
+            }
+        }
     }
 }

@@ -159,7 +159,7 @@ namespace DevExpress.XtraReports.UI
         public XtraReport() { }
         public XtraPrinting.PrintingSystemBase PrintingSystem { get; } = new XtraPrinting.PrintingSystem();
         public Parameters.ParameterCollection Parameters { get; } = new Parameters.ParameterCollection();
-        public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
+        public XRControlStyleSheet StyleSheet { get; set; } = new XRControlStyleSheet();
         public string PrinterName { get; set; }
         public bool Landscape { get; set; }
         public PaperKind PaperKind { get; set; } = PaperKind.A4;
