@@ -17,6 +17,8 @@ namespace AldaVio
             { "IDS_CANCEL", "Cancel" },
             { "LI_Millimeters", "Millimeters" },
             { "LI_Inches", "Inches" },
+            { "mnuTapeDrawing", "Tape Drawings" },
+            { "ptrMenu", "Menu" },
         };
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using VectorDraw.Professional.vdObjects;
+using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio
 {
@@ -71,6 +72,9 @@ namespace AldaVio
         public ProjectDrawings Drawings { get; private set; }
 
         public ProjectMeasuringUnits MeasuringUnits { get; private set; }
+
+        /// <summary>The project's cables by drawing, as the report wizard reads them</summary>
+        public CablesDrawings CablesDrawings { get; } = new CablesDrawings();
 
         // the one row of the table, the table made with its columns and default row where the file has none
         private DataRow Row(string tableName, DataColumn[] columns)
