@@ -23,6 +23,9 @@ namespace AldaVio.Tests
         internal static frmMain MainWindowWithProject(string name, out Workspace ws)
         {
             ws = ProjectTests.StartedWorkspace();
+            ws.WQP_Close(false);
+            ws.ActiveDrawing = null;
+            ws.AutoCommand = Enums.AutoCommandTypes.None;
             var main = new frmMain(ws);
             typeof(Workspace).GetMethod("SetMainForm", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(frmMain) }, null).Invoke(ws, new object[] { main });
             main.Show();
@@ -181,6 +184,53 @@ namespace AldaVio.Tests
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), cable.PenColor.SystemColor.ToArgb());
             Assert.True(window.IsDirty);
             window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ACablesNumberAndCoresChangeThroughTheirDialogsInTheDrawingAndTheProject()
+        {
+            var main = MainWindowWithProject("Oberhafen", out Workspace ws);
+            ws.DataAccess.CablesCollection.AddNew().Number = "4";
+            ws.DataAccess.CablesCollection.Save();
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Trasse", d =>
+            {
+                var line = new vdPolyline(d, new Vertexes(new[] { new gPoint(-50, 0), new gPoint(50, 0) }));
+                var text = new vdText(d, "4", new gPoint(0, 30), 2.5);
+                XDataFunctions.SetWCXD(line, "CABLE", "4", "", "", "", "", "A", "B", "1");
+                XDataFunctions.SetWCXD(text, "CABLETEXT", "4", "", "", "", "", "A", "B", "1");
+                d.Model.Entities.AddItem(line);
+                d.Model.Entities.AddItem(text);
+            }));
+            Click(window, 0, 0, MouseButtons.Right);
+            using (new Dialogs(d =>
+            {
+                d.Controls.Find("txtInput", true).Single().Text = "K-7";
+                ((Button)d.Controls.Find("btnOk", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.popAldaVioCable, "Kabelnummer…").PerformClick();
+            }
+            using (new Dialogs(d =>
+            {
+                ((DevExpress.XtraEditors.SpinEdit)d.Controls.Find("spinEditValue", true).Single()).Value = 5;
+                ((Button)d.Controls.Find("btnOK", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.popAldaVioCable, "Adern…").PerformClick();
+            }
+            Assert.Equal("K-7", window.Document.Model.Entities.OfType<vdText>().Single().TextString);
+            Assert.Equal("K-7", XDataFunctions.GetWCDB_REF_1(window.Document.Model.Entities.OfType<vdPolyline>().Single()));
+            window.CloseWithoutSave();
+            string file = ws.ProjectFileName;
+            ws.WQP_Close(false);
+            ws.WQP_Open(file);
+            var cable = ws.DataAccess.CablesCollection.Single();
+            Assert.Equal("K-7", cable.Number);
+            Assert.Equal(5, cable.Cores);
             ws.WQP_Close(false);
             main.Dispose();
         }

@@ -25,6 +25,8 @@ namespace AldaVio.DrawingForm
             this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem9 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem10 = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
@@ -46,6 +48,8 @@ namespace AldaVio.DrawingForm
                 this.barButtonItem6,
                 this.barButtonItem7,
                 this.barButtonItem8,
+                this.barButtonItem9,
+                this.barButtonItem10,
                 this.barStaticItem1});
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
@@ -89,6 +93,12 @@ namespace AldaVio.DrawingForm
             this.barButtonItem8.Caption = "Text bearbeiten…";
             this.barButtonItem8.Name = "barButtonItem8";
             this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem8_ItemClick);
+            this.barButtonItem9.Caption = "Kabelnummer…";
+            this.barButtonItem9.Name = "barButtonItem9";
+            this.barButtonItem9.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem9_ItemClick);
+            this.barButtonItem10.Caption = "Adern…";
+            this.barButtonItem10.Name = "barButtonItem10";
+            this.barButtonItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem10_ItemClick);
             //
             // ribbonStatusBar1
             //
@@ -104,6 +114,8 @@ namespace AldaVio.DrawingForm
             this.ContextMenu.Ribbon = this.ribbonControl1;
             this.popAldaVioCable.ItemLinks.Add(this.barButtonItem3);
             this.popAldaVioCable.ItemLinks.Add(this.barButtonItem4);
+            this.popAldaVioCable.ItemLinks.Add(this.barButtonItem9);
+            this.popAldaVioCable.ItemLinks.Add(this.barButtonItem10);
             this.popAldaVioCable.ItemLinks.Add(this.barButtonItem6);
             this.popAldaVioCable.Name = "popAldaVioCable";
             this.popAldaVioCable.Ribbon = this.ribbonControl1;
