@@ -1,5 +1,6 @@
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
+using AldaVio.HelperClasses;
 
 
 namespace AldaVio.VisioConverter

@@ -1,4 +1,5 @@
 using System;
+using AldaVio.HelperClasses;
 
 namespace AldaVio.VisioConverter
 {

@@ -18,7 +18,3 @@ namespace AldaVio.Data.AldaVio.ES.BLL { internal static class DrawingNamespaceMa
 namespace AldaVio.Init { internal static class DrawingNamespaceMarker { } }
 namespace AldaVio.ProjectFileMng.Actions { internal static class DrawingNamespaceMarker { } }
 namespace AldaVio.Core { internal static class DrawingNamespaceMarker { } }
-namespace AldaVio.Classes.Helper { internal static class DrawingNamespaceMarker { } }
-namespace Classes { internal static class DrawingNamespaceMarker { } }
-namespace ProjectDAL7 { internal static class DrawingNamespaceMarker { } }
-namespace LanguagesDAL7 { internal static class DrawingNamespaceMarker { } }
