@@ -235,7 +235,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public DefaultBoolean AllowNullInput { get; set; }
         public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
-        public string PopupView => "";
+        // the grid view that the drop-down shows
+        public XtraGrid.Views.Grid.GridView PopupView { get => View; set => View = value; }
     }
 
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit { }

@@ -40,6 +40,8 @@ namespace DevExpress.XtraGrid.Menu
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+
     public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
 
     public class RowCellClickEventArgs : MouseEventArgs

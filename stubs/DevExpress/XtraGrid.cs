@@ -243,7 +243,6 @@ namespace DevExpress.XtraGrid
     public enum ColumnSortMode { Default, Value, DisplayText, Custom }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum NewItemRowPosition { None, Top, Bottom }
     public static class GridControlConst { public const int InvalidRowHandle = int.MinValue + 1; public const int NewItemRowHandle = int.MinValue + 2; public const int AutoFilterRowHandle = int.MinValue + 3; }
 }
