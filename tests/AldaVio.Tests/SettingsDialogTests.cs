@@ -35,8 +35,8 @@ namespace AldaVio.Tests
             {
                 dialog.Show();
                 var links = Find<DevExpress.XtraNavBar.NavBarControl>(dialog, "navBarControl1").Groups[0].ItemLinks;
-                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Erweiterte Zeichnungseinstellungen", "Projekt", "Projekt 2", "Eigentümer", "Löschen", "Projektregeln",
-                    "Suchfenster", "Tastenkürzel", "Expertenmodus", "Sprache", "Trassen", "Datenbank", "Systemraster", "Nächste Nummer" }, links.Select(l => l.Caption));
+                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Erweiterte Zeichnungseinstellungen", "Projekt", "Projekt 2", "Projektorte", "Eigentümer", "Löschen", "Projektregeln",
+                    "Suchfenster", "Tastenkürzel", "Expertenmodus", "Sprache", "Plug-ins", "Trassen", "Datenbank", "Systemraster", "Nächste Nummer" }, links.Select(l => l.Caption));
                 Assert.True(Find<UserControl>(dialog, "ucAppSettings").Visible);
 
                 Find<CheckEdit>(dialog, "checkEditAutoSave").Checked = true;
@@ -60,6 +60,8 @@ namespace AldaVio.Tests
             }
             Assert.Equal(UnitsMetric.LI_Inches, second.Project.MeasuringUnits.Temperature);
             second.WQP_Close(false);
+            MainForm.Instance.Options.AutoSave = false;
+            ws.AutoSaveTimer.Enabled = false;
         }
 
         [Fact]

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors;
-using AldaVio.FolderSync;
-using AldaVio.SettingsForm.Properties;
 
 namespace AldaVio.SettingsForm
 {
@@ -160,6 +158,24 @@ namespace AldaVio.SettingsForm
         public void ShowHelp(Workspace ws)
         {
             Help.ShowHelp(this, ws.HelpFullPath, HelpNavigator.Index, "Help/Settings/Locations.htm");
+        }
+
+        public Workspace ws { get; set; }
+
+        public UserControl UserControl
+        {
+            get { return this; }
+        }
+
+        public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms)
+        {
+            GetSettings(ws);
+            forms.Add(this);
+        }
+
+        public void Save()
+        {
+            SaveSettings(ws);
         }
 
         #endregion

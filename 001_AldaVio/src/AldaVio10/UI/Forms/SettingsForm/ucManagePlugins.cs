@@ -10,8 +10,6 @@ namespace AldaVio.SettingsForm {
 	using System.IO;
 	
 	using VDrawBaseControl;
-	using AldaVio.Core;
-	using AldaVio.FolderSync.SyncUtilities;
 	
 	/// <summary>
 	///Plugin folder <see cref="Workspace"/> settings GUI
@@ -110,6 +108,33 @@ namespace AldaVio.SettingsForm {
         /// </summary>
         /// <param name="ws">A <see cref="Workspace"/> instance.</param>
         public void ShowHelp(Workspace ws){
+		}
+
+		Workspace ISettingsControlPanel.ws {
+			get { return ws; }
+			set { ws = value; }
+		}
+
+		/// <summary>
+		///The panel's control
+		/// </summary>
+		public UserControl UserControl {
+			get { return this; }
+		}
+
+		/// <summary>
+		///Reads the settings and adds the panel to the settings dialog's panels
+		/// </summary>
+		public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms) {
+			GetSettings(ws);
+			forms.Add(this);
+		}
+
+		/// <summary>
+		///Saves the settings
+		/// </summary>
+		public void Save() {
+			SaveSettings(ws);
 		}
 
 		#endregion
