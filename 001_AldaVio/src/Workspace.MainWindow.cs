@@ -124,6 +124,7 @@ namespace AldaVio
                 Settings.AddMRUFileName(_projectFileName);
             }
             OnCurrentProjectConnectionChanged(new WCCurrentProjectChangedEventArgs(CurrentProjectConnection));
+            OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(CurrentProjectConnection));
             OnProjectOpened(new WCProjectChangingEventArgs(null, project));
         }
 

@@ -161,5 +161,19 @@ namespace AldaVio.Tests
                 Assert.True(global.Checked);
             }
         }
+    
+        [Fact]
+        public void RoutingProjectSettingsAreWrittenAndReadBackThroughTheirConfigurationFile()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            var written = new AldaVio.TALDAREN.TALDARENSettings(ws);
+            written.ProjectLevelSettings.cmsbbTitleText = "Backbone Nord";
+            written.ProjectLevelSettings.cmsbbJunctionDotRadius = 7;
+            written.SaveProjectSettings();
+
+            var read = new AldaVio.TALDAREN.TALDARENSettings(ws).ProjectLevelSettings;
+            Assert.Equal("Backbone Nord", read.cmsbbTitleText);
+            Assert.Equal(7, read.cmsbbJunctionDotRadius);
+        }
     }
 }

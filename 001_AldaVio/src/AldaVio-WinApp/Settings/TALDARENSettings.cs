@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using GALVAVIK.Utils;
 using GALVAVIK.Controls;
-using GALVAVIK.Security;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.vdObjects;

@@ -473,6 +473,26 @@ namespace GALVAVIK.Utils
             return true;
         }
 
+        /// <summary>
+        /// Sets the configuration file and reads the settings from it when it exists
+        /// </summary>
+        public void Load(string Filename)
+        {
+            FileNameAndPath = Filename;
+            if (File.Exists(Filename))
+                ReadKeysFromConfig(Filename);
+        }
+
+        /// <summary>
+        /// Writes the settings to the configuration file, making its folder first when CreateFolder is set
+        /// </summary>
+        public bool Save(bool CreateFolder = true)
+        {
+            if (CreateFolder)
+                Directory.CreateDirectory(Path.GetDirectoryName(FileNameAndPath));
+            return WriteKeysToConfig(FileNameAndPath);
+        }
+
         private XmlNode FindSectionNode(XmlDocument doc, string name)
         {
             XmlNodeList Nodes = doc.GetElementsByTagName(name);
