@@ -175,5 +175,49 @@ namespace AldaVio.Tests
             Assert.Equal("Backbone Nord", read.cmsbbTitleText);
             Assert.Equal(7, read.cmsbbJunctionDotRadius);
         }
+    
+        [Fact]
+        public void APanelThatTheProgramDoesNotHoldIsCompiledFromItsFileInTheWorkingFolder()
+        {
+            string folder = ProjectTests.NewFolder("Panels");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "AldaVio.TALDAREN.UserControls.ucOuputcs.cs"), @"
+using System.Collections.Generic;
+using System.Windows.Forms;
+using AldaVio;
+using AldaVio.SettingsForm;
+
+namespace AldaVio.TALDAREN.UserControls
+{
+    public class ucOuputcs : UserControl, ISettingsControlPanel
+    {
+        public ucOuputcs() { Name = ""ucOuputcs""; Controls.Add(new Label { Name = ""lblOutput"", Text = ""Ausgabe"" }); }
+        public void SaveSettings(Workspace ws) { }
+        public void GetSettings(Workspace ws) { }
+        public void RestoreDefaults(Workspace ws) { }
+        public void ShowHelp(Workspace ws) { }
+        public Workspace ws { get; set; }
+        public UserControl UserControl { get { return this; } }
+        public void installForm(List<ISettingsControlPanel> forms) { forms.Add(this); }
+        public void Save() { }
+    }
+}");
+            string before = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            try
+            {
+                using (var dialog = new frmSettings(ProjectTests.StartedWorkspace()))
+                {
+                    dialog.Show();
+                    var links = Find<DevExpress.XtraNavBar.NavBarControl>(dialog, "navBarControl1").Groups[0].ItemLinks;
+                    Assert.Contains("Ausgabe", links.Select(l => l.Caption));
+                    Assert.Equal("Ausgabe", Find<Label>(dialog, "lblOutput").Text);
+                }
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = before;
+            }
+        }
     }
 }
