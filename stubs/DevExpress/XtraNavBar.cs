@@ -113,7 +113,7 @@ namespace DevExpress.XtraNavBar
                     if (!l.Visible) continue;
                     var link = l;
                     var ll = new LinkLabel { Text = l.Caption, AutoSize = true, Enabled = l.Item.Enabled, Margin = new Padding(15, 3, 0, 3) };
-                    ll.LinkClicked += (s, e) => { SelectedLink = link; link.Item.Raise(link); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); };
+                    ll.LinkClicked += (s, e) => { link.Item.Raise(link); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); SelectedLink = link; };
                     Controls.Add(ll);
                 }
             }

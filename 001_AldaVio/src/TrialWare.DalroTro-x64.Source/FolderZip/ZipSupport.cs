@@ -28,7 +28,8 @@ namespace AldaVio
         /// </summary>
         public static void SetControlsFont(System.Windows.Forms.Control control)
         {
-            control.Font = System.Drawing.SystemFonts.MessageBoxFont;
+            Workspace workspace = Program.MainWorkSpace;
+            control.Font = workspace != null && workspace.MainForm != null ? workspace.MainForm.Font : System.Windows.Forms.Control.DefaultFont;
         }
 
         /// <summary>
