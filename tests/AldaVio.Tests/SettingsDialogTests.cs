@@ -38,6 +38,9 @@ namespace AldaVio.Tests
                 Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Erweiterte Zeichnungseinstellungen", "Projekt", "Projekt 2", "Projektorte", "Eigentümer", "Löschen", "Projektregeln",
                     "Suchfenster", "Tastenkürzel", "Expertenmodus", "Sprache", "Plug-ins", "Trassen", "Datenbank", "Systemraster", "Nächste Nummer" }, links.Select(l => l.Caption));
                 Assert.True(Find<UserControl>(dialog, "ucAppSettings").Visible);
+                dialog.ShowPanel(typeof(ucDrawingsSettings).FullName);
+                Assert.True(Find<UserControl>(dialog, "ucDrawingsSettings").Visible);
+                Assert.False(Find<UserControl>(dialog, "ucAppSettings").Visible);
 
                 Find<CheckEdit>(dialog, "checkEditAutoSave").Checked = true;
                 Find<SpinEdit>(dialog, "spinDimLineGap").EditValue = 7.5m;
