@@ -59,12 +59,14 @@ namespace AldaVio.SettingsForm
             // btnOk
             // 
             this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOk.AutoSize = true;
             this.btnOk.Name = "btnOk";
             this.btnOk.Text = "OK";
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // btnSave
             // 
+            this.btnSave.AutoSize = true;
             this.btnSave.Name = "btnSave";
             this.btnSave.Text = "Übernehmen";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
@@ -72,6 +74,7 @@ namespace AldaVio.SettingsForm
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.AutoSize = true;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Text = "Abbrechen";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
