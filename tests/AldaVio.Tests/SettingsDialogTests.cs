@@ -35,9 +35,12 @@ namespace AldaVio.Tests
             {
                 dialog.Show();
                 var links = Find<DevExpress.XtraNavBar.NavBarControl>(dialog, "navBarControl1").Groups[0].ItemLinks;
-                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Erweiterte Zeichnungseinstellungen", "Projekt", "Projekt 2", "Eigentümer", "Löschen", "Projektregeln",
-                    "Suchfenster", "Tastenkürzel", "Expertenmodus", "Sprache", "Trassen", "Datenbank", "Systemraster", "Nächste Nummer" }, links.Select(l => l.Caption));
+                Assert.Equal(new[] { "Allgemein", "Zeichnungen", "Erweiterte Zeichnungseinstellungen", "Projekt", "Projekt 2", "Projektorte", "Eigentümer", "Löschen", "Projektregeln",
+                    "Suchfenster", "Tastenkürzel", "Expertenmodus", "Sprache", "Plug-ins", "Trassen", "Datenbank", "Systemraster", "Nächste Nummer" }, links.Select(l => l.Caption));
                 Assert.True(Find<UserControl>(dialog, "ucAppSettings").Visible);
+                dialog.ShowPanel(typeof(ucDrawingsSettings).FullName);
+                Assert.True(Find<UserControl>(dialog, "ucDrawingsSettings").Visible);
+                Assert.False(Find<UserControl>(dialog, "ucAppSettings").Visible);
 
                 Find<CheckEdit>(dialog, "checkEditAutoSave").Checked = true;
                 Find<SpinEdit>(dialog, "spinDimLineGap").EditValue = 7.5m;
@@ -60,6 +63,8 @@ namespace AldaVio.Tests
             }
             Assert.Equal(UnitsMetric.LI_Inches, second.Project.MeasuringUnits.Temperature);
             second.WQP_Close(false);
+            MainForm.Instance.Options.AutoSave = false;
+            ws.AutoSaveTimer.Enabled = false;
         }
 
         [Fact]
@@ -157,6 +162,64 @@ namespace AldaVio.Tests
                 Assert.False(global.Checked);
                 local.Checked = false;
                 Assert.True(global.Checked);
+            }
+        }
+    
+        [Fact]
+        public void RoutingProjectSettingsAreWrittenAndReadBackThroughTheirConfigurationFile()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            var written = new AldaVio.TALDAREN.TALDARENSettings(ws);
+            written.ProjectLevelSettings.cmsbbTitleText = "Backbone Nord";
+            written.ProjectLevelSettings.cmsbbJunctionDotRadius = 7;
+            written.SaveProjectSettings();
+
+            var read = new AldaVio.TALDAREN.TALDARENSettings(ws).ProjectLevelSettings;
+            Assert.Equal("Backbone Nord", read.cmsbbTitleText);
+            Assert.Equal(7, read.cmsbbJunctionDotRadius);
+        }
+    
+        [Fact]
+        public void APanelThatTheProgramDoesNotHoldIsCompiledFromItsFileInTheWorkingFolder()
+        {
+            string folder = ProjectTests.NewFolder("Panels");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "AldaVio.TALDAREN.UserControls.ucOuputcs.cs"), @"
+using System.Collections.Generic;
+using System.Windows.Forms;
+using AldaVio;
+using AldaVio.SettingsForm;
+
+namespace AldaVio.TALDAREN.UserControls
+{
+    public class ucOuputcs : UserControl, ISettingsControlPanel
+    {
+        public ucOuputcs() { Name = ""ucOuputcs""; Controls.Add(new Label { Name = ""lblOutput"", Text = ""Ausgabe"" }); }
+        public void SaveSettings(Workspace ws) { }
+        public void GetSettings(Workspace ws) { }
+        public void RestoreDefaults(Workspace ws) { }
+        public void ShowHelp(Workspace ws) { }
+        public Workspace ws { get; set; }
+        public UserControl UserControl { get { return this; } }
+        public void installForm(List<ISettingsControlPanel> forms) { forms.Add(this); }
+        public void Save() { }
+    }
+}");
+            string before = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            try
+            {
+                using (var dialog = new frmSettings(ProjectTests.StartedWorkspace()))
+                {
+                    dialog.Show();
+                    var links = Find<DevExpress.XtraNavBar.NavBarControl>(dialog, "navBarControl1").Groups[0].ItemLinks;
+                    Assert.Contains("Ausgabe", links.Select(l => l.Caption));
+                    Assert.Equal("Ausgabe", Find<Label>(dialog, "lblOutput").Text);
+                }
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = before;
             }
         }
     }

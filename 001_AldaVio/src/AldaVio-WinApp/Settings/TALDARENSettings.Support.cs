@@ -57,16 +57,6 @@ namespace AldaVio.TALDAREN
 
 namespace AldaVio
 {
-	/// <summary>Where the program runs from.</summary>
-	public static class BaseObjects
-	{
-		/// <summary>The folder of the program's executable.</summary>
-		public static string ExecutableDirectory
-		{
-			get { return Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath); }
-		}
-	}
-
 	/// <summary>The names and folder of the program's settings files.</summary>
 	public class WorkspaceApplication
 	{
