@@ -46,6 +46,7 @@ namespace DevExpress.Utils
         public Color ForeColor { get => _fore; set { _fore = value; _options.UseForeColor = !value.IsEmpty; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor { get => _back; set { _back = value; _options.UseBackColor = !value.IsEmpty; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor2 { get; set; }
+        public Color FillColor { get; set; }
         public Color BorderColor { get; set; }
         public Image Image { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }

@@ -241,6 +241,12 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid
 {
+    // a condition under which a view's rows take an appearance (held; the stand-in grid does not apply it)
+    public class StyleFormatCondition
+    {
+        public Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
+    }
+    public class StyleFormatConditionCollection : List<StyleFormatCondition> { }
     public enum ColumnSortMode { Default, Value, DisplayText, Custom }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
@@ -577,7 +583,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
-        public object FormatConditions { get; } = new List<object>();
+        public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
         public XtraEditors.BaseEdit ActiveEditor => GridControl?.EditingControl as XtraEditors.BaseEdit;
         public object EditingValue { get => GridControl?.CurrentCell?.EditedFormattedValue; set { if (GridControl?.CurrentCell != null) GridControl.CurrentCell.Value = value; } }
         public bool IsEditing => GridControl?.IsCurrentCellInEditMode ?? false;

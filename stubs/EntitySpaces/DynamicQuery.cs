@@ -44,6 +44,16 @@ namespace EntitySpaces.DynamicQuery
             }
         }
 
+        public esQueryItem Descending
+        {
+            get
+            {
+                var copy = (esQueryItem)MemberwiseClone();
+                copy.Direction = esOrderByDirection.Descending;
+                return copy;
+            }
+        }
+
         public static esComparison operator ==(esQueryItem item, object value) { return new esComparison(item, value == null ? "IS NULL" : "=", value); }
         public static esComparison operator !=(esQueryItem item, object value) { return new esComparison(item, value == null ? "IS NOT NULL" : "<>", value); }
         public static esComparison operator >(esQueryItem item, object value) { return new esComparison(item, ">", value); }

@@ -188,5 +188,28 @@ namespace AldaVio.Tests
             Assert.True(triad.Equals(triad.RightBB));
             Assert.False(triad.Equals(cable()));
         }
+
+        [Fact]
+        public void TheNewBackboneFormCreatesTheBackboneCableBetweenTheTwoSystems()
+        {
+            Workspace ws = ThreeLocations();
+            using (var form = new AldaVio.TALDAREN.Forms.frmNewBackBone(ws, null, null, null))
+            {
+                form.Show();
+                T Field<T>(string name) => (T)typeof(AldaVio.TALDAREN.Forms.frmNewBackBone).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+                Field<DevExpress.XtraEditors.LookUpEdit>("lueFromSys").EditValue = Panel(ws, "A").GUID;
+                Field<DevExpress.XtraEditors.LookUpEdit>("lueToSys").EditValue = Panel(ws, "D").GUID;
+                Field<DevExpress.XtraEditors.SpinEdit>("speNewBackboneSize").EditValue = 24;
+                Field<DevExpress.XtraEditors.SimpleButton>("sbtnCreate").PerformClick();
+            }
+            var created = CablesCollection.GetCollection_BackBones_by_Location("SITE-A").Single(c => c.ToSys == "PP-D");
+            Assert.Equal(new object[] { "BB-0003", "PP-A", "SITE-A-10", "SITE-D-40", 24 }, new object[] { created.Number, created.FromSys, created.FromLocation, created.ToLocation, created.PortEnd });
+
+            // the route finder takes the new backbone
+            var finder = new BackBoneFinder(ws) { StartPoint = new Vertex(1, 40) };
+            finder.FindBackbonesFromHere(Panel(ws, "A"), Panel(ws, "D"));
+            Assert.Equal(new[] { "BB-0003" }, finder.Winners.Single().Select(l => l.Value.Number));
+            ws.WQP_Close(false);
+        }
     }
 }

@@ -72,6 +72,43 @@ namespace AldaVio.Graphical
          }
       }
 
+      private System.Drawing.Color m_Color;
+      private int m_ColorChangeTime;
+      private bool m_Visible;
+
+      /// <summary>The colour the overlay shows.</summary>
+      public System.Drawing.Color Color
+      {
+         get { return m_Color; }
+      }
+
+      /// <summary>The time (ms) the last colour change is to take.</summary>
+      public int ColorChangeTime
+      {
+         get { return m_ColorChangeTime; }
+      }
+
+      /// <summary>Whether the overlay shows.</summary>
+      public bool Visible
+      {
+         get { return m_Visible; }
+         set { m_Visible = value; }
+      }
+
+      /// <summary>Shows the colour at once.</summary>
+      public void SetColor(System.Drawing.Color color)
+      {
+         m_Color = color;
+         m_ColorChangeTime = 0;
+      }
+
+      /// <summary>Turns the overlay to the colour over the given time (ms).</summary>
+      public void ChangeColorWithTime(System.Drawing.Color color, int milliseconds)
+      {
+         m_Color = color;
+         m_ColorChangeTime = milliseconds;
+      }
+
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
       public Form Owner
       {

@@ -246,24 +246,16 @@ namespace AldaVio.TALDAREN
 					{
 						stack.Push(l);
 						Search(stack, sp, l.Right);
+						stack.Pop();
 					}
 					else if ((l.Right.Equals(ep)) && (!intersects) && (!stack.Contains(l)) && (!VisitedBackbones.Contains(l.Value)))
 					{
 						stack.Push(l);
 						Search(stack, sp, l.Left);
+						stack.Pop();
 					}
 				}
 			}
-
-			//check the previous link in the stack
-			if (stack.Count > 1)
-			{
-				Link prev = stack.Pop();
-				ep = (stack.Peek().Left.Equals(ep)) ? stack.Peek().Left : stack.Peek().Right;
-				Search(stack, sp, ep);
-				stack.Push(prev);
-			}
-			else return;
 
 		}
 	}

@@ -14,3 +14,4 @@ namespace AldaVio.ES.StringHelper { internal static class TaldarenNamespaceMarke
 namespace AldaVio.Data { internal static class TaldarenNamespaceMarker { } }
 namespace AldaVio.DataBinding { internal static class TaldarenNamespaceMarker { } }
 namespace AldaVio.DevForm { internal static class TaldarenNamespaceMarker { } }
+namespace AldaVio.TALDAREN.Forms.XmlDB { internal static class TaldarenNamespaceMarker { } }

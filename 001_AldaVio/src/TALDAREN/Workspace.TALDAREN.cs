@@ -56,6 +56,32 @@ namespace AldaVio
 		}
 
 		private DrawingEditorState activeEditor = new DrawingEditorState();
+		private MainFrmInterface mainFrmInterface = new MainFrmInterface();
+		private PowerFinder powerFinder = new PowerFinder();
+
+		/// <summary>The main window's side of the backbone windows.</summary>
+		public MainFrmInterface MyMainFrmInterface
+		{
+			get { return mainFrmInterface; }
+		}
+
+		/// <summary>The equipment search of the backbone windows.</summary>
+		public PowerFinder MyPowerFinder
+		{
+			get { return powerFinder; }
+		}
+
+		/// <summary>The GUID of the open project (empty when none is open).</summary>
+		public Guid p_ProjectGUID
+		{
+			get { return CurrentProjectLocation == null ? Guid.Empty : CurrentProjectLocation.GUID; }
+		}
+
+		/// <summary>Writes an error to the program's log.</summary>
+		public void LogError(Exception ex)
+		{
+			Gibraltar.Agent.Log.Exception(ex);
+		}
 
 		/// <summary>The drawing being worked on (the active drawing), in which the location markers are placed.</summary>
 		public VectorDraw.Professional.vdObjects.vdDocument ActiveDocument

@@ -16,6 +16,47 @@ namespace AldaVio.TALDAREN
 	{
 	}
 
+	// What the new-backbone form asks of the TALDAREN settings: whether they were loaded for the project, the new
+	// backbone's length and size, the basic parameters (tolerance, number and text formats, print ID) and the colours
+	// of the available and used backbones.
+	public partial class TALDARENSettings
+	{
+		private XMLSettingTypes loadXmlStatus = XMLSettingTypes.NotLoaded;
+		private bool newBackboneLenAlarm;
+		private double newBackboneLen;
+		private double newBackboneSize = double.NaN;
+		private double toleranceMT;
+		private string numFormat;
+		private string txtNoType;
+		private string printID;
+		private System.Drawing.Color backLinkColor1 = System.Drawing.Color.LightGreen;
+		private System.Drawing.Color backLinkColor2 = System.Drawing.Color.LightSalmon;
+
+		public XMLSettingTypes LoadXmlStatus { get { return loadXmlStatus; } }
+		public bool NewBackboneLenAlarm { get { return newBackboneLenAlarm; } set { newBackboneLenAlarm = value; } }
+		public double NewBackboneLen { get { return newBackboneLen; } set { newBackboneLen = value; } }
+		public double NewBackboneSize { get { return newBackboneSize; } set { newBackboneSize = value; } }
+		public double TOLERANCEMT { get { return toleranceMT; } }
+		public string NUMFORMAT { get { return numFormat; } }
+		public string TXTNOTYPE { get { return txtNoType; } }
+		public string PRINTID { get { return printID; } }
+		public System.Drawing.Color BackLinkColor1 { get { return backLinkColor1; } }
+		public System.Drawing.Color BackLinkColor2 { get { return backLinkColor2; } }
+
+		/// <summary>Loads the project-level settings of the project (by its GUID) from its settings file.</summary>
+		public void LoadByGUID(Guid settingsGuid, Guid projectGuid)
+		{
+			this.mapProjectLevelSettings.Load(this.mapProjectLevelSettings.FileNameAndPath);
+			loadXmlStatus = XMLSettingTypes.Loaded;
+		}
+
+		/// <summary>Takes the basic parameters from the project-level settings: the backbone number format.</summary>
+		public void LoadBasicPara()
+		{
+			numFormat = this.mapProjectLevelSettings.taldarenBackboneNumberFormat;
+		}
+	}
+
 	// What the circuit import and export ask of the TALDAREN settings beyond their settings files: the spreadsheets'
 	// folder (where the code named fixed paths), the import's look-back and the extended template.
 	public partial class TALDARENSettings

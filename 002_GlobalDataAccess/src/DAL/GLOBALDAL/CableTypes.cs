@@ -13,7 +13,7 @@ namespace AldaVio.GlobalDataAccess
 	[System.Diagnostics.DebuggerDisplay("Data = {Debug}")]
 	[KnownType(typeof(CableTypes))]
 	[XmlType("CableTypes")]
-	public class CableTypes : esCableTypes
+	public partial class CableTypes : esCableTypes
 	{
 		public CableTypes()
 		{

@@ -369,7 +369,7 @@ namespace AldaVio.GlobalDataAccess
 
 	[Serializable]
 	[DebuggerDisplay("Query = {Parse()}")]
-	public class CableTypesQuery : esCableTypesQuery
+	public partial class CableTypesQuery : esCableTypesQuery
 	{
 		public CableTypesQuery()
 		{

@@ -9,7 +9,7 @@ namespace AldaVio.GlobalDataAccess
 	/// </summary>
 	[Serializable]
 	[DebuggerDisplay("Query = {Parse()}")]
-	public class InputsQuery : esInputsQuery
+	public partial class InputsQuery : esInputsQuery
 	{
 
 		#region Constructors

@@ -8,7 +8,7 @@ namespace AldaVio.GlobalDataAccess
 {
 	[Serializable]
 	[DebuggerDisplay("Query = {Parse()}")]
-	public class OutputsQuery : esOutputsQuery
+	public partial class OutputsQuery : esOutputsQuery
 	{
 		public OutputsQuery() : base() { }
 		public OutputsQuery(string joinAlias) { this.es.JoinAlias = joinAlias; }

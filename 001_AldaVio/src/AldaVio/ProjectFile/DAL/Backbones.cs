@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using EntitySpaces.Interfaces;
 using AldaVio.HelperClasses;
@@ -104,6 +105,12 @@ namespace AldaVio.ProjectFile.DAL
 
 	public partial class Systems
 	{
+		/// <summary>Loads the system whose GUID the value holds; false when there is none.</summary>
+		public bool LoadByPrimaryKey(object gUID)
+		{
+			return gUID is Guid && this.LoadByPrimaryKey((Guid)gUID);
+		}
+
 		/// <summary>The cables that leave this system from the given strand on, in strand order.</summary>
 		public CablesCollection Cables(int fromStrand)
 		{

@@ -641,6 +641,195 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.CircuitStatus, (int)value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CircuitStatus); }
 		}
 
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? SYSSRCID
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.SYSSRCID); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.SYSSRCID, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.SYSSRCID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? SYSDSTID
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.SYSDSTID); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.SYSDSTID, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.SYSDSTID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual decimal? LINELENGHT
+		{
+			get { return base.GetSystemDecimal(CablesMetadata.ColumnNames.LINELENGHT); }
+			set { if (base.SetSystemDecimal(CablesMetadata.ColumnNames.LINELENGHT, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.LINELENGHT); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? LINKS
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.LINKS); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.LINKS, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.LINKS); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? REVCOUNT
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.REVCOUNT); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.REVCOUNT, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.REVCOUNT); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? PAIRS
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.PAIRS); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.PAIRS, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.PAIRS); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? IOCOUNT
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.IOCOUNT); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.IOCOUNT, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.IOCOUNT); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? ToIOCOUNT
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.ToIOCOUNT); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.ToIOCOUNT, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ToIOCOUNT); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string PRODUCER
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.PRODUCER); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.PRODUCER, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.PRODUCER); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? SRLMSHGUID
+		{
+			get { return base.GetSystemGuid(CablesMetadata.ColumnNames.SRLMSHGUID); }
+			set { if (base.SetSystemGuid(CablesMetadata.ColumnNames.SRLMSHGUID, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.SRLMSHGUID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? DSTMSHGUID
+		{
+			get { return base.GetSystemGuid(CablesMetadata.ColumnNames.DSTMSHGUID); }
+			set { if (base.SetSystemGuid(CablesMetadata.ColumnNames.DSTMSHGUID, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.DSTMSHGUID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? CABLEKIND
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.CABLEKIND); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.CABLEKIND, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CABLEKIND); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? SRLMDFGUID
+		{
+			get { return base.GetSystemGuid(CablesMetadata.ColumnNames.SRLMDFGUID); }
+			set { if (base.SetSystemGuid(CablesMetadata.ColumnNames.SRLMDFGUID, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.SRLMDFGUID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? SRLMDFPOS
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.SRLMDFPOS); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.SRLMDFPOS, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.SRLMDFPOS); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual bool? SRLMDFUPD
+		{
+			get { return base.GetSystemBoolean(CablesMetadata.ColumnNames.SRLMDFUPD); }
+			set { if (base.SetSystemBoolean(CablesMetadata.ColumnNames.SRLMDFUPD, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.SRLMDFUPD); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? DSTMDFGUID
+		{
+			get { return base.GetSystemGuid(CablesMetadata.ColumnNames.DSTMDFGUID); }
+			set { if (base.SetSystemGuid(CablesMetadata.ColumnNames.DSTMDFGUID, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.DSTMDFGUID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? DSTMDFPOS
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.DSTMDFPOS); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.DSTMDFPOS, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.DSTMDFPOS); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual bool? DSTMDFUPD
+		{
+			get { return base.GetSystemBoolean(CablesMetadata.ColumnNames.DSTMDFUPD); }
+			set { if (base.SetSystemBoolean(CablesMetadata.ColumnNames.DSTMDFUPD, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.DSTMDFUPD); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual Guid? CABLETYPEGUID
+		{
+			get { return base.GetSystemGuid(CablesMetadata.ColumnNames.CABLETYPEGUID); }
+			set { if (base.SetSystemGuid(CablesMetadata.ColumnNames.CABLETYPEGUID, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CABLETYPEGUID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ABCNO
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ABCNO); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ABCNO, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ABCNO); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual DateTime? CREATIONDATE
+		{
+			get { return base.GetSystemDateTime(CablesMetadata.ColumnNames.CREATIONDATE); }
+			set { if (base.SetSystemDateTime(CablesMetadata.ColumnNames.CREATIONDATE, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CREATIONDATE); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string NAME
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.NAME); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.NAME, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.NAME); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string DSTSRLNAME
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.DSTSRLNAME); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.DSTSRLNAME, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.DSTSRLNAME); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string DSTNAME
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.DSTNAME); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.DSTNAME, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.DSTNAME); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string DBACODE
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.DBACODE); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.DBACODE, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.DBACODE); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? CHARGE
+		{
+			get { return base.GetSystemInt32(CablesMetadata.ColumnNames.CHARGE); }
+			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.CHARGE, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CHARGE); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual bool? UPDATED
+		{
+			get { return base.GetSystemBoolean(CablesMetadata.ColumnNames.UPDATED); }
+			set { if (base.SetSystemBoolean(CablesMetadata.ColumnNames.UPDATED, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.UPDATED); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -850,6 +1039,33 @@ namespace AldaVio.ProjectFile.DAL
 				case "Reserved4": return this.Reserved4;
 				case "Reserved5": return this.Reserved5;
 				case "CircuitStatus": return this.CircuitStatus;
+				case "SYSSRCID": return this.SYSSRCID;
+				case "SYSDSTID": return this.SYSDSTID;
+				case "LINELENGHT": return this.LINELENGHT;
+				case "LINKS": return this.LINKS;
+				case "REVCOUNT": return this.REVCOUNT;
+				case "PAIRS": return this.PAIRS;
+				case "IOCOUNT": return this.IOCOUNT;
+				case "ToIOCOUNT": return this.ToIOCOUNT;
+				case "PRODUCER": return this.PRODUCER;
+				case "SRLMSHGUID": return this.SRLMSHGUID;
+				case "DSTMSHGUID": return this.DSTMSHGUID;
+				case "CABLEKIND": return this.CABLEKIND;
+				case "SRLMDFGUID": return this.SRLMDFGUID;
+				case "SRLMDFPOS": return this.SRLMDFPOS;
+				case "SRLMDFUPD": return this.SRLMDFUPD;
+				case "DSTMDFGUID": return this.DSTMDFGUID;
+				case "DSTMDFPOS": return this.DSTMDFPOS;
+				case "DSTMDFUPD": return this.DSTMDFUPD;
+				case "CABLETYPEGUID": return this.CABLETYPEGUID;
+				case "ABCNO": return this.ABCNO;
+				case "CREATIONDATE": return this.CREATIONDATE;
+				case "NAME": return this.NAME;
+				case "DSTSRLNAME": return this.DSTSRLNAME;
+				case "DSTNAME": return this.DSTNAME;
+				case "DBACODE": return this.DBACODE;
+				case "CHARGE": return this.CHARGE;
+				case "UPDATED": return this.UPDATED;
 				default: return null;
 			}
 		}
@@ -938,6 +1154,33 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem Reserved4 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved4, esSystemType.String); } }
 		public esQueryItem Reserved5 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved5, esSystemType.String); } }
 		public esQueryItem CircuitStatus { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CircuitStatus, esSystemType.Int32); } }
+		public esQueryItem SYSSRCID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SYSSRCID, esSystemType.Int32); } }
+		public esQueryItem SYSDSTID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SYSDSTID, esSystemType.Int32); } }
+		public esQueryItem LINELENGHT { get { return new esQueryItem(this, CablesMetadata.ColumnNames.LINELENGHT, esSystemType.Decimal); } }
+		public esQueryItem LINKS { get { return new esQueryItem(this, CablesMetadata.ColumnNames.LINKS, esSystemType.Int32); } }
+		public esQueryItem REVCOUNT { get { return new esQueryItem(this, CablesMetadata.ColumnNames.REVCOUNT, esSystemType.Int32); } }
+		public esQueryItem PAIRS { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PAIRS, esSystemType.Int32); } }
+		public esQueryItem IOCOUNT { get { return new esQueryItem(this, CablesMetadata.ColumnNames.IOCOUNT, esSystemType.Int32); } }
+		public esQueryItem ToIOCOUNT { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToIOCOUNT, esSystemType.Int32); } }
+		public esQueryItem PRODUCER { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PRODUCER, esSystemType.String); } }
+		public esQueryItem SRLMSHGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRLMSHGUID, esSystemType.Guid); } }
+		public esQueryItem DSTMSHGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTMSHGUID, esSystemType.Guid); } }
+		public esQueryItem CABLEKIND { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CABLEKIND, esSystemType.Int32); } }
+		public esQueryItem SRLMDFGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRLMDFGUID, esSystemType.Guid); } }
+		public esQueryItem SRLMDFPOS { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRLMDFPOS, esSystemType.Int32); } }
+		public esQueryItem SRLMDFUPD { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRLMDFUPD, esSystemType.Boolean); } }
+		public esQueryItem DSTMDFGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTMDFGUID, esSystemType.Guid); } }
+		public esQueryItem DSTMDFPOS { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTMDFPOS, esSystemType.Int32); } }
+		public esQueryItem DSTMDFUPD { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTMDFUPD, esSystemType.Boolean); } }
+		public esQueryItem CABLETYPEGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CABLETYPEGUID, esSystemType.Guid); } }
+		public esQueryItem ABCNO { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ABCNO, esSystemType.String); } }
+		public esQueryItem CREATIONDATE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CREATIONDATE, esSystemType.DateTime); } }
+		public esQueryItem NAME { get { return new esQueryItem(this, CablesMetadata.ColumnNames.NAME, esSystemType.String); } }
+		public esQueryItem DSTSRLNAME { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTSRLNAME, esSystemType.String); } }
+		public esQueryItem DSTNAME { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTNAME, esSystemType.String); } }
+		public esQueryItem DBACODE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DBACODE, esSystemType.String); } }
+		public esQueryItem CHARGE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CHARGE, esSystemType.Int32); } }
+		public esQueryItem UPDATED { get { return new esQueryItem(this, CablesMetadata.ColumnNames.UPDATED, esSystemType.Boolean); } }
 
 		#endregion
 	}
@@ -1241,6 +1484,60 @@ namespace AldaVio.ProjectFile.DAL
 			col.PropertyName = "Reserved5"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 			col = new esColumnMetadata("CircuitStatus", 83, typeof(System.Int32), esSystemType.Int32);
 			col.PropertyName = "CircuitStatus"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("SYSSRCID", 84, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "SYSSRCID"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("SYSDSTID", 85, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "SYSDSTID"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("LINELENGHT", 86, typeof(System.Decimal), esSystemType.Decimal);
+			col.PropertyName = "LINELENGHT"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("LINKS", 87, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "LINKS"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("REVCOUNT", 88, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "REVCOUNT"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("PAIRS", 89, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "PAIRS"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("IOCOUNT", 90, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "IOCOUNT"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("ToIOCOUNT", 91, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "ToIOCOUNT"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("PRODUCER", 92, typeof(System.String), esSystemType.String);
+			col.PropertyName = "PRODUCER"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("SRLMSHGUID", 93, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "SRLMSHGUID"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("DSTMSHGUID", 94, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "DSTMSHGUID"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("CABLEKIND", 95, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "CABLEKIND"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("SRLMDFGUID", 96, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "SRLMDFGUID"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("SRLMDFPOS", 97, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "SRLMDFPOS"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("SRLMDFUPD", 98, typeof(System.Boolean), esSystemType.Boolean);
+			col.PropertyName = "SRLMDFUPD"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("DSTMDFGUID", 99, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "DSTMDFGUID"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("DSTMDFPOS", 100, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "DSTMDFPOS"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("DSTMDFUPD", 101, typeof(System.Boolean), esSystemType.Boolean);
+			col.PropertyName = "DSTMDFUPD"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("CABLETYPEGUID", 102, typeof(System.Guid), esSystemType.Guid);
+			col.PropertyName = "CABLETYPEGUID"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("ABCNO", 103, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ABCNO"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("CREATIONDATE", 104, typeof(System.DateTime), esSystemType.DateTime);
+			col.PropertyName = "CREATIONDATE"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("NAME", 105, typeof(System.String), esSystemType.String);
+			col.PropertyName = "NAME"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("DSTSRLNAME", 106, typeof(System.String), esSystemType.String);
+			col.PropertyName = "DSTSRLNAME"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("DSTNAME", 107, typeof(System.String), esSystemType.String);
+			col.PropertyName = "DSTNAME"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("DBACODE", 108, typeof(System.String), esSystemType.String);
+			col.PropertyName = "DBACODE"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("CHARGE", 109, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "CHARGE"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("UPDATED", 110, typeof(System.Boolean), esSystemType.Boolean);
+			col.PropertyName = "UPDATED"; col.IsNullable = true; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -1352,6 +1649,33 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Reserved4 = "Reserved4";
 			public const string Reserved5 = "Reserved5";
 			public const string CircuitStatus = "CircuitStatus";
+			public const string SYSSRCID = "SYSSRCID";
+			public const string SYSDSTID = "SYSDSTID";
+			public const string LINELENGHT = "LINELENGHT";
+			public const string LINKS = "LINKS";
+			public const string REVCOUNT = "REVCOUNT";
+			public const string PAIRS = "PAIRS";
+			public const string IOCOUNT = "IOCOUNT";
+			public const string ToIOCOUNT = "ToIOCOUNT";
+			public const string PRODUCER = "PRODUCER";
+			public const string SRLMSHGUID = "SRLMSHGUID";
+			public const string DSTMSHGUID = "DSTMSHGUID";
+			public const string CABLEKIND = "CABLEKIND";
+			public const string SRLMDFGUID = "SRLMDFGUID";
+			public const string SRLMDFPOS = "SRLMDFPOS";
+			public const string SRLMDFUPD = "SRLMDFUPD";
+			public const string DSTMDFGUID = "DSTMDFGUID";
+			public const string DSTMDFPOS = "DSTMDFPOS";
+			public const string DSTMDFUPD = "DSTMDFUPD";
+			public const string CABLETYPEGUID = "CABLETYPEGUID";
+			public const string ABCNO = "ABCNO";
+			public const string CREATIONDATE = "CREATIONDATE";
+			public const string NAME = "NAME";
+			public const string DSTSRLNAME = "DSTSRLNAME";
+			public const string DSTNAME = "DSTNAME";
+			public const string DBACODE = "DBACODE";
+			public const string CHARGE = "CHARGE";
+			public const string UPDATED = "UPDATED";
 		}
 		#endregion
 
@@ -1443,6 +1767,33 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Reserved4 = "Reserved4";
 			public const string Reserved5 = "Reserved5";
 			public const string CircuitStatus = "CircuitStatus";
+			public const string SYSSRCID = "SYSSRCID";
+			public const string SYSDSTID = "SYSDSTID";
+			public const string LINELENGHT = "LINELENGHT";
+			public const string LINKS = "LINKS";
+			public const string REVCOUNT = "REVCOUNT";
+			public const string PAIRS = "PAIRS";
+			public const string IOCOUNT = "IOCOUNT";
+			public const string ToIOCOUNT = "ToIOCOUNT";
+			public const string PRODUCER = "PRODUCER";
+			public const string SRLMSHGUID = "SRLMSHGUID";
+			public const string DSTMSHGUID = "DSTMSHGUID";
+			public const string CABLEKIND = "CABLEKIND";
+			public const string SRLMDFGUID = "SRLMDFGUID";
+			public const string SRLMDFPOS = "SRLMDFPOS";
+			public const string SRLMDFUPD = "SRLMDFUPD";
+			public const string DSTMDFGUID = "DSTMDFGUID";
+			public const string DSTMDFPOS = "DSTMDFPOS";
+			public const string DSTMDFUPD = "DSTMDFUPD";
+			public const string CABLETYPEGUID = "CABLETYPEGUID";
+			public const string ABCNO = "ABCNO";
+			public const string CREATIONDATE = "CREATIONDATE";
+			public const string NAME = "NAME";
+			public const string DSTSRLNAME = "DSTSRLNAME";
+			public const string DSTNAME = "DSTNAME";
+			public const string DBACODE = "DBACODE";
+			public const string CHARGE = "CHARGE";
+			public const string UPDATED = "UPDATED";
 		}
 		#endregion
 
@@ -1570,6 +1921,33 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("Reserved4", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Reserved5", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CircuitStatus", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("SYSSRCID", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("SYSDSTID", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("LINELENGHT", new esTypeMap("decimal", "System.Decimal"));
+				meta.AddTypeMap("LINKS", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("REVCOUNT", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("PAIRS", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("IOCOUNT", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("ToIOCOUNT", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("PRODUCER", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SRLMSHGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("DSTMSHGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("CABLEKIND", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("SRLMDFGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SRLMDFPOS", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("SRLMDFUPD", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("DSTMDFGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("DSTMDFPOS", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("DSTMDFUPD", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("CABLETYPEGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("ABCNO", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CREATIONDATE", new esTypeMap("datetime", "System.DateTime"));
+				meta.AddTypeMap("NAME", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DSTSRLNAME", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DSTNAME", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DBACODE", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CHARGE", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("UPDATED", new esTypeMap("bit", "System.Boolean"));
 
 				meta.Source = "Cables";
 				meta.Destination = "Cables";

@@ -54,9 +54,9 @@ namespace AldaVio.ProjectFile.DAL
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
+		public virtual Guid GUID
 		{
-			get { return base.GetSystemGuid(LocationsMetadata.ColumnNames.GUID); }
+			get { return base.GetSystemGuid(LocationsMetadata.ColumnNames.GUID) ?? Guid.Empty; }
 			set { if (base.SetSystemGuid(LocationsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(LocationsMetadata.PropertyNames.GUID); }
 		}
 

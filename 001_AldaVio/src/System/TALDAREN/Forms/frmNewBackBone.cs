@@ -23,6 +23,7 @@ using AldaVio.Interfaces;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 using AldaVio.TALDAREN;
+using ProjectDAL7 = AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.TALDAREN.Forms
 {
@@ -1033,7 +1034,7 @@ namespace AldaVio.TALDAREN.Forms
 
             Availablecable.OrderBy(Availablecable.NO.Descending);
 
-            CablesCollection MyCablesCol = new CablesCollection(); 
+            MyCablesCol = new CablesCollection(); 
             MyCablesCol.Load(Availablecable);
 
             BindingSourceAvailableCables.DataSource = MyCablesCol;

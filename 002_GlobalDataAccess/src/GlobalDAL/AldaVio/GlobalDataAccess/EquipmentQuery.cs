@@ -11,7 +11,7 @@ namespace AldaVio.GlobalDataAccess
 {
     [Serializable]
     [DebuggerDisplay("Query = {Parse()}")]
-    public class EquipmentQuery : esEquipmentQuery
+    public partial class EquipmentQuery : esEquipmentQuery
     {
         public EquipmentQuery()
         {
