@@ -259,7 +259,7 @@ namespace AldaVio.TALDAREN.Dialogs
             // 
             // txtStructure
             // 
-            this.txtStructure.DataBindings.Add(new System.Windows.Forms.Binding("Text", null, "_23_S_PartNumber", true));
+            this.txtStructure.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.viasBindingSource, "_23_S_PartNumber", true));
             this.txtStructure.Location = new System.Drawing.Point(313, 364);
             this.txtStructure.Name = "txtStructure";
             this.txtStructure.Properties.AutoHeight = false;
@@ -284,7 +284,7 @@ namespace AldaVio.TALDAREN.Dialogs
             // 
             // txtColorPartNumber
             // 
-            this.txtColorPartNumber.DataBindings.Add(new System.Windows.Forms.Binding("Text", null, "_24_C_PartNumber", true));
+            this.txtColorPartNumber.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.viasBindingSource, "_24_C_PartNumber", true));
             this.txtColorPartNumber.Location = new System.Drawing.Point(313, 388);
             this.txtColorPartNumber.Name = "txtColorPartNumber";
             this.txtColorPartNumber.Properties.AutoHeight = false;

@@ -98,6 +98,7 @@ namespace AldaVio.TALDAREN.Forms
             this.Elevation.FieldName = "Elevation";
 
             this.workspace = ws;
+            this.bindingSource1.DataMember = "";
             this.bindingSource1.DataSource = ws.DataAccess.ProjectLocationsCollection;
             this.Icon = ws.ActiveDocument.Properties.Icon;
             this.gridViewMain.OptionsMenu.EnableFooterMenu = true;

@@ -246,6 +246,13 @@ namespace AldaVio.Forms
         private AldaVio.Find.ucFind find1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem73;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup11;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupTaldaren;
+        private DevExpress.XtraBars.BarButtonItem bbiTaldarenNewBackbone;
+        private DevExpress.XtraBars.BarButtonItem bbiTaldarenFindLocation;
+        private DevExpress.XtraBars.BarButtonItem bbiTaldarenNewVia;
+        private DevExpress.XtraBars.BarButtonItem bbiTaldarenExportCircuits;
+        private DevExpress.XtraBars.BarButtonItem bbiTaldarenImportCircuits;
+        private DevExpress.XtraBars.BarButtonItem bbiTaldarenImportTemplate;
         public vdScrollableControl.vdScrollableControl vdScrollableControl1;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel6;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel6_Container;
@@ -1723,6 +1730,46 @@ namespace AldaVio.Forms
             this.ribbonPageGroup8.Text = "Dioden";
             this.ribbonPageGroup8.CaptionButtonClick += new DevExpress.XtraBars.Ribbon.RibbonPageGroupEventHandler(this.ribbonPageGroup_CaptionButtonClick);
             // 
+            // ribbonPageGroupTaldaren: backbones and circuits
+            // 
+            this.ribbonPageGroupTaldaren = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.bbiTaldarenNewBackbone = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiTaldarenFindLocation = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiTaldarenNewVia = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiTaldarenExportCircuits = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiTaldarenImportCircuits = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiTaldarenImportTemplate = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiTaldarenNewBackbone.Caption = "Neuer Backbone";
+            this.bbiTaldarenNewBackbone.Name = "bbiTaldarenNewBackbone";
+            this.bbiTaldarenNewBackbone.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewBackboneItemClick);
+            this.bbiTaldarenFindLocation.Caption = "Ort suchen";
+            this.bbiTaldarenFindLocation.Name = "bbiTaldarenFindLocation";
+            this.bbiTaldarenFindLocation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFindLocationItemClick);
+            this.bbiTaldarenNewVia.Caption = "Neue Durchkontaktierung";
+            this.bbiTaldarenNewVia.Name = "bbiTaldarenNewVia";
+            this.bbiTaldarenNewVia.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewViaItemClick);
+            this.bbiTaldarenExportCircuits.Caption = "Stromkreise exportieren";
+            this.bbiTaldarenExportCircuits.Name = "bbiTaldarenExportCircuits";
+            this.bbiTaldarenExportCircuits.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportCircuitsItemClick);
+            this.bbiTaldarenImportCircuits.Caption = "Stromkreise importieren";
+            this.bbiTaldarenImportCircuits.Name = "bbiTaldarenImportCircuits";
+            this.bbiTaldarenImportCircuits.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnImportCircuitsItemClick);
+            this.bbiTaldarenImportTemplate.Caption = "Importvorlage";
+            this.bbiTaldarenImportTemplate.Name = "bbiTaldarenImportTemplate";
+            this.bbiTaldarenImportTemplate.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnImportTemplateItemClick);
+            this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+                this.bbiTaldarenNewBackbone, this.bbiTaldarenFindLocation, this.bbiTaldarenNewVia,
+                this.bbiTaldarenExportCircuits, this.bbiTaldarenImportCircuits, this.bbiTaldarenImportTemplate});
+            this.ribbonPageGroupTaldaren.ItemLinks.Add(this.bbiTaldarenNewBackbone);
+            this.ribbonPageGroupTaldaren.ItemLinks.Add(this.bbiTaldarenFindLocation);
+            this.ribbonPageGroupTaldaren.ItemLinks.Add(this.bbiTaldarenNewVia);
+            this.ribbonPageGroupTaldaren.ItemLinks.Add(this.bbiTaldarenExportCircuits, true);
+            this.ribbonPageGroupTaldaren.ItemLinks.Add(this.bbiTaldarenImportCircuits);
+            this.ribbonPageGroupTaldaren.ItemLinks.Add(this.bbiTaldarenImportTemplate);
+            this.ribbonPageGroupTaldaren.Name = "ribbonPageGroupTaldaren";
+            this.ribbonPageGroupTaldaren.Text = "TALDAREN";
+            this.ribbonPage3.Groups.Add(this.ribbonPageGroupTaldaren);
+            // 
             // ribbonPage4: Berichte
             // 
             this.ribbonPage4.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
@@ -2387,6 +2434,70 @@ namespace AldaVio.Forms
             _Application.ToolsRepository.FindToolGroup(_Application.ToolsRepository, "RIBBON_HX_COMPARE_VIEW_GROUP").FindMenuItem("HxSideView").IsToolBarMenu = true;
             _Application.ToolsRepository.FindToolGroup(_Application.ToolsRepository, "RIBBON_HX_COMPARE_VIEW_GROUP").FindMenuItem("HxFWPVIew").IsToolBarMenu = true;
         }
+
+        #region Backbones and circuits (TALDAREN)
+
+        /// <summary>True when a project is open; otherwise says that the command needs one.</summary>
+        private bool TaldarenProjectOpen()
+        {
+            if (_Application.ProjectFileName != null)
+                return true;
+            XtraMessageBox.Show("Bitte zuerst ein Projekt öffnen.", "TALDAREN", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return false;
+        }
+
+        /// <summary>Opens the new-backbone form on the open project.</summary>
+        private void OnNewBackboneItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (TaldarenProjectOpen())
+                new AldaVio.TALDAREN.Forms.frmNewBackBone(_Application, null, null, null).Show(this);
+        }
+
+        /// <summary>Opens the find-location form; its markers go into the active drawing (a new one when none is active).</summary>
+        private void OnFindLocationItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!TaldarenProjectOpen())
+                return;
+            if (_Application.Document == null)
+                _Application.Document = new VectorDraw.Professional.vdObjects.vdDocument();
+            new AldaVio.TALDAREN.Forms.frmIDGPSLocation(_Application) { CallingForm = this }.Show(this);
+        }
+
+        /// <summary>Opens the via dialog for a new via.</summary>
+        private void OnNewViaItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (var dialog = new AldaVio.TALDAREN.Dialogs.frmAddEditVia(_Application) { FormMode = AldaVio.TALDAREN.Dialogs.frmAddEditVia.FormModes.New })
+                dialog.ShowDialog(this);
+        }
+
+        /// <summary>Exports the open project's circuits to a spreadsheet and tells where it went.</summary>
+        private void OnExportCircuitsItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!TaldarenProjectOpen())
+                return;
+            var circuits = new AldaVio.ProjectFile.DAL.CircuitsCollection();
+            circuits.LoadAll();
+            XtraMessageBox.Show(new AldaVio.TALDAREN.ImportCircuitsTool(_Application).GenerateCircuitExport(circuits), "Stromkreise exportieren");
+        }
+
+        /// <summary>Imports circuits and cables from the wiring workbench's spreadsheet.</summary>
+        private void OnImportCircuitsItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (TaldarenProjectOpen())
+                new AldaVio.TALDAREN.ImportCircuitsTool(_Application).ImportCircuits();
+        }
+
+        /// <summary>Writes the import template filled with the open project's cables and tells where it went.</summary>
+        private void OnImportTemplateItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!TaldarenProjectOpen())
+                return;
+            var cables = new AldaVio.ProjectFile.DAL.CablesCollection();
+            cables.LoadAll();
+            XtraMessageBox.Show(new AldaVio.TALDAREN.ImportCircuitsTool(_Application).GenerateImportTemplate(cables), "Importvorlage");
+        }
+
+        #endregion
 
         #endregion Methods
     }

@@ -177,7 +177,7 @@ namespace AldaVio.TALDAREN.Forms
 			//
 			// frmNewBackBone
 			//
-			this.ClientSize = new Size(640, 720);
+			this.ClientSize = new Size(640, 600);
 			this.Controls.Add(this.lcNewBackBone);
 			this.Name = "frmNewBackBone";
 			this.StartPosition = FormStartPosition.CenterParent;
