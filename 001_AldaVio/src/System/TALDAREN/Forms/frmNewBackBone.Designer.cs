@@ -115,6 +115,7 @@ namespace AldaVio.TALDAREN.Forms
 			this.gvAvailableCables.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.AvailableCablesGrid_FocusedRowChanged);
 			this.grdAvailableCables.MainView = this.gvAvailableCables;
 			this.grdAvailableCables.Name = "grdAvailableCables";
+			this.grdAvailableCables.Size = new Size(480, 110);
 			this.grdAvailableCables.DataSource = this.BindingSourceAvailableCables;
 			this.colID.FieldName = "ID";
 			this.colID.Caption = "ID";
@@ -124,8 +125,10 @@ namespace AldaVio.TALDAREN.Forms
 			this.gvLockCables.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gvLockCables_SelectionChanged);
 			this.grdLockCables.MainView = this.gvLockCables;
 			this.grdLockCables.Name = "grdLockCables";
+			this.grdLockCables.Size = new Size(480, 80);
 			this.grdLockCables.DataSource = this.BindingSourceLockCables;
 			this.rtbFrmComment.Name = "rtbFrmComment";
+			this.rtbFrmComment.Size = new Size(480, 50);
 			this.BindingSourceCables.PositionChanged += new System.EventHandler(this.BindingSourceCables_PositionChangedAndListChanged);
 			this.BindingSourceCables.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.BindingSourceCables_PositionChangedAndListChanged);
 			//
@@ -177,7 +180,7 @@ namespace AldaVio.TALDAREN.Forms
 			//
 			// frmNewBackBone
 			//
-			this.ClientSize = new Size(640, 600);
+			this.ClientSize = new Size(640, 680);
 			this.Controls.Add(this.lcNewBackBone);
 			this.Name = "frmNewBackBone";
 			this.StartPosition = FormStartPosition.CenterParent;
