@@ -26,6 +26,7 @@ namespace AldaVio
 		private string _methodName       = null;
 		private string _description    = null;
 		private object _extraInfo       = null;
+		private string _pluginActionPath = null;
 
         private Hashtable m_htError = new Hashtable();
 
@@ -113,6 +114,13 @@ namespace AldaVio
 		{
 			get{return _extraInfo;}
 			set{_extraInfo=value;}
+		}
+
+		//the ribbon page, group and caption of a plug-in command's button, comma separated
+		public string PluginActionPath
+		{
+			get{return _pluginActionPath;}
+			set{_pluginActionPath=value;}
 		}
 
 	

@@ -106,6 +106,26 @@ namespace AldaVio.PluginIntegration
             {
                 //Load the assembly
                 Assembly assembly = Assembly.LoadFile(f.FullName);
+
+                //Its descriptor beside it makes it a plugin; the workspace keeps it in its lists
+                PluginInfo pi = PluginSerializer.LoadFromFile(System.IO.Path.ChangeExtension(f.FullName, ".xml"));
+                if (pi == null)
+                    return PluginLoadReturnValues.UNKNOWN_INDETERMINATE;
+                if (String.IsNullOrEmpty(pi.AssemblyNameAndPath))
+                    pi.AssemblyNameAndPath = f.FullName;
+                workSpace.DynamicallyLoadedAssemblies[f.FullName] = assembly;
+                Type coreType = Array.Find(assembly.GetExportedTypes(), t => typeof(IPluginCore).IsAssignableFrom(t) && !t.IsAbstract);
+                IPluginCore core = coreType == null ? null : (IPluginCore)Activator.CreateInstance(coreType);
+                PluginLoadReturnValues result = core == null ? PluginLoadReturnValues.Failed : LoadPlugin(pi);
+                if (result != PluginLoadReturnValues.OK)
+                {
+                    workSpace.UnLoadedPlugins[pi] = core;
+                    return result;
+                }
+                workSpace.LoadedPlugins[pi] = core;
+                workSpace.PluginControllers.Add(core);
+                workSpace.Commands.Add(pi.Commands);
+                return result;
             }
             catch (Exception ex)
             {
@@ -170,6 +190,7 @@ namespace AldaVio.PluginIntegration
                 else //if it's not null
                 {
                     string[] configurationFileData = pi.Commands.PluginActionPath.Split(',');
+                    InstallButton(pi, pi.Commands);
                 }
             }
             catch (Exception ex)
@@ -191,6 +212,20 @@ namespace AldaVio.PluginIntegration
         {
             //First get our ActionPath, comma-separated
             var split = ci.PluginActionPath.Split(',');
+
+            //The page and the group of the path, added when the ribbon has none
+            RibbonControl ribbon = workSpace.MainForm.RibbonControl;
+            RibbonPage page = ribbon.Pages.GetPageByText(split[0]);
+            if (page == null)
+                ribbon.Pages.Add(page = new RibbonPage(split[0]));
+            RibbonPageGroup group = GetGroupByText(page, split[1]);
+            if (group == null)
+                page.Groups.Add(group = new RibbonPageGroup(split[1]));
+
+            PluginButton button = new PluginButton(workSpace, pi, ci);
+            button.Index = group.ItemLinks.Count;
+            ribbon.Items.Add(button);
+            group.ItemLinks.Add(button);
         }
 
         //Helper function to get the Group by text

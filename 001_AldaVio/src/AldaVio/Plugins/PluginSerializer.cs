@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace AldaVio.Plugins
 {
     [Serializable()]
-    public class PluginInfo : IPluginInfo
+    public partial class PluginInfo : IPluginInfo
     {
         private string _Name;
         private string _Description;

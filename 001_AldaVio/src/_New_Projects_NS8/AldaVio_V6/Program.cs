@@ -171,6 +171,7 @@ namespace AldaVio
         {
             frmMain mainForm = new frmMain(Program.MainWorkSpace);
             Program.MainWorkSpace.SetMainForm(mainForm);
+            Program.MainWorkSpace.LoadPlugins();
             mainForm.Shown += (sender, e) => mainForm.ProcessParameters(sender, Program.MainWorkSpace.CommandLineArgs);
             MainForm = mainForm;
             _IsMainFormCreated = true;

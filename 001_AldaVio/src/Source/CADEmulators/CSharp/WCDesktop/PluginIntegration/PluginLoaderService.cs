@@ -8,6 +8,13 @@ namespace AldaVio.PluginIntegration
         Loaded,
         Failed,
         NotPermittedToRun,
-        NoMethod
+        NoMethod,
+        OK,
+        ERROR_BUTTON_DISABLED,
+        ERROR_BUTTON_HIDDEN,
+        ERROR_UNSUPPORTED_EXTENSION,
+        ERROR_NO_COMMANDS_INSTALLED,
+        ERROR_INTERNAL_EXCEPTION,
+        UNKNOWN_INDETERMINATE
     }
 }
