@@ -223,6 +223,8 @@ namespace AldaVio
             if (this.CurrentProjectConnectionChanged != null)
                 this.CurrentProjectConnectionChanged(ea);
 
+            RaiseCurrentProjectChanged(ea);
+
         }
 
 

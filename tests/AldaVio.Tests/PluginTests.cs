@@ -3,9 +3,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
-using AldaVio.Forms;
 using AldaVio.Plugins;
 using DevExpress.XtraBars.Ribbon;
 using Microsoft.CSharp;
@@ -51,28 +48,13 @@ namespace AldaVio.Tests
 
             string report = Path.Combine(folder, "report.txt");
             string[] captions = null;
-            var ui = new Thread(() =>
-            {
-                new Thread(() =>
-                {
-                    frmMain window = null;
-                    for (int i = 0; i < 300 && (!File.Exists(report) || (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) == null); i++)
-                        Thread.Sleep(100);
-                    window?.Invoke((Action)(() =>
-                    {
-                        RibbonPageGroup group = window.TheRibbon.Pages.GetPageByText("Extras").Groups.GetGroupByText("Zähler");
-                        captions = group?.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item.Caption).ToArray();
-                        window.Close();
-                    }));
-                }) { IsBackground = true }.Start();
-                new App(true).Run(new[] { "-m", "Tally zählen", "-e", report });
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
             try
             {
-                ui.Start();
-                Assert.True(ui.Join(60000), "the program did not end after its main window closed");
+                RunningProgram.Run(new[] { "-m", "Tally zählen", "-e", report }, () => File.Exists(report), window =>
+                {
+                    RibbonPageGroup group = window.TheRibbon.Pages.GetPageByText("Extras").Groups.GetGroupByText("Zähler");
+                    captions = group.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item.Caption).ToArray();
+                });
             }
             finally
             {

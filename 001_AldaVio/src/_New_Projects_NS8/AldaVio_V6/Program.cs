@@ -172,6 +172,7 @@ namespace AldaVio
             frmMain mainForm = new frmMain(Program.MainWorkSpace);
             Program.MainWorkSpace.SetMainForm(mainForm);
             Program.MainWorkSpace.LoadPlugins();
+            Program.MainWorkSpace.ShowStartPage();
             mainForm.Shown += (sender, e) => mainForm.ProcessParameters(sender, Program.MainWorkSpace.CommandLineArgs);
             MainForm = mainForm;
             _IsMainFormCreated = true;

@@ -119,6 +119,7 @@ public partial class frmStartUp : DevExpress.XtraEditors.XtraForm, AldaVio.Inter
     #region Private Methods
     void ws_CurrentProjectChanged(object __object_2, WCCurrentProjectChangedEventArgs e)
     {
+        NeedsRefresh();
     }
     
     void backgroundWorkerCheckForUpdates_RunWorkerCompleted(object __object_2, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -197,30 +198,58 @@ public partial class frmStartUp : DevExpress.XtraEditors.XtraForm, AldaVio.Inter
 
     void navBarItemOpenProject_LinkClicked(object __object_2, NavBarLinkEventArgs e)
     {
+        using (OpenFileDialog dialog = new OpenFileDialog { Filter = "AldaVio-Projekte (*.wqp)|*.wqp" })
+        {
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                __ws.WQP_Open(dialog.FileName);
+        }
     }
 
     void navBarItemNewProject_LinkClicked(object __object_2, NavBarLinkEventArgs e)
     {
+        using (AldaVio.Dialogs.frmNewDrawingWizard wizard = new AldaVio.Dialogs.frmNewDrawingWizard(__ws))
+            wizard.ShowDialog(this);
     }
 
     void navBarItemRecentProject_LinkClicked(object __object_2, NavBarLinkEventArgs e)
     {
+        __ws.WQP_Open((string)e.Link.Item.Tag);
     }
 
     void navBarItemSampleProject_LinkClicked(object __object_2, NavBarLinkEventArgs e)
     {
+        __ws.WQP_Open((string)e.Link.Item.Tag);
     }
 
     void FillRecentProjects()
     {
+        foreach (GALVAVIK.Utils.MRUItem item in __ws.Settings.RecentFiles)
+            AddProjectLink(System.IO.Path.GetFileNameWithoutExtension(item.FilePath), item.FilePath, navBarItemRecentProject_LinkClicked);
     }
 
     void FillProjectLinks()
     {
+        AddProjectLink("Projekt öffnen …", null, navBarItemOpenProject_LinkClicked);
+        AddProjectLink("Neues Projekt …", null, navBarItemNewProject_LinkClicked);
+        string samples = System.IO.Path.Combine(Application.StartupPath, "Samples");
+        if (System.IO.Directory.Exists(samples))
+            foreach (string file in System.IO.Directory.GetFiles(samples, "*.wqp", System.IO.SearchOption.AllDirectories))
+                AddProjectLink("Beispiel: " + System.IO.Path.GetFileNameWithoutExtension(file), file, navBarItemSampleProject_LinkClicked);
     }
     
+    void AddProjectLink(string caption, string file, NavBarLinkEventHandler clicked)
+    {
+        NavBarItem item = new NavBarItem(caption) { Tag = file, Hint = file };
+        item.LinkClicked += clicked;
+        navBarControl1.Items.Add(item);
+        nbgProjects.ItemLinks.Add(item);
+    }
+
     public void NeedsRefresh()
     {
+        nbgProjects.ItemLinks.Clear();
+        FillProjectLinks();
+        FillRecentProjects();
     }
     #endregion
     
@@ -246,10 +275,13 @@ public partial class frmStartUp : DevExpress.XtraEditors.XtraForm, AldaVio.Inter
 
     void frmStartUp_Load(object __object_2, EventArgs e)
     {
+        FillProjectLinks();
+        FillRecentProjects();
     }
 
     void frmStartUp_FormClosing(object Sender, FormClosingEventArgs e)
     {
+        __ws.CurrentProjectChanged -= ws_CurrentProjectChanged;
     }
 
     public void SettingsChanged()

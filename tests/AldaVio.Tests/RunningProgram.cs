@@ -1,0 +1,42 @@
+// Test helper: starts the whole program on an STA thread as a new process does, looks into its main window once it is ready, closes it.
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using AldaVio.Forms;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    static class RunningProgram
+    {
+        // ready is asked every 100 ms (on a worker thread) until it holds; then look runs on the main window's thread before the window closes
+        internal static void Run(string[] args, Func<bool> ready, Action<frmMain> look)
+        {
+            typeof(Workspace).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            Exception failure = null;
+            var ui = new Thread(() =>
+            {
+                new Thread(() =>
+                {
+                    frmMain window = null;
+                    for (int i = 0; i < 300 && ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) == null || !ready()); i++)
+                        Thread.Sleep(100);
+                    window?.Invoke((Action)(() =>
+                    {
+                        try { look(window); }
+                        catch (Exception ex) { failure = ex; }
+                        window.Close();
+                    }));
+                }) { IsBackground = true }.Start();
+                new App(true).Run(args);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ui.Join(60000), "the program did not end after its main window closed");
+            if (failure != null)
+                throw new Exception("looking into the main window failed", failure);
+        }
+    }
+}

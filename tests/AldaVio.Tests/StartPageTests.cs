@@ -1,0 +1,39 @@
+// The start page as the program shows it at start: the recent projects, one of which it opens.
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AldaVio.Forms;
+using DevExpress.XtraNavBar;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    public class StartPageTests
+    {
+        [Fact]
+        public void TheStartPageShowsAtStartWithTheRecentProjectsAndOpensOneOfThem()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            ws.Settings.RecentFiles.Clear();
+            string file = ProjectTests.CreateWithWizard(ws, ProjectTests.NewFolder("Suedhafen"), "Hafen Süd", 815);
+            ws.WQP_Close(false);
+            ws.Settings.RecentFiles.SaveMru();
+
+            string[] links = null;
+            bool checkedAtStart = false;
+            RunningProgram.Run(new string[0], () => Application.OpenForms.OfType<frmStartUp>().Any(f => f.Visible), window =>
+            {
+                checkedAtStart = window.bciStartPage.Checked;
+                var navBar = window.MdiChildren.OfType<frmStartUp>().Single().Controls.Find("navBarControl1", true).OfType<NavBarControl>().Single();
+                links = navBar.Groups[0].ItemLinks.Select(l => l.Caption).ToArray();
+                LinkLabel recent = navBar.Controls.OfType<LinkLabel>().First(l => l.Text == "Suedhafen");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(recent, new object[] { new LinkLabelLinkClickedEventArgs(recent.Links[0]) });
+            });
+
+            Assert.True(checkedAtStart);
+            Assert.Equal(new[] { "Projekt öffnen …", "Neues Projekt …", "Suedhafen" }, links.Take(3));
+            Assert.Equal(file, Program.MainWorkSpace.ProjectFileName);
+        }
+    }
+}
