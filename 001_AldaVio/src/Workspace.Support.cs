@@ -50,7 +50,7 @@ namespace AldaVio
         public string SplashText
         {
             get { return _text.Text; }
-            set { _text.Text = value; }
+            set { _text.Text = value; Refresh(); }
         }
     }
 }

@@ -141,10 +141,11 @@ namespace AldaVio
             if (!Program.ProcessCommandLine(args))
                 return false;
             Program.WorkSpaceCreated(Workspace.GetWorkSpace(args));
-            return true;
+            return base.OnInitialize(commandLineArgs);
         }
         protected override void OnCreateSplashScreen()
         {
+            Program.MainWorkSpace.ShowSplash();
         }
         protected override void OnRun()
         {
@@ -158,6 +159,7 @@ namespace AldaVio
         }
         protected override bool OnStartup(Microsoft.VisualBasic.ApplicationServices.StartupEventArgs eventArgs)
         {
+            Program.MainWorkSpace.SetSplashMessage("Globale Bibliothek wird verbunden …");
             Program.MainWorkSpace.ConnectToGlobalDatabase();
             return true;
         }
@@ -171,8 +173,10 @@ namespace AldaVio
         {
             frmMain mainForm = new frmMain(Program.MainWorkSpace);
             Program.MainWorkSpace.SetMainForm(mainForm);
+            Program.MainWorkSpace.SetSplashMessage("Plug-ins werden geladen …");
             Program.MainWorkSpace.LoadPlugins();
             Program.MainWorkSpace.ShowStartPage();
+            mainForm.Shown += (sender, e) => Program.MainWorkSpace.CloseSplash();
             mainForm.Shown += (sender, e) => mainForm.ProcessParameters(sender, Program.MainWorkSpace.CommandLineArgs);
             MainForm = mainForm;
             _IsMainFormCreated = true;
