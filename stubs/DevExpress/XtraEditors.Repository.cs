@@ -155,6 +155,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox() { Items.CollectionChanged += (s, e) => OnChanged(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
+        public new bool AutoComplete { get; set; } = true;
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public bool Sorted { get; set; }
         public bool AllowNullInput { get; set; }

@@ -1320,6 +1320,22 @@ namespace AldaVio.Forms
         {
         }
 
+        private void OnDictionaryItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (AldaVio.Translation.frmAddDic dictionary = new AldaVio.Translation.frmAddDic())
+            {
+                dictionary.ShowDialog(this);
+            }
+        }
+
+        private void OnAboutItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (AldaVio.Dialogs.AboutDialog about = new AldaVio.Dialogs.AboutDialog(_Application))
+            {
+                about.ShowDialog(this);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -2113,6 +2129,21 @@ namespace AldaVio.Forms
             this.barButtonItem55.Caption = "Befehl 55";
             this.barButtonItem55.Name = "barButtonItem55";
             this.barButtonItem55.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick55);
+            // 
+            // barButtonItem91, barButtonItem92: the dictionary editor and the about dialog
+            // 
+            this.barButtonItem91 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem91.Caption = "Wörterbuch";
+            this.barButtonItem91.Name = "barButtonItem91";
+            this.barButtonItem91.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDictionaryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem91);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem91);
+            this.barButtonItem92 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem92.Caption = "Über AldaVio";
+            this.barButtonItem92.Name = "barButtonItem92";
+            this.barButtonItem92.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAboutItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem92);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem92);
             // 
             // ribbonStatusBar1
             // 

@@ -1,6 +1,6 @@
 namespace AldaVio.Translation
 {
-    public class frmAddDic : global::System.Windows.Forms.Form
+    public partial class frmAddDic : global::System.Windows.Forms.Form
     {
         public frmAddDic()
         {

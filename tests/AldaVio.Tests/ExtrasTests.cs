@@ -1,0 +1,66 @@
+// The dictionary editor and the about dialog, as the main window's Extras page opens them.
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AldaVio.Translation;
+using DevExpress.XtraBars;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    public class ExtrasTests
+    {
+        static void ClickExtrasItem(string caption, Func<Form, DialogResult> answer)
+        {
+            RunningProgram.Run(new string[0], () => true, window =>
+            {
+                using (new Dialogs(answer))
+                    window.TheRibbon.Items.Cast<BarItem>().Single(i => i.Caption == caption).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void AnEntryAddedThroughTheDictionaryEditorComesBackTranslated()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "aldavio-dic-" + Guid.NewGuid().ToString("N") + ".vdb5");
+            using (var cn = new SqliteConnection("Data Source=" + file + ";Version=3"))
+            {
+                cn.Open();
+                using (var cmd = cn.CreateCommand())
+                {
+                    cmd.CommandText = "CREATE TABLE translations (english_text TEXT, ali_format TEXT, DE TEXT, IT TEXT);";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            xlate.Initialize(file, "DE");
+            Assert.Equal("Cable tray", xlate.TR("Cable tray", "DE", "test"));
+
+            ClickExtrasItem("Wörterbuch", dialog =>
+            {
+                dialog.Controls.Find("textEdit0", true).Single().Text = "Cable tray";
+                dialog.Controls.Find("textEdit1", true).Single().Text = "Kabelpritsche";
+                ((Button)dialog.Controls.Find("btnSave", true).Single()).PerformClick();
+                return DialogResult.None;
+            });
+
+            Assert.Equal("Kabelpritsche", xlate.TR("Cable tray", "DE", "test"));
+        }
+
+        [Fact]
+        public void TheAboutDialogOpensFromTheMainWindow()
+        {
+            string title = null, support = null;
+            ClickExtrasItem("Über AldaVio", dialog =>
+            {
+                title = dialog.Text;
+                support = dialog.Controls.Find("richEditResources", true).Single().Text;
+                return DialogResult.Cancel;
+            });
+
+            Assert.Equal("Über AldaVio", title);
+            Assert.StartsWith("Support Information:", support);
+        }
+    }
+}
