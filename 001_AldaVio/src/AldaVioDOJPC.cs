@@ -57,7 +57,7 @@ namespace AldaVio
         private static readonly object syncRoot = new object();
 
         private Licensing.LicenseInfo _licenseInfo;
-        private Updates.UpdateChecker _checkForUpdates;
+        private Updates.UpdateController _checkForUpdates;
 
         internal frmSplash _frm;
         private bool _displayLocalSplash;
@@ -491,7 +491,7 @@ namespace AldaVio
             }
         }
 
-        internal Updates.UpdateChecker CheckForUpdates
+        internal Updates.UpdateController CheckForUpdates
         {
             get
             {

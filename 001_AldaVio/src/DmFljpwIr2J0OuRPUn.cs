@@ -14,6 +14,7 @@ using AldaVio;
 using AldaVio.ES.Common;
 using AldaVio.FormPersistence;
 using AldaVio.Properties;
+using Settings = AldaVio.Properties.Settings;
 using Sm;
 using Helpers;
 using NetReg;
@@ -52,6 +53,8 @@ namespace Updates
         public UpdateController(Workspace workspace)
         {
             this.workspace = workspace;
+            this.View = new UpdateViews.UpdateView(workspace);
+            this.Model = new UpdateModels.UpdateModel(workspace);
         }
 
         internal void RegisterMachine()
@@ -251,22 +254,23 @@ namespace Updates
 
                 if (!CheckModuleLicenses())
                     return;
+                this.Worker.RunWorkerAsync();
 
                 Info updateInfo = await this.Model.GetUpdateInfoAsync(o => { }, null);
+                ConfirmContinue();
                 if (this.Model.IsUpdateAvailable(updateInfo) && !this.Model.IsPostponed(Constants.GetSetting(6), 3, 30))
                 {
                     if (!Directory.Exists(Path.Combine(Constants.UpdateFolder)))
                         Directory.CreateDirectory(Path.Combine(Constants.UpdateFolder));
                     WebClient updateClient = new WebClient();
                     updateClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(UpdateClient_DownloadProgressChanged);
+                    updateClient.DownloadFileCompleted += new AsyncCompletedEventHandler(UpdateClient_DownloadFileCompleted);
 
                     updateClient.DownloadFileAsync(
                         new Uri("http://" + this.Model.GetUpdateServer() + @"/updates/" + (Model.NeedsFullSetup() ? @"setup_complete.zip" : @"updates_only.zip")),
                                     Path.Combine(Application.StartupPath,
                                                     Constants.UpdateFolder,
                                                     Model.NeedsFullSetup() ? @"setup_complete.zip" : @"updates_only.zip"));
-
-                    updateClient.DownloadFileCompleted += new AsyncCompletedEventHandler(UpdateClient_DownloadFileCompleted);
 
                 }
             }

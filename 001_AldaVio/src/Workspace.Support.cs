@@ -60,11 +60,6 @@ namespace AldaVio.Licensing
     public class LicenseInfo { }
 }
 
-namespace AldaVio.Updates
-{
-    public class UpdateChecker { }
-}
-
 namespace AldaVio.FormPersistence
 {
     /// <summary>

@@ -334,6 +334,8 @@ namespace AldaVio.Forms
         {
             _Application = application;
             projectExplorer.Workspace = application;
+            Sm.BackgroundBusyIndicatorWorker.ProgressChanged += OnDownloadProgress;
+            FormClosed += (sender, e) => Sm.BackgroundBusyIndicatorWorker.ProgressChanged -= OnDownloadProgress;
             _Application.MRUChanged += (sender, e) => UpdateMRU();
             UpdateMRU();
             if (!GlobalSettingsServiceProvider.GetSettingsService(application).GetSettings(application).AutoSaveDrawingsEnabled)
@@ -468,6 +470,8 @@ namespace AldaVio.Forms
 
         private void OnDownloadProgress(object sender, NetReg.DownloadProgressEventArgs e)
         {
+            barEditItem5.EditValue = e.Percent;
+            statusInfoItem.Caption = e.Message;
         }
 
         private void OnEvent1(object sender, EventArgs e)

@@ -183,6 +183,7 @@ public partial class frmStartUp : DevExpress.XtraEditors.XtraForm, AldaVio.Inter
     
     void btnCheckForUpdates_Click(object __object_2, EventArgs e)
     {
+        CheckForUpdates();
     }
     
     void SetTileImage(string imgKey)
@@ -191,6 +192,14 @@ public partial class frmStartUp : DevExpress.XtraEditors.XtraForm, AldaVio.Inter
 
     internal void CheckForUpdates()
     {
+        __ws.CheckForUpdates = new Updates.UpdateController(__ws);
+        __ws.CheckForUpdates.UpdateChecking += (sender, e) =>
+        {
+            Sm.Info info = e.Model.UpdateInfo;
+            txtUpdateStatus.Text = (e.Model.IsUpdateAvailable(info) ? "Neue Version " : "Aktuell; der Update-Server bietet Version ")
+                + info.Version + ": " + string.Join(", ", info.Files);
+        };
+        __ws.CheckForUpdates.CheckForUpdates();
     }
     #endregion
 

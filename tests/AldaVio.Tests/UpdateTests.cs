@@ -1,0 +1,66 @@
+// The update check of the start page, asking the update server stand-in on this machine.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using AldaVio.Forms;
+using UpdateServer;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    public class UpdateTests
+    {
+        [Fact]
+        public void TheUpdateCheckReportsWhatTheUpdateServerHoldsAndAModuleWithoutLicenceIsRefused()
+        {
+            string folder = ProjectTests.NewFolder("updates");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "version.txt"), "10.1.0.0");
+            File.WriteAllBytes(Path.Combine(folder, "updates_only.zip"), new byte[] { 80, 75, 5, 6 });
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string serverSettings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerSettings.txt");
+            File.WriteAllText(serverSettings, "UpdateServer=localhost:" + port);
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(Workspace).Assembly.GetType("AldaVio.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["xjIdfoOblw"] = "2";
+
+            int step = 0;
+            string status = null;
+            using (new FolderServer(folder, port))
+            using (var dialogs = new Dialogs(d => DialogResult.OK))
+            {
+                try
+                {
+                    RunningProgram.Run(new string[0], () =>
+                    {
+                        frmStartUp page = Application.OpenForms.OfType<frmStartUp>().FirstOrDefault(f => f.Visible);
+                        if (page == null)
+                            return false;
+                        Control check = page.Controls.Find("btnCheckForUpdates", true).Single();
+                        if (step == 0 || (step == 1 && dialogs.Shown.Length == 1))
+                        {
+                            if (step++ == 1)
+                                settings["xjIdfoOblw"] = "";
+                            page.BeginInvoke((Action)(() => ((Button)check).PerformClick()));
+                            return false;
+                        }
+                        status = (string)page.Invoke((Func<string>)(() => page.Controls.Find("txtUpdateStatus", true).Single().Text));
+                        return step == 2 && status.Length > 0;
+                    }, window => { });
+                }
+                finally
+                {
+                    File.Delete(serverSettings);
+                    settings["xjIdfoOblw"] = "";
+                }
+                Assert.Equal(new[] { "Die Lizenz enthält das gewählte Modul nicht:2" }, dialogs.Shown);
+            }
+            Assert.Equal("Aktuell; der Update-Server bietet Version 10.1.0.0: updates_only.zip, version.txt", status);
+        }
+    }
+}
