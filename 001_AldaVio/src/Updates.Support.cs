@@ -416,7 +416,7 @@ namespace Sm
     /// </summary>
     internal static class Constants
     {
-        public const string UpdateFolder = "Updates";
+        public static string UpdateFolder { get { return Path.Combine(Application.StartupPath, "Updates"); } }
         public const string DownloadPage = "download";
         public const string UrlPrefix = "";
         public const string UpgradePage = "upgrade";
