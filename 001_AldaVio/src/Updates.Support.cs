@@ -268,18 +268,18 @@ namespace UpdateModels
         /// <summary>
         /// Asks the update server for the version it offers (updates/version.txt) and the files of its update folder
         /// </summary>
-        public async Task<Info> GetUpdateInfoAsync(Action<NotifyMessage> onMessage, object state)
+        public Task<Info> GetUpdateInfoAsync(Action<NotifyMessage> onMessage, object state)
         {
             if (string.IsNullOrEmpty(GetUpdateServer()))
                 throw new InvalidOperationException(UpdateStrings.Unable_to_retrieve_update_server_path);
             using (WebClient client = new WebClient())
             {
                 string address = "http://" + GetUpdateServer() + "/updates/";
-                string[] files = (await client.DownloadStringTaskAsync(address)).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                string version = (await client.DownloadStringTaskAsync(address + "version.txt")).Trim();
+                string[] files = client.DownloadString(address).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                string version = client.DownloadString(address + "version.txt").Trim();
                 UpdateInfo = new Info { Version = version, Files = files.Select(f => f.Trim()).ToList() };
             }
-            return UpdateInfo;
+            return Task.FromResult(UpdateInfo);
         }
 
         public bool NeedsFullSetup()
