@@ -809,7 +809,7 @@ namespace AldaVio
             {
 
 
-                return AppWindowsPath + @"\Help\AldaVio_UkNgC2B28AE38E22_";
+                return Path.Combine(AppWindowsPath, "Help", "AldaVio_UkNgC2B28AE38E22_");
             }
         }
 

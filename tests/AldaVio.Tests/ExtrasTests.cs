@@ -62,5 +62,22 @@ namespace AldaVio.Tests
             Assert.Equal("Über AldaVio", title);
             Assert.StartsWith("Support Information:", support);
         }
+
+        [Fact]
+        public void HelpInTheMainWindowTellsTheUserThatTheHelpFileIsMissing()
+        {
+            string[] shown = null;
+            RunningProgram.Run(new string[0], () => true, window =>
+            {
+                using (var dialogs = new Dialogs(d => DialogResult.OK))
+                {
+                    typeof(Control).GetMethod("OnHelpRequested", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(window, new object[] { new HelpEventArgs(System.Drawing.Point.Empty) });
+                    shown = dialogs.Shown;
+                }
+            });
+
+            Assert.Equal(new[] { "Die Hilfedatei " + Program.MainWorkSpace.HelpFileLocation + " fehlt." }, shown);
+        }
     }
 }

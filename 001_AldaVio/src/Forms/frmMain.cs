@@ -1230,6 +1230,15 @@ namespace AldaVio.Forms
         protected override void OnHelpRequested(HelpEventArgs hevent)
         {
             base.OnHelpRequested(hevent);
+            if (File.Exists(_Application.HelpFileLocation))
+            {
+                Help.ShowHelp(this, _Application.HelpFileLocation);
+            }
+            else
+            {
+                XtraMessageBox.Show("Die Hilfedatei " + _Application.HelpFileLocation + " fehlt.", "AldaVio", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            hevent.Handled = true;
         }
 
         private void OnButtonClick1(object sender, DevExpress.XtraBars.Docking2010.ButtonEventArgs e)
