@@ -1498,7 +1498,7 @@ namespace AldaVio.Forms
             this.tabbedMdiManager = new AldaVio.HelperClasses.MyXtraTabbedMdiManager(this.components);
             this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
             this.alertControl1 = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, null, true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::AldaVio.WaitForm1), true, true);
             this.autoSaveTimer = new System.Windows.Forms.Timer(this.components);
             this.portInfoTimer = new System.Windows.Forms.Timer(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);

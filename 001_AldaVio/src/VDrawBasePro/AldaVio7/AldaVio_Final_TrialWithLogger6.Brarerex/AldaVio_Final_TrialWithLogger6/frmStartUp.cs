@@ -199,7 +199,9 @@ public partial class frmStartUp : DevExpress.XtraEditors.XtraForm, AldaVio.Inter
             txtUpdateStatus.Text = (e.Model.IsUpdateAvailable(info) ? "Neue Version " : "Aktuell; der Update-Server bietet Version ")
                 + info.Version + ": " + string.Join(", ", info.Files);
         };
+        __ws.MainForm.ShowWaitForm("Updates", "Der Update-Server wird gefragt …");
         __ws.CheckForUpdates.CheckForUpdates();
+        __ws.MainForm.HideWaitForm();
     }
     #endregion
 
