@@ -94,8 +94,6 @@ namespace Installer
     /// </summary>
     internal class Options
     {
-        public bool WaitForExit { get; set; }
-
         public static Options Default()
         {
             return new Options();
@@ -119,9 +117,7 @@ namespace Installer
         public void Run()
         {
             int split = CommandLine.IndexOf(' ');
-            Process process = Process.Start(CommandLine.Substring(0, split), CommandLine.Substring(split + 1));
-            if (_options.WaitForExit)
-                process.WaitForExit();
+            Process.Start(CommandLine.Substring(0, split), CommandLine.Substring(split + 1));
         }
     }
 }
