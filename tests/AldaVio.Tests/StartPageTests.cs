@@ -1,4 +1,4 @@
-// The start page as the program shows it at start: the recent projects, one of which it opens.
+// The splash and the start page as the program shows them at start: the start page's recent projects, one of which it opens.
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,13 +11,15 @@ namespace AldaVio.Tests
     public class StartPageTests
     {
         [Fact]
-        public void TheStartPageShowsAtStartWithTheRecentProjectsAndOpensOneOfThem()
+        public void TheSplashShowsAndClosesAndTheStartPageShowsTheRecentProjectsAndOpensOneOfThem()
         {
             Workspace ws = ProjectTests.StartedWorkspace();
             ws.Settings.RecentFiles.Clear();
             string file = ProjectTests.CreateWithWizard(ws, ProjectTests.NewFolder("Suedhafen"), "Hafen Süd", 815);
             ws.WQP_Close(false);
             ws.Settings.RecentFiles.SaveMru();
+            string splashItem = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "PluginMenu.xml");
+            File.Delete(splashItem);
 
             string[] links = null;
             bool checkedAtStart = false;
@@ -31,6 +33,8 @@ namespace AldaVio.Tests
                     .Invoke(recent, new object[] { new LinkLabelLinkClickedEventArgs(recent.Links[0]) });
             });
 
+            Assert.True(File.Exists(splashItem), "the splash shows its splash item, made on a first start");
+            Assert.Null(typeof(Workspace).GetField("_frm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Program.MainWorkSpace));
             Assert.True(checkedAtStart);
             Assert.Equal(new[] { "Projekt öffnen …", "Neues Projekt …", "Suedhafen" }, links.Take(3));
             Assert.Equal(file, Program.MainWorkSpace.ProjectFileName);
