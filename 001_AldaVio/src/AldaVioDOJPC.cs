@@ -57,7 +57,7 @@ namespace AldaVio
         private static readonly object syncRoot = new object();
 
         private Licensing.LicenseInfo _licenseInfo;
-        private Updates.UpdateChecker _checkForUpdates;
+        private Updates.UpdateController _checkForUpdates;
 
         internal frmSplash _frm;
         private bool _displayLocalSplash;
@@ -223,6 +223,8 @@ namespace AldaVio
         {
             if (this.CurrentProjectConnectionChanged != null)
                 this.CurrentProjectConnectionChanged(ea);
+
+            RaiseCurrentProjectChanged(ea);
 
         }
 
@@ -490,7 +492,7 @@ namespace AldaVio
             }
         }
 
-        internal Updates.UpdateChecker CheckForUpdates
+        internal Updates.UpdateController CheckForUpdates
         {
             get
             {
@@ -808,7 +810,7 @@ namespace AldaVio
             {
 
 
-                return AppWindowsPath + @"\Help\AldaVio_UkNgC2B28AE38E22_";
+                return Path.Combine(AppWindowsPath, "Help", "AldaVio_UkNgC2B28AE38E22_");
             }
         }
 

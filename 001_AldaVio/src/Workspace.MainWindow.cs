@@ -124,7 +124,6 @@ namespace AldaVio
                 Settings.AddMRUFileName(_projectFileName);
             }
             OnCurrentProjectConnectionChanged(new WCCurrentProjectChangedEventArgs(CurrentProjectConnection));
-            OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(CurrentProjectConnection));
             OnProjectOpened(new WCProjectChangingEventArgs(null, project));
         }
 

@@ -50,7 +50,7 @@ namespace AldaVio
         public string SplashText
         {
             get { return _text.Text; }
-            set { _text.Text = value; }
+            set { _text.Text = value; Refresh(); }
         }
     }
 }
@@ -58,11 +58,6 @@ namespace AldaVio
 namespace AldaVio.Licensing
 {
     public class LicenseInfo { }
-}
-
-namespace AldaVio.Updates
-{
-    public class UpdateChecker { }
 }
 
 namespace AldaVio.FormPersistence

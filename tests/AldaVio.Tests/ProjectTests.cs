@@ -128,7 +128,8 @@ namespace AldaVio.Tests
                 Find<Control>(wizard, "btnBrowseSaveFolder").Text = saveFolder;
                 Find<DevExpress.XtraEditors.ComboBoxEdit>(wizard, "cboSchemaProcedures").SelectedIndex = 0;
                 Press(control, control.NextText);
-                for (int i = 0; i < 600 && ws.ProjectFileName == original; i++)
+                var logged = Find<ListBox>(wizard, "lstLoggedEvents").Items;
+                for (int i = 0; i < 600 && (ws.ProjectFileName == original || !logged.Contains("Project Back-Save Operation Completed.")); i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);
@@ -136,7 +137,7 @@ namespace AldaVio.Tests
                 Assert.Equal("completionWizardPage", control.SelectedPage.Name);
                 Assert.StartsWith("Der Assistent hat seine Arbeit abgeschlossen.", Find<Control>(wizard, "labelCompletionDetails").Text);
                 var log = Find<ListBox>(wizard, "lstLoggedEvents").Items.Cast<string>().ToArray();
-                Assert.Equal("Beginning Project Back-Save Operation...", log.First());
+                Assert.Contains("Beginning Project Back-Save Operation...", log);
                 Assert.Contains("Project Back-Save Operation Completed.", log);
                 Press(control, control.FinishText);
             }

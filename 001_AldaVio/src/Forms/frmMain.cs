@@ -348,6 +348,8 @@ namespace AldaVio.Forms
             _Application = application;
             projectExplorer.Workspace = application;
             _Application.ActiveDrawingChanged += (drawingName, doc) => ucDrawingProperties1.SelectedObject = doc;
+            Sm.BackgroundBusyIndicatorWorker.ProgressChanged += OnDownloadProgress;
+            FormClosed += (sender, e) => Sm.BackgroundBusyIndicatorWorker.ProgressChanged -= OnDownloadProgress;
             _Application.MRUChanged += (sender, e) => UpdateMRU();
             UpdateMRU();
             if (!GlobalSettingsServiceProvider.GetSettingsService(application).GetSettings(application).AutoSaveDrawingsEnabled)
@@ -482,6 +484,8 @@ namespace AldaVio.Forms
 
         private void OnDownloadProgress(object sender, NetReg.DownloadProgressEventArgs e)
         {
+            barEditItem5.EditValue = e.Percent;
+            statusInfoItem.Caption = e.Message;
         }
 
         private void OnEvent1(object sender, EventArgs e)
@@ -1344,6 +1348,15 @@ namespace AldaVio.Forms
         protected override void OnHelpRequested(HelpEventArgs hevent)
         {
             base.OnHelpRequested(hevent);
+            if (File.Exists(_Application.HelpFileLocation))
+            {
+                Help.ShowHelp(this, _Application.HelpFileLocation);
+            }
+            else
+            {
+                XtraMessageBox.Show("Die Hilfedatei " + _Application.HelpFileLocation + " fehlt.", "AldaVio", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            hevent.Handled = true;
         }
 
         private void OnButtonClick1(object sender, DevExpress.XtraBars.Docking2010.ButtonEventArgs e)
@@ -1436,6 +1449,22 @@ namespace AldaVio.Forms
 
         private void barItem_ItemClick55(object sender, ItemClickEventArgs e)
         {
+        }
+
+        private void OnDictionaryItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (AldaVio.Translation.frmAddDic dictionary = new AldaVio.Translation.frmAddDic())
+            {
+                dictionary.ShowDialog(this);
+            }
+        }
+
+        private void OnAboutItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (AldaVio.Dialogs.AboutDialog about = new AldaVio.Dialogs.AboutDialog(_Application))
+            {
+                about.ShowDialog(this);
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -1589,7 +1618,7 @@ namespace AldaVio.Forms
             this.tabbedMdiManager = new AldaVio.HelperClasses.MyXtraTabbedMdiManager(this.components);
             this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
             this.alertControl1 = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, null, true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::AldaVio.WaitForm1), true, true);
             this.autoSaveTimer = new System.Windows.Forms.Timer(this.components);
             this.portInfoTimer = new System.Windows.Forms.Timer(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);
@@ -2330,6 +2359,21 @@ namespace AldaVio.Forms
             this.barButtonItem55.Caption = "Befehl 55";
             this.barButtonItem55.Name = "barButtonItem55";
             this.barButtonItem55.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItem_ItemClick55);
+            // 
+            // barButtonItem91, barButtonItem92: the dictionary editor and the about dialog
+            // 
+            this.barButtonItem91 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem91.Caption = "Wörterbuch";
+            this.barButtonItem91.Name = "barButtonItem91";
+            this.barButtonItem91.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDictionaryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem91);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem91);
+            this.barButtonItem92 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem92.Caption = "Über AldaVio";
+            this.barButtonItem92.Name = "barButtonItem92";
+            this.barButtonItem92.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAboutItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem92);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem92);
             // 
             // ribbonStatusBar1
             // 

@@ -3,7 +3,6 @@ namespace AldaVio.ODA { internal static class TaldarenNamespaceMarker { } }
 namespace AldaVio.CAD { internal static class TaldarenNamespaceMarker { } }
 namespace VdFileTypes { internal static class TaldarenNamespaceMarker { } }
 namespace AldaVio.GlobalAccess { internal static class TaldarenNamespaceMarker { } }
-namespace AldaVio.Process { internal static class TaldarenNamespaceMarker { } }
 namespace AldaVio.GlobalFunctions { internal static class TaldarenNamespaceMarker { } }
 namespace AldaVio.Core { internal static class TaldarenNamespaceMarker { } }
 namespace AldaVio.Logging { internal static class TaldarenNamespaceMarker { } }

@@ -11,9 +11,6 @@ namespace AldaVio
 	{
 		private WorkspaceEngine engine = new WorkspaceEngine();
 
-		/// <summary>Raised when a project has been opened.</summary>
-		public event EventHandler<WCCurrentProjectChangedEventArgs> CurrentProjectChanged;
-
 		/// <summary>The program's engine, whose application names the settings files.</summary>
 		public WorkspaceEngine Engine
 		{
@@ -93,12 +90,6 @@ namespace AldaVio
 		public static string LayTypeName(LayerInternalTypes type)
 		{
 			return "AV_" + type.ToString().ToUpperInvariant();
-		}
-
-		public void OnCurrentProjectChanged(WCCurrentProjectChangedEventArgs ea)
-		{
-			if (CurrentProjectChanged != null)
-				CurrentProjectChanged(this, ea);
 		}
 
 		/// <summary>The open project as the backbone look-ups name it; null when no project is open.</summary>

@@ -4,7 +4,7 @@ using System.Text;
 using AldaVio.GlobalAccess;
 using AldaVio.Delegates;
 using AldaVio.GlobalDataAccess;
-using AldaVio.Process;
+using System.Diagnostics;
 using AldaVio.ProjectFile.DAL;
 using AldaVio;
 using AldaVio.ProjectFile.DAL;

@@ -8,23 +8,6 @@ namespace AldaVio
     public partial class Workspace
     {
         /// <summary>
-        /// The folders of the user's script plug-ins, kept in the user's settings file
-        /// </summary>
-        public string[] SetGetExtr_UserPluginPAth
-        {
-            get
-            {
-                string folders = SettingsUtilities.GetProjectSetting(SettingsPaths.UserApplicationSettings, "UserPluginPaths", "", this);
-                return folders.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-            }
-            set
-            {
-                Directory.CreateDirectory(Strings.DirectoryPathForSettingsFiles);
-                SettingsUtilities.SetProjectSetting(SettingsPaths.UserApplicationSettings, "UserPluginPaths", string.Join("|", value), this);
-            }
-        }
-
-        /// <summary>
         /// The user's folder of the program's data, ending with a separator
         /// </summary>
         public string PersonalDataDir
