@@ -19,6 +19,12 @@ namespace AldaVio
             get { return ActiveDrawing; }
         }
 
+        /// <summary>The drawing being worked on, as the block editor names it: the active drawing.</summary>
+        public vdDocument ActiveVectorDrawDocument
+        {
+            get { return ActiveDrawing; }
+        }
+
         /// <summary>True while changes are applied to the drawing, which is redrawn once they are done.</summary>
         public bool Loading { get; set; }
 

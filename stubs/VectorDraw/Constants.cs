@@ -17,3 +17,12 @@ namespace VectorDraw.Professional.Constants
     public enum colorMethodType { byLayer = 0, byBlock = 1, byEntity = 2 }
     public enum TextAlignmentEnum { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
 }
+
+namespace VectorDraw.Professional.Constants
+{
+    // the kinds of value a variable attribute holds
+    public static class vdConstants
+    {
+        public const int ConstAttNumber = 1;
+    }
+}

@@ -37,12 +37,5 @@ namespace vdScrollableControl
     }
 }
 
-namespace vdPropertyGrid
-{
-    public class vdPropertyGrid : UserControl
-    {
-        public object SelectedObject { get; set; }
-    }
-}
 
 namespace VDrawBaseControl { internal static class NamespaceMarker { } }

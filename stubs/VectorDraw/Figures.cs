@@ -110,11 +110,16 @@ namespace VectorDraw.Professional.vdFigures
         }
         public gPoint ScaleFactor { get => new gPoint(Xscale, Yscale, Zscale); set { Xscale = value.x; Yscale = value.y; Zscale = value.z; } }
         gPoint _ins = new gPoint();
+        [System.ComponentModel.Category("Geometry")]
         public override gPoint InsertionPoint { get => _ins; set => _ins = value ?? new gPoint(); }
+        [System.ComponentModel.Category("Geometry")]
         public double Xscale { get; set; } = 1.0;
+        [System.ComponentModel.Category("Geometry")]
         public double Yscale { get; set; } = 1.0;
+        [System.ComponentModel.Category("Geometry")]
         public double Zscale { get; set; } = 1.0;
         double _rot;
+        [System.ComponentModel.Category("Geometry")]
         public override double Rotation { get => _rot; set => _rot = value; }
         public override gPoint BasePoint { get => InsertionPoint; set => InsertionPoint = value; }
         List<vdAttrib> _attrs = new List<vdAttrib>();

@@ -30,6 +30,7 @@ namespace VectorDraw.Professional.Geometry
         public virtual void Dispose() { }
         public string UnRegisterName { get; private set; }
         public void SetUnRegisterName(object name) => UnRegisterName = name?.ToString();
+        public vdFXADictionary ExtensionDictionary { get; } = new vdFXADictionary();
     }
 }
 
@@ -81,6 +82,30 @@ namespace VectorDraw.Professional.vdPrimaries
         public List<vdFigures.vdAttrib> AttributeList { get; } = new List<vdFigures.vdAttrib>();
         // removes the figure from its owner (block or layout) and marks it deleted
         public void Erase() { Deleted = true; (Owner as vdBlock)?.Entities.RemoveItem(this); (Owner as vdLayout)?.Entities.RemoveItem(this); }
+        // the program's own objects that go with the figure; the first is the one that made it
+        public vdFXADictionary.vdFXAVariableAttribute[] ObjectVariableAttributes { get; } = { new vdFXADictionary.vdFXAVariableAttribute() };
+        // sets one value of the extended data (the X properties) of the figure
+        public void SetXData(string name, object value)
+        {
+            var p = XProperties.FindName(name);
+            if (p == null) XProperties.Add(p = new vdXProperty { Name = name });
+            p.PropValue = value;
+        }
+        // takes the named values of a style into the X properties; existing ones are replaced only when 'overwrite' is set
+        public void ApplyStyle(vdXProperties style, bool overwrite)
+        {
+            foreach (var p in style) if (overwrite || XProperties.FindName(p.Name) == null) SetXData(p.Name, p.PropValue);
+        }
+        // takes the layer, pen (colour, line type, line weight) and X properties of the other figure, not its geometry;
+        // values this figure already has are replaced only when 'overwrite' is set
+        public void ApplyProperties(vdFigure from, bool overwrite)
+        {
+            if (from == null) return;
+            if (overwrite || Layer == null) Layer = from.Layer;
+            if (overwrite || LineType == null) LineType = from.LineType;
+            if (overwrite) { PenColor = (vdColor)from.PenColor.Clone(); ColorMethod = from.ColorMethod; LineWeight = from.LineWeight; }
+            ApplyStyle(from.XProperties, overwrite);
+        }
         public void Delete() => Erase();
         public vdModelingPlane ModelingPlan { get; } = new vdModelingPlane();
         public void Offset2D(double dx, double dy, double dz) { var m = new Matrix(); m.TranslateMatrix(dx, dy, dz); Transformby(m); }

@@ -142,6 +142,51 @@ namespace AldaVio.Tests
             main.Dispose();
         }
 
+        [Fact]
+        public void ABlockRebuiltInTheBlockEditorBecomesAnAttenuatorBesideWhereItWasUnlessTheEditorIsCancelled()
+        {
+            var main = MainWindowWithProject("Hafenbahn", out Workspace ws);
+            ws.DataAccess.SystemsCollection.AddNew().SysName = "VT-1";
+            ws.DataAccess.SystemsCollection.Save();
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Daempfung", d =>
+            {
+                d.Blocks.Add("ATTENUATOR").Entities.AddItem(new vdCircle(d, new gPoint(0, 0), 5));
+                Cabinets(d, ("VT-1", 40, 30));
+                d.Model.Entities.OfType<vdInsert>().Single().Rotation = Math.PI;
+            }));
+            var block = window.Document.Model.Entities.OfType<vdInsert>().Single();
+            Click(window, 30, 10, MouseButtons.Right);
+            using (new Dialogs(d => DialogResult.Cancel))
+            {
+                MenuItem(window.popAldaVioInsert, "Block bearbeiten…").PerformClick();
+            }
+            Assert.Same(block, window.Document.Model.Entities.OfType<vdInsert>().Single());
+
+            string[] categories = null;
+            using (var dialogs = new Dialogs(d =>
+            {
+                var grid = (vdPropertyGrid.vdPropertyGrid)d.Controls.Find("entityPropertyGrid", true).Single();
+                categories = grid.DataSource.Categories.Where(c => c.IsVisible).Select(c => c.Name).ToArray();
+                return d.Text == "Attenuator Block Editor" ? DialogResult.OK : DialogResult.Cancel;
+            }))
+            {
+                MenuItem(window.popAldaVioInsert, "Block bearbeiten…").PerformClick();
+            }
+            Assert.Equal(new[] { "Geometry" }, categories);
+            var rebuilt = window.Document.Model.Entities.OfType<vdInsert>().Single();
+            Assert.NotSame(block, rebuilt);
+            Assert.Equal("ATTENUATOR", rebuilt.BlockName);
+            Assert.Equal(new gPoint(50, 40), rebuilt.InsertionPoint);
+            Assert.Equal(180, rebuilt.XAxis.Angle, 6);
+            Assert.Equal("VT-1", XDataFunctions.GetWCDB_REF_1(rebuilt));
+            Assert.StartsWith("-1;", (string)rebuilt.XProperties.GetValue("WC_ATT_VISUAL"));
+            Assert.Equal(-758.0, rebuilt.XProperties.GetValue("WCID"));
+            Assert.True(window.IsDirty);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
         internal static DevExpress.XtraBars.BarItem MenuItem(DevExpress.XtraBars.PopupMenu menu, string caption)
         {
             menu.HidePopup();

@@ -33,6 +33,19 @@ namespace AldaVio.GlobalDataAccess
 		{
 			this.es.Connection.Name = conn.Name;
 		}
+
+		/// <summary>
+		/// A collection on the database of the given connection string, its rows loaded when loadAll is set.
+		/// </summary>
+		public InputsCollection(bool loadAll, string connectionString)
+		{
+			esConnectionElement element = esConfigSettings.ConnectionInfo.Connections.FirstOrDefault(c => c.ConnectionString == connectionString);
+			this.es.Connection.Name = element == null ? null : element.Name;
+			if (loadAll)
+			{
+				this.LoadAll();
+			}
+		}
 		#endregion
 
 		#region Synchronization Stuff

@@ -38,6 +38,19 @@ namespace AldaVio.GlobalDataAccess
             this.es.Connection.Name = conn.Name;
         }
 
+        /// <summary>
+        /// A collection on the database of the given connection string, its rows loaded when loadAll is set.
+        /// </summary>
+        public OutputsCollection(bool loadAll, string connectionString)
+        {
+            esConnectionElement element = esConfigSettings.ConnectionInfo.Connections.FirstOrDefault(c => c.ConnectionString == connectionString);
+            this.es.Connection.Name = element == null ? null : element.Name;
+            if (loadAll)
+            {
+                this.LoadAll();
+            }
+        }
+
         public event DALSyncProgressHandler SyncProgress;
 
         public OutputsTombstonesCollection GetTombstonesCollection()

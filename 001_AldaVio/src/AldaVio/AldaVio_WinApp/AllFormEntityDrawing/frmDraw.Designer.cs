@@ -27,6 +27,7 @@ namespace AldaVio.DrawingForm
             this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem9 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem10 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem11 = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
@@ -50,6 +51,7 @@ namespace AldaVio.DrawingForm
                 this.barButtonItem8,
                 this.barButtonItem9,
                 this.barButtonItem10,
+                this.barButtonItem11,
                 this.barStaticItem1});
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
@@ -99,6 +101,9 @@ namespace AldaVio.DrawingForm
             this.barButtonItem10.Caption = "Adern…";
             this.barButtonItem10.Name = "barButtonItem10";
             this.barButtonItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem10_ItemClick);
+            this.barButtonItem11.Caption = "Block bearbeiten…";
+            this.barButtonItem11.Name = "barButtonItem11";
+            this.barButtonItem11.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem11_ItemClick);
             //
             // ribbonStatusBar1
             //
@@ -121,6 +126,7 @@ namespace AldaVio.DrawingForm
             this.popAldaVioCable.Ribbon = this.ribbonControl1;
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem2);
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem7);
+            this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem11);
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem6);
             this.popAldaVioInsert.Name = "popAldaVioInsert";
             this.popAldaVioInsert.Ribbon = this.ribbonControl1;

@@ -1,11 +1,14 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using AldaVio.Enums;
+using AldaVio.ProjectFile.DAL;
 using AldaVio.VDFReplacementDialogs;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
+using XDataFunctions = VisioConverter.XDataFunctions;
 
 namespace AldaVio.DrawingForm
 {
@@ -117,6 +120,23 @@ namespace AldaVio.DrawingForm
             public DialogResult ShowDialog(Form dialog)
             {
                 return dialog.ShowDialog(_owner);
+            }
+        }
+
+        // popAldaVioInsert: the block rebuilt from its properties in the block editor; the block's system is the project's
+        // system of the name in its XData
+        private void barButtonItem11_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            vdInsert insert = (vdInsert)dynamicDrawHelper.MoveEnt;
+            string system = XDataFunctions.GetWCDB_REF_1(insert);
+            wcEditBlock editor = new wcEditBlock(application)
+            {
+                VD = _Document,
+                SystemToEdit = application.DataAccess.SystemsCollection.FirstOrDefault(s => s.SysName == system) ?? new Systems()
+            };
+            if (editor.EditBlock(insert) != insert)
+            {
+                editor.FinishedInsert.SetDocumentDirty();
             }
         }
 
