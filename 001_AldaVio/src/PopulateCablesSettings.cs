@@ -16,30 +16,36 @@ namespace AldaVio
     [Serializable]
     public class PopulateCablesSettings
     {
+        private double bulge;
+        private bool groupIntoOne = true;
+        private bool mustConnectToEquipment = true;
+        private bool ignoreIfSameLocation = true;
+        private bool flagIfOtherEndNotFound = true;
+
         public double Bulge
         {
-            get { return 0; }
-            set { }
+            get { return bulge; }
+            set { bulge = value; }
         }
         public bool GroupIntoOne
         {
-            get { return true; }
-            set { }
+            get { return groupIntoOne; }
+            set { groupIntoOne = value; }
         }
         public bool MustConnectToEquipment
         {
-            get { return true; }
-            set { }
+            get { return mustConnectToEquipment; }
+            set { mustConnectToEquipment = value; }
         }
         public bool IgnoreIfSameLocation 
         {
-            get { return true; }
-            set { }
+            get { return ignoreIfSameLocation; }
+            set { ignoreIfSameLocation = value; }
         }
         public bool FlagIfOtherEndNotFound
         {
-            get { return true; }
-            set { }
+            get { return flagIfOtherEndNotFound; }
+            set { flagIfOtherEndNotFound = value; }
         }
     }
 }

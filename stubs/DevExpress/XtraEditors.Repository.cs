@@ -312,7 +312,7 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => _mode; set { _mode = value; OnChanged(); } }
         public bool ShowMenu { get; set; } = true;
         public PictureStoreMode PictureStoreMode { get; set; }
-        public ImageLayout PictureAlignment { get; set; }
+        public System.Drawing.ContentAlignment PictureAlignment { get; set; } = System.Drawing.ContentAlignment.MiddleCenter;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
     }
 

@@ -1,5 +1,5 @@
 // Stand-in for VectorDraw: reading and writing a document as a .vdml file. The file is this stand-in's own XML of the
-// document's layers, line types, text styles, blocks and model entities (not VectorDraw's format).
+// document's layers, line types, text styles, blocks, model entities and point style (not VectorDraw's format).
 using System;
 using System.Globalization;
 using System.Linq;
@@ -23,7 +23,8 @@ namespace VectorDraw.Professional.vdObjects
                 doc.LineTypes.Select(t => new XElement("linetype", new XAttribute("name", t.Name ?? ""), new XAttribute("description", t.Description ?? ""))),
                 doc.TextStyles.Select(t => new XElement("textstyle", new XAttribute("name", t.Name ?? ""), new XAttribute("font", t.FontFile ?? ""))),
                 doc.Blocks.Select(b => new XElement("block", new XAttribute("name", b.Name ?? ""), new XAttribute("origin", b.Origin), b.Entities.Select(Figure))),
-                new XElement("model", doc.Model.Entities.Select(Figure)));
+                new XElement("model", doc.Model.Entities.Select(Figure)),
+                new XAttribute("pointmode", doc.PointStyleMode), new XAttribute("pointsize", doc.PointStyleSize.ToString(Inv)));
             root.Save(fileName);
         }
 
@@ -49,6 +50,8 @@ namespace VectorDraw.Professional.vdObjects
             doc.ActiveLineType = doc.LineTypes.FindName("Continuous") ?? doc.LineTypes.Add("Continuous");
             doc.ActiveTextStyle = doc.TextStyles.FindName("Standard") ?? doc.TextStyles.Add("Standard");
             doc.ActiveLayOut = doc.Model;
+            doc.PointStyleMode = (int?)root.Attribute("pointmode") ?? 0;
+            doc.PointStyleSize = (double?)root.Attribute("pointsize") ?? 0.0;
         }
 
         static XElement Figure(vdFigure f)

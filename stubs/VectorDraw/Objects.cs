@@ -114,6 +114,9 @@ namespace VectorDraw.Professional.vdObjects
         public vdLineType ActiveLineType { get; set; }
         public vdSelection Selections { get; } = new vdSelection();
         public bool IsModified { get; set; }
+        // how points are drawn: the style (0 a dot, 1 nothing, 2 a cross, 3 an x, …) and the size in drawing units
+        public int PointStyleMode { get; set; }
+        public double PointStyleSize { get; set; }
         // reads the drawing from a .vdml file written by SaveAs; false when there is no such file
         public bool Open(string fileName)
         {

@@ -187,6 +187,32 @@ namespace AldaVio.Tests
             main.Dispose();
         }
 
+        [Fact]
+        public void TheBoundingBoxDialogTurnsANegativeMethodIntoTheOppositeViewAndAllowsOkOnlyWithASelection()
+        {
+            var main = MainWindowWithProject("Kranbahn", out Workspace ws);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Halle", d => { }));
+            string[] seen = null;
+            using (new Dialogs(d =>
+            {
+                var method = (DevExpress.XtraEditors.SpinEdit)d.Controls.Find("spnMethod", true).Single();
+                var ok = d.Controls.Find("btnOK", true).Single();
+                var recommendation = d.Controls.Find("lblRecommendation", true).Single();
+                method.Value = -2;
+                string before = ok.Enabled + " " + recommendation.Text;
+                d.Controls.Find("btnEditSelection", true).Single().Text = "Halle 1";
+                seen = new[] { method.Value.ToString(), d.Controls.Find("cboView", true).Single().Text, before, ok.Enabled + " " + recommendation.Text };
+                return DialogResult.Cancel;
+            }))
+            {
+                window.RibbonControl.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Begrenzungsrahmen…").PerformClick();
+            }
+            Assert.Equal(new[] { "2", "BACK", "False ", "True Recommended. Most common method." }, seen);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
         internal static DevExpress.XtraBars.BarItem MenuItem(DevExpress.XtraBars.PopupMenu menu, string caption)
         {
             menu.HidePopup();

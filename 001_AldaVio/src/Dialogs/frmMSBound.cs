@@ -8,7 +8,7 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Render;
 using VectorDraw.Serialize;
 using System.Windows.Forms;
-using ProjectDAL7;
+using ProjectDAL7 = AldaVio.ProjectFile.DAL;
 using LanguagesDAL7;
 using DevExpress.XtraGrid;
 using System.Drawing;

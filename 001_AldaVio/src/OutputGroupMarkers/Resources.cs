@@ -35,5 +35,8 @@ namespace AldaVio
 
         /// <summary>The folder of downloaded files.</summary>
         public const string DownloadFolderName = "Downloads";
+
+        /// <summary>The captions of the dialogs, by their keys.</summary>
+        public static CaptionResources ResourceMng { get; } = new CaptionResources();
     }
 }

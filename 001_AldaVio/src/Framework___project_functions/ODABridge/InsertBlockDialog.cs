@@ -108,6 +108,7 @@ namespace AldaVio.VDFReplacementDialogs
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void chkSpecifyOnScreen3_CheckedChanged(object sender, EventArgs e)
@@ -152,10 +153,27 @@ namespace AldaVio.VDFReplacementDialogs
 
         private void Initialize(vdDocument document, Control parent, bool isXref, string filename)
         {
+            parentDoc = document;
+            partName = filename;
+            foreach (VectorDraw.Professional.vdPrimaries.vdBlock block in document.Blocks)
+            {
+                cbxBlockName.Properties.Items.Add(block.Name);
+            }
+            cbxBlockName.Text = string.IsNullOrEmpty(filename) ? (cbxBlockName.Properties.Items.Count > 0 ? cbxBlockName.Properties.Items[0].ToString() : "") : System.IO.Path.GetFileNameWithoutExtension(filename);
         }
 
         private void Initialize(vdDocument document, Control parent, bool isXref, string filename, object insertionpoint, object scaleValues, object rotation)
         {
+            Initialize(document, parent, isXref, filename);
+            VectorDraw.Geometry.gPoint point = (VectorDraw.Geometry.gPoint)insertionpoint;
+            VectorDraw.Geometry.gPoint scale = (VectorDraw.Geometry.gPoint)scaleValues;
+            seEdit0Scale.Value = (decimal)point.x;
+            seEdit1Scale.Value = (decimal)point.y;
+            seEdit2Scale.Value = (decimal)point.z;
+            sprnScaleX.Value = (decimal)scale.x;
+            sprnScaleY.Value = (decimal)scale.y;
+            sprnScaleZ.Value = (decimal)scale.z;
+            editRotateAngle.EditValue = rotation;
         }
 
         private void InsertBlockDialog_FormClosed(object sender, FormClosedEventArgs e)
@@ -176,17 +194,26 @@ namespace AldaVio.VDFReplacementDialogs
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            blockname = cbxBlockName.Text;
+            insertionPoint = new VectorDraw.Geometry.gPoint((double)seEdit0Scale.Value, (double)seEdit1Scale.Value, (double)seEdit2Scale.Value);
+            scales = new VectorDraw.Geometry.gPoint((double)sprnScaleX.Value, (double)sprnScaleY.Value, (double)sprnScaleZ.Value);
+            rotationAngle = editRotateAngle.EditValue == null ? 0.0 : Convert.ToDouble(editRotateAngle.EditValue);
+            this.DialogResult = DialogResult.OK;
         }
 
         public static InsertBlockDialog Show(vdDocument Document, Control parent, bool IsXref, string filename)
         {
-			return null;
+            instance = new InsertBlockDialog();
+            instance.Initialize(Document, parent, IsXref, filename);
+            return instance.ShowDialog(parent) == DialogResult.OK ? instance : null;
         }
 
         public static InsertBlockDialog Show(vdDocument Document, Control parent, bool IsXref, string filename, object insertionpoint, 
             object scales, object rotation)
         {
-			return null;
+            instance = new InsertBlockDialog();
+            instance.Initialize(Document, parent, IsXref, filename, insertionpoint, scales, rotation);
+            return instance.ShowDialog(parent) == DialogResult.OK ? instance : null;
         }
 
         protected override void Dispose(bool disposing)

@@ -230,7 +230,7 @@ namespace AldaVio
         /// <summary>The folder of this machine that holds the user's project packages.</summary>
         public static string PackageStoreFolder
         {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "AldaVio", "Packages"); }
+            get { return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "AldaVio", "Packages"); }
         }
 
         public ProjectLocatorFile.CheckinChoice UnCheckoutChoice { get; set; }

@@ -28,6 +28,15 @@ namespace AldaVio.DrawingForm
             this.barButtonItem9 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem10 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem11 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem12 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem13 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem14 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem15 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem16 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem17 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem18 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem19 = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPageGroup3 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
@@ -52,6 +61,14 @@ namespace AldaVio.DrawingForm
                 this.barButtonItem9,
                 this.barButtonItem10,
                 this.barButtonItem11,
+                this.barButtonItem12,
+                this.barButtonItem13,
+                this.barButtonItem14,
+                this.barButtonItem15,
+                this.barButtonItem16,
+                this.barButtonItem17,
+                this.barButtonItem18,
+                this.barButtonItem19,
                 this.barStaticItem1});
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
@@ -62,6 +79,7 @@ namespace AldaVio.DrawingForm
             //
             this.ribbonPage1.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
                 this.ribbonPageGroup1,
+                this.ribbonPageGroup3,
                 this.ribbonPageGroup2});
             this.ribbonPage1.Name = "ribbonPage1";
             this.ribbonPage1.Text = "Zeichnung";
@@ -69,6 +87,14 @@ namespace AldaVio.DrawingForm
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
             this.ribbonPageGroup1.Text = "Datei";
             this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem5);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem14);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem15);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem16);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItem17);
+            this.ribbonPageGroup3.ItemLinks.Add(this.barButtonItem12);
+            this.ribbonPageGroup3.ItemLinks.Add(this.barButtonItem13);
+            this.ribbonPageGroup3.Name = "ribbonPageGroup3";
+            this.ribbonPageGroup3.Text = "Einfügen";
             this.ribbonPageGroup2.Name = "ribbonPageGroup2";
             this.ribbonPageGroup2.Text = "Extras";
             this.barButtonItem1.Caption = "Speichern";
@@ -104,6 +130,30 @@ namespace AldaVio.DrawingForm
             this.barButtonItem11.Caption = "Block bearbeiten…";
             this.barButtonItem11.Name = "barButtonItem11";
             this.barButtonItem11.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem11_ItemClick);
+            this.barButtonItem12.Caption = "Block einfügen…";
+            this.barButtonItem12.Name = "barButtonItem12";
+            this.barButtonItem12.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem12_ItemClick);
+            this.barButtonItem13.Caption = "Attribut definieren…";
+            this.barButtonItem13.Name = "barButtonItem13";
+            this.barButtonItem13.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem13_ItemClick);
+            this.barButtonItem14.Caption = "Bereinigen…";
+            this.barButtonItem14.Name = "barButtonItem14";
+            this.barButtonItem14.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem14_ItemClick);
+            this.barButtonItem15.Caption = "Punktstil…";
+            this.barButtonItem15.Name = "barButtonItem15";
+            this.barButtonItem15.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem15_ItemClick);
+            this.barButtonItem16.Caption = "Begrenzungsrahmen…";
+            this.barButtonItem16.Name = "barButtonItem16";
+            this.barButtonItem16.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem16_ItemClick);
+            this.barButtonItem17.Caption = "Kabel erzeugen…";
+            this.barButtonItem17.Name = "barButtonItem17";
+            this.barButtonItem17.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem17_ItemClick);
+            this.barButtonItem18.Caption = "Klemmen tauschen…";
+            this.barButtonItem18.Name = "barButtonItem18";
+            this.barButtonItem18.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem18_ItemClick);
+            this.barButtonItem19.Caption = "Polare Anordnung…";
+            this.barButtonItem19.Name = "barButtonItem19";
+            this.barButtonItem19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem19_ItemClick);
             //
             // ribbonStatusBar1
             //
@@ -127,6 +177,8 @@ namespace AldaVio.DrawingForm
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem2);
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem7);
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem11);
+            this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem18);
+            this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem19);
             this.popAldaVioInsert.ItemLinks.Add(this.barButtonItem6);
             this.popAldaVioInsert.Name = "popAldaVioInsert";
             this.popAldaVioInsert.Ribbon = this.ribbonControl1;

@@ -38,6 +38,11 @@ namespace AldaVio.DrawingForm
                 MoveInsertWithWires(point);
                 cancel = true;
             }
+            else if (e.Button == MouseButtons.Left && _PolarArrayFigure != null)
+            {
+                PolarArray(point);
+                cancel = true;
+            }
             else if (e.Button == MouseButtons.Left && application.AutoCommand == AutoCommandTypes.DrawCablesTool)
             {
                 DrawCablePick(point);

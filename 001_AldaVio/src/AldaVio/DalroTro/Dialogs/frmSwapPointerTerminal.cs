@@ -39,26 +39,28 @@ namespace AldaVio.Dialogs
 
     public string OutGoing
     {
-      get { return null; }
-      set { }
+      get { return this.txtInfo.Text; }
+      set { this.txtInfo.Text = value; }
     }
 
     public string Pointer_D
     {
-      get { return null; }
+      get { return this.cboD.Text; }
     }
 
     public string Pointer_S
     {
-      get { return null; }
+      get { return this.cboS.Text; }
     }
 
     private void btnOk_Click(object a, EventArgs b)
     {
+      this.DialogResult = System.Windows.Forms.DialogResult.OK;
     }
 
     private void btnCancel_Click(object a, EventArgs b)
     {
+      this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
     }
 
     private void frmSwapPointerTerminal_Load(object a, EventArgs b)
@@ -71,6 +73,77 @@ namespace AldaVio.Dialogs
 
     private void InitializeComponent()
     {
+      this.components = new System.ComponentModel.Container();
+      this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+      this.layoutControlGroupRoot = new DevExpress.XtraLayout.LayoutControlGroup();
+      this.lblDesc = new DevExpress.XtraLayout.SimpleLabelItem();
+      this.txtInfo = new TextEdit();
+      this.cboS = new ComboBoxEdit();
+      this.cboD = new ComboBoxEdit();
+      this.btnOk = new SimpleButton();
+      this.btnCancel = new SimpleButton();
+      this.spacerLayoutControlItem = new DevExpress.XtraLayout.LayoutControlItem();
+      this.sourceLayoutControlItem = new DevExpress.XtraLayout.LayoutControlItem();
+      this.destinationLayoutControlItem = new DevExpress.XtraLayout.LayoutControlItem();
+      this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+      this.btnOkLayoutControlItem = new DevExpress.XtraLayout.LayoutControlItem();
+      this.btnCancelLayoutControlItem = new DevExpress.XtraLayout.LayoutControlItem();
+      this.layoutControl1.SuspendLayout();
+      this.SuspendLayout();
+      this.txtInfo.Name = "txtInfo";
+      this.txtInfo.Properties.ReadOnly = true;
+      this.cboS.Name = "cboS";
+      this.cboD.Name = "cboD";
+      this.btnOk.Name = "btnOk";
+      this.btnOk.Text = "OK";
+      this.btnOk.Click += new EventHandler(this.btnOk_Click);
+      this.btnCancel.Name = "btnCancel";
+      this.btnCancel.Text = "Abbrechen";
+      this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+      this.layoutControl1.Controls.Add(this.txtInfo);
+      this.layoutControl1.Controls.Add(this.cboS);
+      this.layoutControl1.Controls.Add(this.cboD);
+      this.layoutControl1.Controls.Add(this.btnOk);
+      this.layoutControl1.Controls.Add(this.btnCancel);
+      this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.layoutControl1.Name = "layoutControl1";
+      this.layoutControl1.Root = this.layoutControlGroupRoot;
+      this.layoutControlGroupRoot.Name = "layoutControlGroupRoot";
+      this.layoutControlGroupRoot.TextVisible = false;
+      this.layoutControlGroupRoot.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+        this.lblDesc, this.spacerLayoutControlItem, this.sourceLayoutControlItem, this.destinationLayoutControlItem,
+        this.emptySpaceItem1, this.btnOkLayoutControlItem, this.btnCancelLayoutControlItem });
+      this.lblDesc.Name = "lblDesc";
+      this.lblDesc.Text = "Zwei Zeiger oder Klemmen tauschen:";
+      this.spacerLayoutControlItem.Control = this.txtInfo;
+      this.spacerLayoutControlItem.Name = "spacerLayoutControlItem";
+      this.spacerLayoutControlItem.TextVisible = false;
+      this.sourceLayoutControlItem.Control = this.cboS;
+      this.sourceLayoutControlItem.Name = "sourceLayoutControlItem";
+      this.sourceLayoutControlItem.Text = "Von:";
+      this.destinationLayoutControlItem.Control = this.cboD;
+      this.destinationLayoutControlItem.Name = "destinationLayoutControlItem";
+      this.destinationLayoutControlItem.Text = "Mit:";
+      this.emptySpaceItem1.Name = "emptySpaceItem1";
+      this.btnOkLayoutControlItem.Control = this.btnOk;
+      this.btnOkLayoutControlItem.Name = "btnOkLayoutControlItem";
+      this.btnOkLayoutControlItem.TextVisible = false;
+      this.btnCancelLayoutControlItem.Control = this.btnCancel;
+      this.btnCancelLayoutControlItem.Name = "btnCancelLayoutControlItem";
+      this.btnCancelLayoutControlItem.TextVisible = false;
+      this.AcceptButton = this.btnOk;
+      this.CancelButton = this.btnCancel;
+      this.ClientSize = new System.Drawing.Size(340, 230);
+      this.Controls.Add(this.layoutControl1);
+      this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+      this.MaximizeBox = false;
+      this.MinimizeBox = false;
+      this.Name = "frmSwapPointerTerminal";
+      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+      this.Text = "Zeiger/Klemmen tauschen";
+      this.Load += new EventHandler(this.frmSwapPointerTerminal_Load);
+      this.layoutControl1.ResumeLayout(false);
+      this.ResumeLayout(false);
     }
 
     public enum Modes

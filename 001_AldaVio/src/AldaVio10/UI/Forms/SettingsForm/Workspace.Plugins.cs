@@ -29,7 +29,7 @@ namespace AldaVio
         /// </summary>
         public string PersonalDataDir
         {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "AldaVio") + Path.DirectorySeparatorChar; }
+            get { return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "AldaVio") + Path.DirectorySeparatorChar; }
         }
 
         /// <summary>
