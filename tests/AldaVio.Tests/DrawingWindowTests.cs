@@ -307,6 +307,45 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ACablesNewNumberGoesIntoTheOtherDrawingsThatShowItWhenTheRippleDialogSaysSo()
+        {
+            var main = MainWindowWithProject("Unterhafen", out Workspace ws);
+            Action<VectorDraw.Professional.vdObjects.vdDocument> cable = d =>
+            {
+                var line = new vdPolyline(d, new Vertexes(new[] { new gPoint(-50, 0), new gPoint(50, 0) }));
+                var text = new vdText(d, "4", new gPoint(0, 30), 2.5);
+                XDataFunctions.SetWCXD(line, "CABLE", "4", "", "", "", "", "A", "B", "1");
+                XDataFunctions.SetWCXD(text, "CABLETEXT", "4", "", "", "", "", "A", "B", "1");
+                d.Model.Entities.AddItem(line);
+                d.Model.Entities.AddItem(text);
+            };
+            string other = DrawingFile(ws, "Trasse Nord", cable);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Trasse Sued", cable));
+            Click(window, 0, 0, MouseButtons.Right);
+            using (new Dialogs(d =>
+            {
+                if (d is AldaVio.Dialogs.frmRippleChoice)
+                {
+                    ((Button)d.Controls.Find("simpleButton1", true).Single()).PerformClick();
+                    return DialogResult.None;
+                }
+                d.Controls.Find("txtInput", true).Single().Text = "K-7";
+                ((Button)d.Controls.Find("btnOk", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.popAldaVioCable, "Kabelnummer…").PerformClick();
+            }
+            var saved = new vdDocument();
+            saved.Open(other);
+            Assert.Equal("K-7", saved.Model.Entities.OfType<vdText>().Single().TextString);
+            Assert.Equal("K-7", XDataFunctions.GetWCDB_REF_1(saved.Model.Entities.OfType<vdPolyline>().Single()));
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void ATextEditedInTheTextDialogChangesInTheDrawing()
         {
             var main = MainWindowWithProject("Talsperre", out Workspace ws);

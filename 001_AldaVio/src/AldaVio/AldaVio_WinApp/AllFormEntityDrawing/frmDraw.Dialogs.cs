@@ -45,6 +45,11 @@ namespace AldaVio.DrawingForm
             {
                 return;
             }
+            DialogResult ripple = AskRipple(number);
+            if (ripple == DialogResult.Cancel)
+            {
+                return;
+            }
             foreach (vdFigure figure in _Document.ActiveLayOut.Entities)
             {
                 if (XDataFunctions.GetWCDB_REF_1(figure) == number && XDataFunctions.GetWCEntity_Type(figure) == "CABLETEXT")
@@ -61,6 +66,10 @@ namespace AldaVio.DrawingForm
                 application.DataAccess.CablesCollection.Save();
             }
             line.SetDocumentDirty();
+            if (ripple == DialogResult.Yes)
+            {
+                RippleCableNumber(number, newNumber);
+            }
         }
 
         // popAldaVioCable: the number of cores of the cable in the project's cables

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AldaVio.Dialogs;
 using AldaVio.VDFReplacementDialogs;
@@ -6,6 +8,7 @@ using ExtraMethods;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using XDataFunctions = VisioConverter.XDataFunctions;
 
@@ -13,7 +16,8 @@ namespace AldaVio.DrawingForm
 {
     /// <summary>
     /// The drawing tools of the drawing window: inserting blocks and attribute definitions, purging, the point style, the
-    /// bounding box, the settings of populating cables, swapping a block's terminals and the polar array of a block.
+    /// bounding box, the settings of populating cables, swapping a block's terminals, the polar array of a block and
+    /// carrying a cable's new number into the project's other drawings.
     /// </summary>
     public partial class frmDraw
     {
@@ -115,6 +119,83 @@ namespace AldaVio.DrawingForm
         {
             _PolarArrayFigure = dynamicDrawHelper.MoveEnt;
             WriteToCommandLine("Polare Anordnung: Mittelpunkt wählen.");
+        }
+
+        /// <summary>
+        /// Asks in the ripple dialog whether a new cable number goes into the project's other drawings that show the
+        /// cable: Yes, No, or Cancel (the number stays); No when no other drawing shows it.
+        /// </summary>
+        private DialogResult AskRipple(string number)
+        {
+            bool shown = false;
+            foreach (string file in OtherDrawingFiles())
+            {
+                shown |= CableFigures(OtherDrawing(file), number).Length > 0;
+            }
+            if (!shown)
+            {
+                return DialogResult.No;
+            }
+            using (frmRippleChoice dialog = new frmRippleChoice())
+            {
+                return dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>Gives the cable's figures and texts in the project's other drawings the new number and saves them.</summary>
+        private void RippleCableNumber(string number, string newNumber)
+        {
+            foreach (string file in OtherDrawingFiles())
+            {
+                vdDocument document = OtherDrawing(file);
+                vdFigure[] figures = CableFigures(document, number);
+                foreach (vdFigure figure in figures)
+                {
+                    if (figure is vdText)
+                    {
+                        ((vdText)figure).TextString = newNumber;
+                    }
+                    XDataFunctions.SetWCDB_REF_1(figure, newNumber);
+                    figure.SetDocumentDirty();
+                }
+                if (figures.Length > 0 && OpenWindow(file) == null)
+                {
+                    document.SaveAs(file);
+                }
+            }
+        }
+
+        /// <summary>The drawing files of the project other than this window's.</summary>
+        private string[] OtherDrawingFiles()
+        {
+            string folder = application.CurrentProjectLocation.ProjectDrawingsPath;
+            return !Directory.Exists(folder) ? new string[0]
+                : Directory.GetFiles(folder, "*.vdml").Where(f => !string.Equals(Path.GetFullPath(f), Path.GetFullPath(_FileName), StringComparison.OrdinalIgnoreCase)).ToArray();
+        }
+
+        /// <summary>The drawing of the file: the document of the window it is open in, else read from the file.</summary>
+        private vdDocument OtherDrawing(string file)
+        {
+            frmDraw window = OpenWindow(file);
+            if (window != null)
+            {
+                return window.Document;
+            }
+            vdDocument document = new vdDocument();
+            document.Open(file);
+            return document;
+        }
+
+        private frmDraw OpenWindow(string file)
+        {
+            return _Form == null ? null : _Form.MdiChildren.OfType<frmDraw>().FirstOrDefault(f => string.Equals(Path.GetFullPath(f.FileName), Path.GetFullPath(file), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The cable lines and cable-number texts of the cable in the drawing.</summary>
+        private static vdFigure[] CableFigures(vdDocument document, string number)
+        {
+            return document.Model.Entities.Where(f => XDataFunctions.GetWCDB_REF_1(f) == number
+                && (XDataFunctions.GetWCEntity_Type(f) == "CABLE" || XDataFunctions.GetWCEntity_Type(f) == "CABLETEXT")).ToArray();
         }
 
         /// <summary>

@@ -46,14 +46,17 @@ namespace AldaVio.Dialogs
 
         private void SimpleButton2_Click(object a, System.EventArgs b)
         {
+            this.DialogResult = System.Windows.Forms.DialogResult.Yes;
         }
 
         private void SimpleButton3_Click(object a, System.EventArgs b)
         {
+            this.DialogResult = System.Windows.Forms.DialogResult.No;
         }
 
         private void SimpleButton4_Click(object a, System.EventArgs b)
         {
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
         #region Dispose
