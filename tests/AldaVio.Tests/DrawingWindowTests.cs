@@ -346,6 +346,28 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AFindResultOpensItsDrawingInTheDrawingWindow()
+        {
+            var main = MainWindowWithProject("Seehafen", out Workspace ws);
+            DrawingFile(ws, "Pumpwerk", d => d.Model.Entities.AddItem(new vdText(d, "Pumpe 3", new gPoint(0, 0), 5)));
+            string file = DrawingFile(ws, "Schieber", d => d.Model.Entities.AddItem(new vdText(d, "Schieber 7", new gPoint(0, 0), 5)));
+            var find = (AldaVio.Find.ucFind)main.Controls.Find("find1", true).Single();
+            find.Controls.Find("txtFind", true).Single().Text = "schieber";
+            ((Button)find.Controls.Find("btnFind", true).Single()).PerformClick();
+            var results = (ListBox)find.Controls.Find("lstResults", true).Single();
+            Assert.Equal(new[] { "Schieber 7" }, results.Items.Cast<object>().Select(r => r.ToString()));
+            results.SelectedIndex = 0;
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(results, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            var window = main.MdiChildren.OfType<frmDraw>().Single();
+            Assert.Equal(file, window.FileName);
+            Assert.Same(window.Document, ws.ActiveDrawing);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void ATextEditedInTheTextDialogChangesInTheDrawing()
         {
             var main = MainWindowWithProject("Talsperre", out Workspace ws);

@@ -185,6 +185,22 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheRotationEditorsRegisteredPainterDrawsItsSymbolOnTheButton()
+        {
+            new GALVAVIKRotationEdit();
+            var painter = DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors["GALVAVIKRotationEdit"].Painter;
+            using (Bitmap bitmap = new Bitmap(120, 24))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+                var viewInfo = new PopupContainerEditViewInfo(new RepositoryItemGALVAVIKRotationEdit()) { ClientRect = new Rectangle(0, 0, 96, 24) };
+                viewInfo.RightButtons[0].Bounds = new Rectangle(96, 0, 24, 24);
+                painter.Draw(new ControlGraphicsInfoArgs(viewInfo, new GraphicsCache(g), viewInfo.ClientRect));
+                Assert.Equal(Color.FromArgb(185, 210, 235).ToArgb(), bitmap.GetPixel(98, 2).ToArgb());
+            }
+        }
+
+        [Fact]
         public void ColorWheelInnerDiscShowsTheSelectedBrightness()
         {
             Type wheelType = typeof(GALVAVIKKnobControl).Assembly.GetType("ContentDesigners.ColorWheelControl");

@@ -21,7 +21,7 @@ namespace GALVAVIK.Controls
         protected override void DrawString(ControlGraphicsInfoArgs info, Rectangle bounds, string text, AppearanceObject appearance)
         {
             double angle;
-            if (((RepositoryItemGALVAVIKRoatationEdit)((BaseEditViewInfo)info.ViewInfo).Item).Properties.DrawNumericWithAngle && double.TryParse(text, out angle))
+            if (((RepositoryItemGALVAVIKRotationEdit)((BaseEditViewInfo)info.ViewInfo).Item).Properties.DrawNumericWithAngle && double.TryParse(text, out angle))
             {
                 base.DrawString(info, bounds, vdDrawGauge.UsedAngleUnits.NormalizeAngleForDisplay(angle).ToString() + "°", appearance);
             }

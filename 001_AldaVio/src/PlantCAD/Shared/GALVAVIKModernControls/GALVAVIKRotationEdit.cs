@@ -91,7 +91,7 @@ namespace GALVAVIK.Controls
         public static void RegisterGALVAVIKRotationEdit()
         {
             Image img = null;
-            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo("GALVAVIKRotationEdit", typeof(GALVAVIKRotationEdit), typeof(RepositoryItemGALVAVIKRotationEdit), typeof(PopupContainerEditViewInfo), new ButtonEditPainter(), true, img));
+            EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo("GALVAVIKRotationEdit", typeof(GALVAVIKRotationEdit), typeof(RepositoryItemGALVAVIKRotationEdit), typeof(PopupContainerEditViewInfo), new GALVAVIKRotationEditPainter(), true, img));
         }
 
         public override string EditorTypeName
