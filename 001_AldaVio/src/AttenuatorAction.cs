@@ -16,16 +16,22 @@ namespace AldaVio.ProjectFileMng.Actions
             VisualAttz = new List<string>();
         }
 
+        /// <summary>The component style of the attenuator.</summary>
         public string StyleName { get; private set; }
 
+        /// <summary>The type of the attenuator ("UserDefined" for one rebuilt in the block editor).</summary>
         public string AttenuatorType { get; private set; }
 
+        /// <summary>The visual attributes: the direction (x, y), then the name and value of each connection point.</summary>
         public List<string> VisualAttz { get; set; }
 
+        /// <summary>Whether the linear part is removed ("Yes" or "No").</summary>
         public string RemoveLinear { get; set; }
 
+        /// <summary>The description of the linear part.</summary>
         public string LinearDescription { get; set; }
 
+        /// <summary>The length of the linear part.</summary>
         public double LinearLenth { get; set; }
 
         /// <summary>Writes the settings of the action into the extended data of the attenuator's block.</summary>
