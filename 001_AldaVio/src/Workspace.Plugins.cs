@@ -43,7 +43,7 @@ namespace AldaVio
 
         private static string PluginFoldersFile
         {
-            get { return Path.Combine(Environment.CurrentDirectory, "PluginFolders.txt"); }
+            get { return Path.Combine(System.Environment.CurrentDirectory, "PluginFolders.txt"); }
         }
 
         /// <summary>

@@ -142,6 +142,77 @@ namespace AldaVio.Tests
             main.Dispose();
         }
 
+        [Fact]
+        public void ABlockRebuiltInTheBlockEditorBecomesAnAttenuatorBesideWhereItWasUnlessTheEditorIsCancelled()
+        {
+            var main = MainWindowWithProject("Hafenbahn", out Workspace ws);
+            ws.DataAccess.SystemsCollection.AddNew().SysName = "VT-1";
+            ws.DataAccess.SystemsCollection.Save();
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Daempfung", d =>
+            {
+                d.Blocks.Add("ATTENUATOR").Entities.AddItem(new vdCircle(d, new gPoint(0, 0), 5));
+                Cabinets(d, ("VT-1", 40, 30));
+                d.Model.Entities.OfType<vdInsert>().Single().Rotation = Math.PI;
+            }));
+            var block = window.Document.Model.Entities.OfType<vdInsert>().Single();
+            Click(window, 30, 10, MouseButtons.Right);
+            using (new Dialogs(d => DialogResult.Cancel))
+            {
+                MenuItem(window.popAldaVioInsert, "Block bearbeiten…").PerformClick();
+            }
+            Assert.Same(block, window.Document.Model.Entities.OfType<vdInsert>().Single());
+
+            string[] categories = null;
+            using (var dialogs = new Dialogs(d =>
+            {
+                var grid = (vdPropertyGrid.vdPropertyGrid)d.Controls.Find("entityPropertyGrid", true).Single();
+                categories = grid.DataSource.Categories.Where(c => c.IsVisible).Select(c => c.Name).ToArray();
+                return d.Text == "Attenuator Block Editor" ? DialogResult.OK : DialogResult.Cancel;
+            }))
+            {
+                MenuItem(window.popAldaVioInsert, "Block bearbeiten…").PerformClick();
+            }
+            Assert.Equal(new[] { "Geometry" }, categories);
+            var rebuilt = window.Document.Model.Entities.OfType<vdInsert>().Single();
+            Assert.NotSame(block, rebuilt);
+            Assert.Equal("ATTENUATOR", rebuilt.BlockName);
+            Assert.Equal(new gPoint(50, 40), rebuilt.InsertionPoint);
+            Assert.Equal(180, rebuilt.XAxis.Angle, 6);
+            Assert.Equal("VT-1", XDataFunctions.GetWCDB_REF_1(rebuilt));
+            Assert.StartsWith("-1;", (string)rebuilt.XProperties.GetValue("WC_ATT_VISUAL"));
+            Assert.Equal(-758.0, rebuilt.XProperties.GetValue("WCID"));
+            Assert.True(window.IsDirty);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void TheBoundingBoxDialogTurnsANegativeMethodIntoTheOppositeViewAndAllowsOkOnlyWithASelection()
+        {
+            var main = MainWindowWithProject("Kranbahn", out Workspace ws);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Halle", d => { }));
+            string[] seen = null;
+            using (new Dialogs(d =>
+            {
+                var method = (DevExpress.XtraEditors.SpinEdit)d.Controls.Find("spnMethod", true).Single();
+                var ok = d.Controls.Find("btnOK", true).Single();
+                var recommendation = d.Controls.Find("lblRecommendation", true).Single();
+                method.Value = -2;
+                string before = ok.Enabled + " " + recommendation.Text;
+                d.Controls.Find("btnEditSelection", true).Single().Text = "Halle 1";
+                seen = new[] { method.Value.ToString(), d.Controls.Find("cboView", true).Single().Text, before, ok.Enabled + " " + recommendation.Text };
+                return DialogResult.Cancel;
+            }))
+            {
+                window.RibbonControl.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Begrenzungsrahmen…").PerformClick();
+            }
+            Assert.Equal(new[] { "2", "BACK", "False ", "True Recommended. Most common method." }, seen);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
         internal static DevExpress.XtraBars.BarItem MenuItem(DevExpress.XtraBars.PopupMenu menu, string caption)
         {
             menu.HidePopup();
@@ -231,6 +302,67 @@ namespace AldaVio.Tests
             var cable = ws.DataAccess.CablesCollection.Single();
             Assert.Equal("K-7", cable.Number);
             Assert.Equal(5, cable.Cores);
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ACablesNewNumberGoesIntoTheOtherDrawingsThatShowItWhenTheRippleDialogSaysSo()
+        {
+            var main = MainWindowWithProject("Unterhafen", out Workspace ws);
+            Action<VectorDraw.Professional.vdObjects.vdDocument> cable = d =>
+            {
+                var line = new vdPolyline(d, new Vertexes(new[] { new gPoint(-50, 0), new gPoint(50, 0) }));
+                var text = new vdText(d, "4", new gPoint(0, 30), 2.5);
+                XDataFunctions.SetWCXD(line, "CABLE", "4", "", "", "", "", "A", "B", "1");
+                XDataFunctions.SetWCXD(text, "CABLETEXT", "4", "", "", "", "", "A", "B", "1");
+                d.Model.Entities.AddItem(line);
+                d.Model.Entities.AddItem(text);
+            };
+            string other = DrawingFile(ws, "Trasse Nord", cable);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Trasse Sued", cable));
+            Click(window, 0, 0, MouseButtons.Right);
+            using (new Dialogs(d =>
+            {
+                if (d is AldaVio.Dialogs.frmRippleChoice)
+                {
+                    ((Button)d.Controls.Find("simpleButton1", true).Single()).PerformClick();
+                    return DialogResult.None;
+                }
+                d.Controls.Find("txtInput", true).Single().Text = "K-7";
+                ((Button)d.Controls.Find("btnOk", true).Single()).PerformClick();
+                return DialogResult.None;
+            }))
+            {
+                MenuItem(window.popAldaVioCable, "Kabelnummer…").PerformClick();
+            }
+            var saved = new vdDocument();
+            saved.Open(other);
+            Assert.Equal("K-7", saved.Model.Entities.OfType<vdText>().Single().TextString);
+            Assert.Equal("K-7", XDataFunctions.GetWCDB_REF_1(saved.Model.Entities.OfType<vdPolyline>().Single()));
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void AFindResultOpensItsDrawingInTheDrawingWindow()
+        {
+            var main = MainWindowWithProject("Seehafen", out Workspace ws);
+            DrawingFile(ws, "Pumpwerk", d => d.Model.Entities.AddItem(new vdText(d, "Pumpe 3", new gPoint(0, 0), 5)));
+            string file = DrawingFile(ws, "Schieber", d => d.Model.Entities.AddItem(new vdText(d, "Schieber 7", new gPoint(0, 0), 5)));
+            var find = (AldaVio.Find.ucFind)main.Controls.Find("find1", true).Single();
+            find.Controls.Find("txtFind", true).Single().Text = "schieber";
+            ((Button)find.Controls.Find("btnFind", true).Single()).PerformClick();
+            var results = (ListBox)find.Controls.Find("lstResults", true).Single();
+            Assert.Equal(new[] { "Schieber 7" }, results.Items.Cast<object>().Select(r => r.ToString()));
+            results.SelectedIndex = 0;
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(results, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            var window = main.MdiChildren.OfType<frmDraw>().Single();
+            Assert.Equal(file, window.FileName);
+            Assert.Same(window.Document, ws.ActiveDrawing);
+            window.CloseWithoutSave();
             ws.WQP_Close(false);
             main.Dispose();
         }
