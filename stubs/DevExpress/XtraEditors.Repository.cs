@@ -374,10 +374,12 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem Add(string editorName) { var t = Type.GetType("DevExpress.XtraEditors.Repository.RepositoryItem" + editorName); var r = t == null ? new RepositoryItemTextEdit() : (RepositoryItem)Activator.CreateInstance(t); Add(r); return r; }
     }
 
-    public class PersistentRepository : Component
+    public class PersistentRepository : Component, ISupportInitialize
     {
         public PersistentRepository() { }
         public PersistentRepository(IContainer container) { container?.Add(this); }
         public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

@@ -688,6 +688,9 @@ namespace AldaVio.Forms
                         incoming.ShowDialog(this);
                     }
                     break;
+                case "SIGNALTYPES":
+                    ShowChildForm(new AldaVio.Forms.frmSignalTypes(_Application));
+                    break;
                 case "PORTAL":
                     if (_Application.ProjectInfo != null)
                     {
@@ -1965,6 +1968,13 @@ namespace AldaVio.Forms
             this.barButtonItem85.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItem85);
             this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem85);
+            this.barButtonItem86 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem86.Caption = "Signaltypen";
+            this.barButtonItem86.Name = "barButtonItem86";
+            this.barButtonItem86.Tag = "SIGNALTYPES";
+            this.barButtonItem86.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem86);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem86);
             this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
             this.ribbonPageGroupLibrary.Text = "Bibliothek";
             this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);

@@ -18,7 +18,7 @@ namespace AldaVio.GlobalDataAccess
 	[DataContractAttribute]
 	[KnownType(typeof(SignalTypes))]
 	[XmlType("SignalTypes")]
-	public class SignalTypes : esSignalTypes
+	public partial class SignalTypes : esSignalTypes
 	{
 		public SignalTypes()
 		{			

@@ -523,6 +523,10 @@ CREATE TABLE IF NOT EXISTS SignalTypes (
     CreatedOn datetime,
     ModifiedByUser text,
     CreatedBy text,
+    SignalCode nvarchar(50),
+    Segment integer,
+    LineWeight double,
+    WireType nvarchar(50),
     PRIMARY KEY (SigGUID)
 );
 

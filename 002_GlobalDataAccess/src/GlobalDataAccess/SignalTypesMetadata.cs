@@ -37,6 +37,10 @@ namespace AldaVio.GlobalDataAccess
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedByUser = "ModifiedByUser";
 			public const string CreatedBy = "CreatedBy";			 
+			public const string SignalCode = "SignalCode";
+			public const string Segment = "Segment";
+			public const string LineWeight = "LineWeight";
+			public const string WireType = "WireType";
 		}
 		#endregion
 		
@@ -59,6 +63,10 @@ namespace AldaVio.GlobalDataAccess
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedByUser = "ModifiedByUser";
 			public const string CreatedBy = "CreatedBy";			
+			public const string SignalCode = "SignalCode";
+			public const string Segment = "Segment";
+			public const string LineWeight = "LineWeight";
+			public const string WireType = "WireType";
 		}
 		#endregion
 		
@@ -165,6 +173,30 @@ namespace AldaVio.GlobalDataAccess
 			c.CharacterMaxLength = 1073741823;
 			c.IsNullable = true;
 			m_columns.Add(c);
+				
+			c = new esColumnMetadata(SignalTypesMetadata.ColumnNames.SignalCode, 16, typeof(System.String), esSystemType.String);
+			c.PropertyName = SignalTypesMetadata.PropertyNames.SignalCode;
+			c.CharacterMaxLength = 50;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new esColumnMetadata(SignalTypesMetadata.ColumnNames.Segment, 17, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = SignalTypesMetadata.PropertyNames.Segment;
+			c.NumericPrecision = 10;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new esColumnMetadata(SignalTypesMetadata.ColumnNames.LineWeight, 18, typeof(System.Double), esSystemType.Double);
+			c.PropertyName = SignalTypesMetadata.PropertyNames.LineWeight;
+			c.NumericPrecision = 15;
+			c.IsNullable = true;
+			m_columns.Add(c);
+				
+			c = new esColumnMetadata(SignalTypesMetadata.ColumnNames.WireType, 19, typeof(System.String), esSystemType.String);
+			c.PropertyName = SignalTypesMetadata.PropertyNames.WireType;
+			c.CharacterMaxLength = 50;
+			c.IsNullable = true;
+			m_columns.Add(c);
 		}
 		#endregion
 
@@ -251,6 +283,10 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedByUser", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));			
+				meta.AddTypeMap("SignalCode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Segment", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("LineWeight", new esTypeMap("float", "System.Double"));
+				meta.AddTypeMap("WireType", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				
@@ -314,6 +350,10 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 
+				meta.AddTypeMap("SignalCode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Segment", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("LineWeight", new esTypeMap("double", "System.Double"));
+				meta.AddTypeMap("WireType", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				meta.Source = "SignalTypes";
@@ -375,6 +415,10 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedByUser", new esTypeMap("NText", "System.String"));
 				meta.AddTypeMap("CreatedBy", new esTypeMap("NText", "System.String"));
+				meta.AddTypeMap("SignalCode", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Segment", new esTypeMap("Int", "System.Int32"));
+				meta.AddTypeMap("LineWeight", new esTypeMap("Float", "System.Double"));
+				meta.AddTypeMap("WireType", new esTypeMap("NVarChar", "System.String"));
 
 				
 				

@@ -652,10 +652,10 @@ namespace AldaVio.Forms
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem6;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem7;
     private DevExpress.XtraBars.BarButtonItem barButtonItem9;
-    private DevExpress.XtraLayout.LayoutControl layoutControl1;
-    private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-    private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
-    private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+    protected DevExpress.XtraLayout.LayoutControl layoutControl1;
+    protected DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+    protected DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
+    protected DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
     private DevExpress.XtraBars.PopupMenu popupMenu1;
     private System.Windows.Forms.ContextMenuStrip contextMenuChanges;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
@@ -697,7 +697,7 @@ namespace AldaVio.Forms
     public DevExpress.XtraBars.BarButtonItem bbiFindAndReplace;
     public DevExpress.XtraBars.BarButtonItem bbiFunction;
     public DevExpress.XtraBars.BarButtonItem bbNew;
-    private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+    protected DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
     public DevExpress.XtraTreeList.TreeList treeList1;
     public DevExpress.XtraBars.BarEditItem pb1;
     public DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar1;
@@ -808,6 +808,15 @@ namespace AldaVio.Forms
         this.pageGroupFile, this.pageGroupEdit, this.pageGroupTools });
 
       // ribbon page groups
+      this.ribbonPage1.Text = "List";
+      this.pageGroupFile.Text = "File";
+      this.pageGroupEdit.Text = "Edit";
+      this.pageGroupTools.Text = "Tools";
+      this.bbNew.Caption = "New";
+      this.bbiSaveAs.Caption = "Import";
+      this.bbRefresh.Caption = "Refresh";
+      this.bbiFunction.Caption = "Function";
+      this.bsiTools.Caption = "Tools";
       this.pageGroupFile.ItemLinks.Add(this.bbNew);
       this.pageGroupFile.ItemLinks.Add(this.bbiSaveAs);
       this.pageGroupFile.ItemLinks.Add(this.bbRefresh);

@@ -6,7 +6,7 @@ namespace AldaVio.Properties
     using System.Runtime.CompilerServices;
 
     [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "15.9.0.0"), CompilerGenerated]
-    internal sealed class Settings : ApplicationSettingsBase
+    internal sealed partial class Settings : ApplicationSettingsBase
     {
         private static Settings defaultInstance = ((Settings) SettingsBase.Synchronized(new Settings()));
 

@@ -37,6 +37,12 @@ namespace GALVAVIK.Controls
 
         public DefaultColor DefaultColorType { get; set; }
 
+        /// <summary>The drop-down list of the editor's colours</summary>
+        public ColorComboBox ComboBoxControl { get; } = new ColorComboBox();
+
+        /// <summary>The controls that the editor's drop-down holds</summary>
+        public System.Collections.Generic.List<System.Windows.Forms.Control> Controls { get; } = new System.Collections.Generic.List<System.Windows.Forms.Control>();
+
         public override string EditorTypeName
         {
             get { return "GALVAVIKColorEdit"; }
@@ -59,6 +65,20 @@ namespace GALVAVIK.Controls
                 this.ShowNoFillButton = source.ShowNoFillButton;
                 this.DefaultColorType = source.DefaultColorType;
             }
+        }
+    }
+
+    /// <summary>
+    /// The drop-down list of a colour editor's colours.
+    /// </summary>
+    public class ColorComboBox : System.Windows.Forms.ComboBox, ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 

@@ -41,7 +41,7 @@ namespace AldaVio.Forms
     using AldaVio.Interfaces;
     using AldaVio.ODA;
     using AldaVio.Properties;
-    public class frmSignalTypes : TreelistFormBase, ISignalTypesManager, INeedsRefresh
+    public partial class frmSignalTypes : TreelistFormBase, ISignalTypesManager, INeedsRefresh
     {
         private SignalTypesCollection signalTypesCollection;
         private ManufacturersCollection manufacturersCollection;
@@ -80,6 +80,7 @@ namespace AldaVio.Forms
             this.cableTypesCollection.Query.OrderByAsc(CableTypesMetadata.ColumnNames.CableType);
             this.cableTypesCollection.Query.Load();
             this.treeList1.DataSource = this.signalTypesCollection;
+            this.Collection = this.signalTypesCollection;
             this.Init();
         }
         protected override void OnHelpRequested(HelpEventArgs hevent)
@@ -315,6 +316,7 @@ namespace AldaVio.Forms
             this.treeList1.DataSource = null;
             this.refreshWireTypeCollection();
             this.treeList1.DataSource = this.signalTypesCollection;
+            this.Collection = this.signalTypesCollection;
             this.treeList1.RefreshDataSource();
         }
         void ISignalTypesManager.Close()
@@ -334,9 +336,9 @@ namespace AldaVio.Forms
             }
             else
             {
-                Settings.DefaultSettings.LastFilePatch = FileUtil.GetLastFolder();
+                Settings.Default.LastFilePatch = FileUtil.GetLastFolder();
                 IOpenFile openFileDialog;
-                if (!FileUtil.GetOpenFile(this.TopLevelControl as Workspace, out openFileDialog, true))
+                if (!FileUtil.GetOpenFile(this.ws, out openFileDialog, true))
                 {
                     this.oDBCtrl1.UnCheckAll();
                     list = null;
@@ -433,7 +435,7 @@ namespace AldaVio.Forms
                 string fullPath = Path.GetFullPath(this.ws.GetVDrawCore() + "\\PlugIns\\AldaVio\\ODA\\ODA_API.dll");
                 if (File.Exists(fullPath))
                 {
-                    if (Path.GetExtension(FileName) == ".dxf" && Settings.DefaultSettings.DxfConverter == 1)
+                    if (Path.GetExtension(FileName) == ".dxf" && Settings.Default.DxfConverter == 1)
                     {
                         if (!FileUtil.DwgDxf(FileName, out FileName))
                         {
@@ -541,6 +543,21 @@ namespace AldaVio.Forms
             // bar2
             // 
             this.bar2.OptionsBar.UseWholeRow = true;
+            // 
+            // NewSignalType, DeleteSignalType
+            // 
+            this.NewSignalType.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.NewWireType_Click);
+            this.DeleteSignalType.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BarButtonItemDelete_Click);
+            this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.NewSignalType, this.DeleteSignalType });
+            this.pageGroupEdit.ItemLinks.Add(this.NewSignalType);
+            this.pageGroupEdit.ItemLinks.Add(this.DeleteSignalType);
+            // 
+            // oDBCtrl1
+            // 
+            this.layoutControl1.Controls.Add(this.oDBCtrl1);
+            this.layoutControlItem20.Control = this.oDBCtrl1;
+            this.layoutControlItem20.Text = "Import from";
+            this.layoutControlGroup1.Items.Add(this.layoutControlItem20);
             // 
             // treeList1
             // 
@@ -757,6 +774,7 @@ namespace AldaVio.Forms
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem19)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem20)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.sideToolBar)).EndInit();
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.WireTypes_FormClosed);
             this.ResumeLayout(false);
         }
         #endregion

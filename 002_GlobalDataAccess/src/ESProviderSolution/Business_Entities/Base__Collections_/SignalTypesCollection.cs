@@ -20,7 +20,7 @@ namespace AldaVio.GlobalDataAccess
 	[XmlType("SignalTypesCollection")]
 	[CollectionDataContract]
 	[DebuggerDisplay("Count = {Count}")]
-	public class SignalTypesCollection : esSignalTypesCollection, IEnumerable<SignalTypes>
+	public partial class SignalTypesCollection : esSignalTypesCollection, IEnumerable<SignalTypes>
 	{
 		private SignalTypesTombstonesCollection tombstonesCollection;
 		private bool isSyncSave = false;

@@ -3,11 +3,17 @@ using System;
 namespace AldaVio.GlobalDataAccess
 {
 	/// <summary>
-	/// The manufacturer's record as the new-manufacturer dialog fills it: its names for the columns and the columns of its address, phones and logo
+	/// The manufacturer's record as the new-manufacturer dialog fills it and the signal types window lists it: its names for the columns and the columns of its address, phones and logo
 	/// </summary>
 	public partial class Manufacturers
 	{
 		public string Name
+		{
+			get { return ManufacturerName; }
+			set { ManufacturerName = value; }
+		}
+
+		public string Manufacturer
 		{
 			get { return ManufacturerName; }
 			set { ManufacturerName = value; }
