@@ -70,6 +70,52 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheLibraryMakesTheBlockOfTheFocusedEquipmentInTheActiveDrawing()
+        {
+            Workspace ws = LibraryTests.WorkspaceOnNewLibrary("block");
+            var makers = new ManufacturersCollection();
+            var acme = makers.AddNew();
+            acme.ManufacturerName = "Acme";
+            makers.Save();
+            var equipment = new EquipmentCollection();
+            var amp = equipment.AddNew();
+            amp.EquipmentName = "Amplifier";
+            amp.FKManufacturer = acme.ManuGUID;
+            var left = amp.InputsCollectionByFKEquip.AddNew();
+            left.Name = "IN L";
+            left.DisplayOrder = 1;
+            left.Marker = "Arrow1LeftSolid";
+            var right = amp.InputsCollectionByFKEquip.AddNew();
+            right.Name = "IN R";
+            right.DisplayOrder = 2;
+            amp.OutputsCollectionByFkEquipment.AddNew().Name = "OUT";
+            equipment.Save();
+            var drawing = new VectorDraw.Professional.vdObjects.vdDocument();
+            ws.ActiveDrawing = drawing;
+
+            using (var library = new AldaVio.Equipment_Library.EquipmentLibraryEx(ws))
+            {
+                library.Show();
+                Member<DevExpress.XtraEditors.SimpleButton>(library, "simpleButton1").PerformClick();
+                var insert = library.FinishedEditedInsert;
+                Assert.Same(insert, drawing.ActiveLayOut.Entities.OfType<VectorDraw.Professional.vdFigures.vdInsert>().Single());
+                var block = drawing.Blocks.FindName("Amplifier");
+                Assert.Same(block, insert.Block);
+                // body: 1 wide, two rows of 0.5 and 0.2 above and below: 1.4 high
+                var body = block.Entities.OfType<VectorDraw.Professional.vdFigures.vdPolyline>().First();
+                Assert.Equal(new[] { "0,0,0", "1,0,0", "1,-1.4,0", "0,-1.4,0" }, body.VertexList.Select(v => v.ToString()));
+                // leads 0.5 long, a row's middle below the top padding: IN L at -0.45, IN R at -0.95 to the left, OUT at -0.45 to the right
+                var leads = block.Entities.OfType<VectorDraw.Professional.vdFigures.vdLine>().Select(l => l.StartPoint + " " + l.EndPoint);
+                Assert.Equal(new[] { "0,-0.45,0 -0.5,-0.45,0", "0,-0.95,0 -0.5,-0.95,0", "1,-0.45,0 1.5,-0.45,0" }, leads);
+                Assert.Equal(new[] { "IN L", "IN R", "OUT" }, block.Entities.OfType<VectorDraw.Professional.vdFigures.vdText>()
+                    .Where(t => !(t is VectorDraw.Professional.vdFigures.vdAttribDef)).Select(t => t.TextString));
+                // the marker of IN L at its lead's end
+                Assert.Single(block.Entities.OfType<VectorDraw.Professional.vdObjects.vdHatch>());
+                Assert.Equal(new[] { "EQUIPMENT=Amplifier", "MANUFACTURER=Acme", "SYSNAME=" }, insert.Attributes.Select(a => a.TagString + "=" + a.TextString).OrderBy(a => a));
+            }
+        }
+
+        [Fact]
         public void TheSignalTypesWindowsImportWithoutTheScriptEngineReportsThatNothingWasImported()
         {
             Workspace ws = LibraryTests.WorkspaceOnNewLibrary("signal-import");

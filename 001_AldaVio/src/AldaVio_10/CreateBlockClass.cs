@@ -149,7 +149,7 @@ namespace AldaVio
         {
             get
             {
-                return null;
+                return _VD;
             }
             set
             {
@@ -166,28 +166,112 @@ namespace AldaVio
 
         public vdInsert CreateBlockInDrawing(bool UseDefaultBlockNames, gPoint AtPt, string sBlockName, bool Silent, DisplayPropertyInfo pi, Systems SysInfo, Equipment equip)
         {
-            return null;
+            if (equip == null)
+                return null;
+            // the equipment's inputs and outputs in the library, in their display order
+            InputsCollection inputs = new InputsCollection();
+            inputs.Query.Where(inputs.Query.FKEquip == equip.EquipmentGUID);
+            inputs.Query.OrderBy(inputs.Query.DisplayOrder, EntitySpaces.DynamicQuery.esOrderByDirection.Ascending);
+            inputs.Query.Load();
+            OutputsCollection outputs = new OutputsCollection();
+            outputs.Query.Where(outputs.Query.FkEquipment == equip.EquipmentGUID);
+            outputs.Query.OrderBy(outputs.Query.DisplayOrder, EntitySpaces.DynamicQuery.esOrderByDirection.Ascending);
+            outputs.Query.Load();
+            return CreateBlockInDrawing(UseDefaultBlockNames, AtPt, sBlockName, Silent, pi, SysInfo, equip, new List<Inputs>(inputs), new List<Outputs>(outputs));
         }
 
         public vdInsert CreateBlockInDrawing(bool UseDefaultBlockNames, gPoint AtPt, string sBlockName, bool Silent, DisplayPropertyInfo pi, Systems SysInfo, Equipment equip, List<Inputs> InputsCol, List<Outputs> OutputsCol)
         {
-            return null;
+            // the equipment's manufacturer in the library
+            Manufacturers man = null;
+            if (equip != null && equip.FKManufacturer.HasValue)
+            {
+                man = new Manufacturers();
+                if (!man.LoadByPrimaryKey(equip.FKManufacturer.Value))
+                    man = null;
+            }
+            return CreateBlockInDrawing(UseDefaultBlockNames, AtPt, sBlockName, Silent, pi, SysInfo, equip, InputsCol, OutputsCol, man);
         }
 
+        /// <summary>
+        /// Makes the block of the equipment in the drawing (VD) and inserts it at the point: its body, its inputs on the
+        /// left and outputs on the right with their names and markers, and the attributes of its system, manufacturer
+        /// and name; a block of that name is made anew
+        /// </summary>
         public virtual vdInsert CreateBlockInDrawing(bool UseDefaultBlockNames, gPoint AtPt, string sBlockName, bool Silent, DisplayPropertyInfo pi, Systems SysInfo, Equipment equip, List<Inputs> InputsCol, List<Outputs> OutputsCol, Manufacturers man)
         {
-            return null;
+            if (_VD == null || equip == null)
+                return null;
+            if (pi == null)
+                pi = new DisplayPropertyInfo(equip.DisplayParams);
+            InputsCol = InputsCol ?? new List<Inputs>();
+            OutputsCol = OutputsCol ?? new List<Outputs>();
+            if (UseDefaultBlockNames || string.IsNullOrEmpty(sBlockName))
+                sBlockName = string.IsNullOrEmpty(equip.BlockRef) ? equip.EquipmentName : equip.BlockRef;
+
+            vdBlock Block = CreateBlockDef(pi, equip, 1.0, _VD, _VD.Blocks.FindName(sBlockName), sBlockName);
+            vdLayer Lyr = _VD.ActiveLayer;
+            markers = new AldaVio.Markers.MarkerList(_VD);
+
+            // the body: as wide as the display properties say, as high as the longer side's pins
+            int rows = Math.Max(1, Math.Max(InputsCol.Count, OutputsCol.Count));
+            double height = rows * pi.PinSpacing + 2 * pi.VerticalPadding;
+            vdPolyline Pline = new vdPolyline(_VD);
+            Pline.VertexList.Add(new gPoint(0, 0));
+            Pline.VertexList.Add(new gPoint(pi.BodyWidth, 0));
+            Pline.VertexList.Add(new gPoint(pi.BodyWidth, -height));
+            Pline.VertexList.Add(new gPoint(0, -height));
+            Pline.Closed = true;
+            Pline.Layer = Lyr;
+            Pline.SetColor(pi.BodyColor);
+            Block.Entities.AddItem(Pline);
+
+            for (int i = 0; i < InputsCol.Count; i++)
+                AddStdInputPin(0, 0, (float)pi.PinSpacing, InputsCol[i], Block, i, -1, Pline, pi, InputsCol.Count);
+            for (int i = 0; i < OutputsCol.Count; i++)
+            {
+                double BPX = pi.BodyWidth;
+                AddStdOutputPin(ref BPX, 0, (float)pi.PinSpacing, OutputsCol[i], Block, i, 1, Pline, pi, OutputsCol.Count);
+            }
+            AddSysNameAttributes(pi, SysInfo, equip, man, pi.TextHeight, Block, ref Lyr);
+
+            vdInsert insert = addInsert(SysInfo, equip, VDUtilities, sBlockName);
+            insert.InsertionPoint = AtPt ?? new gPoint();
+            insert.CreateDefaultAttributes();
+            return insert;
         }
 
+        /// <summary>
+        /// Adds the attributes of the system, the manufacturer and the equipment above the block's body; gives the height they take
+        /// </summary>
         public double AddSysNameAttributes(DisplayPropertyInfo pi, Systems SysInfo, Equipment equip, Manufacturers man, double txtHt, vdBlock Block, ref vdLayer Lyr)
         {
-            return 0;
+            if (Lyr == null)
+                Lyr = _VD.ActiveLayer;
+            string[,] attributes =
+            {
+                { "SYSNAME", SysInfo == null ? "" : SysInfo.SystemName },
+                { "MANUFACTURER", man == null ? "" : man.ManufacturerName },
+                { "EQUIPMENT", equip.EquipmentName },
+            };
+            double y = txtHt / 2;
+            for (int i = attributes.GetLength(0) - 1; i >= 0; i--)
+            {
+                Block.Entities.AddItem(CreateAttrib(false, attributes[i, 0], attributes[i, 1] ?? "", new gPoint(0, y), txtHt, Lyr.Name, null));
+                y += txtHt * 1.5;
+            }
+            return y;
         }
 
+        /// <summary>
+        /// The block of the name in the drawing, made when the drawing has none, emptied when it has one
+        /// </summary>
         private vdBlock CreateBlockDef(DisplayPropertyInfo pi, Equipment equip, double BlockScale, vdDocument VD, vdBlock Block, string sBlockName)
         {
-
-            return null;
+            if (Block == null)
+                Block = VD.Blocks.Add(sBlockName);
+            Block.Entities.RemoveAll();
+            return Block;
         }
 
 
@@ -197,9 +281,12 @@ namespace AldaVio
             return true;
         }
 
+        /// <summary>
+        /// A new insert of the named block in the drawing's layout, with its attributes
+        /// </summary>
         private vdInsert addInsert(Systems SysInfo, Equipment equip, Utilities VDUtilities, string sBlockName)
         {
-            return null;
+            return _VD.ActiveLayOut.Entities.AppendInsert(sBlockName, new gPoint(), 1.0, 1.0, 1.0, 0.0);
         }
 
         private gPoint CalculateLowLeftPoint(gPoints pts, vdBlock Block)
@@ -207,25 +294,71 @@ namespace AldaVio
             return null;
         }
 
+        /// <summary>
+        /// Adds an input's pin to the block: its lead out of the body's side at BPX (LocL -1: to the left), the
+        /// DstCTR-th below the body's top BPY, its name inside the body and its marker at the lead's end
+        /// </summary>
         public virtual void AddStdInputPin(double BPX, int BPY, float iSizeY, Inputs IP, vdBlock Block, int DstCTR, int LocL, vdPolyline Pline, DisplayPropertyInfo pi, int PinCount)
         {
-
+            AddStdPin(BPX, BPY, iSizeY, IP.Name, IP.Marker, Block, DstCTR, LocL, Pline, pi, PinCount);
         }
 
-
+        /// <summary>
+        /// An attribute definition of the tag and value at the point, on the named layer and text style
+        /// </summary>
         public virtual vdAttribDef CreateAttrib(bool invisible, string tag, string value, gPoint Insertionpt, double txtHt, string layername, string styleName)
         {
-            return null;
+            vdAttribDef attrib = new vdAttribDef(_VD);
+            attrib.TagString = tag;
+            attrib.PromptString = tag;
+            attrib.ValueString = value;
+            attrib.InsertionPoint = Insertionpt;
+            attrib.Height = txtHt;
+            attrib.Layer = _VD.Layers.FindName(layername) ?? _VD.ActiveLayer;
+            if (!string.IsNullOrEmpty(styleName))
+                attrib.Style = _VD.TextStyles.FindName(styleName);
+            attrib.visibility = invisible ? vdFigure.VisibilityEnum.Invisible : vdFigure.VisibilityEnum.Visible;
+            return attrib;
         }
 
+        /// <summary>
+        /// A text at the point on the named layer
+        /// </summary>
         private vdText CreateText(string Text, gPoint Insertionpt, double txtHt, string layername)
         {
-            return null;
+            vdText text = new vdText(_VD, Text, Insertionpt, txtHt);
+            text.Layer = _VD.Layers.FindName(layername) ?? _VD.ActiveLayer;
+            return text;
         }
 
+        /// <summary>
+        /// Adds an output's pin to the block as an input's on the other side (LocR 1: to the right); BPX becomes the lead's end
+        /// </summary>
         public virtual void AddStdOutputPin(ref double BPX, int BPY, float iSizeY, Outputs OP, vdBlock Block, int SRCCTR, int LocR, vdFigure Pline, DisplayPropertyInfo pi, int PinCount)
         {
+            BPX = AddStdPin(BPX, BPY, iSizeY, OP.Name, OP.Marker, Block, SRCCTR, LocR, Pline, pi, PinCount);
+        }
 
+        private AldaVio.Markers.MarkerList markers;
+
+        // the pin's lead, name and marker; gives the x of the lead's end
+        private double AddStdPin(double BPX, int BPY, float iSizeY, string name, string marker, vdBlock Block, int index, int side, vdFigure Pline, DisplayPropertyInfo pi, int PinCount)
+        {
+            int rows = (int)Math.Round((Math.Abs(Pline.BoundingBox.Height) - 2 * pi.VerticalPadding) / iSizeY);
+            double shift = pi.VerticallyCenterPins ? (rows - PinCount) * iSizeY / 2.0 : 0.0;
+            double y = BPY - pi.VerticalPadding - shift - (index + 0.5) * iSizeY;
+            double end = BPX + side * pi.PinWidth;
+            vdLine lead = new vdLine(_VD, new gPoint(BPX, y), new gPoint(end, y));
+            lead.Layer = Pline.Layer;
+            Block.Entities.AddItem(lead);
+            vdText text = CreateText(name ?? "", new gPoint(BPX - side * pi.TextHeight / 2, y), pi.TextHeight, Pline.Layer == null ? null : Pline.Layer.Name);
+            text.HorJustify = side < 0 ? VdConstHorJust.VdTextHorLeft : VdConstHorJust.VdTextHorRight;
+            text.VerJustify = VdConstVerJust.VdTextVerCen;
+            Block.Entities.AddItem(text);
+            AldaVio.Markers.MarkerProviderBase provider = string.IsNullOrEmpty(marker) ? null : markers.FindName(marker);
+            if (provider != null)
+                provider.Draw(end, y, pi.PinWidth / 2, Pline.Layer, Block);
+            return end;
         }
 
         private bool MoveEntities(vdSelection selection, Equipment equip, DisplayPropertyInfo pi, Systems sysInfo)

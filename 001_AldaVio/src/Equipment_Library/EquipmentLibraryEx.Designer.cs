@@ -8,7 +8,7 @@ namespace AldaVio.Equipment_Library
     private XtraTabPage xtraTabPage1;
 
     /// <summary>
-    /// The library's window: the manufacturers and the equipment of the global library, and the inputs and outputs of the focused equipment
+    /// The library's window: the manufacturers and the equipment of the global library, the inputs and outputs of the focused equipment, and the button that makes its block
     /// </summary>
     private void InitializeComponent()
     {
@@ -20,6 +20,8 @@ namespace AldaVio.Equipment_Library
       this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
       this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
       this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+      this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+      this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
       this.gridControl1 = new DevExpress.XtraGrid.GridControl();
       this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
       this.gridControl2 = new DevExpress.XtraGrid.GridControl();
@@ -109,13 +111,14 @@ namespace AldaVio.Equipment_Library
       this.layoutControl1.Controls.Add(this.gridControl2);
       this.layoutControl1.Controls.Add(this.gridControl3);
       this.layoutControl1.Controls.Add(this.gridControl4);
+      this.layoutControl1.Controls.Add(this.simpleButton1);
       this.layoutControl1.Dock = DockStyle.Fill;
       this.layoutControl1.Name = "layoutControl1";
       this.layoutControl1.Root = this.layoutControlGroup1;
       this.layoutControlGroup1.GroupBordersVisible = false;
       this.layoutControlGroup1.TextVisible = false;
       this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
-        this.layoutControlItem1, this.layoutControlItem2, this.layoutControlItem3, this.layoutControlItem4 });
+        this.layoutControlItem1, this.layoutControlItem2, this.layoutControlItem3, this.layoutControlItem4, this.layoutControlItem5 });
       this.layoutControlItem1.Control = this.gridControl1;
       this.layoutControlItem1.Text = "Hersteller";
       this.layoutControlItem1.TextLocation = DevExpress.Utils.Locations.Top;
@@ -136,6 +139,13 @@ namespace AldaVio.Equipment_Library
       this.layoutControlItem4.TextLocation = DevExpress.Utils.Locations.Top;
       this.layoutControlItem4.Location = new System.Drawing.Point(400, 260);
       this.layoutControlItem4.Size = new System.Drawing.Size(400, 220);
+      this.simpleButton1.Name = "simpleButton1";
+      this.simpleButton1.Text = "Block erstellen";
+      this.simpleButton1.Click += new System.EventHandler(this.OnCreateBlockClick);
+      this.layoutControlItem5.Control = this.simpleButton1;
+      this.layoutControlItem5.TextVisible = false;
+      this.layoutControlItem5.Location = new System.Drawing.Point(0, 480);
+      this.layoutControlItem5.Size = new System.Drawing.Size(200, 30);
       // 
       // xtraTabControl2
       // 
@@ -147,7 +157,7 @@ namespace AldaVio.Equipment_Library
       // 
       // EquipmentLibraryEx
       // 
-      this.ClientSize = new System.Drawing.Size(820, 540);
+      this.ClientSize = new System.Drawing.Size(820, 580);
       this.Controls.Add(this.xtraTabControl2);
       this.Name = "EquipmentLibraryEx";
       this.Text = "Gerätebibliothek";
