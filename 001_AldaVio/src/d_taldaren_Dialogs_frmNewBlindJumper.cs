@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using EntitySpaces.Core;
 using EntitySpaces.DynamicQuery;
-using ProjectDAL7;
+using ProjectDAL7 = AldaVio.ProjectFile.DAL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -361,6 +361,8 @@ namespace DevExpress.XtraLayout
                 var client = DisplayRectangle;
                 LayoutGroup(_root, client, true, used);
                 foreach (var pair in new List<KeyValuePair<BaseLayoutItem, Control>>(_captions)) if (!used.Contains(pair.Key)) pair.Value.Visible = false;
+                // the controls of hidden items are not shown
+                foreach (var hidden in HiddenItems) if (hidden is LayoutControlItem li && li.Control != null) li.Control.Visible = false;
             }
             finally { _inLayout = false; }
         }

@@ -116,6 +116,58 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ANewBlindJumperOnASystemJoinsTheBackbonesArrivingAndLeavingInTheProjectsCables()
+        {
+            Workspace ws;
+            using (var main = DrawingWindowTests.MainWindowWithProject("Blindbruecke", out ws))
+            {
+                var systems = ws.DataAccess.SystemsCollection;
+                var amp = systems.AddNew();
+                amp.SystemName = "AMP-1";
+                amp.SysType = "Amplifier";
+                amp.Location = "Rack 1";
+                systems.Save();
+                var cables = ws.DataAccess.CablesCollection;
+                var arriving = cables.AddNew();
+                arriving.IsBackBone = true;
+                arriving.ToSys = "AMP-1";
+                arriving.ToPort = "3";
+                arriving.ToConn = "XLR";
+                var leaving = cables.AddNew();
+                leaving.IsBackBone = true;
+                leaving.FromSys = "AMP-1";
+                leaving.FromPort = "4";
+                leaving.FromConn = "XLR";
+                cables.Save();
+                var models = new AldaVio.ProjectFile.DAL.ParallelBlindsCollection();
+                var model = models.AddNew();
+                model.ManufacturerModel = "Neutrik NYS";
+                model.SeriesModelName = "NYS-SPP";
+                models.Save();
+
+                using (new Dialogs(d =>
+                {
+                    Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbSysType").SelectedIndex = 0;
+                    Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbManuModel").SelectedIndex = 0;
+                    Assert.Equal(new object[] { "NYS-SPP" }, Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbSeriesModel").Properties.Items.Cast<object>());
+                    Member<DevExpress.XtraEditors.SimpleButton>(d, "btOk").PerformClick();
+                    return DialogResult.None;
+                }))
+                {
+                    Member<DevExpress.XtraBars.BarButtonItem>(main, "barButtonItem87").PerformClick();
+                }
+
+                var jumper = new AldaVio.ProjectFile.DAL.CablesCollection();
+                jumper.Query.Where(jumper.Query.IsBackBone.IsNull());
+                jumper.Query.Load();
+                var cable = jumper.Single();
+                Assert.Equal(new[] { "AMP-1", "3", "XLR", "AMP-1", "4", "XLR", "Rack 1", "Amplifier" },
+                    new[] { cable.FromSys, cable.FromPort, cable.FromConn, cable.ToSys, cable.ToPort, cable.ToConn, cable.Location, cable.FromType });
+                ws.WQP_Close(false);
+            }
+        }
+
+        [Fact]
         public void TheSignalTypesWindowsImportWithoutTheScriptEngineReportsThatNothingWasImported()
         {
             Workspace ws = LibraryTests.WorkspaceOnNewLibrary("signal-import");

@@ -691,6 +691,18 @@ namespace AldaVio.Forms
                 case "SIGNALTYPES":
                     ShowChildForm(new AldaVio.Forms.frmSignalTypes(_Application));
                     break;
+                case "BLINDJUMPER":
+                    if (_Application.ProjectInfo != null)
+                    {
+                        using (AldaVio.TALDAREN.Dialogs.frmNewBlindJumper jumper = new AldaVio.TALDAREN.Dialogs.frmNewBlindJumper(_Application))
+                        {
+                            if (jumper.ShowDialog(this) == DialogResult.OK && jumper.SelectedSysName != null)
+                            {
+                                _Application.NewBlindJumper(jumper.SelectedSysName, jumper.SelectedManuModel);
+                            }
+                        }
+                    }
+                    break;
                 case "PORTAL":
                     if (_Application.ProjectInfo != null)
                     {
@@ -1975,6 +1987,13 @@ namespace AldaVio.Forms
             this.barButtonItem86.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItem86);
             this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem86);
+            this.barButtonItem87 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem87.Caption = "Neue Blindbrücke";
+            this.barButtonItem87.Name = "barButtonItem87";
+            this.barButtonItem87.Tag = "BLINDJUMPER";
+            this.barButtonItem87.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem87);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem87);
             this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
             this.ribbonPageGroupLibrary.Text = "Bibliothek";
             this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);

@@ -275,6 +275,14 @@ CREATE TABLE IF NOT EXISTS ProjectSignalTypes (
     PRIMARY KEY (GUID)
 );
 
+CREATE TABLE IF NOT EXISTS ParallelBlinds (
+    GUID guid,
+    SystemName nvarchar(255),
+    ManufacturerModel nvarchar(255),
+    SeriesModelName nvarchar(255),
+    PRIMARY KEY (GUID)
+);
+
 CREATE TABLE IF NOT EXISTS RelatedProjects (
     GUID guid,
     PRIMARY KEY (GUID)
