@@ -699,6 +699,21 @@ namespace AldaVio.Forms
                         incoming.ShowDialog(this);
                     }
                     break;
+                case "SIGNALTYPES":
+                    ShowChildForm(new AldaVio.Forms.frmSignalTypes(_Application));
+                    break;
+                case "BLINDJUMPER":
+                    if (_Application.ProjectInfo != null)
+                    {
+                        using (AldaVio.TALDAREN.Dialogs.frmNewBlindJumper jumper = new AldaVio.TALDAREN.Dialogs.frmNewBlindJumper(_Application))
+                        {
+                            if (jumper.ShowDialog(this) == DialogResult.OK && jumper.SelectedSysName != null)
+                            {
+                                _Application.NewBlindJumper(jumper.SelectedSysName, jumper.SelectedManuModel);
+                            }
+                        }
+                    }
+                    break;
                 case "PORTAL":
                     if (_Application.ProjectInfo != null)
                     {
@@ -2041,6 +2056,20 @@ namespace AldaVio.Forms
             this.barButtonItem85.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItem85);
             this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem85);
+            this.barButtonItem86 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem86.Caption = "Signaltypen";
+            this.barButtonItem86.Name = "barButtonItem86";
+            this.barButtonItem86.Tag = "SIGNALTYPES";
+            this.barButtonItem86.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem86);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem86);
+            this.barButtonItem87 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem87.Caption = "Neue Blindbrücke";
+            this.barButtonItem87.Name = "barButtonItem87";
+            this.barButtonItem87.Tag = "BLINDJUMPER";
+            this.barButtonItem87.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLibraryItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem87);
+            this.ribbonPageGroupLibrary.ItemLinks.Add(this.barButtonItem87);
             this.ribbonPageGroupLibrary.Name = "ribbonPageGroupLibrary";
             this.ribbonPageGroupLibrary.Text = "Bibliothek";
             this.ribbonPageLibrary.Groups.Add(this.ribbonPageGroupLibrary);
