@@ -26,6 +26,17 @@ namespace AldaVio.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        // Hands what a background worker reports to the window's thread through its message queue, as the program's
+        // message loop does (Mono's own context posts to the thread that made the first one)
+        sealed class WindowContext : System.Threading.SynchronizationContext
+        {
+            readonly Control _window;
+            public WindowContext(Control window) { _window = window; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { _window.BeginInvoke(d, state); }
+            public override void Send(System.Threading.SendOrPostCallback d, object state) { _window.Invoke(d, state); }
+            public override System.Threading.SynchronizationContext CreateCopy() { return this; }
+        }
+
         static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -118,10 +129,10 @@ namespace AldaVio.Tests
 
             // the worker reports to the window's thread, as under the program's message loop
             var context = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var wizard = new frmSaveProjectAsWizard(ws))
             {
                 wizard.Show();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowContext(wizard));
                 var control = Find<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
                 Press(control, control.NextText);
                 Find<Control>(wizard, "txtProjectName").Text = "Westwerk 2";
