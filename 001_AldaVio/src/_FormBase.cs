@@ -10,7 +10,7 @@ namespace AldaVio
 {
     using global::AldaVio.Interfaces;
 
-    public class FormBase : DevExpress.XtraBars.Ribbon.RibbonForm, IRibbonControlForm
+    public partial class FormBase : DevExpress.XtraBars.Ribbon.RibbonForm, IRibbonControlForm
     {
         #region Designer
         private System.ComponentModel.IContainer components;

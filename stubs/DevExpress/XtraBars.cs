@@ -432,6 +432,14 @@ namespace DevExpress.XtraBars
                 c.TextUpdate += (s, e) => { if (!_syncing) EditValue = c.Text; };
                 t = c;
             }
+            else if (_edit is RepositoryItemCheckedComboBoxEdit checkedCombo)
+            {
+                // a drop-down of the editor's items, each a check item; checking one raises the editor's EditValueChanged
+                var d = new ToolStripDropDownButton();
+                d.DropDownOpening += (s, e) => FillCheckedItems(d, checkedCombo);
+                FillCheckedItems(d, checkedCombo);
+                t = d;
+            }
             else if (_edit is RepositoryItemCheckEdit)
             {
                 var m = new ToolStripMenuItem { CheckOnClick = true };
@@ -448,6 +456,23 @@ namespace DevExpress.XtraBars
             return t;
         }
         static object ValueOf(object item) => item is XtraEditors.Controls.ImageComboBoxItem i ? i.Value : item;
+        void FillCheckedItems(ToolStripDropDownButton d, RepositoryItemCheckedComboBoxEdit edit)
+        {
+            d.DropDownItems.Clear();
+            foreach (var item in edit.Items)
+            {
+                var m = new ToolStripMenuItem(item.ToString()) { CheckOnClick = true, Checked = item.CheckState == CheckState.Checked, Enabled = item.Enabled };
+                m.CheckedChanged += (s, e) =>
+                {
+                    item.CheckState = m.Checked ? CheckState.Checked : CheckState.Unchecked;
+                    var values = new List<string>();
+                    foreach (var i in edit.Items) if (i.CheckState == CheckState.Checked) values.Add(i.Value?.ToString());
+                    EditValue = string.Join(edit.SeparatorChar + " ", values);
+                    edit.RaiseEditValueChanged(this);
+                };
+                d.DropDownItems.Add(m);
+            }
+        }
         internal protected override void UpdateToolStripItem(ToolStripItem t)
         {
             _syncing = true;
@@ -468,6 +493,7 @@ namespace DevExpress.XtraBars
                         else { int idx = -1; for (int i = 0; i < c.Items.Count; i++) if (Equals(ValueOf(c.Items[i])?.ToString(), _value?.ToString())) idx = i; if (idx >= 0) c.SelectedIndex = idx; else c.Text = _value?.ToString() ?? ""; }
                         break;
                     case ToolStripMenuItem m: m.Text = StripCaption; m.Checked = _value is bool b && b; break;
+                    case ToolStripDropDownButton d: d.Text = StripCaption; break;
                     case ToolStripTextBox tb: tb.Text = _edit != null ? _edit.FormatDisplayText(_value) : _value?.ToString() ?? ""; break;
                 }
             }

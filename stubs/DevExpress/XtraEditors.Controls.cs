@@ -226,10 +226,11 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class CheckedListBoxItemCollection : NotifyingList<CheckedListBoxItem>
     {
-        public void Add(object value) => Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
-        public void Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
-        public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
-        public void Add(object value, string description, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, description, state) { Enabled = enabled });
+        public void Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
+        public void Add(object value, bool isChecked) => base.Add(new CheckedListBoxItem(value, isChecked));
+        public void Add(object value, string description) => base.Add(new CheckedListBoxItem(value, description));
+        public void Add(object value, string description, CheckState state, bool enabled) => base.Add(new CheckedListBoxItem(value, description, state) { Enabled = enabled });
+        public new CheckedListBoxItem this[int index] { get => base[index]; set => base[index] = value; }
         public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
     }
 

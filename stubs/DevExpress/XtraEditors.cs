@@ -871,6 +871,22 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        readonly Dictionary<object, string> _descriptions = new Dictionary<object, string>();
+        public ListBoxControl() { FormattingEnabled = true; }
+        protected override ObjectCollection CreateItemCollection() => new ListBoxItemCollection(this);
+        public new ListBoxItemCollection Items => (ListBoxItemCollection)base.Items;
+        // an item added with a description shows the description
+        protected override void OnFormat(ListControlConvertEventArgs e)
+        {
+            if (e.ListItem != null && _descriptions.TryGetValue(e.ListItem, out var text)) e.Value = text;
+            else base.OnFormat(e);
+        }
+        public class ListBoxItemCollection : ObjectCollection
+        {
+            readonly ListBoxControl _owner;
+            public ListBoxItemCollection(ListBoxControl owner) : base(owner) { _owner = owner; }
+            public int Add(object value, string description) { _owner._descriptions[value] = description; return Add(value); }
+        }
         public void BeginInit() { }
         public void EndInit() { }
         public IStyleController StyleController { get; set; }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraGrid: GridControl is a DataGridView; its GridView maps GridColumns to DataGridView columns,
-// row handles to row indexes, and raises the view events from the DataGridView events.
+// row handles to row indexes, and raises the view events from the DataGridView events; xlsx exports are written with EPPlus.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,7 +66,8 @@ namespace DevExpress.XtraGrid
         public object MenuManager { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public new object DataSource { get => base.DataSource; set { base.DataSource = value; (MainView as ColumnView)?.OnDataSourceChanged(); } }
+        // a source that is only enumerable is shown through a BindingSource, which lists its items
+        public new object DataSource { get => base.DataSource; set { base.DataSource = value is IEnumerable && !(value is IList) && !(value is IListSource) ? new BindingSource(value, null) : value; (_main as ColumnView)?.OnDataSourceChanged(); } }
         public void BeginInit() { }
         public void EndInit() => (MainView as ColumnView)?.SyncColumns();
         public void ForceInitialize() => EndInit();
@@ -75,25 +76,53 @@ namespace DevExpress.XtraGrid
         public void EndUpdate() { ResumeLayout(); Invalidate(); }
         public void ExportToCsv(string path) => ExportText(path, ",");
         public void ExportToXls(string path) => ExportText(path, "\t");
-        public void ExportToXlsx(string path) => ExportText(path, "\t");
+        // writes the visible columns (captions in the first row) and the rows' values to the first sheet of an xlsx workbook
+        public void ExportToXlsx(string path)
+        {
+            var cols = ExportColumns();
+            using (var package = new OfficeOpenXml.ExcelPackage())
+            {
+                var sheet = package.Workbook.Worksheets.Add("Sheet1");
+                for (int c = 0; c < cols.Count; c++) sheet.Cells[1, c + 1].Value = cols[c].HeaderText;
+                int row = 2;
+                foreach (DataGridViewRow r in Rows)
+                {
+                    if (r.IsNewRow) continue;
+                    for (int c = 0; c < cols.Count; c++) { var v = r.Cells[cols[c].Index].Value; sheet.Cells[row, c + 1].Value = v is DBNull ? null : v; }
+                    row++;
+                }
+                package.SaveAs(new System.IO.FileInfo(path));
+            }
+        }
         public void ExportToHtml(string path) => ExportText(path, "\t");
         public void ExportToPdf(string path) => ExportText(path, "\t");
         void ExportText(string path, string sep)
         {
             using (var w = new System.IO.StreamWriter(path))
             {
-                var cols = new List<DataGridViewColumn>();
-                foreach (DataGridViewColumn c in Columns) if (c.Visible) cols.Add(c);
-                cols.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+                var cols = ExportColumns();
                 w.WriteLine(string.Join(sep, cols.ConvertAll(c => c.HeaderText)));
                 foreach (DataGridViewRow r in Rows) if (!r.IsNewRow) w.WriteLine(string.Join(sep, cols.ConvertAll(c => Convert.ToString(r.Cells[c.Index].FormattedValue))));
             }
+        }
+        List<DataGridViewColumn> ExportColumns()
+        {
+            var cols = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn c in Columns) if (c.Visible) cols.Add(c);
+            cols.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            return cols;
         }
         public void ShowPrintPreview() { }
         public void ShowRibbonPrintPreview() { }
         public void Print() { }
         public bool IsPrintingAvailable => false;
     }
+}
+
+namespace DevExpress.XtraExport
+{
+    // the target format that a view is exported to (the program names the type only)
+    public interface IExportProvider : IDisposable { }
 }
 
 namespace DevExpress.XtraGrid.Export
@@ -433,7 +462,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void RestoreLayoutFromStream(System.IO.Stream s) { }
         public void SaveLayoutToRegistry(string path) { }
         public void RestoreLayoutFromRegistry(string path) { }
-        public bool IsPrintingAvailable => false;
+        // the printing and export library (the XtraPrinting stand-in) is there
+        public bool IsPrintingAvailable => true;
     }
 
     public class ColumnViewOptionsBehavior
@@ -665,6 +695,22 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellFormatting += (s, e) => OnCellFormatting(e);
             grid.DataBindingComplete += (s, e) => { SyncColumns(); DataSourceChanged?.Invoke(this, EventArgs.Empty); };
             grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
+            // a button editor's button stands at the right end of its cells: a click there focuses the row and presses it
+            grid.CellMouseClick += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(ColumnOf(e.ColumnIndex)?.ColumnEdit is RepositoryItemButtonEdit edit) || edit is RepositoryItemPopupBase || edit.Buttons.Count == 0) return;
+                if (e.X < grid.Columns[e.ColumnIndex].Width - CellButtonWidth) return;
+                FocusedRowHandle = e.RowIndex;
+                edit.RaiseButton(this, edit.Buttons[0]);
+            };
+            grid.CellPainting += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(ColumnOf(e.ColumnIndex)?.ColumnEdit is RepositoryItemButtonEdit edit) || edit is RepositoryItemPopupBase) return;
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+                var r = new Rectangle(e.CellBounds.Right - CellButtonWidth - 1, e.CellBounds.Top + 1, CellButtonWidth, e.CellBounds.Height - 3);
+                ButtonRenderer.DrawButton(e.Graphics, r, "…", grid.Font, false, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+                e.Handled = true;
+            };
             grid.SortCompare += (s, e) =>
             {
                 if (CustomColumnSort == null) return;
@@ -674,6 +720,7 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             SyncColumns();
         }
+        const int CellButtonWidth = 18;
         void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             var col = ColumnOf(e.ColumnIndex);

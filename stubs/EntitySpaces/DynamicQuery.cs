@@ -61,6 +61,7 @@ namespace EntitySpaces.DynamicQuery
         public static esComparison operator >=(esQueryItem item, object value) { return new esComparison(item, ">=", value); }
         public static esComparison operator <=(esQueryItem item, object value) { return new esComparison(item, "<=", value); }
 
+        public esComparison NotEqual(object value) { return this != value; }
         public esComparison Like(object value) { return new esComparison(this, "LIKE", value); }
         public esComparison In(params object[] values) { return new esComparison(this, "IN", values); }
         public esComparison IsNull() { return new esComparison(this, "IS NULL", null); }

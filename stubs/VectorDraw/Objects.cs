@@ -62,6 +62,7 @@ namespace VectorDraw.Professional.vdObjects
     {
         public vdXProperty FindName(string name) => this.FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
         public object GetValue(string name) => FindName(name)?.PropValue;
+        public bool HasName(string name) => FindName(name) != null;
     }
 
     public class vdLayout : vdPrimary

@@ -89,6 +89,8 @@ namespace VectorDraw.Professional.vdPrimaries
         public string StrongName { get; set; }
         public string DimStyle { get; set; } = "Standard";
         public object Value(string group, string name) => XProperties.GetValue(group + "." + name) ?? XProperties.GetValue(name);
+        // the figure's extended data: its X properties
+        public vdXProperties XData => XProperties;
         public virtual gPoint InsertionPoint { get => BasePoint; set => BasePoint = value; }
         // applies the placement of the block (its rotation about the origin, then a move to its base point)
         public void applyTransformBy(vdBlock block)

@@ -37,6 +37,14 @@ namespace AldaVio.FormPersistence
         public object Catalog { get; set; }
 
         /// <summary>
+        /// What of the form's state is kept, and whether it still is
+        /// </summary>
+        internal TrackingOptions Options
+        {
+            get { return _options; }
+        }
+
+        /// <summary>
         /// The settings file of the form's state
         /// </summary>
         public SettingsProvider Persistor { get; set; }

@@ -273,6 +273,7 @@ namespace AldaVio.Forms
         private DevExpress.XtraEditors.Repository.RepositoryItemMarqueeProgressBar repositoryItemMarqueeProgressBar1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem79;
         private DevExpress.XtraBars.BarButtonItem barButtonItemOpenPdf;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemTakeOffs;
         private DevExpress.XtraBars.BarButtonItem barButtonItem80;
         private DevExpress.XtraBars.BarButtonItem barButtonItem81;
         private DevExpress.XtraBars.BarButtonItem barButtonItem82;
@@ -1192,6 +1193,15 @@ namespace AldaVio.Forms
                     MessageBox.Show(this, pdf.LastError, "PDF");
                     pdf.Dispose();
                 }
+            }
+        }
+
+        /// <summary>Opens the material take-off of the open project, with the active drawing.</summary>
+        private void OnTakeOffsItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (AldaVio.Dialogs.frmTakeOffs takeOffs = new AldaVio.Dialogs.frmTakeOffs(_Application, _Application.ActiveDrawing))
+            {
+                takeOffs.ShowDialog(this);
             }
         }
 
@@ -2168,6 +2178,12 @@ namespace AldaVio.Forms
             this.barButtonItemOpenPdf.Caption = "PDF öffnen";
             this.barButtonItemOpenPdf.Name = "barButtonItemOpenPdf";
             this.barButtonItemOpenPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOpenPdfItemClick);
+            this.barButtonItemTakeOffs = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemTakeOffs.Caption = "Materialauszug";
+            this.barButtonItemTakeOffs.Name = "barButtonItemTakeOffs";
+            this.barButtonItemTakeOffs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTakeOffsItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItemTakeOffs);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barButtonItemTakeOffs);
             // 
             // further command items
             // 

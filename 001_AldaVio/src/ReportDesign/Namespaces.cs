@@ -6,3 +6,4 @@ namespace PermissionsDAL7 { internal static class NamespaceMarker { } }
 namespace AldaVio.Data { internal static class NamespaceMarker { } }
 namespace AldaVio.Office { internal static class NamespaceMarker { } }
 namespace AldaVio.ExceptionsAndLogging { internal static class NamespaceMarker { } }
+namespace AldaVio.Layout { internal static class NamespaceMarker { } }

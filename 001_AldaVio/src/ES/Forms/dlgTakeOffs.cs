@@ -28,6 +28,7 @@ using AldaVio.CableSize;
 using AldaVio.HelperClasses;
 using AldaVio.Report;
 using AldaVio.CableAnalysis;
+using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.Dialogs
 {
@@ -125,6 +126,7 @@ namespace AldaVio.Dialogs
                 this.gridControlTakeOffs.TabIndex = 5;
                 this.gridControlTakeOffs.UseEmbeddedNavigator = true;
                 this.gridControlTakeOffs.Dock = DockStyle.Fill;
+                this.layoutControlItem1.Control = this.gridControlTakeOffs;
                 this.gridControlTakeOffs.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridViewTakeOffs});
                 // 
@@ -232,11 +234,11 @@ namespace AldaVio.Dialogs
                     ReportTypesCollection rtc = new ReportTypesCollection();
 
                     ProjectsCollection projectCollection = new ProjectsCollection();
-                    projectCollection.Query.Select("Max(ID)");
+                    projectCollection.Query.Select("Max(ID) AS COMBINED_ID");
                     string projectID;
                     if (projectCollection.Query.Load())
                     {
-                        projectID = projectCollection[0].GetColumn("COMBINED_ID").ToString();
+                        projectID = Convert.ToString(projectCollection[0].GetColumn("COMBINED_ID"));
                     }
                     else
                     {
@@ -297,7 +299,7 @@ namespace AldaVio.Dialogs
                             }
                         }
 
-                        this.repositoryItemColumnsCheckedComboBox.Items.Add(workSpace.EtapDocument.CurrentReportTypeCollection[i].ReportColumnTitle, workSpace.EtapDocument.CurrentReportTypeCollection[i].Selected);
+                        this.repositoryItemColumnsCheckedComboBox.Items.Add(workSpace.EtapDocument.CurrentReportTypeCollection[i], workSpace.EtapDocument.CurrentReportTypeCollection[i].Selected);
                         if (workSpace.EtapDocument.CurrentReportTypeCollection[i].Selected == true)
                         {
                             this.listBoxSelectedColumns.Items.Add(workSpace.EtapDocument.CurrentReportTypeCollection[i], workSpace.EtapDocument.CurrentReportTypeCollection[i].ReportColumnTitle);
@@ -339,7 +341,7 @@ namespace AldaVio.Dialogs
                             }
                         }
 
-                        this.repositoryItemColumnsCheckedComboBox.Items.Add(workSpace.EtapDocument.CurrentReportTypeCollection[i].ReportColumnTitle, workSpace.EtapDocument.CurrentReportTypeCollection[i].Selected);
+                        this.repositoryItemColumnsCheckedComboBox.Items.Add(workSpace.EtapDocument.CurrentReportTypeCollection[i], workSpace.EtapDocument.CurrentReportTypeCollection[i].Selected);
                         if (workSpace.EtapDocument.CurrentReportTypeCollection[i].Selected == true)
                         {
                             this.listBoxSelectedColumns.Items.Add(workSpace.EtapDocument.CurrentReportTypeCollection[i], workSpace.EtapDocument.CurrentReportTypeCollection[i].ReportColumnTitle);
@@ -420,6 +422,10 @@ namespace AldaVio.Dialogs
                 {
                     rp = (ReportType)repositoryItemColumnsCheckedComboBox.Items[i].Value;
                     rp.Selected = repositoryItemColumnsCheckedComboBox.Items[i].CheckState == CheckState.Checked;
+                    if (rp.Selected && !listBoxSelectedColumns.Items.Contains(rp))
+                        listBoxSelectedColumns.Items.Add(rp, rp.ReportColumnTitle);
+                    else if (!rp.Selected)
+                        listBoxSelectedColumns.Items.Remove(rp);
                 }
             }
         }
@@ -476,7 +482,7 @@ namespace AldaVio.Dialogs
         public override void OnExportXLSClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (this.gridControlTakeOffs.MainView.IsPrintingAvailable)
-                base.OnExportXLSClick(sender, e);
+                ExportTo(null);
         }
         public override void OnExportXMLClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {

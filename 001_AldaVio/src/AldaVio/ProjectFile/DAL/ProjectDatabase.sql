@@ -400,3 +400,23 @@ CREATE TABLE IF NOT EXISTS BlockImage (
     BlockAcronym nvarchar(255),
     PRIMARY KEY (BlockAcronym)
 );
+
+CREATE TABLE IF NOT EXISTS Report (
+    ReportName nvarchar(255),
+    PropertyName nvarchar(255),
+    ReportPropertyValue blob,
+    PRIMARY KEY (ReportName, PropertyName)
+);
+
+CREATE TABLE IF NOT EXISTS Projects (
+    ID integer,
+    Selection integer,
+    SelectionCollectionXML ntext,
+    PRIMARY KEY (ID)
+);
+
+CREATE TABLE IF NOT EXISTS ProjectsReport (
+    ID integer,
+    SheetProjectCollectionXML ntext,
+    PRIMARY KEY (ID)
+);

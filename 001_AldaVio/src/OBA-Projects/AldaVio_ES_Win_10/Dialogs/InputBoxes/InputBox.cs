@@ -14,6 +14,15 @@ namespace InputBoxes
 		/// </summary>
 		public static string Show(string prompt, string title, string defaultValue)
 		{
+			return Show(null, prompt, title, defaultValue, Rectangle.Empty);
+		}
+
+		/// <summary>
+		/// Asks for a text in a box of the owner, centred in the given area of the screen (over the owner when the
+		/// area is empty); returns the text typed, or null when the user cancels.
+		/// </summary>
+		public static string Show(IWin32Window owner, string prompt, string title, string defaultValue, Rectangle area)
+		{
 			using (XtraForm form = new XtraForm())
 			{
 				LabelControl lblPrompt = new LabelControl { Text = prompt, Location = new Point(12, 12), AutoSize = true };
@@ -29,7 +38,12 @@ namespace InputBoxes
 				form.Controls.AddRange(new Control[] { lblPrompt, txtValue, btnOK, btnCancel });
 				form.AcceptButton = btnOK;
 				form.CancelButton = btnCancel;
-				return form.ShowDialog() == DialogResult.OK ? txtValue.Text : null;
+				if (!area.IsEmpty)
+				{
+					form.StartPosition = FormStartPosition.Manual;
+					form.Location = new Point(area.Left + (area.Width - form.Width) / 2, area.Top + (area.Height - form.Height) / 2);
+				}
+				return form.ShowDialog(owner) == DialogResult.OK ? txtValue.Text : null;
 			}
 		}
 	}
