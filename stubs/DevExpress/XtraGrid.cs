@@ -760,6 +760,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             if (Columns.Count == 0) { g.AutoGenerateColumns = true; return; }
             if (g.AutoGenerateColumns) { g.AutoGenerateColumns = false; var ds = g.DataSource; g.Columns.Clear(); if (ds != null) { g.DataSource = null; g.DataSource = ds; } }
+            bool rebind = false;
             foreach (var col in Columns)
             {
                 if (!_map.TryGetValue(col, out var dc) || dc.DataGridView != g)
@@ -770,7 +771,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.Columns.Add(dc);
                 }
                 bool bound = col.UnboundType == UnboundColumnType.Bound && HasField(col.FieldName);
-                dc.DataPropertyName = bound ? col.FieldName : "";
+                string property = bound ? col.FieldName : "";
+                if (dc.DataPropertyName != property) { dc.DataPropertyName = property; rebind |= bound && g.Rows.Count > 0; }
                 dc.HeaderText = col.Caption;
                 dc.Name = col.Name ?? col.FieldName;
                 dc.Visible = col.Visible;
@@ -786,6 +788,8 @@ namespace DevExpress.XtraGrid.Views.Base
             int di = 0;
             try { foreach (var c in visible) _map[c].DisplayIndex = Math.Min(di++, g.Columns.Count - 1); } catch (InvalidOperationException) { } catch (ArgumentOutOfRangeException) { }
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // rows made before a column was bound take its values when they are made again
+            if (rebind) { var source = ((DataGridView)g).DataSource; ((DataGridView)g).DataSource = null; ((DataGridView)g).DataSource = source; }
         }
         bool HasField(string field)
         {
