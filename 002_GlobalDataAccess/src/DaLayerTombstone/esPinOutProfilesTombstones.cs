@@ -22,39 +22,6 @@ namespace AldaVio.GlobalDataAccess
 
 		}
 
-		#region LoadBy Primary Key - Stored Procedure Version
-
-		public virtual bool LoadByPrimaryKey(Guid id)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(id);
-			else
-				return LoadByPrimaryKeyStoredProcedure(id);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid id)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(id);
-			else
-				return LoadByPrimaryKeyStoredProcedure(id);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid id)
-		{
-			PinOutProfilesTombstonesQuery query = new PinOutProfilesTombstonesQuery();
-			query.Where(query.Id == id);
-			return this.Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid id)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("Id", id);
-			return Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
 		#region Properties
 
 		#region Id
@@ -111,19 +78,6 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 
 
-		#region Query Logic
-		protected void InitQuery(PinOutProfilesTombstonesQuery query)
-		{
-			query.OnLoadDelegate = OnQueryLoaded;
-
-			if (!query.es2.HasConnection)
-				query.es2.Connection = ((IEntity)this).Connection;
-		}
-		#endregion
-
-		[IgnoreDataMember]
-		private PinOutProfilesTombstonesQuery query;
-
 		#region IEntity Members
 
 		protected override IMetadata Meta
@@ -132,90 +86,12 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 		#endregion
-
-		public PinOutProfilesTombstonesQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new PinOutProfilesTombstonesQuery();
-					this.InitQuery(query);
-				}
-
-				return this.query;
-			}
-		}
-
-		public bool Load(PinOutProfilesTombstonesQuery query)
-		{
-			this.query = query;
-			this.InitQuery(query);
-			return this.Query.Load();
-		}
 	}
 
 	[Serializable]
 
 	public abstract class esPinOutProfilesTombstonesCollection : CollectionBase<PinOutProfilesTombstones>
 	{
-		private PinOutProfilesTombstonesQuery query;
-
-	#region Private Methods
-
-		override protected string GetCollectionName()
-		{
-			return "PinOutProfilesTombstonesCollection";
-		}
-
-	#endregion
-
-		#region Query Logic
-		[BrowsableAttribute(false)]
-		public PinOutProfilesTombstonesQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new PinOutProfilesTombstonesQuery();
-					this.InitQuery(query);
-				}
-				return this.query;
-			}
-		}
-
-		public bool Load(PinOutProfilesTombstonesQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected override esDynamicQuery GetDynamicQuery()
-		{
-			if (this.query == null)
-			{
-				this.query = new PinOutProfilesTombstonesQuery();
-				this.InitQuery(query);
-			}
-
-			return this.query;
-		}
-
-		protected void InitQuery(PinOutProfilesTombstonesQuery query)
-		{
-			query.OnLoadDelegate = OnQueryLoaded;
-
-			if (!query.es2.HasConnection)
-				query.es2.Connection = ((IEntityCollection)this).Connection;
-		}
-
-		protected override void HookupQuery(esDynamicQuery query)
-		{
-			this.InitQuery((PinOutProfilesTombstonesQuery)query);
-		}
-		#endregion
 
 		#region IEntityCollection Members
 
@@ -224,74 +100,6 @@ namespace AldaVio.GlobalDataAccess
 			get { return PinOutProfilesTombstonesMetadata.Meta(); }
 		}
 		#endregion
-	}
-
-	[Serializable]
-	public abstract class esPinOutProfilesTombstonesQuery : QueryBase
-	{
-		override protected IMetadata Meta
-		{
-			get { return PinOutProfilesTombstonesMetadata.Meta(); }
-		}
-
-		override protected esQueryItem QueryItemFromName(string name)
-		{
-			switch(name)
-			{
-				case "Id": return this.Id;
-				case "DeletedPK": return this.DeletedPK;
-				case "DeletedDate": return this.DeletedDate;
-				default: return null;
-			}
-		}
-
-		#region Esplicitly type QueryItems
-		public esQueryItem Id
-		{
-			get { return new esQueryItem(this, "ID", esSystemType.Guid); }
-		}
-
-		public esQueryItem DeletedPK
-		{
-			get { return new esQueryItem(this, "DeletedPK", esSystemType.Guid); }
-		}
-
-		public esQueryItem DeletedDate
-		{
-			get { return new esQueryItem(this, "DeletedDate", esSystemType.DateTime); }
-		}
-		#endregion
-    }
-
-	[Serializable]
-	[DebuggerDisplay("Query = {Parse()}")]
-	public class PinOutProfilesTombstonesQuery : esPinOutProfilesTombstonesQuery
-	{
-
-		#region Constructors
-		public PinOutProfilesTombstonesQuery() : base() {	}
-		public PinOutProfilesTombstonesQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
-		}
-		#endregion
-
-		#region Public Static Cast Methods
-		public static explicit operator string(PinOutProfilesTombstonesQuery query)
-		{
-			return EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.ToXml(query);
-		}
-
-		public static explicit operator PinOutProfilesTombstonesQuery(string query)
-		{
-			return (PinOutProfilesTombstonesQuery)EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.FromXml(query, typeof(PinOutProfilesTombstonesQuery));
-		}
-		#endregion
-
-		protected override string GetQueryName()
-		{
-			return "PinOutProfilesTombstonesQuery";
-		}
 	}
 
 	[Serializable]
@@ -371,54 +179,6 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
-		#region MAP SQLITE
-		private static int RegisterDelegateSQLITE()
-		{
-			lock (typeof(PinOutProfilesTombstonesMetadata))
-			{
-				if(mapDelegates == null)
-				{
-					mapDelegates = new Dictionary<string, MapToMeta>();
-				}
-				if (PinOutProfilesTombstonesMetadata.meta == null)
-				{
-					PinOutProfilesTombstonesMetadata.meta = new PinOutProfilesTombstonesMetadata();
-				}
-
-				MapToMeta mapDel = new MapToMeta(meta.SQLITE);
-
-				mapDelegates.Add("SQLITE", mapDel);
-				mapDel("SQLITE");
-			}
-			return 0;
-		}
-
-		private esProviderSpecificMetadata SQLITE(string mapName)
-		{
-			if(!m_providerMetadataMaps.ContainsKey(mapName))
-			{
-				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
-
-				meta.AddTypeMap("Id", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("DeletedPK", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("DeletedDate", new esTypeMap("datetime", "System.DateTime"));
-
-				meta.Source = "PinOutProfiles_tombstones";
-				meta.Destination = "PinOutProfiles_tombstones";
-
-				meta.spInsert = "proc_PinOutProfiles_tombstonesInsert";
-				meta.spUpdate = "proc_PinOutProfiles_tombstonesUpdate";
-				meta.spDelete = "proc_PinOutProfiles_tombstonesDelete";
-				meta.spLoadAll = "proc_PinOutProfiles_tombstonesLoadAll";
-				meta.spLoadByPrimaryKey = "proc_PinOutProfiles_tombstonesLoadByPrimaryKey";
-
-				this.m_providerMetadataMaps["SQLITE"] = meta;
-			}
-
-			return this.m_providerMetadataMaps["SQLITE"];
-		}
-		#endregion
-
 		#region MAP VISTADB
 		private static int RegisterDelegateVISTADB()
 		{
@@ -468,7 +228,6 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 
 		static int _esDefault = RegisterDelegateesDefault();
-		static int _SQLITE = RegisterDelegateSQLITE();
 		static int _VISTADB = RegisterDelegateVISTADB();
 		protected PinOutProfilesTombstonesMetadata()
 		{
@@ -494,23 +253,6 @@ namespace AldaVio.GlobalDataAccess
 			m_columns.Add(m);
 		}
 
-		#region ColumnNames
-		public class ColumnNames
-		{
-			public const string Id = "ID";
-			public const string DeletedPK = "DeletedPK";
-			public const string DeletedDate = "DeletedDate";
-		}
-		#endregion
-
-		#region PropertyNames
-		public class PropertyNames
-		{
-			public const string Id = "Id";
-			public const string DeletedPK = "DeletedPK";
-			public const string DeletedDate = "DeletedDate";
-		}
-		#endregion
 	}
 
 	[Serializable]
@@ -518,11 +260,6 @@ namespace AldaVio.GlobalDataAccess
 	public class PinOutProfilesTombstonesProxyStub
 	{
 		#region Constructors
-		public PinOutProfilesTombstonesProxyStub()
-		{
-			this.theEntity = this.entity = new PinOutProfilesTombstones();
-		}
-
 		public PinOutProfilesTombstonesProxyStub(PinOutProfilesTombstones obj)
 		{
 			this.theEntity = this.entity = obj;
@@ -535,226 +272,11 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
-		#region Operators
-		public static implicit operator PinOutProfilesTombstones(PinOutProfilesTombstonesProxyStub entity)
-		{
-			return entity.Entity;
-		}
-		#endregion
-
-		#region GetEntityType
-
-		public Type GetEntityType()
-		{
-			return typeof(PinOutProfilesTombstones);
-		}
-
-		#endregion
-
-		#region Proxy Properties
-
-		public Guid? Id
-		{
-			get
-			{
-				if (this.Entity.es.IsDeleted)
-				{
-					return (Guid?)this.Entity.GetOriginalColumnValue(PinOutProfilesTombstonesMetadata.ColumnNames.Id);
-				}
-				return this.Entity.Id;
-			}
-			set
-			{
-				this.Entity.Id = value;
-			}
-		}
-
-		public Guid? DeletedPK
-		{
-			get
-			{
-				if (this.IncludeColumn(PinOutProfilesTombstonesMetadata.ColumnNames.DeletedPK))
-				{
-					return this.Entity.DeletedPK;
-				}
-				return null;
-			}
-			set
-			{
-				this.Entity.DeletedPK = value;
-			}
-		}
-
-		public DateTime? DeletedDate
-		{
-			get
-			{
-				if (this.IncludeColumn(PinOutProfilesTombstonesMetadata.ColumnNames.DeletedDate))
-				{
-					return this.Entity.DeletedDate;
-				}
-				return null;
-			}
-			set
-			{
-				this.Entity.DeletedDate = value;
-			}
-		}
-		#endregion
 
 		#region Entities
 
-		#region esRowState
 
-		public string esRowState
-		{
-			get
-			{
-				return this.TheRowState;
-			}
-			set
-			{
-				this.TheRowState = value;
-			}
-		}
-		#endregion
 
-		#region es ModifiedColumns
-		private List<string> ModifiedColumns
-		{
-			get
-			{
-				return this.Entity.es.ModifiedColumns;
-			}
-			set
-			{
-				this.Entity.es.ModifiedColumns.AddRange(value);
-			}
-		}
-		#endregion
-
-		#region esExtraColumns
-		[System.Xml.Serialization.XmlIgnore]
-		public System.Collections.Generic.Dictionary<string, object> esExtraColumns
-		{
-			get
-			{
-				return this.Entity.GetExtraColumns();
-			}
-			set
-			{
-				this.Entity.SetExtraColumns(value);
-			}
-		}
-		#endregion
-
-		#region _x_ExtraColumns
-		[XmlArray("_x_ExtraColumns")]
-		[XmlArrayItem("_x_ExtraColumns", typeof(System.Collections.DictionaryEntry))]
-		public System.Collections.DictionaryEntry[] _x_ExtraColumns
-		{
-			get
-			{
-				System.Collections.Generic.Dictionary<string, object> extraColumns = this.Entity.GetExtraColumns();
-				System.Collections.DictionaryEntry[] array = new System.Collections.DictionaryEntry[extraColumns.Count];
-
-				int i = 0;
-				foreach (System.Collections.Generic.KeyValuePair<string, object> kvp in extraColumns)
-				{
-					System.Collections.DictionaryEntry entry = new System.Collections.DictionaryEntry();
-					entry.Key = kvp.Key;
-					entry.Value = kvp.Value;
-
-					array[i] = entry;
-					i += 1;
-				}
-
-				return array;
-			}
-			set
-			{
-				System.Collections.Generic.Dictionary<string, object> extraColumns = new System.Collections.Generic.Dictionary<string, object>();
-
-				for (int i = 0; i < value.Length; i++)
-				{
-					extraColumns.Add((string)value[i].Key, value[i].Value);
-				}
-
-				this.Entity.SetExtraColumns(extraColumns);
-			}
-		}
-		#endregion
-
-		#region Actual Business Entity
-		[XmlIgnore]
-		public PinOutProfilesTombstones Entity
-		{
-			get
-			{
-				if (this.entity == null)
-				{
-					this.theEntity = this.entity = new PinOutProfilesTombstones();
-				}
-				return this.entity;
-			}
-			set
-			{
-				this.entity = value;
-			}
-		}
-		#endregion
-
-		#region Helper Properties
-
-		protected string TheRowState
-		{
-			get
-			{
-				return this.theEntity.es.RowState.ToString();
-			}
-			set
-			{
-				switch (value)
-				{
-					case "Unchanged":
-						this.theEntity.AcceptChanges();
-						break;
-					case "Added":
-						this.theEntity.AcceptChanges();
-						this.theEntity.es.RowState = EntitySpaces.Interfaces.esDataRowState.Added;
-						break;
-					case "Modified":
-						this.theEntity.AcceptChanges();
-						this.theEntity.es.RowState = EntitySpaces.Interfaces.esDataRowState.Modified;
-						break;
-					case "Deleted":
-						this.theEntity.AcceptChanges();
-						this.theEntity.MarkAsDeleted();
-						break;
-				}
-			}
-		}
-
-		protected bool IncludeColumn(string columnName)
-		{
-			bool includeColumn = false;
-
-			if (this.dirtyColumnsOnly)
-			{
-				if (this.theEntity.es.ModifiedColumns != null && this.theEntity.es.ModifiedColumns.Contains(columnName))
-				{
-					includeColumn = true;
-				}
-			}
-			else if (!this.theEntity.es.IsDeleted)
-			{
-				includeColumn = true;
-			}
-
-			return includeColumn;
-		}
-
-		#endregion
 
 		[NonSerialized]
 		[XmlIgnore]
@@ -780,34 +302,9 @@ namespace AldaVio.GlobalDataAccess
 	{
 		public List<PinOutProfilesTombstonesProxyStub> Collection = new List<PinOutProfilesTombstonesProxyStub>();
 
-		#region Constructors
-		protected PinOutProfilesTombstonesCollectionProxyStub()
-		{
-
-		}
-		#endregion
-
 		public PinOutProfilesTombstonesCollectionProxyStub(esEntityCollection<PinOutProfilesTombstones> coll) : this(coll, false, false)
 		{
 		}
-
-		public PinOutProfilesTombstonesCollectionProxyStub(esEntityCollection<PinOutProfilesTombstones> coll, bool dirtyRowsOnly) : this(coll, dirtyRowsOnly, false)
-		{
-		}
-
-		public static implicit operator PinOutProfilesTombstonesCollection(PinOutProfilesTombstonesCollectionProxyStub proxyStubCollection)
-		{
-			return proxyStubCollection.GetCollection();
-		}
-
-		#region GetEntityType
-
-		public Type GetEntityType()
-		{
-			return typeof(PinOutProfilesTombstones);
-		}
-
-		#endregion
 
 		public PinOutProfilesTombstonesCollectionProxyStub(esEntityCollection<PinOutProfilesTombstones> coll, bool dirtyRowsOnly, bool dirtyColumnsOnly)
 		{
@@ -836,24 +333,5 @@ namespace AldaVio.GlobalDataAccess
 				}
 			}
 		}
-
-		public PinOutProfilesTombstonesCollection GetCollection()
-		{
-			if (this._coll == null)
-			{
-				this._coll = new PinOutProfilesTombstonesCollection();
-
-				foreach (PinOutProfilesTombstonesProxyStub proxy in this.Collection)
-				{
-					this._coll.AttachEntity(proxy.Entity);
-				}
-			}
-
-			return this._coll;
-		}
-
-		[NonSerialized]
-		[XmlIgnore]
-		private PinOutProfilesTombstonesCollection _coll;
 	}
 }

@@ -90,54 +90,6 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
-		#region MAP SQLITE
-		private static int RegisterDelegateSQLITE()
-		{
-			lock (typeof(OutputsTombstonesMetadata))
-			{
-				if(mapDelegates == null)
-				{
-					mapDelegates = new Dictionary<string, MapToMeta>();
-				}
-				if (OutputsTombstonesMetadata.meta == null)
-				{
-					OutputsTombstonesMetadata.meta = new OutputsTombstonesMetadata();
-				}
-
-				MapToMeta mapDel = new MapToMeta(meta.SQLITE);
-
-				mapDelegates.Add("SQLITE", mapDel);
-				mapDel("SQLITE");
-			}
-			return 0;
-		}
-
-		private esProviderSpecificMetadata SQLITE(string mapName)
-		{
-			if(!m_providerMetadataMaps.ContainsKey(mapName))
-			{
-				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
-
-				meta.AddTypeMap("Id", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("DeletedPK", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("DeletedDate", new esTypeMap("datetime", "System.DateTime"));
-
-				meta.Source = "Outputs_tombstones";
-				meta.Destination = "Outputs_tombstones";
-
-				meta.spInsert = "proc_Outputs_tombstonesInsert";
-				meta.spUpdate = "proc_Outputs_tombstonesUpdate";
-				meta.spDelete = "proc_Outputs_tombstonesDelete";
-				meta.spLoadAll = "proc_Outputs_tombstonesLoadAll";
-				meta.spLoadByPrimaryKey = "proc_Outputs_tombstonesLoadByPrimaryKey";
-
-				this.m_providerMetadataMaps["SQLITE"] = meta;
-			}
-
-			return this.m_providerMetadataMaps["SQLITE"];
-		}
-		#endregion
-
 		#region MAP VISTADB
 		private static int RegisterDelegateVISTADB()
 		{
@@ -187,7 +139,6 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 
 		static int _esDefault = RegisterDelegateesDefault();
-		static int _SQLITE = RegisterDelegateSQLITE();
 		static int _VISTADB = RegisterDelegateVISTADB();
 		protected OutputsTombstonesMetadata()
 		{
@@ -213,23 +164,6 @@ namespace AldaVio.GlobalDataAccess
 			m_columns.Add(m);
 		}
 
-		#region ColumnNames
-		public class ColumnNames
-		{
-			public const string Id = "ID";
-			public const string DeletedPK = "DeletedPK";
-			public const string DeletedDate = "DeletedDate";
-		}
-		#endregion
-
-		#region PropertyNames
-		public class PropertyNames
-		{
-			public const string Id = "Id";
-			public const string DeletedPK = "DeletedPK";
-			public const string DeletedDate = "DeletedDate";
-		}
-		#endregion
 	}
 
 	[Serializable]
@@ -237,11 +171,6 @@ namespace AldaVio.GlobalDataAccess
 	public class OutputsTombstonesProxyStub
 	{
 		#region Constructors
-		public OutputsTombstonesProxyStub()
-		{
-			this.theEntity = this.entity = new OutputsTombstones();
-		}
-
 		public OutputsTombstonesProxyStub(OutputsTombstones obj)
 		{
 			this.theEntity = this.entity = obj;
@@ -254,226 +183,11 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
-		#region Operators
-		public static implicit operator OutputsTombstones(OutputsTombstonesProxyStub entity)
-		{
-			return entity.Entity;
-		}
-		#endregion
-
-		#region GetEntityType
-
-		public Type GetEntityType()
-		{
-			return typeof(OutputsTombstones);
-		}
-
-		#endregion
-
-		#region Proxy Properties
-
-		public Guid? Id
-		{
-			get
-			{
-				if (this.Entity.es.IsDeleted)
-				{
-					return (Guid?)this.Entity.GetOriginalColumnValue(OutputsTombstonesMetadata.ColumnNames.Id);
-				}
-				return this.Entity.Id;
-			}
-			set
-			{
-				this.Entity.Id = value;
-			}
-		}
-
-		public Guid? DeletedPK
-		{
-			get
-			{
-				if (this.IncludeColumn(OutputsTombstonesMetadata.ColumnNames.DeletedPK))
-				{
-					return this.Entity.DeletedPK;
-				}
-				return null;
-			}
-			set
-			{
-				this.Entity.DeletedPK = value;
-			}
-		}
-
-		public DateTime? DeletedDate
-		{
-			get
-			{
-				if (this.IncludeColumn(OutputsTombstonesMetadata.ColumnNames.DeletedDate))
-				{
-					return this.Entity.DeletedDate;
-				}
-				return null;
-			}
-			set
-			{
-				this.Entity.DeletedDate = value;
-			}
-		}
-		#endregion
 
 		#region Entities
 
-		#region esRowState
 
-		public string esRowState
-		{
-			get
-			{
-				return this.TheRowState;
-			}
-			set
-			{
-				this.TheRowState = value;
-			}
-		}
-		#endregion
 
-		#region es ModifiedColumns
-		private List<string> ModifiedColumns
-		{
-			get
-			{
-				return this.Entity.es.ModifiedColumns;
-			}
-			set
-			{
-				this.Entity.es.ModifiedColumns.AddRange(value);
-			}
-		}
-		#endregion
-
-		#region esExtraColumns
-		[System.Xml.Serialization.XmlIgnore]
-		public System.Collections.Generic.Dictionary<string, object> esExtraColumns
-		{
-			get
-			{
-				return this.Entity.GetExtraColumns();
-			}
-			set
-			{
-				this.Entity.SetExtraColumns(value);
-			}
-		}
-		#endregion
-
-		#region _x_ExtraColumns
-		[XmlArray("_x_ExtraColumns")]
-		[XmlArrayItem("_x_ExtraColumns", typeof(System.Collections.DictionaryEntry))]
-		public System.Collections.DictionaryEntry[] _x_ExtraColumns
-		{
-			get
-			{
-				System.Collections.Generic.Dictionary<string, object> extraColumns = this.Entity.GetExtraColumns();
-				System.Collections.DictionaryEntry[] array = new System.Collections.DictionaryEntry[extraColumns.Count];
-
-				int i = 0;
-				foreach (System.Collections.Generic.KeyValuePair<string, object> kvp in extraColumns)
-				{
-					System.Collections.DictionaryEntry entry = new System.Collections.DictionaryEntry();
-					entry.Key = kvp.Key;
-					entry.Value = kvp.Value;
-
-					array[i] = entry;
-					i += 1;
-				}
-
-				return array;
-			}
-			set
-			{
-				System.Collections.Generic.Dictionary<string, object> extraColumns = new System.Collections.Generic.Dictionary<string, object>();
-
-				for (int i = 0; i < value.Length; i++)
-				{
-					extraColumns.Add((string)value[i].Key, value[i].Value);
-				}
-
-				this.Entity.SetExtraColumns(extraColumns);
-			}
-		}
-		#endregion
-
-		#region Actual Business Entity
-		[XmlIgnore]
-		public OutputsTombstones Entity
-		{
-			get
-			{
-				if (this.entity == null)
-				{
-					this.theEntity = this.entity = new OutputsTombstones();
-				}
-				return this.entity;
-			}
-			set
-			{
-				this.entity = value;
-			}
-		}
-		#endregion
-
-		#region Helper Properties
-
-		protected string TheRowState
-		{
-			get
-			{
-				return this.theEntity.es.RowState.ToString();
-			}
-			set
-			{
-				switch (value)
-				{
-					case "Unchanged":
-						this.theEntity.AcceptChanges();
-						break;
-					case "Added":
-						this.theEntity.AcceptChanges();
-						this.theEntity.es.RowState = EntitySpaces.Interfaces.esDataRowState.Added;
-						break;
-					case "Modified":
-						this.theEntity.AcceptChanges();
-						this.theEntity.es.RowState = EntitySpaces.Interfaces.esDataRowState.Modified;
-						break;
-					case "Deleted":
-						this.theEntity.AcceptChanges();
-						this.theEntity.MarkAsDeleted();
-						break;
-				}
-			}
-		}
-
-		protected bool IncludeColumn(string columnName)
-		{
-			bool includeColumn = false;
-
-			if (this.dirtyColumnsOnly)
-			{
-				if (this.theEntity.es.ModifiedColumns != null && this.theEntity.es.ModifiedColumns.Contains(columnName))
-				{
-					includeColumn = true;
-				}
-			}
-			else if (!this.theEntity.es.IsDeleted)
-			{
-				includeColumn = true;
-			}
-
-			return includeColumn;
-		}
-
-		#endregion
 
 		[NonSerialized]
 		[XmlIgnore]
@@ -499,34 +213,9 @@ namespace AldaVio.GlobalDataAccess
 	{
 		public List<OutputsTombstonesProxyStub> Collection = new List<OutputsTombstonesProxyStub>();
 
-		#region Constructors
-		protected OutputsTombstonesCollectionProxyStub()
-		{
-
-		}
-		#endregion
-
 		public OutputsTombstonesCollectionProxyStub(esEntityCollection<OutputsTombstones> coll) : this(coll, false, false)
 		{
 		}
-
-		public OutputsTombstonesCollectionProxyStub(esEntityCollection<OutputsTombstones> coll, bool dirtyRowsOnly) : this(coll, dirtyRowsOnly, false)
-		{
-		}
-
-		public static implicit operator OutputsTombstonesCollection(OutputsTombstonesCollectionProxyStub proxyStubCollection)
-		{
-			return proxyStubCollection.GetCollection();
-		}
-
-		#region GetEntityType
-
-		public Type GetEntityType()
-		{
-			return typeof(OutputsTombstones);
-		}
-
-		#endregion
 
 		public OutputsTombstonesCollectionProxyStub(esEntityCollection<OutputsTombstones> coll, bool dirtyRowsOnly, bool dirtyColumnsOnly)
 		{
@@ -555,24 +244,5 @@ namespace AldaVio.GlobalDataAccess
 				}
 			}
 		}
-
-		public OutputsTombstonesCollection GetCollection()
-		{
-			if (this._coll == null)
-			{
-				this._coll = new OutputsTombstonesCollection();
-
-				foreach (OutputsTombstonesProxyStub proxy in this.Collection)
-				{
-					this._coll.AttachEntity(proxy.Entity);
-				}
-			}
-
-			return this._coll;
-		}
-
-		[NonSerialized]
-		[XmlIgnore]
-		private OutputsTombstonesCollection _coll;
 	}
 }

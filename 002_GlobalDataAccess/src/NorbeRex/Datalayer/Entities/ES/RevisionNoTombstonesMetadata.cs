@@ -90,54 +90,6 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
-		#region MAP SQLITE
-		private static int RegisterDelegateSQLITE()
-		{
-			lock (typeof(RevisionNoTombstonesMetadata))
-			{
-				if(mapDelegates == null)
-				{
-					mapDelegates = new Dictionary<string, MapToMeta>();
-				}
-				if (RevisionNoTombstonesMetadata.meta == null)
-				{
-					RevisionNoTombstonesMetadata.meta = new RevisionNoTombstonesMetadata();
-				}
-
-				MapToMeta mapDel = new MapToMeta(meta.SQLITE);
-
-				mapDelegates.Add("SQLITE", mapDel);
-				mapDel("SQLITE");
-			}
-			return 0;
-		}
-
-		private esProviderSpecificMetadata SQLITE(string mapName)
-		{
-			if(!m_providerMetadataMaps.ContainsKey(mapName))
-			{
-				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
-
-				meta.AddTypeMap("Id", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("DeletedPK", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("DeletedDate", new esTypeMap("datetime", "System.DateTime"));
-
-				meta.Source = "RevisionNo_tombstones";
-				meta.Destination = "RevisionNo_tombstones";
-
-				meta.spInsert = "proc_RevisionNo_tombstonesInsert";
-				meta.spUpdate = "proc_RevisionNo_tombstonesUpdate";
-				meta.spDelete = "proc_RevisionNo_tombstonesDelete";
-				meta.spLoadAll = "proc_RevisionNo_tombstonesLoadAll";
-				meta.spLoadByPrimaryKey = "proc_RevisionNo_tombstonesLoadByPrimaryKey";
-
-				this.m_providerMetadataMaps["SQLITE"] = meta;
-			}
-
-			return this.m_providerMetadataMaps["SQLITE"];
-		}
-		#endregion
-
 		#region MAP VISTADB
 		private static int RegisterDelegateVISTADB()
 		{
@@ -187,7 +139,6 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 
 		static int _esDefault = RegisterDelegateesDefault();
-		static int _SQLITE = RegisterDelegateSQLITE();
 		static int _VISTADB = RegisterDelegateVISTADB();
 		protected RevisionNoTombstonesMetadata()
 		{
@@ -238,34 +189,9 @@ namespace AldaVio.GlobalDataAccess
 	{
 		public List<RevisionNoTombstonesProxyStub> Collection = new List<RevisionNoTombstonesProxyStub>();
 
-		#region Constructors
-		protected RevisionNoTombstonesCollectionProxyStub()
-		{
-
-		}
-		#endregion
-
 		public RevisionNoTombstonesCollectionProxyStub(esEntityCollection<RevisionNoTombstones> coll) : this(coll, false, false)
 		{
 		}
-
-		public RevisionNoTombstonesCollectionProxyStub(esEntityCollection<RevisionNoTombstones> coll, bool dirtyRowsOnly) : this(coll, dirtyRowsOnly, false)
-		{
-		}
-
-		public static implicit operator RevisionNoTombstonesCollection(RevisionNoTombstonesCollectionProxyStub proxyStubCollection)
-		{
-			return proxyStubCollection.GetCollection();
-		}
-
-		#region GetEntityType
-
-		public Type GetEntityType()
-		{
-			return typeof(RevisionNoTombstones);
-		}
-
-		#endregion
 
 		public RevisionNoTombstonesCollectionProxyStub(esEntityCollection<RevisionNoTombstones> coll, bool dirtyRowsOnly, bool dirtyColumnsOnly)
 		{
@@ -294,24 +220,5 @@ namespace AldaVio.GlobalDataAccess
 				}
 			}
 		}
-
-		public RevisionNoTombstonesCollection GetCollection()
-		{
-			if (this._coll == null)
-			{
-				this._coll = new RevisionNoTombstonesCollection();
-
-				foreach (RevisionNoTombstonesProxyStub proxy in this.Collection)
-				{
-					this._coll.AttachEntity(proxy.Entity);
-				}
-			}
-
-			return this._coll;
-		}
-
-		[NonSerialized]
-		[XmlIgnore]
-		private RevisionNoTombstonesCollection _coll;
 	}
 }

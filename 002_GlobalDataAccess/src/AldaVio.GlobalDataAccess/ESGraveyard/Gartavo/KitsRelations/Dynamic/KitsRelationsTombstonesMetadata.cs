@@ -17,63 +17,6 @@ namespace AldaVio.GlobalDataAccess
 
 	public abstract class esKitsRelationsTombstonesCollection : CollectionBase<KitsRelationsTombstones>
 	{
-		private KitsRelationsTombstonesQuery query;
-
-	#region Private Methods
-
-		override protected string GetCollectionName()
-		{
-			return "KitsRelationsTombstonesCollection";
-		}
-
-	#endregion
-
-		#region Query Logic
-		[BrowsableAttribute(false)]
-		public KitsRelationsTombstonesQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new KitsRelationsTombstonesQuery();
-					this.InitQuery(query);
-				}
-				return this.query;
-			}
-		}
-
-		public bool Load(KitsRelationsTombstonesQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected override esDynamicQuery GetDynamicQuery()
-		{
-			if (this.query == null)
-			{
-				this.query = new KitsRelationsTombstonesQuery();
-				this.InitQuery(query);
-			}
-
-			return this.query;
-		}
-
-		protected void InitQuery(KitsRelationsTombstonesQuery query)
-		{
-			query.OnLoadDelegate = OnQueryLoaded;
-
-			if (!query.es2.HasConnection)
-				query.es2.Connection = ((IEntityCollection)this).Connection;
-		}
-
-		protected override void HookupQuery(esDynamicQuery query)
-		{
-			this.InitQuery((KitsRelationsTombstonesQuery)query);
-		}
-		#endregion
 
 		#region IEntityCollection Members
 
@@ -92,31 +35,10 @@ namespace AldaVio.GlobalDataAccess
 			get { return KitsRelationsTombstonesMetadata.Meta(); }
 		}
 
-		override protected esQueryItem QueryItemFromName(string name)
-		{
-			switch(name)
-			{
-				case "Id": return this.Id;
-				case "DeletedPK": return this.DeletedPK;
-				case "DeletedDate": return this.DeletedDate;
-				default: return null;
-			}
-		}
-
 		#region Esplicitly type QueryItems
 		public esQueryItem Id
 		{
 			get { return new esQueryItem(this, "ID", esSystemType.Guid); }
-		}
-
-		public esQueryItem DeletedPK
-		{
-			get { return new esQueryItem(this, "DeletedPK", esSystemType.Guid); }
-		}
-
-		public esQueryItem DeletedDate
-		{
-			get { return new esQueryItem(this, "DeletedDate", esSystemType.DateTime); }
 		}
 		#endregion
     }
@@ -128,28 +50,7 @@ namespace AldaVio.GlobalDataAccess
 
 		#region Constructors
 		public KitsRelationsTombstonesQuery() : base() {	}
-		public KitsRelationsTombstonesQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
-		}
 		#endregion
-
-		#region Public Static Cast Methods
-		public static explicit operator string(KitsRelationsTombstonesQuery query)
-		{
-			return EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.ToXml(query);
-		}
-
-		public static explicit operator KitsRelationsTombstonesQuery(string query)
-		{
-			return (KitsRelationsTombstonesQuery)EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.FromXml(query, typeof(KitsRelationsTombstonesQuery));
-		}
-		#endregion
-
-		protected override string GetQueryName()
-		{
-			return "KitsRelationsTombstonesQuery";
-		}
 	}
 
 	[Serializable]
@@ -229,54 +130,6 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
-		#region MAP SQLITE
-		private static int RegisterDelegateSQLITE()
-		{
-			lock (typeof(KitsRelationsTombstonesMetadata))
-			{
-				if(mapDelegates == null)
-				{
-					mapDelegates = new Dictionary<string, MapToMeta>();
-				}
-				if (KitsRelationsTombstonesMetadata.meta == null)
-				{
-					KitsRelationsTombstonesMetadata.meta = new KitsRelationsTombstonesMetadata();
-				}
-
-				MapToMeta mapDel = new MapToMeta(meta.SQLITE);
-
-				mapDelegates.Add("SQLITE", mapDel);
-				mapDel("SQLITE");
-			}
-			return 0;
-		}
-
-		private esProviderSpecificMetadata SQLITE(string mapName)
-		{
-			if(!m_providerMetadataMaps.ContainsKey(mapName))
-			{
-				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
-
-				meta.AddTypeMap("Id", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("DeletedPK", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("DeletedDate", new esTypeMap("datetime", "System.DateTime"));
-
-				meta.Source = "KitsRelations_tombstones";
-				meta.Destination = "KitsRelations_tombstones";
-
-				meta.spInsert = "proc_KitsRelations_tombstonesInsert";
-				meta.spUpdate = "proc_KitsRelations_tombstonesUpdate";
-				meta.spDelete = "proc_KitsRelations_tombstonesDelete";
-				meta.spLoadAll = "proc_KitsRelations_tombstonesLoadAll";
-				meta.spLoadByPrimaryKey = "proc_KitsRelations_tombstonesLoadByPrimaryKey";
-
-				this.m_providerMetadataMaps["SQLITE"] = meta;
-			}
-
-			return this.m_providerMetadataMaps["SQLITE"];
-		}
-		#endregion
-
 		#region MAP VISTADB
 		private static int RegisterDelegateVISTADB()
 		{
@@ -326,7 +179,6 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 
 		static int _esDefault = RegisterDelegateesDefault();
-		static int _SQLITE = RegisterDelegateSQLITE();
 		static int _VISTADB = RegisterDelegateVISTADB();
 		protected KitsRelationsTombstonesMetadata()
 		{
@@ -352,23 +204,6 @@ namespace AldaVio.GlobalDataAccess
 			m_columns.Add(m);
 		}
 
-		#region ColumnNames
-		public class ColumnNames
-		{
-			public const string Id = "ID";
-			public const string DeletedPK = "DeletedPK";
-			public const string DeletedDate = "DeletedDate";
-		}
-		#endregion
-
-		#region PropertyNames
-		public class PropertyNames
-		{
-			public const string Id = "Id";
-			public const string DeletedPK = "DeletedPK";
-			public const string DeletedDate = "DeletedDate";
-		}
-		#endregion
 	}
 
 	[Serializable]
@@ -376,11 +211,6 @@ namespace AldaVio.GlobalDataAccess
 	public class KitsRelationsTombstonesProxyStub
 	{
 		#region Constructors
-		public KitsRelationsTombstonesProxyStub()
-		{
-			this.theEntity = this.entity = new KitsRelationsTombstones();
-		}
-
 		public KitsRelationsTombstonesProxyStub(KitsRelationsTombstones obj)
 		{
 			this.theEntity = this.entity = obj;
@@ -393,226 +223,11 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
-		#region Operators
-		public static implicit operator KitsRelationsTombstones(KitsRelationsTombstonesProxyStub entity)
-		{
-			return entity.Entity;
-		}
-		#endregion
-
-		#region GetEntityType
-
-		public Type GetEntityType()
-		{
-			return typeof(KitsRelationsTombstones);
-		}
-
-		#endregion
-
-		#region Proxy Properties
-
-		public Guid? Id
-		{
-			get
-			{
-				if (this.Entity.es.IsDeleted)
-				{
-					return (Guid?)this.Entity.GetOriginalColumnValue(KitsRelationsTombstonesMetadata.ColumnNames.Id);
-				}
-				return this.Entity.Id;
-			}
-			set
-			{
-				this.Entity.Id = value;
-			}
-		}
-
-		public Guid? DeletedPK
-		{
-			get
-			{
-				if (this.IncludeColumn(KitsRelationsTombstonesMetadata.ColumnNames.DeletedPK))
-				{
-					return this.Entity.DeletedPK;
-				}
-				return null;
-			}
-			set
-			{
-				this.Entity.DeletedPK = value;
-			}
-		}
-
-		public DateTime? DeletedDate
-		{
-			get
-			{
-				if (this.IncludeColumn(KitsRelationsTombstonesMetadata.ColumnNames.DeletedDate))
-				{
-					return this.Entity.DeletedDate;
-				}
-				return null;
-			}
-			set
-			{
-				this.Entity.DeletedDate = value;
-			}
-		}
-		#endregion
 
 		#region Entities
 
-		#region esRowState
 
-		public string esRowState
-		{
-			get
-			{
-				return this.TheRowState;
-			}
-			set
-			{
-				this.TheRowState = value;
-			}
-		}
-		#endregion
 
-		#region es ModifiedColumns
-		private List<string> ModifiedColumns
-		{
-			get
-			{
-				return this.Entity.es.ModifiedColumns;
-			}
-			set
-			{
-				this.Entity.es.ModifiedColumns.AddRange(value);
-			}
-		}
-		#endregion
-
-		#region esExtraColumns
-		[System.Xml.Serialization.XmlIgnore]
-		public System.Collections.Generic.Dictionary<string, object> esExtraColumns
-		{
-			get
-			{
-				return this.Entity.GetExtraColumns();
-			}
-			set
-			{
-				this.Entity.SetExtraColumns(value);
-			}
-		}
-		#endregion
-
-		#region _x_ExtraColumns
-		[XmlArray("_x_ExtraColumns")]
-		[XmlArrayItem("_x_ExtraColumns", typeof(System.Collections.DictionaryEntry))]
-		public System.Collections.DictionaryEntry[] _x_ExtraColumns
-		{
-			get
-			{
-				System.Collections.Generic.Dictionary<string, object> extraColumns = this.Entity.GetExtraColumns();
-				System.Collections.DictionaryEntry[] array = new System.Collections.DictionaryEntry[extraColumns.Count];
-
-				int i = 0;
-				foreach (System.Collections.Generic.KeyValuePair<string, object> kvp in extraColumns)
-				{
-					System.Collections.DictionaryEntry entry = new System.Collections.DictionaryEntry();
-					entry.Key = kvp.Key;
-					entry.Value = kvp.Value;
-
-					array[i] = entry;
-					i += 1;
-				}
-
-				return array;
-			}
-			set
-			{
-				System.Collections.Generic.Dictionary<string, object> extraColumns = new System.Collections.Generic.Dictionary<string, object>();
-
-				for (int i = 0; i < value.Length; i++)
-				{
-					extraColumns.Add((string)value[i].Key, value[i].Value);
-				}
-
-				this.Entity.SetExtraColumns(extraColumns);
-			}
-		}
-		#endregion
-
-		#region Actual Business Entity
-		[XmlIgnore]
-		public KitsRelationsTombstones Entity
-		{
-			get
-			{
-				if (this.entity == null)
-				{
-					this.theEntity = this.entity = new KitsRelationsTombstones();
-				}
-				return this.entity;
-			}
-			set
-			{
-				this.entity = value;
-			}
-		}
-		#endregion
-
-		#region Helper Properties
-
-		protected string TheRowState
-		{
-			get
-			{
-				return this.theEntity.es.RowState.ToString();
-			}
-			set
-			{
-				switch (value)
-				{
-					case "Unchanged":
-						this.theEntity.AcceptChanges();
-						break;
-					case "Added":
-						this.theEntity.AcceptChanges();
-						this.theEntity.es.RowState = EntitySpaces.Interfaces.esDataRowState.Added;
-						break;
-					case "Modified":
-						this.theEntity.AcceptChanges();
-						this.theEntity.es.RowState = EntitySpaces.Interfaces.esDataRowState.Modified;
-						break;
-					case "Deleted":
-						this.theEntity.AcceptChanges();
-						this.theEntity.MarkAsDeleted();
-						break;
-				}
-			}
-		}
-
-		protected bool IncludeColumn(string columnName)
-		{
-			bool includeColumn = false;
-
-			if (this.dirtyColumnsOnly)
-			{
-				if (this.theEntity.es.ModifiedColumns != null && this.theEntity.es.ModifiedColumns.Contains(columnName))
-				{
-					includeColumn = true;
-				}
-			}
-			else if (!this.theEntity.es.IsDeleted)
-			{
-				includeColumn = true;
-			}
-
-			return includeColumn;
-		}
-
-		#endregion
 
 		[NonSerialized]
 		[XmlIgnore]
@@ -638,34 +253,9 @@ namespace AldaVio.GlobalDataAccess
 	{
 		public List<KitsRelationsTombstonesProxyStub> Collection = new List<KitsRelationsTombstonesProxyStub>();
 
-		#region Constructors
-		protected KitsRelationsTombstonesCollectionProxyStub()
-		{
-
-		}
-		#endregion
-
 		public KitsRelationsTombstonesCollectionProxyStub(esEntityCollection<KitsRelationsTombstones> coll) : this(coll, false, false)
 		{
 		}
-
-		public KitsRelationsTombstonesCollectionProxyStub(esEntityCollection<KitsRelationsTombstones> coll, bool dirtyRowsOnly) : this(coll, dirtyRowsOnly, false)
-		{
-		}
-
-		public static implicit operator KitsRelationsTombstonesCollection(KitsRelationsTombstonesCollectionProxyStub proxyStubCollection)
-		{
-			return proxyStubCollection.GetCollection();
-		}
-
-		#region GetEntityType
-
-		public Type GetEntityType()
-		{
-			return typeof(KitsRelationsTombstones);
-		}
-
-		#endregion
 
 		public KitsRelationsTombstonesCollectionProxyStub(esEntityCollection<KitsRelationsTombstones> coll, bool dirtyRowsOnly, bool dirtyColumnsOnly)
 		{
@@ -694,24 +284,5 @@ namespace AldaVio.GlobalDataAccess
 				}
 			}
 		}
-
-		public KitsRelationsTombstonesCollection GetCollection()
-		{
-			if (this._coll == null)
-			{
-				this._coll = new KitsRelationsTombstonesCollection();
-
-				foreach (KitsRelationsTombstonesProxyStub proxy in this.Collection)
-				{
-					this._coll.AttachEntity(proxy.Entity);
-				}
-			}
-
-			return this._coll;
-		}
-
-		[NonSerialized]
-		[XmlIgnore]
-		private KitsRelationsTombstonesCollection _coll;
 	}
 }
