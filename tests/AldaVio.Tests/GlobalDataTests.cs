@@ -50,9 +50,6 @@ namespace AldaVio.Tests
             Assert.Equal(99.95m, amp2.EquipmentCost1);
             Assert.Equal(acme.ManuGUID, amp2.FKManufacturer);
 
-            var eq = new Equipment(); eq.es.Connection.Name = other.Name;
-            Assert.True(eq.LoadByPrimaryKey(amp.EquipmentGUID.Value));
-
             var q = new InputsQuery(); q.es2.Connection.Name = other.Name; q.Where(q.FKEquip == amp.EquipmentGUID.Value);
             var i2 = new InputsCollection(other); i2.Load(q);
             Assert.Equal("IN 1", i2.Single().Name);

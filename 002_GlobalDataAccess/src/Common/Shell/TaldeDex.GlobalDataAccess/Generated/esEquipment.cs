@@ -17,30 +17,6 @@ namespace AldaVio.GlobalDataAccess
 		{
 		}
 
-		#region LoadByPrimaryKey
-		public virtual bool LoadByPrimaryKey(System.Guid equipmentGUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(equipmentGUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(equipmentGUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(System.Guid equipmentGUID)
-		{
-			EquipmentQuery query = new EquipmentQuery();
-			query.Where(query.EquipmentGUID == equipmentGUID);
-			return this.Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(System.Guid equipmentGUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("EquipmentGUID", equipmentGUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-		#endregion
-
 		#region Properties
 
 		/// <summary>
@@ -978,24 +954,12 @@ namespace AldaVio.GlobalDataAccess
 				return this.query;
 			}
 		}
-
-		public bool Load(EquipmentQuery query)
-		{
-			this.query = query;
-			this.InitQuery(query);
-			return this.Query.Load();
-		}
 	}
 
 	[Serializable]
 	public abstract class esEquipmentCollection : CollectionBase<Equipment>
 	{
 		private EquipmentQuery query;
-
-		override protected string GetCollectionName()
-		{
-			return "EquipmentCollection";
-		}
 
 		[BrowsableAttribute(false)]
 		public EquipmentQuery Query
@@ -1018,27 +982,12 @@ namespace AldaVio.GlobalDataAccess
 			return this.Query.Load();
 		}
 
-		protected override esDynamicQuery GetDynamicQuery()
-		{
-			if (this.query == null)
-			{
-				this.query = new EquipmentQuery();
-				this.InitQuery(query);
-			}
-			return this.query;
-		}
-
 		protected void InitQuery(EquipmentQuery query)
 		{
 			query.OnLoadDelegate = OnQueryLoaded;
 
 			if (!query.es2.HasConnection)
 				query.es2.Connection = ((IEntityCollection)this).Connection;
-		}
-
-		protected override void HookupQuery(esDynamicQuery query)
-		{
-			this.InitQuery((EquipmentQuery)query);
 		}
 
 		protected override IMetadata Meta
@@ -1055,64 +1004,6 @@ namespace AldaVio.GlobalDataAccess
 			get { return EquipmentMetadata.Meta(); }
 		}
 
-		override protected esQueryItem QueryItemFromName(string name)
-		{
-			switch (name)
-			{
-				case "EquipmentGUID": return this.EquipmentGUID;
-				case "FKManufacturer": return this.FKManufacturer;
-				case "EquipmentName": return this.EquipmentName;
-				case "Abbreviation": return this.Abbreviation;
-				case "AccessoryOf": return this.AccessoryOf;
-				case "EquipmentDescription": return this.EquipmentDescription;
-				case "ManufacturerID": return this.ManufacturerID;
-				case "EquipmentID": return this.EquipmentID;
-				case "EquipmentType": return this.EquipmentType;
-				case "EquipmentWeight": return this.EquipmentWeight;
-				case "EquipmentWeightValue": return this.EquipmentWeightValue;
-				case "EquipmentHeight": return this.EquipmentHeight;
-				case "EquipmentHValue": return this.EquipmentHValue;
-				case "EquipmentWidth": return this.EquipmentWidth;
-				case "EquipmentWValue": return this.EquipmentWValue;
-				case "EquipmentDepth": return this.EquipmentDepth;
-				case "EquipmentDValue": return this.EquipmentDValue;
-				case "EquipmentPower": return this.EquipmentPower;
-				case "EquipmentPValue": return this.EquipmentPValue;
-				case "EquipmentVoltage": return this.EquipmentVoltage;
-				case "EquipmentVValue": return this.EquipmentVValue;
-				case "DisplayAsDA": return this.DisplayAsDA;
-				case "BlockRef": return this.BlockRef;
-				case "EquipmentVendor1": return this.EquipmentVendor1;
-				case "EquipmentVendor2": return this.EquipmentVendor2;
-				case "EquipmentCost1": return this.EquipmentCost1;
-				case "EquipmentCost2": return this.EquipmentCost2;
-				case "Image": return this.Image;
-				case "ImagePath": return this.ImagePath;
-				case "DocumentPath": return this.DocumentPath;
-				case "DWGIconPath": return this.DWGIconPath;
-				case "Sku": return this.Sku;
-				case "Approved": return this.Approved;
-				case "Category": return this.Category;
-				case "IndustrySectors": return this.IndustrySectors;
-				case "Synonyms": return this.Synonyms;
-				case "DisplayParams": return this.DisplayParams;
-				case "User1": return this.User1;
-				case "User2": return this.User2;
-				case "User3": return this.User3;
-				case "User4": return this.User4;
-				case "ModifiedBy": return this.ModifiedBy;
-				case "ModifiedOn": return this.ModifiedOn;
-				case "CreatedOn": return this.CreatedOn;
-				case "IsManufacturerApproved": return this.IsManufacturerApproved;
-				case "IsManufacturerCreated": return this.IsManufacturerCreated;
-				case "PlanViewFile": return this.PlanViewFile;
-				case "Btu": return this.Btu;
-				case "ModifiedByUser": return this.ModifiedByUser;
-				case "CreatedBy": return this.CreatedBy;
-				default: return null;
-			}
-		}
-
 		#region QueryItems
 		public esQueryItem EquipmentGUID
 		{
@@ -1124,244 +1015,9 @@ namespace AldaVio.GlobalDataAccess
 			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.FKManufacturer, esSystemType.Guid); }
 		}
 
-		public esQueryItem EquipmentName
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentName, esSystemType.String); }
-		}
-
-		public esQueryItem Abbreviation
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.Abbreviation, esSystemType.String); }
-		}
-
-		public esQueryItem AccessoryOf
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.AccessoryOf, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentDescription
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentDescription, esSystemType.String); }
-		}
-
-		public esQueryItem ManufacturerID
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.ManufacturerID, esSystemType.String); }
-		}
-
 		public esQueryItem EquipmentID
 		{
 			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentID, esSystemType.Int32); }
-		}
-
-		public esQueryItem EquipmentType
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentType, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentWeight
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentWeight, esSystemType.Double); }
-		}
-
-		public esQueryItem EquipmentWeightValue
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentWeightValue, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentHeight
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentHeight, esSystemType.Double); }
-		}
-
-		public esQueryItem EquipmentHValue
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentHValue, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentWidth
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentWidth, esSystemType.Double); }
-		}
-
-		public esQueryItem EquipmentWValue
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentWValue, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentDepth
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentDepth, esSystemType.Double); }
-		}
-
-		public esQueryItem EquipmentDValue
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentDValue, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentPower
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentPower, esSystemType.Double); }
-		}
-
-		public esQueryItem EquipmentPValue
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentPValue, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentVoltage
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentVoltage, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentVValue
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentVValue, esSystemType.String); }
-		}
-
-		public esQueryItem DisplayAsDA
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.DisplayAsDA, esSystemType.Boolean); }
-		}
-
-		public esQueryItem BlockRef
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.BlockRef, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentVendor1
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentVendor1, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentVendor2
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentVendor2, esSystemType.String); }
-		}
-
-		public esQueryItem EquipmentCost1
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentCost1, esSystemType.Decimal); }
-		}
-
-		public esQueryItem EquipmentCost2
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.EquipmentCost2, esSystemType.Decimal); }
-		}
-
-		public esQueryItem Image
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.Image, esSystemType.ByteArray); }
-		}
-
-		public esQueryItem ImagePath
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.ImagePath, esSystemType.String); }
-		}
-
-		public esQueryItem DocumentPath
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.DocumentPath, esSystemType.String); }
-		}
-
-		public esQueryItem DWGIconPath
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.DWGIconPath, esSystemType.String); }
-		}
-
-		public esQueryItem Sku
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.Sku, esSystemType.String); }
-		}
-
-		public esQueryItem Approved
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.Approved, esSystemType.Boolean); }
-		}
-
-		public esQueryItem Category
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.Category, esSystemType.String); }
-		}
-
-		public esQueryItem IndustrySectors
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.IndustrySectors, esSystemType.String); }
-		}
-
-		public esQueryItem Synonyms
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.Synonyms, esSystemType.String); }
-		}
-
-		public esQueryItem DisplayParams
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.DisplayParams, esSystemType.String); }
-		}
-
-		public esQueryItem User1
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.User1, esSystemType.String); }
-		}
-
-		public esQueryItem User2
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.User2, esSystemType.String); }
-		}
-
-		public esQueryItem User3
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.User3, esSystemType.String); }
-		}
-
-		public esQueryItem User4
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.User4, esSystemType.String); }
-		}
-
-		public esQueryItem ModifiedBy
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.ModifiedBy, esSystemType.Int32); }
-		}
-
-		public esQueryItem ModifiedOn
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.ModifiedOn, esSystemType.DateTime); }
-		}
-
-		public esQueryItem CreatedOn
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.CreatedOn, esSystemType.DateTime); }
-		}
-
-		public esQueryItem IsManufacturerApproved
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.IsManufacturerApproved, esSystemType.Boolean); }
-		}
-
-		public esQueryItem IsManufacturerCreated
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.IsManufacturerCreated, esSystemType.Boolean); }
-		}
-
-		public esQueryItem PlanViewFile
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.PlanViewFile, esSystemType.String); }
-		}
-
-		public esQueryItem Btu
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.Btu, esSystemType.Decimal); }
-		}
-
-		public esQueryItem ModifiedByUser
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.ModifiedByUser, esSystemType.String); }
-		}
-
-		public esQueryItem CreatedBy
-		{
-			get { return new esQueryItem(this, EquipmentMetadata.ColumnNames.CreatedBy, esSystemType.String); }
 		}
 		#endregion
 	}
@@ -1890,100 +1546,6 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
-		#region MAP SQLITE
-		private static int RegisterDelegateSQLITE()
-		{
-			lock (typeof(EquipmentMetadata))
-			{
-				if (mapDelegates == null)
-				{
-					mapDelegates = new Dictionary<string, MapToMeta>();
-				}
-				if (EquipmentMetadata.meta == null)
-				{
-					EquipmentMetadata.meta = new EquipmentMetadata();
-				}
-
-				MapToMeta mapDel = new MapToMeta(meta.SQLITE);
-				mapDelegates.Add("SQLITE", mapDel);
-				mapDel("SQLITE");
-			}
-			return 0;
-		}
-
-		private esProviderSpecificMetadata SQLITE(string mapName)
-		{
-			if (!m_providerMetadataMaps.ContainsKey(mapName))
-			{
-				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
-
-				meta.AddTypeMap("EquipmentGUID", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("FKManufacturer", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("EquipmentName", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("Abbreviation", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("AccessoryOf", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentDescription", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("ManufacturerID", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentID", new esTypeMap("integer", "System.Int32"));
-				meta.AddTypeMap("EquipmentType", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentWeight", new esTypeMap("real", "System.Double"));
-				meta.AddTypeMap("EquipmentWeightValue", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentHeight", new esTypeMap("real", "System.Double"));
-				meta.AddTypeMap("EquipmentHValue", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentWidth", new esTypeMap("real", "System.Double"));
-				meta.AddTypeMap("EquipmentWValue", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentDepth", new esTypeMap("real", "System.Double"));
-				meta.AddTypeMap("EquipmentDValue", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentPower", new esTypeMap("real", "System.Double"));
-				meta.AddTypeMap("EquipmentPValue", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentVoltage", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentVValue", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DisplayAsDA", new esTypeMap("bit", "System.Boolean"));
-				meta.AddTypeMap("BlockRef", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentVendor1", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentVendor2", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("EquipmentCost1", new esTypeMap("numeric", "System.Decimal"));
-				meta.AddTypeMap("EquipmentCost2", new esTypeMap("numeric", "System.Decimal"));
-				meta.AddTypeMap("Image", new esTypeMap("blob", "System.Byte[]"));
-				meta.AddTypeMap("ImagePath", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DocumentPath", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DWGIconPath", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("Sku", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("Approved", new esTypeMap("bit", "System.Boolean"));
-				meta.AddTypeMap("Category", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("IndustrySectors", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("Synonyms", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DisplayParams", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("User1", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("User2", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("User3", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("User4", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("ModifiedBy", new esTypeMap("integer", "System.Int32"));
-				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
-				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
-				meta.AddTypeMap("IsManufacturerApproved", new esTypeMap("bit", "System.Boolean"));
-				meta.AddTypeMap("IsManufacturerCreated", new esTypeMap("bit", "System.Boolean"));
-				meta.AddTypeMap("PlanViewFile", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("Btu", new esTypeMap("numeric", "System.Decimal"));
-				meta.AddTypeMap("ModifiedByUser", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));
-
-				meta.Source = "Equipment";
-				meta.Destination = "Equipment";
-
-				meta.spInsert = "proc_EquipmentInsert";
-				meta.spUpdate = "proc_EquipmentUpdate";
-				meta.spDelete = "proc_EquipmentDelete";
-				meta.spLoadAll = "proc_EquipmentLoadAll";
-				meta.spLoadByPrimaryKey = "proc_EquipmentLoadByPrimaryKey";
-
-				this.m_providerMetadataMaps["SQLITE"] = meta;
-			}
-
-			return this.m_providerMetadataMaps["SQLITE"];
-		}
-		#endregion
-
 		#region MAP VISTADB
 		private static int RegisterDelegateVISTADB()
 		{
@@ -2079,7 +1641,6 @@ namespace AldaVio.GlobalDataAccess
 		#endregion
 
 		static private int _esDefault = RegisterDelegateesDefault();
-		static private int _SQLITE = RegisterDelegateSQLITE();
 		static private int _VISTADB = RegisterDelegateVISTADB();
 	}
 }
