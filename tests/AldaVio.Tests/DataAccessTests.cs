@@ -26,7 +26,7 @@ namespace AldaVio.Tests
                 var data = new DataAccess(ws);
                 var global = data.GetGlobalConnection(false);
                 Assert.True(File.Exists(Path.Combine(project, "Globals.sdf")), "the project's global database is made from the schema");
-                var makers = new ManufacturersCollection(global);
+                var makers = new ManufacturersCollection().On(global);
                 makers.AddNew().ManufacturerName = "Acme";
                 makers.Save();
 
@@ -37,7 +37,7 @@ namespace AldaVio.Tests
                 string backup = Directory.GetFiles(project, "History_*.sdf").Single();
                 string minute = DateTime.Now.ToString("d_M_yyyy_HH_");
                 Assert.StartsWith(Path.Combine(project, "History_" + minute), backup);
-                var copy = new ManufacturersCollection(GlobalDb.Connect(backup, "history"));
+                var copy = new ManufacturersCollection().On(GlobalDb.Connect(backup, "history"));
                 copy.LoadAll();
                 Assert.Equal("Acme", copy.Single().ManufacturerName);
                 Assert.Equal(Path.GetFileName(backup), GlobalDb.Scalar(GlobalDb.Connect(backup, "history"), "select DbPath from Backups"));

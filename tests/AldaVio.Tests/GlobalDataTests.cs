@@ -15,7 +15,7 @@ namespace AldaVio.Tests
         {
             var db = GlobalDb.Create("crud");
 
-            var manus = new ManufacturersCollection(db);
+            var manus = new ManufacturersCollection().On(db);
             var acme = manus.AddNew(); acme.ManufacturerName = "Acme"; acme.ManufacturerID = "ACM";
             var bolt = manus.AddNew(); bolt.ManufacturerName = "Bolt";
             manus.Save();
@@ -39,7 +39,7 @@ namespace AldaVio.Tests
             amp.EquipmentWeight = 3.0; equipment.Save();
 
             var other = GlobalDb.Connect(GlobalDb.FileOf(db), "crud-read");
-            var m2 = new ManufacturersCollection(other); m2.LoadAll();
+            var m2 = new ManufacturersCollection().On(other); m2.LoadAll();
             Assert.Equal(new[] { "Acme Ltd", "Bolt" }, m2.Select(m => m.ManufacturerName).OrderBy(n => n));
             Assert.NotNull(m2.Single(m => m.ManuGUID == acme.ManuGUID).ModifiedOn);
 
@@ -118,7 +118,7 @@ namespace AldaVio.Tests
             var localConflicts = GlobalDb.Create("localc");
             var remoteConflicts = GlobalDb.Create("remotec");
 
-            var manus = new ManufacturersCollection(local);
+            var manus = new ManufacturersCollection().On(local);
             var a = manus.AddNew(); a.ManufacturerName = "Acme";
             var b = manus.AddNew(); b.ManufacturerName = "Bolt";
             var c = manus.AddNew(); c.ManufacturerName = "Crest";
@@ -136,7 +136,7 @@ namespace AldaVio.Tests
             Assert.Equal(3L, GlobalDb.Scalar(remote, "select count(*) from Manufacturers"));
 
             System.Threading.Thread.Sleep(1500); // Sync takes a change when ModifiedOn differs by more than a second
-            var m = new ManufacturersCollection(local); m.LoadAll();
+            var m = new ManufacturersCollection().On(local); m.LoadAll();
             m.Single(x => x.ManufacturerName == "Bolt").ManufacturerName = "Bolt Co";
             m.Single(x => x.ManufacturerName == "Crest").MarkAsDeleted();
             var d = m.AddNew(); d.ManufacturerName = "Dyna";
@@ -154,7 +154,7 @@ namespace AldaVio.Tests
             Assert.Equal(0, ms.RecordsAddedHere + ms.RecordsUpdatedHere + ms.RecordsDeletedHere);
             Assert.Equal(1, stats.Single(s => s.CollectionName == "Connectors").RecordsAddedHere);
 
-            var check = new ManufacturersCollection(GlobalDb.Connect(GlobalDb.FileOf(remote), "remote-read")); check.LoadAll();
+            var check = new ManufacturersCollection().On(GlobalDb.Connect(GlobalDb.FileOf(remote), "remote-read")); check.LoadAll();
             Assert.Equal(new[] { "Acme", "Bolt Co", "Dyna" }, check.Select(x => x.ManufacturerName).OrderBy(n => n));
             Assert.Equal(c.ManuGUID, (Guid)GlobalDb.Scalar(remote, "select DeletedPK from Manufacturers_tombstones"));
             Assert.Equal(2L, GlobalDb.Scalar(local, "select count(*) from Connectors"));

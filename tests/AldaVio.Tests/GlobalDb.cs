@@ -39,6 +39,13 @@ namespace AldaVio.Tests
             return e;
         }
 
+        // The collection on the given connection.
+        public static T On<T>(this T collection, esConnectionElement e) where T : EntitySpaces.Core.esEntityCollectionBase
+        {
+            collection.es.Connection.Name = e.Name;
+            return collection;
+        }
+
         public static string FileOf(esConnectionElement e) { return e.ConnectionString.Substring("data source=".Length); }
 
         public static object Scalar(esConnectionElement e, string sql)

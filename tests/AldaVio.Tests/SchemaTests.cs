@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using AldaVio.GlobalDataAccess;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
@@ -43,7 +44,7 @@ namespace AldaVio.Tests
                 if (cols.Count == 0) continue; // SchemaVersion: no columns known
                 var values = cols.Select((c, i) => new { c, v = Sample(c.Type, i) }).ToList();
                 foreach (var x in values) entity.SetColumn(x.c.Name, x.v);
-                t.GetProperty("IsSyncSave")?.SetValue(coll, true); // keep the dates as set
+                t.GetField("isSyncSave", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(coll, true); // keep the dates as set
                 coll.Save();
 
                 var read = (esEntityCollectionBase)Activator.CreateInstance(t);
@@ -70,7 +71,7 @@ namespace AldaVio.Tests
                 var entity = (esEntity)((IBindingList)coll).AddNew();
                 int i = 0;
                 foreach (var c in entity.es.Meta.Columns) entity.SetColumn(c.Name, c.Type == typeof(string) && c.CharacterMaxLength > 0 && c.CharacterMaxLength < 5 ? "x" : Sample(c.Type, i++));
-                t.GetProperty("IsSyncSave").SetValue(coll, true);
+                t.GetField("isSyncSave", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(coll, true);
                 coll.Save();
             }
 

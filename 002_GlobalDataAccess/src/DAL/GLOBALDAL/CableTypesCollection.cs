@@ -25,11 +25,6 @@ namespace AldaVio.GlobalDataAccess
 		public CableTypesCollection()
 		{
 		}
-
-		public CableTypesCollection(esConnectionElement conn) : base()
-		{
-			this.es.Connection.Name = conn.Name;
-		}
 		
 		public CableTypesTombstonesCollection GetTombstonesCollection()
 		{
@@ -39,18 +34,6 @@ namespace AldaVio.GlobalDataAccess
 				tombstonesCollection.es.Connection = this.es.Connection;
 			}
 			return tombstonesCollection;
-		}
-		
-		public bool IsSyncSave
-		{
-			get
-			{
-				return this.isSyncSave;
-			}
-			set
-			{
-				this.isSyncSave = value;
-			}
 		}
 
 		public SyncStats Sync(CableTypesCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, CableTypesCollection conflictHereCollection, CableTypesCollection conflictThereCollection)
@@ -345,26 +328,6 @@ namespace AldaVio.GlobalDataAccess
 			return this.SingleOrDefault(
 				x => (Guid?)x.CableTypeGUID == (Guid?)cableTypeGUID);
 		}
-
-		public static implicit operator CableTypesCollectionProxyStub(CableTypesCollection coll)
-		{
-			return new CableTypesCollectionProxyStub(coll);
-		}
-	
-		[DataContract]
-		[KnownType(typeof(CableTypes))]
-		public class CableTypesCollectionWCFPacket : esCollectionWCFPacket<CableTypesCollection>
-		{
-			public static implicit operator CableTypesCollection(CableTypesCollection.CableTypesCollectionWCFPacket packet)
-			{
-				return packet.Collection;
-			}
-		
-			public static implicit operator CableTypesCollection.CableTypesCollectionWCFPacket(CableTypesCollection collection)
-			{
-				return new CableTypesCollection.CableTypesCollectionWCFPacket { Collection = collection };
-			}
-		}
 	}
 
 	[Serializable]
@@ -379,21 +342,6 @@ namespace AldaVio.GlobalDataAccess
 		public CableTypesQuery(string joinAlias)
 		{
 			this.es.JoinAlias = joinAlias;
-		}
-
-		protected override string GetQueryName() 
-		{ 
-			return "CableTypesQuery";
-		}
-
-		public static explicit operator string(CableTypesQuery query)
-		{
-			return EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.ToXml(query);
-		}
-		
-		public static explicit operator CableTypesQuery(string query)
-		{
-			return (CableTypesQuery)EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.FromXml( query, typeof(CableTypesQuery));
 		}
 	}
 }

@@ -25,11 +25,6 @@ namespace AldaVio.GlobalDataAccess
 		public KitsCollection()
 		{
 		}
-
-		public KitsCollection(esConnectionElement conn) : base()
-		{
-			this.es.Connection.Name = conn.Name;
-		}
 		
 		public KitsTombstonesCollection GetTombstonesCollection()
 		{
@@ -39,18 +34,6 @@ namespace AldaVio.GlobalDataAccess
 				tombstonesCollection.es.Connection = this.es.Connection;
 			}
 			return tombstonesCollection;
-		}
-		
-		public bool IsSyncSave
-		{
-			get
-			{
-				return this.isSyncSave;
-			}
-			set
-			{
-				this.isSyncSave = value;
-			}
 		}
 
 		public SyncStats Sync(KitsCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, KitsCollection conflictHereCollection, KitsCollection conflictThereCollection)
@@ -344,26 +327,6 @@ namespace AldaVio.GlobalDataAccess
 		{
 			return this.SingleOrDefault(
 				x => (Guid?)x.KitsGUID == (Guid?)kitsGUID);
-		}
-
-		public static implicit operator KitsCollectionProxyStub(KitsCollection coll)
-		{
-			return new KitsCollectionProxyStub(coll);
-		}
-	
-		[DataContract]
-		[KnownType(typeof(Kits))]
-		public class KitsCollectionWCFPacket : esCollectionWCFPacket<KitsCollection>
-		{
-			public static implicit operator KitsCollection(KitsCollection.KitsCollectionWCFPacket packet)
-			{
-				return packet.Collection;
-			}
-		
-			public static implicit operator KitsCollection.KitsCollectionWCFPacket(KitsCollection collection)
-			{
-				return new KitsCollection.KitsCollectionWCFPacket { Collection = collection };
-			}
 		}
 	}
 }

@@ -36,35 +36,6 @@ namespace AldaVio.GlobalDataAccess
 			}
 			base.MarkAsDeleted();
 		}
-
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.RootHidden)]
-        override protected esEntityDebuggerView[] Debug { get { return base.Debug; } }
-
-		public override EntitySpaces.Core.esEntity CreateInstance()
-		{
-			return new PinOutProfiles();
-		}
-		
-		public static void Delete(Guid pinoutGUID)
-		{
-			PinOutProfiles entity = new PinOutProfiles() {PinoutGUID = pinoutGUID};
-			entity.AcceptChanges();
-			entity.MarkAsDeleted();
-			entity.Save();
-		}
-
-		public static void Delete(Guid pinoutGUID, esSqlAccessType sqlAccessType)
-		{
-			PinOutProfiles entity = new PinOutProfiles() {PinoutGUID = pinoutGUID};
-			entity.AcceptChanges();
-			entity.MarkAsDeleted();
-			entity.Save(sqlAccessType);
-		}
-
-		public static implicit operator PinOutProfilesProxyStub(PinOutProfiles entity)
-		{
-			return new PinOutProfilesProxyStub(entity);
-		}
 	}
 
 	[Serializable]
@@ -80,11 +51,6 @@ namespace AldaVio.GlobalDataAccess
 		public PinOutProfilesCollection()
 		{
 		}
-
-		public PinOutProfilesCollection(esConnectionElement conn) : base()
-		{
-			this.es.Connection.Name = conn.Name;
-		}
 		
 		public PinOutProfilesTombstonesCollection GetTombstonesCollection()
 		{
@@ -94,18 +60,6 @@ namespace AldaVio.GlobalDataAccess
 				tombstonesCollection.es.Connection = this.es.Connection;
 			}
 			return tombstonesCollection;
-		}
-		
-		public bool IsSyncSave
-		{
-			get
-			{
-				return this.isSyncSave;
-			}
-			set
-			{
-				this.isSyncSave = value;
-			}
 		}
 
 		public SyncStats Sync(PinOutProfilesCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, PinOutProfilesCollection conflictHereCollection, PinOutProfilesCollection conflictThereCollection)
@@ -400,26 +354,6 @@ namespace AldaVio.GlobalDataAccess
 			return this.SingleOrDefault(
 				x => (Guid?)x.PinoutGUID == (Guid?)pinoutGUID);
 		}
-
-		public static implicit operator PinOutProfilesCollectionProxyStub(PinOutProfilesCollection coll)
-		{
-			return new PinOutProfilesCollectionProxyStub(coll);
-		}
-	
-		[DataContract]
-		[KnownType(typeof(PinOutProfiles))]
-		public class PinOutProfilesCollectionWCFPacket : esCollectionWCFPacket<PinOutProfilesCollection>
-		{
-			public static implicit operator PinOutProfilesCollection(PinOutProfilesCollection.PinOutProfilesCollectionWCFPacket packet)
-			{
-				return packet.Collection;
-			}
-		
-			public static implicit operator PinOutProfilesCollection.PinOutProfilesCollectionWCFPacket(PinOutProfilesCollection collection)
-			{
-				return new PinOutProfilesCollection.PinOutProfilesCollectionWCFPacket { Collection = collection };
-			}
-		}
 	}
 
 	[Serializable]
@@ -429,26 +363,6 @@ namespace AldaVio.GlobalDataAccess
 		public PinOutProfilesQuery()
 		{
 			
-		}
-	
-		public PinOutProfilesQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
-		}
-
-		protected override string GetQueryName() 
-		{ 
-			return "PinOutProfilesQuery";
-		}
-
-		public static explicit operator string(PinOutProfilesQuery query)
-		{
-			return EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.ToXml(query);
-		}
-		
-		public static explicit operator PinOutProfilesQuery(string query)
-		{
-			return (PinOutProfilesQuery)EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.FromXml( query, typeof(PinOutProfilesQuery));
 		}
 	}
 }

@@ -35,34 +35,5 @@ namespace AldaVio.GlobalDataAccess
 			}
 			base.MarkAsDeleted();
 		}
-
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.RootHidden)]
-        override protected esEntityDebuggerView[] Debug { get { return base.Debug; } }
-
-		public override EntitySpaces.Core.esEntity CreateInstance()
-		{
-			return new ColorCodes();
-		}
-		
-		public static void Delete(Guid colorCodeGUID)
-		{
-			ColorCodes entity = new ColorCodes() {ColorCodeGUID = colorCodeGUID};
-			entity.AcceptChanges();
-			entity.MarkAsDeleted();
-			entity.Save();
-		}
-
-		public static void Delete(Guid colorCodeGUID, esSqlAccessType sqlAccessType)
-		{
-			ColorCodes entity = new ColorCodes() {ColorCodeGUID = colorCodeGUID};
-			entity.AcceptChanges();
-			entity.MarkAsDeleted();
-			entity.Save(sqlAccessType);
-		}
-
-		public static implicit operator ColorCodesProxyStub(ColorCodes entity)
-		{
-			return new ColorCodesProxyStub(entity);
-		}
 	}
 }

@@ -25,11 +25,6 @@ namespace AldaVio.GlobalDataAccess
 		public ManufacturersCollection()
 		{
 		}
-
-		public ManufacturersCollection(esConnectionElement conn) : base()
-		{
-			this.es.Connection.Name = conn.Name;
-		}
 		
 		public ManufacturersTombstonesCollection GetTombstonesCollection()
 		{
@@ -39,18 +34,6 @@ namespace AldaVio.GlobalDataAccess
 				tombstonesCollection.es.Connection = this.es.Connection;
 			}
 			return tombstonesCollection;
-		}
-		
-		public bool IsSyncSave
-		{
-			get
-			{
-				return this.isSyncSave;
-			}
-			set
-			{
-				this.isSyncSave = value;
-			}
 		}
 
 		public SyncStats Sync(ManufacturersCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, ManufacturersCollection conflictHereCollection, ManufacturersCollection conflictThereCollection)
@@ -345,26 +328,6 @@ namespace AldaVio.GlobalDataAccess
 			return this.SingleOrDefault(
 				x => (Guid?)x.ManuGUID == (Guid?)manuGUID);
 		}
-
-		public static implicit operator ManufacturersCollectionProxyStub(ManufacturersCollection coll)
-		{
-			return new ManufacturersCollectionProxyStub(coll);
-		}
-	
-		[DataContract]
-		[KnownType(typeof(Manufacturers))]
-		public class ManufacturersCollectionWCFPacket : esCollectionWCFPacket<ManufacturersCollection>
-		{
-			public static implicit operator ManufacturersCollection(ManufacturersCollection.ManufacturersCollectionWCFPacket packet)
-			{
-				return packet.Collection;
-			}
-		
-			public static implicit operator ManufacturersCollection.ManufacturersCollectionWCFPacket(ManufacturersCollection collection)
-			{
-				return new ManufacturersCollection.ManufacturersCollectionWCFPacket { Collection = collection };
-			}
-		}
 	}
 
 	[Serializable]
@@ -379,21 +342,6 @@ namespace AldaVio.GlobalDataAccess
 		public ManufacturersQuery(string joinAlias)
 		{
 			this.es.JoinAlias = joinAlias;
-		}
-
-		protected override string GetQueryName() 
-		{ 
-			return "ManufacturersQuery";
-		}
-
-		public static explicit operator string(ManufacturersQuery query)
-		{
-			return EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.ToXml(query);
-		}
-		
-		public static explicit operator ManufacturersQuery(string query)
-		{
-			return (ManufacturersQuery)EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.FromXml( query, typeof(ManufacturersQuery));
 		}
 	}
 }

@@ -25,11 +25,6 @@ namespace AldaVio.GlobalDataAccess
 		public DocumentsCollection()
 		{
 		}
-
-		public DocumentsCollection(esConnectionElement conn) : base()
-		{
-			this.es.Connection.Name = conn.Name;
-		}
 		
 		public DocumentsTombstonesCollection GetTombstonesCollection()
 		{
@@ -39,18 +34,6 @@ namespace AldaVio.GlobalDataAccess
 				tombstonesCollection.es.Connection = this.es.Connection;
 			}
 			return tombstonesCollection;
-		}
-		
-		public bool IsSyncSave
-		{
-			get
-			{
-				return this.isSyncSave;
-			}
-			set
-			{
-				this.isSyncSave = value;
-			}
 		}
 
 		public SyncStats Sync(DocumentsCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, DocumentsCollection conflictHereCollection, DocumentsCollection conflictThereCollection)
@@ -345,26 +328,6 @@ namespace AldaVio.GlobalDataAccess
 			return this.SingleOrDefault(
 				x => (Guid?)x.PKDoc == (Guid?)pKDoc);
 		}
-
-		public static implicit operator DocumentsCollectionProxyStub(DocumentsCollection coll)
-		{
-			return new DocumentsCollectionProxyStub(coll);
-		}
-	
-		[DataContract]
-		[KnownType(typeof(Documents))]
-		public class DocumentsCollectionWCFPacket : esCollectionWCFPacket<DocumentsCollection>
-		{
-			public static implicit operator DocumentsCollection(DocumentsCollection.DocumentsCollectionWCFPacket packet)
-			{
-				return packet.Collection;
-			}
-		
-			public static implicit operator DocumentsCollection.DocumentsCollectionWCFPacket(DocumentsCollection collection)
-			{
-				return new DocumentsCollection.DocumentsCollectionWCFPacket { Collection = collection };
-			}
-		}
 	}
 
 	[Serializable]
@@ -379,21 +342,6 @@ namespace AldaVio.GlobalDataAccess
 		public DocumentsQuery(string joinAlias)
 		{
 			this.es.JoinAlias = joinAlias;
-		}
-
-		protected override string GetQueryName() 
-		{ 
-			return "DocumentsQuery";
-		}
-
-		public static explicit operator string(DocumentsQuery query)
-		{
-			return EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.ToXml(query);
-		}
-		
-		public static explicit operator DocumentsQuery(string query)
-		{
-			return (DocumentsQuery)EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.FromXml( query, typeof(DocumentsQuery));
 		}
 	}
 }

@@ -35,34 +35,5 @@ namespace AldaVio.GlobalDataAccess
 			}
 			base.MarkAsDeleted();
 		}
-
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.RootHidden)]
-        override protected esEntityDebuggerView[] Debug { get { return base.Debug; } }
-
-		public override EntitySpaces.Core.esEntity CreateInstance()
-		{
-			return new KitsItems();
-		}
-		
-		public static void Delete(Guid pkKitGUID, Guid pkEquipGUID)
-		{
-			KitsItems entity = new KitsItems() {PkKitGUID = pkKitGUID, PkEquipGUID = pkEquipGUID};
-			entity.AcceptChanges();
-			entity.MarkAsDeleted();
-			entity.Save();
-		}
-
-		public static void Delete(Guid pkKitGUID, Guid pkEquipGUID, esSqlAccessType sqlAccessType)
-		{
-			KitsItems entity = new KitsItems() {PkKitGUID = pkKitGUID, PkEquipGUID = pkEquipGUID};
-			entity.AcceptChanges();
-			entity.MarkAsDeleted();
-			entity.Save(sqlAccessType);
-		}
-
-		public static implicit operator KitsItemsProxyStub(KitsItems entity)
-		{
-			return new KitsItemsProxyStub(entity);
-		}
 	}
 }

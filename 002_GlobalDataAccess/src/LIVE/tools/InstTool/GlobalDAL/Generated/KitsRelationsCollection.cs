@@ -25,11 +25,6 @@ namespace AldaVio.GlobalDataAccess
 		public KitsRelationsCollection()
 		{
 		}
-
-		public KitsRelationsCollection(esConnectionElement conn) : base()
-		{
-			this.es.Connection.Name = conn.Name;
-		}
 		
 		public KitsRelationsTombstonesCollection GetTombstonesCollection()
 		{
@@ -39,18 +34,6 @@ namespace AldaVio.GlobalDataAccess
 				tombstonesCollection.es.Connection = this.es.Connection;
 			}
 			return tombstonesCollection;
-		}
-		
-		public bool IsSyncSave
-		{
-			get
-			{
-				return this.isSyncSave;
-			}
-			set
-			{
-				this.isSyncSave = value;
-			}
 		}
 
 		public SyncStats Sync(KitsRelationsCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, KitsRelationsCollection conflictHereCollection, KitsRelationsCollection conflictThereCollection)
@@ -345,26 +328,6 @@ namespace AldaVio.GlobalDataAccess
 			return this.SingleOrDefault(
 				x => (Guid?)x.KitRelationGUID == (Guid?)kitRelationGUID);
 		}
-
-		public static implicit operator KitsRelationsCollectionProxyStub(KitsRelationsCollection coll)
-		{
-			return new KitsRelationsCollectionProxyStub(coll);
-		}
-	
-		[DataContract]
-		[KnownType(typeof(KitsRelations))]
-		public class KitsRelationsCollectionWCFPacket : esCollectionWCFPacket<KitsRelationsCollection>
-		{
-			public static implicit operator KitsRelationsCollection(KitsRelationsCollection.KitsRelationsCollectionWCFPacket packet)
-			{
-				return packet.Collection;
-			}
-		
-			public static implicit operator KitsRelationsCollection.KitsRelationsCollectionWCFPacket(KitsRelationsCollection collection)
-			{
-				return new KitsRelationsCollection.KitsRelationsCollectionWCFPacket { Collection = collection };
-			}
-		}
 	}
 
 	[Serializable]
@@ -374,26 +337,6 @@ namespace AldaVio.GlobalDataAccess
 		public KitsRelationsQuery()
 		{
 			
-		}
-	
-		public KitsRelationsQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
-		}
-
-		protected override string GetQueryName() 
-		{ 
-			return "KitsRelationsQuery";
-		}
-
-		public static explicit operator string(KitsRelationsQuery query)
-		{
-			return EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.ToXml(query);
-		}
-		
-		public static explicit operator KitsRelationsQuery(string query)
-		{
-			return (KitsRelationsQuery)EntitySpaces.DynamicQuery.esDynamicQuerySerializable.SerializeHelper.FromXml( query, typeof(KitsRelationsQuery));
 		}
 	}
 }
