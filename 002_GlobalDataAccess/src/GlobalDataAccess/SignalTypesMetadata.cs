@@ -350,10 +350,6 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 
-				meta.AddTypeMap("SignalCode", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("Segment", new esTypeMap("integer", "System.Int32"));
-				meta.AddTypeMap("LineWeight", new esTypeMap("double", "System.Double"));
-				meta.AddTypeMap("WireType", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				meta.Source = "SignalTypes";
