@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using AldaVio.Markers;
 using AldaVio.BodyProviders;
@@ -5,6 +6,7 @@ using AldaVio.GroupMarkers;
 using AldaVio.MechanicalProviders;
 using AldaVio.PortProviders;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
@@ -327,6 +329,134 @@ namespace AldaVio.Tests
             vdLine[] sides = block.Entities.OfType<vdLine>().ToArray();
             Assert.Equal(6, sides.Length);
             Assert.Equal(6, sides.Select(l => l.StartPoint.ToString()).Distinct().Count());
+        }
+
+        // the drawing studio's drawing, whose block takes the figures, with its settings
+        private void Studio(string bulge, string branchType = "0", double factor = 1)
+        {
+            BodyProviderBase.instance.Drawing = new StudioDrawing { Block = block, factor = factor };
+            BodyProviderBase.instance.Drawing.Model.Configuration["Standard"] = new Dictionary<string, object> { ["BULGE"] = bulge, ["BRANCH_TYPE"] = branchType };
+        }
+
+        private void DrawStudioBody(string name, VdPoint p1, VdPoint p2, VdConstLayout direction)
+        {
+            BodyProviderBase body = new BodyList(doc).FindName(name);
+            body.p1 = p1;
+            body.p2 = p2;
+            body.direction = direction;
+            body.Draw(new BodyProviderConfig());
+        }
+
+        private static void AssertPoints(vdFigure f, params double[] xy)
+        {
+            gPoints pts = f.GetPoints();
+            Assert.Equal(xy.Length / 2, pts.Count);
+            for (int i = 0; i < pts.Count; i++)
+                AssertPoint(xy[2 * i], xy[2 * i + 1], pts[i]);
+        }
+
+        [Fact]
+        public void KiteFromListDrawsItsParallelogramWhenWiderThanHighElseTheRectangle()
+        {
+            Studio("2");
+            DrawStudioBody("BodyRectangleKite", new VdPoint(0, 0), new VdPoint(4, 2), VdConstLayout.vdAlignHorizontal);
+
+            // 4 x 2 across is drawn as a kite, not as the plain rectangle: one step (h = 1 < bulge 2) moves the sides' ends by
+            // r = 4 * sqrt(1 - (1 - 1/2)^2) = 2 sqrt 3; the parallelogram through the first three points (0,2) (3.464102,0) (4,0)
+            // has its fourth corner at (0,2) + (4,0) - (3.464102,0), and the polyline runs back to the first
+            AssertPoints(Assert.Single(block.Entities), 0, 2, 3.464102, 0, 4, 0, 0.535898, 2, 0, 2);
+
+            block.Entities.RemoveAll();
+            DrawStudioBody("BodyRectangleKite", new VdPoint(0, 0), new VdPoint(2, 4), VdConstLayout.vdAlignHorizontal);
+            vdFigure rectangle = Assert.Single(block.Entities);
+            Assert.True(rectangle.Closed);
+            AssertPoints(rectangle, 0, 0, 2, 0, 2, 4, 0, 4);
+        }
+
+        [Fact]
+        public void OvalKiteFromListDrawsItsFirstAndLastRows()
+        {
+            Studio("2", factor: 4);
+            DrawStudioBody("BodyOvalKite", new VdPoint(0, 0), new VdPoint(8, 4), VdConstLayout.vdAlignHorizontal);
+
+            Assert.Equal(2, block.Entities.Count);
+            // r = 4 / (2 * 2) = 1, gap diff = r / sqrt(2 + 4 / 2) = 0.5; the bottom side's angle against the top's: t = 180;
+            // row 1 from the gap lines (0,0.5)-(8,0.5-180) and that line moved up 4 - 2 * 0.5: fourth corner (0,0.5) + (0,3.5) - (8,-179.5)
+            AssertPoints(block.Entities[0], 0, 0.5, 8, -179.5, 0, 3.5, -8, 183.5, 0, 0.5);
+            // row 3 from the sides moved up by r + t: the left side (0,4)-(0,0) at 270 degrees by 271, the top (8,4)-(0,4) at 180 by 181
+            AssertPoints(block.Entities[1], 0, 275, 0, 271, 8, 185, 8, 189, 0, 275);
+        }
+
+        [Fact]
+        public void FeatherFromListDrawsItsRoundedEdgesAndItsStep()
+        {
+            Studio("2");
+            DrawStudioBody("BodyRectangleFeather", new VdPoint(0, 0), new VdPoint(2, 4), VdConstLayout.vdAlignVertical);
+
+            Assert.Equal(5, block.Entities.Count);
+            // half circles of radius 4 / (2 * 2) = 1 in 8 pieces, reversed, about the corners moved in by 2 / (2 * 2) = 0.5:
+            // (0.5,0) from above round the right, (-0.5,4) from below round the left, (2.5,0) and (1.5,4) alike
+            double[][] arcs = { new[] { 0.5, 1, 1.5, 0, 0.5, -1 }, new[] { -0.5, 3, -1.5, 4, -0.5, 5 }, new[] { 2.5, 1, 3.5, 0, 2.5, -1 }, new[] { 1.5, 3, 0.5, 4, 1.5, 5 } };
+            for (int i = 0; i < 4; i++)
+            {
+                gPoints arc = block.Entities[i].GetPoints();
+                Assert.Equal(9, arc.Count);
+                AssertPoint(arcs[i][0], arcs[i][1], arc[0]);
+                AssertPoint(arcs[i][2], arcs[i][3], arc[4]);
+                AssertPoint(arcs[i][4], arcs[i][5], arc[8]);
+            }
+            // the step: r = (2 / 2) * sqrt(3) / 2; the one side line, exchanged into the first and third places, ends as the bottom
+            // side (0,0)-(2,-0.866025): fourth corner (0,0) + (0,0) - (2,-0.866025)
+            AssertPoints(block.Entities[4], 0, 0, 2, -0.866025, 0, 0, -2, 0.866025, 0, 0);
+        }
+
+        [Fact]
+        public void PositiveBulgeFromListDrawsItsLinesAtTheStartCornerOrTheRectangle()
+        {
+            Studio("2");
+            DrawStudioBody("BodyRectanglePositiveBulge", new VdPoint(1, 1), new VdPoint(3, 5), VdConstLayout.vdAlignHorizontal);
+
+            // each of the 4 turns starts its line at the start corner and ends it there: per turn the line and its piece, then the
+            // pieces with the copies of the set so far (2, 5, 8 and 11 lines); the last is taken back, then the set's 13 lines
+            // drawn double: 4 * 2 + 26 - 1 + 13
+            Assert.Equal(46, block.Entities.Count);
+            Assert.IsType<vdLine>(block.Entities[0]);
+            Assert.IsType<vdPolyline>(block.Entities[1]);
+            Assert.All(block.Entities.Skip(33), f => Assert.Equal(5, f.GetPoints().Count));
+            Assert.All(block.Entities.SelectMany(f => f.GetPoints()), p => AssertPoint(1, 1, p));
+
+            block.Entities.RemoveAll();
+            DrawStudioBody("BodyRectanglePositiveBulge", new VdPoint(1, 1), new VdPoint(5, 3), VdConstLayout.vdAlignHorizontal);
+            AssertPoints(Assert.Single(block.Entities), 1, 1, 5, 1, 5, 3, 1, 3);
+        }
+
+        [Fact]
+        public void DAFromListDrawsItsOutlineAndBothBranchLines()
+        {
+            Studio("2");
+            DrawStudioBody("BodyDA", new VdPoint(0, 0), new VdPoint(40, 10), VdConstLayout.vdAlignHorizontal);
+
+            Assert.Equal(3, block.Entities.Count);
+            // r1 = 10 / 2 = 5, r2 = 40 / 2 = 20, r3^2 = 20^2 + ((40^2/4 - 5^2/4) / 40)^2 = 496.899414;
+            // r = 5 * (sqrt(496.899414 - 100) - 10) / (5 - sqrt(496.899414 - 100)) = -3.324659
+            gPoints outline = block.Entities[0].GetPoints();
+            // 4 gap corners and two arcs of 9 points about (20,15), sorted from the right: first the arc's point (20 - r, 15),
+            // last the gap corners at x = r, the lower first
+            Assert.Equal(22, outline.Count);
+            AssertPoint(23.324659, 15, outline[0]);
+            AssertPoint(-3.324659, 5, outline[18]);
+            AssertPoint(-3.324659, 15, outline[21]);
+            // the lines from (0,0) to (20,5) moved down and up by r, drawn as (10 / 2) * 1 > 4
+            vdLine lower = Assert.IsType<vdLine>(block.Entities[1]);
+            vdLine upper = Assert.IsType<vdLine>(block.Entities[2]);
+            AssertPoint(0, -3.324659, lower.StartPoint); AssertPoint(20, 1.675341, lower.EndPoint);
+            AssertPoint(0, 3.324659, upper.StartPoint); AssertPoint(20, 8.324659, upper.EndPoint);
+
+            block.Entities.RemoveAll();
+            Studio("2", "1");
+            DrawStudioBody("BodyDA", new VdPoint(0, 0), new VdPoint(10, 40), VdConstLayout.vdAlignVertical);
+            // a branch of type 1 draws as the plain rectangle when it runs up
+            AssertPoints(Assert.Single(block.Entities), 0, 0, 10, 0, 10, 40, 0, 40);
         }
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using AldaVio.Utilities;
+using AldaVio.HelperClasses;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdPrimaries;

@@ -1,9 +1,9 @@
-using Aldavio = AldaVio.Utilities;
 using VectorDraw.Geometry;
 using System;
 
 namespace AldaVio.BodyProviders
 {
+    using Aldavio = AldaVio.HelperClasses;
     /// <summary>
     /// Summary description for BodyOvalKite
     /// </summary>

@@ -1,5 +1,5 @@
 using System;
-using AldaVio.Utilities;
+using AldaVio.HelperClasses;
 using VectorDraw.Geometry;
 
 namespace AldaVio.BodyProviders
@@ -32,7 +32,7 @@ namespace AldaVio.BodyProviders
                         NormalRectangle();
                         return;
                     }
-                    else if (((Math.Pow(2 * dblWidth, 2) / (dblHeight - dblWidth)) + dblHeight) < (Math.Pow(2 * dblWidth, 2) / (dblHeight - dblHeight)))
+                    else if (((Math.Pow(2 * dblWidth, 2) / (dblHeight - dblWidth)) + dblHeight) < (Math.Pow(2 * dblWidth, 2) / (dblHeight - dblWidth)))
                     {
                         NormalRectangle();
                         return;
@@ -46,7 +46,7 @@ namespace AldaVio.BodyProviders
                         return;
                     }
 
-                    if (((Math.Pow(2 * dblHeight, 2) / (dblWidth - dblHeight)) + dblWidth) < (Math.Pow(2 * dblHeight, 2) / (dblWidth - dblWidth)))
+                    if (((Math.Pow(2 * dblHeight, 2) / (dblWidth - dblHeight)) + dblWidth) < (Math.Pow(2 * dblHeight, 2) / (dblWidth - dblHeight)))
                     {
                         NormalRectangle();
                         return;

@@ -1,9 +1,9 @@
 using System;
-using Aldavio=AldaVio.Utilities;
 using VectorDraw.Geometry;
 
 namespace AldaVio.BodyProviders
 {
+    using Aldavio=AldaVio.HelperClasses;
     /// <summary>
     /// Summary description for BodyRectangleKite
     /// </summary>
@@ -11,7 +11,6 @@ namespace AldaVio.BodyProviders
     {
         public override void Draw(BodyProviderConfig settings)
         {
-            VdRectangle rec = new VdRectangle();
             VdPoint p3;
             VdPoint p4;
             VdSelection quadSelection = new VdSelection();
@@ -33,7 +32,7 @@ namespace AldaVio.BodyProviders
                     NormalRectangle();
                     return;
                 }
-                else if (((Math.Pow(2 * dblHeight, 2) / (dblWidth - dblHeight)) + dblWidth) < (Math.Pow(2 * dblHeight, 2) / (dblWidth - dblWidth)))
+                else if (((Math.Pow(2 * dblHeight, 2) / (dblWidth - dblHeight)) + dblWidth) < (Math.Pow(2 * dblHeight, 2) / (dblWidth - dblHeight)))
                 {
                     NormalRectangle();
                     return;
@@ -46,7 +45,7 @@ namespace AldaVio.BodyProviders
                     NormalRectangle();
                     return;
                 }
-                else if (((Math.Pow(2 * dblWidth, 2) / (dblHeight - dblWidth)) + dblHeight) < (Math.Pow(2 * dblWidth, 2) / (dblHeight - dblHeight)))
+                else if (((Math.Pow(2 * dblWidth, 2) / (dblHeight - dblWidth)) + dblHeight) < (Math.Pow(2 * dblWidth, 2) / (dblHeight - dblWidth)))
                 {
                     NormalRectangle();
                     return;

@@ -4,7 +4,7 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Serialize;
 
 namespace AldaVio.BodyProviders {
-    public abstract class BodyProviderBase : System.IConvertible {
+    public abstract partial class BodyProviderBase : System.IConvertible {
         #region Variables
 
         private vdDocument m_doc;
