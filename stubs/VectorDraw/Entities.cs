@@ -171,7 +171,8 @@ namespace VectorDraw.Professional.vdFigures // vdText
         public bool Italic { get; set; }
         public string FontName { get => FontFile; set => FontFile = value; }
         public string FontFile { get; set; }
-        public double TextSize { get => Height; set => Height = value; }
+        // width and height of the text
+        public gPoint TextSize => new gPoint(TextRect.Width, TextRect.Height);
         public TextAlignmentEnum Alignment
         {
             get => (TextAlignmentEnum)((VerJustify == VdConstVerJust.VdTextVerTop ? 0 : VerJustify == VdConstVerJust.VdTextVerCen ? 3 : 6) + (HorJustify == VdConstHorJust.VdTextHorCenter || HorJustify == VdConstHorJust.VdTextHorMiddle ? 1 : HorJustify == VdConstHorJust.VdTextHorRight ? 2 : 0));

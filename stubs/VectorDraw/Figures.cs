@@ -21,7 +21,7 @@ namespace VectorDraw.Professional.vdFigures // vdPolyline
         public vdPolyline(bool closed) { Closed = closed; }
         public vdApproximation ApproximationArcs { get; } = new vdApproximation();
         public void AddVertex(double x, double y, double z) => _v.Add(x, y, z);
-        public void AddVertex(gPoint p) => _v.Add(p);
+        public void AddVertex(params gPoint[] points) { foreach (var p in points) _v.Add(p); }
         public void UpdateVertex(int index, double x) { if (index >= 0 && index < _v.Count) _v[index].x = x; }
         public void Close() => Closed = true;
         // the outline of the polyline as an independent copy

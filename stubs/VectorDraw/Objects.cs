@@ -38,6 +38,7 @@ namespace VectorDraw.Professional.vdObjects
         }
         public System.Drawing.Color SystemColor { get => _color; set { _color = value; _index = -1; ByLayer = ByBlock = false; } }
         public System.Drawing.Color GDIColor => _color;
+        public (int Red, int Green, int Blue) color => (_color.R, _color.G, _color.B);
         public override object Clone() => new vdColor { _index = _index, _color = _color, ByLayer = ByLayer, ByBlock = ByBlock };
         public override string ToString() => ByLayer ? "ByLayer" : ByBlock ? "ByBlock" : _index >= 0 ? _index.ToString() : _color.Name;
     }

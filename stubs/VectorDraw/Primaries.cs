@@ -69,6 +69,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public void SetColor(vdColor c) { PenColor = c == null ? new vdColor() : (vdColor)c.Clone(); ColorMethod = vdObjects.vdFigures.ColorMethodType.byEntity; }
         public string LayerName { get => Layer?.Name; set => Layer = value == null ? null : Document?.Layers.Add(value) ?? new vdLayer(null, value); }
         public vdDocument OwnerGraphics => Document;
+        public vdDocument HostDrawing => Document;
         public vdLayer ActionLayer => Layer ?? Document?.ActiveLayer;
         public void ModifiedGraphics() => Update();
         public gPoints Points => GetPoints();
@@ -166,7 +167,8 @@ namespace VectorDraw.Professional.vdPrimaries
         public VdConstLineWeight Lineweight { get => LineWeight; set => LineWeight = value; }
         // puts the figure on this layer and into the document's active layout
         public void AddItem(vdFigure f) => AddItemTail(f);
-        public void AddItemTail(vdFigure f) { f.Layer = this; if (f.Document == null) f.Document = Document; Document?.ActiveLayOut.Entities.AddItem(f); }
+        // puts the figure on this layer and last into the document's active layout (moving it there when it is in already)
+        public void AddItemTail(vdFigure f) { f.Layer = this; if (f.Document == null) f.Document = Document; Document?.ActiveLayOut.Entities.RemoveItem(f); Document?.ActiveLayOut.Entities.AddItem(f); }
         public override string ToString() => Name;
     }
 

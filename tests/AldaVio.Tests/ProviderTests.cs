@@ -458,5 +458,77 @@ namespace AldaVio.Tests
             // a branch of type 1 draws as the plain rectangle when it runs up
             AssertPoints(Assert.Single(block.Entities), 0, 0, 10, 0, 10, 40, 0, 40);
         }
+
+        // a master figure with the two pin points of one slot (a line on its left), a description "AB" 1 high, margin 1
+        private BodyProviderConfig SlotBody()
+        {
+            vdPolyline master = new vdPolyline(doc);
+            master.AddVertex(new gPoint(10, 5));
+            master.AddVertex(new gPoint(14, 5));
+            master.EntityData = new EntityProps();
+            BodyProviderConfig config = new BodyProviderConfig { Master = master, Description = new vdText(doc, "AB", new gPoint(), 1), Margin = 1, Block = block };
+            VirtualSlot slot = new VirtualSlot { CountLines = 1, Length = 4, Width = 2, VerticalSize = 1, Slot = new[] { "1", "A", "B" } };
+            slot.Left.CountLines = 1;
+            slot.Left.Width = 2;
+            slot.Right.Width = 1;
+            slot.Right.Text.TextString = "RR";
+            config.VirtualSlots.Add(slot);
+            return config;
+        }
+
+        [Fact]
+        public void FramedBodyFromListDrawsItsFrameSlotLineAndSlotNumber()
+        {
+            BodyProviderConfig config = SlotBody();
+            new BodyList(doc).FindName("BodyRectangleFramed").Draw(config);
+
+            // 1.2 (the description) + 2 * 1 long; as high as the slot's length 4 less the margin
+            EntityProps size = (EntityProps)config.Master.EntityData;
+            Assert.Equal(3.2, size.OriginalSymbolLength, 6);
+            Assert.Equal(3, size.OriginalSymbolHeight, 6);
+            Assert.Equal(3, doc.ActiveLayOut.Entities.Count);
+            // the slot's line at the pins' height 5, from the margin to 1 + 2 (left width) + 3 (widest left side and margin) - 1;
+            // its tag: the left pin runs 3 to the left to (7,5), the right pin 2 to the right from (14,5)
+            vdLine slotLine = Assert.IsType<vdLine>(doc.ActiveLayOut.Entities[0]);
+            AssertPoint(1, 5, slotLine.StartPoint);
+            AssertPoint(5, 5, slotLine.EndPoint);
+            Assert.Equal("1;7;5;1;14;5;", slotLine.TagString);
+            // the slot's number right of the left pin: 8.4 + 3 + 1
+            vdText number = Assert.IsType<vdText>(doc.ActiveLayOut.Entities[1]);
+            Assert.Equal("1", number.TextString);
+            AssertPoint(12.4, 5, number.InsertionPoint);
+            // the frame about the master's insertion point (10,5), drawn last
+            vdFigure frame = doc.ActiveLayOut.Entities[2];
+            Assert.Equal("BODY_FRAME", frame.EntityData);
+            Assert.True(frame.Closed);
+            AssertPoints(frame, 8.4, 3.5, 11.6, 3.5, 11.6, 6.5, 8.4, 6.5);
+        }
+
+        [Fact]
+        public void TableBodyFromListDrawsItsFrameCenterLineAndColumns()
+        {
+            BodyProviderConfig config = SlotBody();
+            BodyProviderBase table = new BodyList(doc).FindName("BodyRectangleTable");
+            table.ExtendedProperties = new BodyRectangleTable.ExProps { ShowCenterLine = true, CenterLineFull = true };
+            table.Draw(config);
+
+            // 3 high plus the slot (1 + 2 * 1) plus 1; 3.2 long plus the table (3 + 2 + 2 * 1) plus 1.2
+            Assert.Equal(5, doc.ActiveLayOut.Entities.Count);
+            AssertPoints(doc.ActiveLayOut.Entities[0], 4.3, 1.5, 15.7, 1.5, 15.7, 8.5, 4.3, 8.5);
+            vdLine center = Assert.IsType<vdLine>(doc.ActiveLayOut.Entities[1]);
+            AssertPoint(10, 1.5, center.StartPoint);
+            AssertPoint(10, 8.5, center.EndPoint);
+            // the columns at the pins' height: "1" a margin in, "A" at 4.3 + 2 / 2 + 3, "B" at 15.7 - 1.2 (the right text "RR") - 2
+            vdText[] columns = doc.ActiveLayOut.Entities.OfType<vdText>().ToArray();
+            Assert.Equal(new[] { "1", "A", "B" }, columns.Select(t => t.TextString));
+            AssertPoint(5.3, 5, columns[0].InsertionPoint);
+            AssertPoint(8.3, 5, columns[1].InsertionPoint);
+            AssertPoint(12.5, 5, columns[2].InsertionPoint);
+            // the slot's own texts two margins below the top and a margin in; shown as its second and third columns hold text
+            VirtualSlot slot = config.VirtualSlots[0];
+            AssertPoint(5.3, 7.5, slot.Left.Text.InsertionPoint);
+            AssertPoint(14.1, 7.5, slot.Right.Text.InsertionPoint);
+            Assert.True(slot.ShowShiftLeft && slot.ShowShiftRight);
+        }
     }
 }

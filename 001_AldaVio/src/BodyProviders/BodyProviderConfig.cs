@@ -5,7 +5,7 @@ namespace AldaVio.BodyProviders
     /// <summary>
     /// An object that represents the configuration of a body.
     /// </summary>
-    public class BodyProviderConfig
+    public partial class BodyProviderConfig
     {
         private BodyProviderBase _TheBody;
         private int _PropPrecision;

@@ -35,7 +35,7 @@ namespace AldaVio.BodyProviders
             VisualPin[] pin = new VisualPin[body.Points.Count];
             PinsInitializer.Process(settings, ref pin);
 
-            ExProps exProps = this.ExtendedPropertiesBag as ExProps;
+            ExProps exProps = this.ExtendedProperties as ExProps;
 
             bool insertRowLines = exProps.InsertEmptyRowLines;
 
@@ -131,7 +131,7 @@ namespace AldaVio.BodyProviders
 
             if (sowCenterline)
             {
-               VectorDraw.Professional.vdObjects.vdLine line = null;
+               VectorDraw.Professional.vdFigures.vdLine line = null;
 
                if (centerLineFull)
                {
@@ -402,7 +402,7 @@ namespace AldaVio.BodyProviders
                   if (cfg.VSlots[0].CountLines != 0)
                   {
                       //insert a rectangle for each row
-                      VectorDraw.Professional.vdObjects.vdPolyline rectrow = new VectorDraw.Professional.vdObjects.vdPolyline(true);
+                      VectorDraw.Professional.vdFigures.vdPolyline rectrow = new VectorDraw.Professional.vdFigures.vdPolyline(true);
 
 
                       body.OwnerGraphics.ActiveLayOut.AddItem(rectrow);

@@ -34,7 +34,7 @@ namespace AldaVio.BodyProviders
         public void Reset()
         {
             items.Clear();
-            foreach (BodyProviderBase body in new BodyProviderBase[] { new BodyNone(document), new BodyRectangle(document), new BodyRectangleCenterLine(), new BodyDA1(), new BodyDA2(), new BodyDA(), new BodyOvalKite(), new BodyRectangleFeather(), new BodyRectangleKite(), new BodyRectanglePositiveBulge() })
+            foreach (BodyProviderBase body in new BodyProviderBase[] { new BodyNone(document), new BodyRectangle(document), new BodyRectangleCenterLine(), new BodyDA1(), new BodyDA2(), new BodyDA(), new BodyOvalKite(), new BodyRectangleFeather(), new BodyRectangleKite(), new BodyRectanglePositiveBulge(), new BodyRectangleFramed(), new BodyRectangleTable() })
             {
                 body.TheDocument = document;
                 body.Parent = this;
