@@ -79,5 +79,33 @@ namespace AldaVio.Tests
 
             Assert.Equal(new[] { "Die Hilfedatei " + Program.MainWorkSpace.HelpFileLocation + " fehlt." }, shown);
         }
+
+        [Fact]
+        public void TheHelpWindowListsTheTopicsOfTheHelpFolder()
+        {
+            string[] files = null;
+            string caption = null;
+            string[] topics = null;
+            RunningProgram.Run(new string[0], () => true, window =>
+            {
+                string folder = Path.GetDirectoryName(Program.MainWorkSpace.HelpFileLocation);
+                Directory.CreateDirectory(folder);
+                files = new[] { Path.Combine(folder, "Kabel verlegen.htm"), Path.Combine(folder, "Erste Schritte.htm") };
+                foreach (string file in files)
+                    File.WriteAllText(file, "");
+                using (new Dialogs(dialog =>
+                {
+                    caption = dialog.Text;
+                    topics = ((ListBox)dialog.Controls.Find("lstHelpTopics", true).Single()).Items.Cast<string>().ToArray();
+                    return DialogResult.Cancel;
+                }))
+                    window.TheRibbon.Items.Cast<BarItem>().Single(i => i.Caption == "Hilfe").PerformClick();
+            });
+            foreach (string file in files)
+                File.Delete(file);
+
+            Assert.Equal("Hilfe", caption);
+            Assert.Equal(new[] { "Erste Schritte", "Kabel verlegen" }, topics);
+        }
     }
 }

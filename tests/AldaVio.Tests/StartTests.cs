@@ -28,6 +28,7 @@ namespace AldaVio.Tests
             frmMain window = null;
             int ticks = 0;
             string[] pages = null;
+            DevExpress.XtraBars.Ribbon.RibbonLogoHelper logo = null;
             Exception failure = null;
             var ui = new Thread(() =>
             {
@@ -40,6 +41,7 @@ namespace AldaVio.Tests
                         window?.Invoke((Action)(() =>
                         {
                             pages = window.TheRibbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Select(p => p.Text).ToArray();
+                            logo = (DevExpress.XtraBars.Ribbon.RibbonLogoHelper)typeof(frmMain).GetField("ribbonLogoHelper1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
                             window.Close();
                         }));
                     }) { IsBackground = true }.Start();
@@ -60,6 +62,9 @@ namespace AldaVio.Tests
             Assert.Same(window, Program.MainWorkSpace.MainForm);
             Assert.Equal(args, Program.MainWorkSpace.CommandLineArgs);
             Assert.Contains("Start", pages);
+            // the program's logo is drawn beside the ribbon's page headers
+            Assert.Same(window.TheRibbon, logo.RibbonControl);
+            Assert.NotNull(logo.Image);
             Assert.Contains("Speichern: ausgeführt", File.ReadAllText(report));
             Assert.True(File.Exists(database), "the first start makes the global database");
             Assert.NotNull(Program.MainWorkSpace.GlobalEquipmentConnection);

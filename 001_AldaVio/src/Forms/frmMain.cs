@@ -1482,6 +1482,14 @@ namespace AldaVio.Forms
             }
         }
 
+        private void OnHelpItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (Panels.HelpView help = new Panels.HelpView(_Application))
+            {
+                help.ShowDialog(this);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -1499,6 +1507,7 @@ namespace AldaVio.Forms
             this.components = new System.ComponentModel.Container();
             this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.applicationMenu1 = new DevExpress.XtraBars.Ribbon.ApplicationMenu(this.components);
+            this.ribbonLogoHelper1 = new DevExpress.XtraBars.Ribbon.RibbonLogoHelper();
             this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPage2 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPage3 = new DevExpress.XtraBars.Ribbon.RibbonPage();
@@ -1782,6 +1791,11 @@ namespace AldaVio.Forms
             this.applicationMenu1.ItemLinks.Add(this.barButtonItem63, true);
             this.applicationMenu1.Name = "applicationMenu1";
             this.applicationMenu1.Ribbon = this.ribbonControl1;
+            // 
+            // ribbonLogoHelper1: the program's logo beside the ribbon's page headers
+            // 
+            this.ribbonLogoHelper1.Image = global::AldaVio.Properties.Resources.Logo.ToBitmap();
+            this.ribbonLogoHelper1.RibbonControl = this.ribbonControl1;
             // 
             // ribbonPage1: Start
             // 
@@ -2403,6 +2417,15 @@ namespace AldaVio.Forms
             this.barButtonItem92.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAboutItemClick);
             this.ribbonControl1.Items.Add(this.barButtonItem92);
             this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem92);
+            // 
+            // barButtonItem90: the help window
+            // 
+            this.barButtonItem90 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem90.Caption = "Hilfe";
+            this.barButtonItem90.Name = "barButtonItem90";
+            this.barButtonItem90.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnHelpItemClick);
+            this.ribbonControl1.Items.Add(this.barButtonItem90);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem90);
             // 
             // ribbonStatusBar1
             // 

@@ -240,6 +240,20 @@ private void hsboardList_Click(object sender, EventArgs e) {}
             TabContentsMerge, TabSearchText, TabFavoriteText, TabExplore, TabSearch, TabIndexPage
         });
 
+        TabContentsMerge.Text = "Inhalt";
+        TabSearchText.Text = "Suchtext";
+        TabFavoriteText.Text = "Favoriten";
+        TabExplore.Text = "Erkunden";
+        TabSearch.Text = "Suchen";
+        TabIndexPage.Text = "Index";
+        TabSearch.Controls.Add(lstHelpTopics);
+        lstHelpTopics.Dock = DockStyle.Fill;
+        lstHelpTopics.Name = "lstHelpTopics";
+        tabControl.SelectedTabPage = TabSearch;
+        btnClose.Text = "Schließen";
+        btnClose.DialogResult = DialogResult.Cancel;
+        CancelButton = btnClose;
+
         layoutControl1.Controls.Add(tabControl);
         layoutControl1.Controls.Add(btnClose);
         layoutControl1.Dock = DockStyle.Fill;
