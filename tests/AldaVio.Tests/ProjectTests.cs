@@ -132,6 +132,7 @@ namespace AldaVio.Tests
             using (var wizard = new frmSaveProjectAsWizard(ws))
             {
                 wizard.Show();
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowContext(wizard));
                 var control = Find<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl");
                 Press(control, control.NextText);
@@ -153,6 +154,7 @@ namespace AldaVio.Tests
                 Press(control, control.FinishText);
             }
             System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
 
             string copy = Path.Combine(saveFolder, "Westwerk 2", "Westwerk 2.wqp");
             Assert.Equal(copy, ws.ProjectFileName);
