@@ -114,6 +114,7 @@ namespace AldaVio
         {
             CommandLineArgs = args;
             _settings = new Settings(this);
+            new AldaVio.HelperClasses.ProjectNumbering(this);
         }
 
         public static Workspace GetWorkSpace(string[] args)

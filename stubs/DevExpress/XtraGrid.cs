@@ -513,7 +513,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowFooterItems { get; set; } = true;
         public bool ShowGroupSortMenu { get; set; } = true;
         public bool ShowSummaryItemMenu { get; set; } = true;
-        public int SummaryItemMenuShowCount { get; set; }
+        public bool SummaryItemMenuShowCount { get; set; }
     }
     public class ColumnViewOptionsPrint
     {

@@ -134,7 +134,7 @@ namespace AldaVio
                 if (pk == c.pk)
                     return true;
                 else
-                    return true;
+                    return false;
             }
             else return false;
         }

@@ -60,6 +60,20 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemInt64(NextNumbersMetadata.ColumnNames.ID, value)) this.OnPropertyChanged(NextNumbersMetadata.PropertyNames.ID); }
 		}
 
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string SeqUID
+		{
+			get { return base.GetSystemString(NextNumbersMetadata.ColumnNames.SeqUID); }
+			set { if (base.SetSystemString(NextNumbersMetadata.ColumnNames.SeqUID, value)) this.OnPropertyChanged(NextNumbersMetadata.PropertyNames.SeqUID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual long? LastNumber
+		{
+			get { return base.GetSystemInt64(NextNumbersMetadata.ColumnNames.LastNumber); }
+			set { if (base.SetSystemInt64(NextNumbersMetadata.ColumnNames.LastNumber, value)) this.OnPropertyChanged(NextNumbersMetadata.PropertyNames.LastNumber); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -186,11 +200,15 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "ID": return this.ID;
+				case "SeqUID": return this.SeqUID;
+				case "LastNumber": return this.LastNumber;
 				default: return null;
 			}
 		}
 
 		public esQueryItem ID { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.ID, esSystemType.Int64); } }
+		public esQueryItem SeqUID { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.SeqUID, esSystemType.String); } }
+		public esQueryItem LastNumber { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.LastNumber, esSystemType.Int64); } }
 
 		#endregion
 	}
@@ -280,6 +298,10 @@ namespace AldaVio.ProjectFile.DAL
 
 			col = new esColumnMetadata("ID", 0, typeof(System.Int64), esSystemType.Int64);
 			col.PropertyName = "ID"; col.IsInPrimaryKey = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("SeqUID", 1, typeof(System.String), esSystemType.String);
+			col.PropertyName = "SeqUID"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("LastNumber", 2, typeof(System.Int64), esSystemType.Int64);
+			col.PropertyName = "LastNumber"; col.IsNullable = true; col.NumericPrecision = 19; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -308,6 +330,8 @@ namespace AldaVio.ProjectFile.DAL
 		public class ColumnNames
 		{
 			public const string ID = "ID";
+			public const string SeqUID = "SeqUID";
+			public const string LastNumber = "LastNumber";
 		}
 		#endregion
 
@@ -316,6 +340,8 @@ namespace AldaVio.ProjectFile.DAL
 		public class PropertyNames
 		{
 			public const string ID = "ID";
+			public const string SeqUID = "SeqUID";
+			public const string LastNumber = "LastNumber";
 		}
 		#endregion
 
@@ -360,6 +386,8 @@ namespace AldaVio.ProjectFile.DAL
 				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
 
 				meta.AddTypeMap("ID", new esTypeMap("bigint", "System.Int64"));
+				meta.AddTypeMap("SeqUID", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("LastNumber", new esTypeMap("bigint", "System.Int64"));
 
 				meta.Source = "NextNumbers";
 				meta.Destination = "NextNumbers";

@@ -189,6 +189,8 @@ CREATE TABLE IF NOT EXISTS LockCables (
 
 CREATE TABLE IF NOT EXISTS NextNumbers (
     ID integer,
+    SeqUID nvarchar(255),
+    LastNumber integer,
     PRIMARY KEY (ID)
 );
 

@@ -6,8 +6,8 @@ using GlobalDAL.Classes;
 using System;
 using System.Windows.Forms;
 using AldaVio.Enums;
-using AldaVio.Resources;
-using ProjectDAL7.Classes;
+using static AldaVio.Resources;
+using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.Dialogs
 {

@@ -269,24 +269,27 @@ namespace AldaVio.HelperClasses
 
             foreach (Systems system in TheSubqueriedGroupOfSystems)
             {
-                if (R.IsMatch(system.SystemName))
+                if (R.IsMatch(system.SysName))
                 {
-                    long x = long.Parse(R.Match(system.SystemName).Groups["num"].Value);
+                    long x = long.Parse(R.Match(system.SysName).Groups["num"].Value);
                     list.Add(x);
-                    //add new if its in the specified range
-                    if (fillGaps)
-                        if (x >= smallest && x <= largest)
-                            if (!list.Contains(x))
-                                list.Add(x);
-
                 }
 
 
             }
 
-            list.Sort();
+            List<long> free = new List<long>();
+            //add new if its in the specified range
+            if (fillGaps)
+            {
+                for (long x = smallest; x <= largest; x++)
+                    if (!list.Contains(x))
+                        free.Add(x);
+            }
+            else
+                free.Add(list.Max() + 1);
 
-            foreach (long l in list)
+            foreach (long l in free)
             {
                 result.Add(new SysNameInfo(l.ToString(), @"-Free-", "", "", "", AvailableStatus.Available, null));
 
@@ -330,12 +333,14 @@ namespace AldaVio.HelperClasses
 
             for (int i = s.Length; i > 0; i--)
             {
-                result = IncrementAt(s, i - 1, 0, "");
+                if (s[i - 1] == '9')
+                    continue;
+                result = s.Substring(0, i - 1) + (char)(s[i - 1] + 1) + new string('0', s.Length - i);
                 LogHelper.Log("IncrementString", LogLevel.Debug, "IncrementAt: " + result);
                 return result;
             }
 
-            result = ReplaceCharAt(s, Convert.ToChar("0"), Convert.ToInt32(Convert.ToInt32(s[s.Length - 1])), 0, "");
+            result = "1" + new string('0', s.Length);
             LogHelper.Log("IncrementString", LogLevel.Debug, "ReplaceCharAt: " + result);
             LogHelper.EndDuration("IncrementString");
             return result;
@@ -375,7 +380,7 @@ namespace AldaVio.HelperClasses
         {
             string result;
             result =
-            ((subqueriedNum + 1).ToString() == "1" ? this.IncrementString(this.GetLikeString(s, master).TrimEnd(new Char[] { '$', '.' }).Replace("^", "")) : ((subqueriedNum + 1).ToString()));
+            ((subqueriedNum + 1).ToString() == "1" ? this.IncrementString("0") : ((subqueriedNum + 1).ToString()));
 
             return result;
         }

@@ -7,7 +7,7 @@ namespace AldaVio.Properties
     /// <summary>
     /// The program's images embedded as "name.png" resources.
     /// </summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal static ResourceManager ResourceManager { get; } = new EmbeddedImages();
 
