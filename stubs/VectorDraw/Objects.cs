@@ -176,6 +176,8 @@ namespace VectorDraw.Professional.vdObjects
         }
         // records the current state as an undo point
         public void SetUnRedoPoint() => UndoRedo.Points.Add(WriteAll());
+        // rebuilds the display of the model's entities (nothing is drawn)
+        public void RegenerateModel() { }
         public override void Dispose() { }
     }
 

@@ -16,7 +16,7 @@ using AldaVio.UserControls;
 
 namespace AldaVio.Forms
 {
-    public class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm, AldaVio.Interfaces.IGlobalDrawingSettingsChanged, AldaVio.Interfaces.IRibbonControlForm
+    public partial class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm, AldaVio.Interfaces.IGlobalDrawingSettingsChanged, AldaVio.Interfaces.IRibbonControlForm
     {
         #region Events
 

@@ -2,7 +2,7 @@ using System.Data.SqlTypes;
 using AldaVio.ProjectFile.DAL;
 namespace AldaVio.Find
 {
-    public class LocationItem
+    public partial class LocationItem
     {
         public LocationItem(Locations s, EntitySpaces.Interfaces.esColumnMetadata m, bool showFile, bool showHandle, string context, string itemHandle, string itemType)
         {
@@ -89,7 +89,7 @@ namespace AldaVio.Find
 
         public override string ToString()
         {
-            return null;
+            return textString;
         }
 
         private Locations location;

@@ -3,7 +3,7 @@ using EntitySpaces.Interfaces;
 
 namespace AldaVio.Find
 {
-    public class CircuitItem
+    public partial class CircuitItem
     {
         private AldaVio.ProjectFile.DAL.Circuits fCircuit;
         private bool fShowType;

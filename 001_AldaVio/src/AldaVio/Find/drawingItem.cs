@@ -2,7 +2,7 @@ using System;
 
 namespace AldaVio.Find
 {
-    public class drawingItemHandle
+    public partial class drawingItemHandle
     {
         private AldaVio.ProjectFile.DAL.Drawings fDrawing;
         private String fTextString;

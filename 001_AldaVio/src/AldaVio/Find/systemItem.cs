@@ -3,7 +3,7 @@ using EntitySpaces.Interfaces;
 
 namespace AldaVio.Find
 {
-    public class SystemItem
+    public partial class SystemItem
     {
         private AldaVio.ProjectFile.DAL.Systems fSystem;
         private bool fShowType;

@@ -1,16 +1,21 @@
 using System;
 using System.Windows.Forms;
+using AldaVio.Forms;
 using VectorDraw.Professional.vdObjects;
 
 namespace AldaVio.Find
 {
     /// <summary>
-    /// The find panel: searches the texts of a drawing for a word and lists the texts that contain it.
+    /// The find panel of the main window: finds the open project's cables, systems, circuits and locations whose tag
+    /// holds the text typed (Find) and the texts of the drawing that hold it, lists them, and replaces the text in the
+    /// cables and systems found (Replace).
     /// </summary>
     public class ucFind : DevExpress.XtraEditors.XtraUserControl
     {
         private DevExpress.XtraEditors.TextEdit txtFind;
         private DevExpress.XtraEditors.SimpleButton btnFind;
+        private DevExpress.XtraEditors.TextEdit txtReplace;
+        private DevExpress.XtraEditors.SimpleButton btnReplace;
         private ListBox lstResults;
 
         public ucFind()
@@ -18,26 +23,88 @@ namespace AldaVio.Find
             InitializeComponent();
         }
 
-        /// <summary>The drawing that Find searches.</summary>
+        /// <summary>The drawing whose texts Find searches; when none is set, that of the main window's active drawing.</summary>
         public vdDocument Document { get; set; }
 
-        /// <summary>Lists the texts of the drawing's active layout that contain the given words (case-insensitive).</summary>
+        /// <summary>What the last Find listed: result items of the project, then the drawing's texts.</summary>
+        public ListBox.ObjectCollection Results
+        {
+            get { return lstResults.Items; }
+        }
+
+        private frmMain MainWindow
+        {
+            get { return FindForm() as frmMain; }
+        }
+
+        /// <summary>
+        /// Lists the project's cables, systems, circuits and locations whose tag holds the text, then the texts of the
+        /// drawing that hold it (case-insensitive); the number listed.
+        /// </summary>
         public int Find(string text)
         {
             lstResults.Items.Clear();
-            if (Document == null || string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(text))
             {
                 return 0;
             }
-            foreach (vdFigure figure in Document.ActiveLayOut.Entities)
+            frmMain main = MainWindow;
+            if (main != null && main.Workspace != null)
             {
-                vdText t = figure as vdText;
-                if (t != null && t.TextString != null && t.TextString.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                Workspace ws = main.Workspace;
+                foreach (CableItem item in AldaVio.Find.Find.FindCAbleItems(ws, text))
+                    lstResults.Items.Add(item);
+                foreach (SystemItem item in AldaVio.Find.Find.FindSystemsItems(ws, text))
+                    lstResults.Items.Add(item);
+                foreach (CircuitItem item in AldaVio.Find.Find.FindCircuitItems(ws, text))
+                    lstResults.Items.Add(item);
+                foreach (LocationItem item in AldaVio.Find.Find.FindLocationItems(ws, text))
+                    lstResults.Items.Add(item);
+            }
+            vdDocument document = Document ?? (main == null ? null : main.Document);
+            if (document != null)
+            {
+                foreach (vdFigure figure in document.ActiveLayOut.Entities)
                 {
-                    lstResults.Items.Add(t.TextString);
+                    vdText t = figure as vdText;
+                    if (t != null && t.TextString != null && t.TextString.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        lstResults.Items.Add(t.TextString);
+                    }
                 }
             }
             return lstResults.Items.Count;
+        }
+
+        /// <summary>Replaces the text in the cables and systems that the last Find listed.</summary>
+        public void Replace(string text, string replacement)
+        {
+            frmMain main = MainWindow;
+            if (main == null || string.IsNullOrEmpty(text))
+            {
+                return;
+            }
+            foreach (object item in lstResults.Items)
+            {
+                if (item is CableItem)
+                    AldaVio.Find.Replace.FindAndReplaceInCablesGrid(main.Workspace, (CableItem)item, text, replacement);
+                else if (item is SystemItem)
+                    AldaVio.Find.Replace.FindAndReplaceInSystemsGrid(main.Workspace, (SystemItem)item, text, replacement);
+            }
+            for (int i = 0; i < lstResults.Items.Count; i++)
+            {
+                lstResults.Items[i] = lstResults.Items[i];
+            }
+        }
+
+        /// <summary>Selects the result in the list.</summary>
+        public void SelectResult(object item)
+        {
+            int index = lstResults.Items.IndexOf(item);
+            if (index >= 0)
+            {
+                lstResults.SelectedIndex = index;
+            }
         }
 
         private void btnFind_Click(object sender, EventArgs e)
@@ -45,10 +112,17 @@ namespace AldaVio.Find
             Find(txtFind.Text);
         }
 
+        private void btnReplace_Click(object sender, EventArgs e)
+        {
+            Replace(txtFind.Text, txtReplace.Text);
+        }
+
         private void InitializeComponent()
         {
             this.txtFind = new DevExpress.XtraEditors.TextEdit();
             this.btnFind = new DevExpress.XtraEditors.SimpleButton();
+            this.txtReplace = new DevExpress.XtraEditors.TextEdit();
+            this.btnReplace = new DevExpress.XtraEditors.SimpleButton();
             this.lstResults = new ListBox();
             this.SuspendLayout();
             this.txtFind.Dock = DockStyle.Top;
@@ -57,9 +131,17 @@ namespace AldaVio.Find
             this.btnFind.Name = "btnFind";
             this.btnFind.Text = "Suchen";
             this.btnFind.Click += new EventHandler(this.btnFind_Click);
+            this.txtReplace.Dock = DockStyle.Top;
+            this.txtReplace.Name = "txtReplace";
+            this.btnReplace.Dock = DockStyle.Top;
+            this.btnReplace.Name = "btnReplace";
+            this.btnReplace.Text = "Ersetzen";
+            this.btnReplace.Click += new EventHandler(this.btnReplace_Click);
             this.lstResults.Dock = DockStyle.Fill;
             this.lstResults.Name = "lstResults";
             this.Controls.Add(this.lstResults);
+            this.Controls.Add(this.btnReplace);
+            this.Controls.Add(this.txtReplace);
             this.Controls.Add(this.btnFind);
             this.Controls.Add(this.txtFind);
             this.Name = "ucFind";

@@ -3,7 +3,7 @@ using EntitySpaces.Interfaces;
 
 namespace AldaVio.Find
 {
-    public class CableItem
+    public partial class CableItem
     {
         private AldaVio.ProjectFile.DAL.Cables fCable;
         private bool fShowType;

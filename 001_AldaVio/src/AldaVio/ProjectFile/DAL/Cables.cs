@@ -641,6 +641,104 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemInt32(CablesMetadata.ColumnNames.CircuitStatus, (int)value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CircuitStatus); }
 		}
 
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Comment1
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Comment1); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Comment1, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Comment1); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Comment2
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Comment2); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Comment2, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Comment2); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Type
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Type); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Type, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Type); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string NominalCrossSection
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.NominalCrossSection); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.NominalCrossSection, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.NominalCrossSection); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ColorCode
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ColorCode); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ColorCode, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ColorCode); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ProductInformation1
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ProductInformation1); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ProductInformation1, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ProductInformation1); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ProductInformation2
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ProductInformation2); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ProductInformation2, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ProductInformation2); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ContactPin
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ContactPin); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ContactPin, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ContactPin); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string CoreColorCode
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.CoreColorCode); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.CoreColorCode, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CoreColorCode); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string PartNo1
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.PartNo1); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.PartNo1, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.PartNo1); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string PartNo2
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.PartNo2); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.PartNo2, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.PartNo2); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string MolexOrderNo
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.MolexOrderNo); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.MolexOrderNo, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.MolexOrderNo); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string MolexPinsetNo
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.MolexPinsetNo); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.MolexPinsetNo, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.MolexPinsetNo); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string TicoPartNo
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.TicoPartNo); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.TicoPartNo, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.TicoPartNo); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -850,6 +948,20 @@ namespace AldaVio.ProjectFile.DAL
 				case "Reserved4": return this.Reserved4;
 				case "Reserved5": return this.Reserved5;
 				case "CircuitStatus": return this.CircuitStatus;
+				case "Comment1": return this.Comment1;
+				case "Comment2": return this.Comment2;
+				case "Type": return this.Type;
+				case "NominalCrossSection": return this.NominalCrossSection;
+				case "ColorCode": return this.ColorCode;
+				case "ProductInformation1": return this.ProductInformation1;
+				case "ProductInformation2": return this.ProductInformation2;
+				case "ContactPin": return this.ContactPin;
+				case "CoreColorCode": return this.CoreColorCode;
+				case "PartNo1": return this.PartNo1;
+				case "PartNo2": return this.PartNo2;
+				case "MolexOrderNo": return this.MolexOrderNo;
+				case "MolexPinsetNo": return this.MolexPinsetNo;
+				case "TicoPartNo": return this.TicoPartNo;
 				default: return null;
 			}
 		}
@@ -938,6 +1050,20 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem Reserved4 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved4, esSystemType.String); } }
 		public esQueryItem Reserved5 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved5, esSystemType.String); } }
 		public esQueryItem CircuitStatus { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CircuitStatus, esSystemType.Int32); } }
+		public esQueryItem Comment1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Comment1, esSystemType.String); } }
+		public esQueryItem Comment2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Comment2, esSystemType.String); } }
+		public esQueryItem Type { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Type, esSystemType.String); } }
+		public esQueryItem NominalCrossSection { get { return new esQueryItem(this, CablesMetadata.ColumnNames.NominalCrossSection, esSystemType.String); } }
+		public esQueryItem ColorCode { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ColorCode, esSystemType.String); } }
+		public esQueryItem ProductInformation1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ProductInformation1, esSystemType.String); } }
+		public esQueryItem ProductInformation2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ProductInformation2, esSystemType.String); } }
+		public esQueryItem ContactPin { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ContactPin, esSystemType.String); } }
+		public esQueryItem CoreColorCode { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CoreColorCode, esSystemType.String); } }
+		public esQueryItem PartNo1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PartNo1, esSystemType.String); } }
+		public esQueryItem PartNo2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PartNo2, esSystemType.String); } }
+		public esQueryItem MolexOrderNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.MolexOrderNo, esSystemType.String); } }
+		public esQueryItem MolexPinsetNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.MolexPinsetNo, esSystemType.String); } }
+		public esQueryItem TicoPartNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.TicoPartNo, esSystemType.String); } }
 
 		#endregion
 	}
@@ -1241,6 +1367,34 @@ namespace AldaVio.ProjectFile.DAL
 			col.PropertyName = "Reserved5"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 			col = new esColumnMetadata("CircuitStatus", 83, typeof(System.Int32), esSystemType.Int32);
 			col.PropertyName = "CircuitStatus"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("Comment1", 84, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Comment1"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Comment2", 85, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Comment2"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Type", 86, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Type"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("NominalCrossSection", 87, typeof(System.String), esSystemType.String);
+			col.PropertyName = "NominalCrossSection"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ColorCode", 88, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ColorCode"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ProductInformation1", 89, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ProductInformation1"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ProductInformation2", 90, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ProductInformation2"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ContactPin", 91, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ContactPin"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("CoreColorCode", 92, typeof(System.String), esSystemType.String);
+			col.PropertyName = "CoreColorCode"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("PartNo1", 93, typeof(System.String), esSystemType.String);
+			col.PropertyName = "PartNo1"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("PartNo2", 94, typeof(System.String), esSystemType.String);
+			col.PropertyName = "PartNo2"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("MolexOrderNo", 95, typeof(System.String), esSystemType.String);
+			col.PropertyName = "MolexOrderNo"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("MolexPinsetNo", 96, typeof(System.String), esSystemType.String);
+			col.PropertyName = "MolexPinsetNo"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("TicoPartNo", 97, typeof(System.String), esSystemType.String);
+			col.PropertyName = "TicoPartNo"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -1352,6 +1506,20 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Reserved4 = "Reserved4";
 			public const string Reserved5 = "Reserved5";
 			public const string CircuitStatus = "CircuitStatus";
+			public const string Comment1 = "Comment1";
+			public const string Comment2 = "Comment2";
+			public const string Type = "Type";
+			public const string NominalCrossSection = "NominalCrossSection";
+			public const string ColorCode = "ColorCode";
+			public const string ProductInformation1 = "ProductInformation1";
+			public const string ProductInformation2 = "ProductInformation2";
+			public const string ContactPin = "ContactPin";
+			public const string CoreColorCode = "CoreColorCode";
+			public const string PartNo1 = "PartNo1";
+			public const string PartNo2 = "PartNo2";
+			public const string MolexOrderNo = "MolexOrderNo";
+			public const string MolexPinsetNo = "MolexPinsetNo";
+			public const string TicoPartNo = "TicoPartNo";
 		}
 		#endregion
 
@@ -1443,6 +1611,20 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Reserved4 = "Reserved4";
 			public const string Reserved5 = "Reserved5";
 			public const string CircuitStatus = "CircuitStatus";
+			public const string Comment1 = "Comment1";
+			public const string Comment2 = "Comment2";
+			public const string Type = "Type";
+			public const string NominalCrossSection = "NominalCrossSection";
+			public const string ColorCode = "ColorCode";
+			public const string ProductInformation1 = "ProductInformation1";
+			public const string ProductInformation2 = "ProductInformation2";
+			public const string ContactPin = "ContactPin";
+			public const string CoreColorCode = "CoreColorCode";
+			public const string PartNo1 = "PartNo1";
+			public const string PartNo2 = "PartNo2";
+			public const string MolexOrderNo = "MolexOrderNo";
+			public const string MolexPinsetNo = "MolexPinsetNo";
+			public const string TicoPartNo = "TicoPartNo";
 		}
 		#endregion
 
@@ -1570,6 +1752,20 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("Reserved4", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Reserved5", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CircuitStatus", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("Comment1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Comment2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Type", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("NominalCrossSection", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ColorCode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProductInformation1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProductInformation2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ContactPin", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CoreColorCode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("PartNo1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("PartNo2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("MolexOrderNo", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("MolexPinsetNo", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("TicoPartNo", new esTypeMap("nvarchar", "System.String"));
 
 				meta.Source = "Cables";
 				meta.Destination = "Cables";

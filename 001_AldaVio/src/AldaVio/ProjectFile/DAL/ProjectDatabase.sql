@@ -86,6 +86,20 @@ CREATE TABLE IF NOT EXISTS Cables (
     Reserved4 nvarchar(255),
     Reserved5 nvarchar(255),
     CircuitStatus integer,
+    Comment1 nvarchar(255) DEFAULT '',
+    Comment2 nvarchar(255) DEFAULT '',
+    Type nvarchar(255),
+    NominalCrossSection nvarchar(255),
+    ColorCode nvarchar(255),
+    ProductInformation1 nvarchar(255),
+    ProductInformation2 nvarchar(255),
+    ContactPin nvarchar(255),
+    CoreColorCode nvarchar(255),
+    PartNo1 nvarchar(255),
+    PartNo2 nvarchar(255),
+    MolexOrderNo nvarchar(255),
+    MolexPinsetNo nvarchar(255),
+    TicoPartNo nvarchar(255),
     PRIMARY KEY (CableGuid)
 );
 
@@ -126,6 +140,7 @@ CREATE TABLE IF NOT EXISTS Systems (
     MaximumVoltage decimal,
     Tag nvarchar(255),
     SystemId integer,
+    Description nvarchar(255) DEFAULT '',
     PRIMARY KEY (GUID)
 );
 

@@ -305,6 +305,13 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemInt32(SystemsMetadata.ColumnNames.SystemId, value)) this.OnPropertyChanged(SystemsMetadata.PropertyNames.SystemId); }
 		}
 
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Description
+		{
+			get { return base.GetSystemString(SystemsMetadata.ColumnNames.Description); }
+			set { if (base.SetSystemString(SystemsMetadata.ColumnNames.Description, value)) this.OnPropertyChanged(SystemsMetadata.PropertyNames.Description); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -466,6 +473,7 @@ namespace AldaVio.ProjectFile.DAL
 				case "MaximumVoltage": return this.MaximumVoltage;
 				case "Tag": return this.Tag;
 				case "SystemId": return this.SystemId;
+				case "Description": return this.Description;
 				default: return null;
 			}
 		}
@@ -506,6 +514,7 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem MaximumVoltage { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.MaximumVoltage, esSystemType.Decimal); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Tag, esSystemType.String); } }
 		public esQueryItem SystemId { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SystemId, esSystemType.Int32); } }
+		public esQueryItem Description { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Description, esSystemType.String); } }
 
 		#endregion
 	}
@@ -674,6 +683,8 @@ namespace AldaVio.ProjectFile.DAL
 			col.PropertyName = "Tag"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 			col = new esColumnMetadata("SystemId", 35, typeof(System.Int32), esSystemType.Int32);
 			col.PropertyName = "SystemId"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
+			col = new esColumnMetadata("Description", 36, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Description"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -737,6 +748,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string MaximumVoltage = "MaximumVoltage";
 			public const string Tag = "Tag";
 			public const string SystemId = "SystemId";
+			public const string Description = "Description";
 		}
 		#endregion
 
@@ -780,6 +792,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string MaximumVoltage = "MaximumVoltage";
 			public const string Tag = "Tag";
 			public const string SystemId = "SystemId";
+			public const string Description = "Description";
 		}
 		#endregion
 
@@ -859,6 +872,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("MaximumVoltage", new esTypeMap("decimal", "System.Decimal"));
 				meta.AddTypeMap("Tag", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("SystemId", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("Description", new esTypeMap("nvarchar", "System.String"));
 
 				meta.Source = "Systems";
 				meta.Destination = "Systems";

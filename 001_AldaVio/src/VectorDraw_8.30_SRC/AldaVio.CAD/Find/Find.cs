@@ -4,10 +4,11 @@ using VectorDraw.Professional.vdCollections;
 using EntitySpaces.Interfaces;
 using VectorDraw.Professional.vdObjects;
 using System;
-using AldaVio.ES.DynamicQuery.Generated;
+using AldaVio.ProjectFile.DAL;
 using DevExpress.RichEdit.Model;
 using DevExpress.XtraRichEdit.Model;
 using AldaVio.Utils;
+using frmProject = AldaVio.Forms.frmMain;
 
 namespace AldaVio.Find
 {
@@ -24,7 +25,7 @@ namespace AldaVio.Find
                 if (dblClickString == "")
                     return results;
 
-                if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmProject")
+                if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmMain")
                 {
 
                     return results;
@@ -72,7 +73,7 @@ namespace AldaVio.Find
                             //search in the cable dictionary
                             int index = frm.GetItemIndex(frm.CableList, cable.cableid);
                             if (index != -1)
-                                results.Add((CableItem)frm.CableList[cable.cableid]);
+                                results.Add((CableItem)frm.CableList[index]);
                         }
 
                     }
@@ -97,7 +98,7 @@ namespace AldaVio.Find
                 if (dblClickString == "")
                     return results;
 
-                if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmProject")
+                if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmMain")
                 {
 
                     return results;
@@ -145,7 +146,7 @@ namespace AldaVio.Find
                             //search in the systemsdictionary
                             int index = frm.GetItemIndex(frm.SystemList, sys.systemid);
                             if (index != -1) 
-                                results.Add((SystemItem)frm.SystemList[sys.systemid]);
+                                results.Add((SystemItem)frm.SystemList[index]);
                         }
 
                     }
@@ -170,7 +171,7 @@ namespace AldaVio.Find
                 if (dblClickString == "")
                     return results;
 
-                if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmProject")
+                if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmMain")
                 {
 
                     return results;
@@ -218,7 +219,7 @@ namespace AldaVio.Find
                             //search in the circuit dictionary
                             int index = frm.GetItemIndex(frm.CircuitList, circ.circuitid);
                             if (index != -1)
-                                results.Add((CircuitItem)frm.CircuitList[circ.circuitid]);
+                                results.Add((CircuitItem)frm.CircuitList[index]);
                         }
 
                     }
@@ -243,7 +244,7 @@ namespace AldaVio.Find
                 if (dblClickString == "")
                     return results;
 
-                if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmProject")
+                if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmMain")
                 {
 
                     return results;
@@ -291,7 +292,7 @@ namespace AldaVio.Find
                             //search in the location dictionary
                             int index = frm.GetItemIndex(frm.LocationList, loc.identifier);
                             if (index != -1)
-                                results.Add((LocationItem)frm.LocationList[loc.identifier]);
+                                results.Add((LocationItem)frm.LocationList[index]);
                         }
 
                     }

@@ -6,6 +6,8 @@ using VectorDraw.Professional.vdFigures;
 using System;
 using System.Text.RegularExpressions;
 using EntitySpaces.Core;
+using frmProject = AldaVio.Forms.frmMain;
+using basDocument = VectorDraw.Professional.vdObjects.vdDocument;
 
 namespace AldaVio.Find
 {
@@ -15,7 +17,7 @@ namespace AldaVio.Find
         #region " Method FindAndReplaceInDrawing "
         public static void FindAndReplaceInDrawing(Workspace ws, drawingItemHandle dih, string searchString, string replaceString)
         {
-            if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmProject")
+            if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmMain")
             {
                 return;
             }
@@ -73,7 +75,7 @@ namespace AldaVio.Find
         #region " Method FindAndReplaceInCablesGrid "
         public static void FindAndReplaceInCablesGrid(Workspace ws, CableItem ci, string searchString, string replaceString)
         {
-            if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmProject")
+            if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmMain")
             {
                 return;
             }
@@ -93,7 +95,7 @@ namespace AldaVio.Find
                 //create new undo item        
                 UndosItem thisundoitem = new UndosItem();
                 //store the command string (undo instruction)
-                thisundoitem.CommandString = "updatecablesdb " + ci.identifier + " ~ " + tag + "," + ci.CablesItem.Type + "," + c1 + "," + c2 + "," + ci.CablesItem.NominalCrossSection + "," + ci.CablesItem.ColorCode + "," + ci.CablesItem.ProductInformation1 + "," + ci.CablesItem.ProductInformation2 + "," + ci.CablesItem.ContactPin + "," + ci.CablesItem.CoreColorCode + "," + ci.CablesItem.CoreColorCode + "," + ci.CablesItem.PartNo1 + "," + ci.CablesItem.PartNo2 + "," + ci.CablesItem.MolexOrderNo + "," + ci.CablesItem.MolexPinsetNo + "," + ci.CablesItem.TicoPartNo;
+                thisundoitem.CommandString = "updatecablesdb " + ci.identifier + " ~ " + ci.CablesItem.Tag + "," + ci.CablesItem.Type + "," + ci.CablesItem.Comment1 + "," + ci.CablesItem.Comment2 + "," + ci.CablesItem.NominalCrossSection + "," + ci.CablesItem.ColorCode + "," + ci.CablesItem.ProductInformation1 + "," + ci.CablesItem.ProductInformation2 + "," + ci.CablesItem.ContactPin + "," + ci.CablesItem.CoreColorCode + "," + ci.CablesItem.CoreColorCode + "," + ci.CablesItem.PartNo1 + "," + ci.CablesItem.PartNo2 + "," + ci.CablesItem.MolexOrderNo + "," + ci.CablesItem.MolexPinsetNo + "," + ci.CablesItem.TicoPartNo;
                 thisundoitem.CommandFriendlyName = "update cables database";
 
                 //add in the undo list
@@ -101,7 +103,7 @@ namespace AldaVio.Find
 
                 //create new redo item
                 RedosItem thisredoitem = new RedosItem();
-                thisredoitem.CommandString = "updatecablesdb " + ci.identifier + " ~ " + ci.CablesItem.Tag + "," + ci.CablesItem.Type + "," + ci.CablesItem.Comment1 + "," + ci.CablesItem.Comment2 + "," + ci.CablesItem.NominalCrossSection + "," + ci.CablesItem.ColorCode + "," + ci.CablesItem.ProductInformation1 + "," + ci.CablesItem.ProductInformation2 + "," + ci.CablesItem.ContactPin + "," + ci.CablesItem.CoreColorCode + "," + ci.CablesItem.CoreColorCode + "," + ci.CablesItem.PartNo1 + "," + ci.CablesItem.PartNo2 + "," + ci.CablesItem.MolexOrderNo + "," + ci.CablesItem.MolexPinsetNo + "," + ci.CablesItem.TicoPartNo;
+                thisredoitem.CommandString = "updatecablesdb " + ci.identifier + " ~ " + tag + "," + ci.CablesItem.Type + "," + c1 + "," + c2 + "," + ci.CablesItem.NominalCrossSection + "," + ci.CablesItem.ColorCode + "," + ci.CablesItem.ProductInformation1 + "," + ci.CablesItem.ProductInformation2 + "," + ci.CablesItem.ContactPin + "," + ci.CablesItem.CoreColorCode + "," + ci.CablesItem.CoreColorCode + "," + ci.CablesItem.PartNo1 + "," + ci.CablesItem.PartNo2 + "," + ci.CablesItem.MolexOrderNo + "," + ci.CablesItem.MolexPinsetNo + "," + ci.CablesItem.TicoPartNo;
                 thisredoitem.CommandFriendlyName = "update cables database";
 
                 //add in the redo list
@@ -124,7 +126,7 @@ namespace AldaVio.Find
         #region " Method FindAndReplaceInSystemsGrid "
         public static void FindAndReplaceInSystemsGrid(Workspace ws, SystemItem si, string searchString, string replaceString)
         {
-            if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmProject")
+            if (ws.ActiveForm == null || ws.ActiveForm.MdiParent == null || ws.ActiveForm.MdiParent.GetType().Name != "frmMain")
             {
                 return;
             }
@@ -143,14 +145,14 @@ namespace AldaVio.Find
                 //create new undo item
                 UndosItem thisundoitem = new UndosItem();
                 //store the command string (undo instruction)
-                thisundoitem.CommandString = "updatesystemsdb " + si.identifier + " ~ " + tag + "," + description;
+                thisundoitem.CommandString = "updatesystemsdb " + si.identifier + " ~ " + si.SystemsItem.Tag + "," + si.SystemsItem.Description;
                 thisundoitem.CommandFriendlyName = "update systems database";
                 //add in the undo list
                 frm.UndosList.Add(thisundoitem);
 
                 //create new redo item
                 RedosItem thisredoitem = new RedosItem();
-                thisredoitem.CommandString = "updatesystemsdb " + si.identifier + " ~ " + si.SystemsItem.Tag + "," + si.SystemsItem.Description;
+                thisredoitem.CommandString = "updatesystemsdb " + si.identifier + " ~ " + tag + "," + description;
                 thisredoitem.CommandFriendlyName = "update systems database";
                 //add in the redo list
                 frm.RedosList.Add(thisredoitem);
