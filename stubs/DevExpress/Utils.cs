@@ -92,6 +92,9 @@ namespace DevExpress.Utils
         public KeyShortcut(Keys key) { Key = key; }
         public Keys Key { get; }
         public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None);
+        // a shortcut compared with keys: its key (no shortcut is Keys.None)
+        public static bool operator ==(KeyShortcut shortcut, Keys keys) => (shortcut?.Key ?? Keys.None) == keys;
+        public static bool operator !=(KeyShortcut shortcut, Keys keys) => !(shortcut == keys);
     }
 
     public class ImageCollection : Component, ISupportInitialize

@@ -432,6 +432,17 @@ namespace DevExpress.XtraBars
                 c.TextUpdate += (s, e) => { if (!_syncing) EditValue = c.Text; };
                 t = c;
             }
+            else if (_edit is RepositoryItemButtonEdit be && be.GetType() == typeof(RepositoryItemButtonEdit))
+            {
+                // the editor's buttons as the items of a drop-down: a click on one presses that button
+                var d = new ToolStripDropDownButton { Text = Caption };
+                foreach (var b in be.Buttons)
+                {
+                    var button = b;
+                    if (button.Visible) d.DropDownItems.Add(button.DisplayText, button.Image, (s, e) => be.RaiseButton(this, button));
+                }
+                t = d;
+            }
             else if (_edit is RepositoryItemCheckEdit)
             {
                 var m = new ToolStripMenuItem { CheckOnClick = true };

@@ -1943,6 +1943,22 @@ namespace AldaVio.Forms
             this.ribbonPageLibrary.Text = "Bibliothek";
             this.ribbonControl1.Pages.Add(this.ribbonPageLibrary);
             // 
+            // ribbonPageLists: Listen, the list windows of the open project
+            // 
+            this.ribbonPageLists = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupLists = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.AddProjectListItem("Kabel nach Zeichnung", "CABLESBYDRAWING");
+            this.AddProjectListItem("Kabel nach Gerät", "CABLESBYEQUIPMENT");
+            this.AddProjectListItem("Systeme nach Zeichnung", "SYSTEMSBYDRAWING");
+            this.AddProjectListItem("Kabel ohne Zeichnung", "UNASSIGNEDCABLES");
+            this.AddProjectListItem("Systeme ohne Zeichnung", "UNASSIGNEDSYSTEMS");
+            this.ribbonPageGroupLists.Name = "ribbonPageGroupLists";
+            this.ribbonPageGroupLists.Text = "Projektlisten";
+            this.ribbonPageLists.Groups.Add(this.ribbonPageGroupLists);
+            this.ribbonPageLists.Name = "ribbonPageLists";
+            this.ribbonPageLists.Text = "Listen";
+            this.ribbonControl1.Pages.Add(this.ribbonPageLists);
+            // 
             // file items
             // 
             this.barButtonItem80.Caption = "Neu";

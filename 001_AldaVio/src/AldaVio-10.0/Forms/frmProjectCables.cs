@@ -4,7 +4,7 @@ namespace AldaVio.Forms
     using System.Windows.Forms;
     using VectorDraw.Professional;
     using VectorDraw.Professional.vdObjects;
-    using ProjectDAL7.DAL;
+    using AldaVio.ProjectFile.DAL;
     using System.ComponentModel;
     using VectorDraw.Professional.Dialogs;
     using EntitySpaces.DynamicQuery;
@@ -12,9 +12,8 @@ namespace AldaVio.Forms
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraReports.UI;
-    using AldaVio.VectorDraw.Utilities;
     using AldaVio.ObjectData;
-    using GlobalDAL.UDT;
+    using AldaVio.Statics;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.Data;
 

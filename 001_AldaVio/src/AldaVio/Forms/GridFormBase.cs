@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using DevExpress.XtraBars;
+using AldaVio.HelperClasses;
+using AldaVio.ObjectData;
+using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.Forms
 {
@@ -32,6 +37,12 @@ namespace AldaVio.Forms
         public DevExpress.XtraGrid.Views.Grid.GridView View
         {
             get { return gridView1; }
+        }
+
+        /// <summary>The logger that the window's trace messages go to: the window's type</summary>
+        public string AttachedLogger
+        {
+            get { return GetType().Name; }
         }
 
         /// <summary>Whether the window has answered the request for help itself</summary>
@@ -97,6 +108,30 @@ namespace AldaVio.Forms
         /// <summary>Called when a hyperlink of the grid is clicked</summary>
         public virtual void OnRepositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
         {
+        }
+        #endregion
+
+        #region Data
+        /// <summary>
+        /// Applies the user's rights to the window: its grid can be edited only with the permission to write
+        /// </summary>
+        protected void LoadPermissions()
+        {
+            PermissionsValues permissions = PermissionsVerifications.PermissionsCheck(null, null, Program.MainWorkSpace);
+            gridView1.OptionsBehavior.Editable = permissions.AllowWritePermission;
+        }
+
+        /// <summary>
+        /// Adds to each drawing of the collection the project's cables drawn in it (whose SheetName is the drawing's name)
+        /// </summary>
+        protected void AddMoreUserFieldsToCollectionData(DrawingCollection drawings)
+        {
+            List<Cables> cables = CableOP.LoadProjectCables(drawings.Project).ToList();
+            foreach (DrawingItem drawing in drawings)
+            {
+                drawing.Cables.Clear();
+                drawing.Cables.AddRange(cables.Where(c => c.SheetName == drawing.DrawingName).OrderBy(c => c.Number));
+            }
         }
         #endregion
 

@@ -26,6 +26,14 @@ namespace AldaVio.Statics
         }
 
         /// <summary>
+        /// Shows the window's help as a popup at the screen point: the window's title and the help topic it is under
+        /// </summary>
+        public static void ShowPopupHelp(Form form, System.Drawing.Point position)
+        {
+            Help.ShowPopup(form, form.Text + " (" + form.GetType().Name + ")", position);
+        }
+
+        /// <summary>
         /// Asks the user a question; true when the answer is Yes
         /// </summary>
         public static bool AskQ(string question, string caption)

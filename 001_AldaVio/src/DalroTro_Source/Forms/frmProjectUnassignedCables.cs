@@ -25,7 +25,7 @@ using AldaVio.Forms.Utils;
 
 namespace AldaVio.Forms
 {
-    public class frmProjectUnassignedCables : GridFormBase, ICommandExecutor, INeedsRefresh
+    public partial class frmProjectUnassignedCables : GridFormBase, ICommandExecutor, INeedsRefresh
     {
         private Workspace ws;
         private System.ComponentModel.IContainer components = null;

@@ -11,6 +11,14 @@ namespace AldaVio
         {
             Gibraltar.Agent.Log.Debug(text);
         }
+
+        /// <summary>
+        /// Writes a trace message of a window to the program's log, under the window's logger
+        /// </summary>
+        public static void Trace(string text, string logger)
+        {
+            Gibraltar.Agent.Log.Verbose(logger + ": " + text);
+        }
     }
 
     public enum AccessModifiers { Read }

@@ -2,7 +2,7 @@ using AldaVio.Controls.Actions;
 
 namespace AldaVio.Forms
 {
-    public class frmProjectSystemsByDrawing : GridFormBase, AldaVio.Interfaces.IReadOnlyForm, AldaVio.Interfaces.INeedsRefresh
+    public partial class frmProjectSystemsByDrawing : GridFormBase, AldaVio.Interfaces.IReadOnlyForm, AldaVio.Interfaces.INeedsRefresh
     {
         private Workspace _workspace;
         private System.ComponentModel.IContainer components;
@@ -11,6 +11,7 @@ namespace AldaVio.Forms
 
         public frmProjectSystemsByDrawing(Workspace ws)
         {
+            _workspace = ws;
             InitializeComponent();
 
             BringToFront();
@@ -44,6 +45,8 @@ namespace AldaVio.Forms
 
         private void InitializeComponent()
         {
+            this.Name = "frmProjectSystemsByDrawing";
+            this.Text = "Projektsysteme nach Zeichnung";
         }
 
         #endregion

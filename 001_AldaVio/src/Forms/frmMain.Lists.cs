@@ -1,0 +1,63 @@
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+
+namespace AldaVio.Forms
+{
+    // The main window's page Listen: the list windows of the open project (the grids on GridFormBase).
+    public partial class frmMain
+    {
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageLists;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupLists;
+
+        /// <summary>Adds a button for the list window of the tag to the page Listen</summary>
+        private void AddProjectListItem(string caption, string tag)
+        {
+            BarButtonItem item = new BarButtonItem();
+            item.Caption = caption;
+            item.Name = "bbiList" + tag;
+            item.Tag = tag;
+            item.ItemClick += new ItemClickEventHandler(this.OnProjectListItemClick);
+            this.ribbonControl1.Items.Add(item);
+            this.ribbonPageGroupLists.ItemLinks.Add(item);
+        }
+
+        /// <summary>Opens the list window of the item's tag inside the main window, with the open project's data</summary>
+        private void OnProjectListItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (_Application.ProjectFileName == null)
+            {
+                return;
+            }
+            Form list = CreateProjectList(e.Item.Tag as string);
+            if (list != null)
+            {
+                ShowMdiForm(list, true);
+            }
+        }
+
+        /// <summary>The list window of the tag, filled with the open project's data</summary>
+        internal Form CreateProjectList(string tag)
+        {
+            switch (tag)
+            {
+                case "CABLESBYDRAWING":
+                    return new frmProjectCablesByDrawing(_Application);
+                case "CABLESBYEQUIPMENT":
+                    return new frmProjectCablesByEquipment(_Application);
+                case "SYSTEMSBYDRAWING":
+                    frmProjectSystemsByDrawing systems = new frmProjectSystemsByDrawing(_Application);
+                    systems.NeedsRefresh();
+                    return systems;
+                case "UNASSIGNEDCABLES":
+                    frmProjectUnassignedCables unassignedCables = new frmProjectUnassignedCables(_Application);
+                    unassignedCables.Execute();
+                    return unassignedCables;
+                case "UNASSIGNEDSYSTEMS":
+                    frmProjectUnassignedSystems unassignedSystems = new frmProjectUnassignedSystems(_Application);
+                    unassignedSystems.Execute();
+                    return unassignedSystems;
+            }
+            return null;
+        }
+    }
+}

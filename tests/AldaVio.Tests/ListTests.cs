@@ -1,0 +1,63 @@
+// The list windows of the main window's page Listen, opened on a project with a few systems and cables.
+using System.Linq;
+using System.Windows.Forms;
+using AldaVio.Forms;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    public class ListTests
+    {
+        // the main window with a project: RACK-01 and RACK-02 placed in the drawing Plan and joined by the drawn cable
+        // C-1, PUMP-01 in no drawing, C-2 drawn in none
+        internal static frmMain ProjectWithLists(string name, out Workspace ws)
+        {
+            var main = DrawingWindowTests.MainWindowWithProject(name, out ws);
+            var systems = ws.DataAccess.SystemsCollection;
+            foreach (string sys in new[] { "RACK-01", "RACK-02", "PUMP-01" })
+                systems.AddNew().SysName = sys;
+            systems.Save();
+            var cables = ws.DataAccess.CablesCollection;
+            var drawn = cables.AddNew();
+            drawn.Number = "C-1";
+            drawn.FromSys = "RACK-01";
+            drawn.ToSys = "RACK-02";
+            drawn.SheetName = "Plan";
+            var loose = cables.AddNew();
+            loose.Number = "C-2";
+            loose.FromSys = "RACK-02";
+            loose.ToSys = "PUMP-01";
+            cables.Save();
+            DrawingWindowTests.DrawingFile(ws, "Plan", d => DrawingWindowTests.Cabinets(d, ("RACK-01", 0, 0), ("RACK-02", 100, 0)));
+            return main;
+        }
+
+        // clicks the item of the page Listen and gives the list window it opened
+        internal static GridFormBase Open(frmMain main, string tag)
+        {
+            main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => (i.Tag as string) == tag).PerformClick();
+            return (GridFormBase)main.ActiveMdiChild;
+        }
+
+        // the rows of the window's grid, the cells of each joined by spaces
+        internal static string[] Rows(GridFormBase list)
+        {
+            return list.GridControl.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).Where(v => v != null && v.ToString() != ""))).ToArray();
+        }
+
+        [Fact]
+        public void TheListsOfThePageListenShowTheProjectsCablesAndSystemsByDrawingAndThoseInNone()
+        {
+            var main = ProjectWithLists("Listenhafen", out Workspace ws);
+
+            Assert.Equal(new[] { "Plan C-1 RACK-01 RACK-02" }, Rows(Open(main, "CABLESBYDRAWING")));
+            Assert.Equal(new[] { "Plan C-1 RACK-01 RACK-02" }, Rows(Open(main, "CABLESBYEQUIPMENT")));
+            Assert.Equal(new[] { "Plan RACK-01", "Plan RACK-02" }, Rows(Open(main, "SYSTEMSBYDRAWING")));
+            Assert.Equal(new[] { "C-2 RACK-02 PUMP-01" }, Rows(Open(main, "UNASSIGNEDCABLES")));
+            Assert.Equal(new[] { "PUMP-01" }, Rows(Open(main, "UNASSIGNEDSYSTEMS")));
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+    }
+}
