@@ -598,9 +598,19 @@ namespace EntitySpaces.Core
     }
 
     [Serializable]
-    public abstract class esEntityCollection<T> : esEntityCollectionBase, IEnumerable<T> where T : esEntity, new()
+    public abstract class esEntityCollection<T> : esEntityCollectionBase, IEnumerable<T>, ITypedList where T : esEntity, new()
     {
         internal override esEntity NewEntity() { return new T(); }
+
+        // the entity's properties that a grid shows as columns: its own, not those of the EntitySpaces classes or its query
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            var shown = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>()
+                .Where(p => p.ComponentType.Assembly != typeof(esEntity).Assembly && !typeof(esDynamicQuery).IsAssignableFrom(p.PropertyType));
+            return new PropertyDescriptorCollection(shown.ToArray());
+        }
+
+        public string GetListName(PropertyDescriptor[] listAccessors) { return typeof(T).Name; }
 
         public T this[int index] { get { return (T)Visible[index]; } }
 

@@ -56,6 +56,10 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { "Plan RACK-01", "Plan RACK-02" }, Rows(Open(main, "SYSTEMSBYDRAWING")));
             Assert.Equal(new[] { "C-2 RACK-02 PUMP-01" }, Rows(Open(main, "UNASSIGNEDCABLES")));
             Assert.Equal(new[] { "PUMP-01" }, Rows(Open(main, "UNASSIGNEDSYSTEMS")));
+            Assert.Equal(new[] { "Plan Plan.vdml 2 1" }, Rows(Open(main, "DRAWINGS")).Select(r => string.Join(" ", r.Split(' ').Where((w, i) => i != 2 && i != 3))).ToArray());
+            new AldaVio.HelperClasses.SysUIDDB(ws).GetNext("RACK-");
+            Assert.Equal(new[] { "1 RACK- 1" }, Rows(Open(main, "NEXTNUMBERS")));
+            Assert.Empty(Rows(Open(main, "NAMEDPATHS")));
             ws.WQP_Close(false);
             main.Dispose();
         }

@@ -1,3 +1,4 @@
+using AldaVio.Delegates;
 using AldaVio.ProjectFileFunctions;
 
 namespace AldaVio
@@ -11,6 +12,20 @@ namespace AldaVio
         public ProjectLocatorFile ActiveProject
         {
             get { return CurrentProjectLocation; }
+        }
+
+        /// <summary>
+        /// Raised when the project's drawings are to be listed again
+        /// </summary>
+        public event WCGenericEventHandler RefreshDrawingsGrid;
+
+        /// <summary>
+        /// Has the drawings lists list the project's drawings again
+        /// </summary>
+        public void OnRefreshDrawingsGrid(WCGenericEventArgs ea)
+        {
+            if (RefreshDrawingsGrid != null)
+                RefreshDrawingsGrid(this, ea);
         }
     }
 }

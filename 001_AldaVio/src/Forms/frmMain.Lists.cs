@@ -32,6 +32,10 @@ namespace AldaVio.Forms
             if (list != null)
             {
                 ShowMdiForm(list, true);
+                if (list is frmDrawingsGrid)
+                {
+                    _Application.OnRefreshDrawingsGrid(new AldaVio.Delegates.WCGenericEventArgs());
+                }
             }
         }
 
@@ -56,6 +60,12 @@ namespace AldaVio.Forms
                     frmProjectUnassignedSystems unassignedSystems = new frmProjectUnassignedSystems(_Application);
                     unassignedSystems.Execute();
                     return unassignedSystems;
+                case "DRAWINGS":
+                    return new frmDrawingsGrid(_Application);
+                case "NAMEDPATHS":
+                    return new frmNamedPathsGrid(_Application);
+                case "NEXTNUMBERS":
+                    return new frmNextNumbersGrid(_Application);
             }
             return null;
         }

@@ -1952,6 +1952,9 @@ namespace AldaVio.Forms
             this.AddProjectListItem("Systeme nach Zeichnung", "SYSTEMSBYDRAWING");
             this.AddProjectListItem("Kabel ohne Zeichnung", "UNASSIGNEDCABLES");
             this.AddProjectListItem("Systeme ohne Zeichnung", "UNASSIGNEDSYSTEMS");
+            this.AddProjectListItem("Zeichnungen", "DRAWINGS");
+            this.AddProjectListItem("Benannte Pfade", "NAMEDPATHS");
+            this.AddProjectListItem("Nächste Nummern", "NEXTNUMBERS");
             this.ribbonPageGroupLists.Name = "ribbonPageGroupLists";
             this.ribbonPageGroupLists.Text = "Projektlisten";
             this.ribbonPageLists.Groups.Add(this.ribbonPageGroupLists);

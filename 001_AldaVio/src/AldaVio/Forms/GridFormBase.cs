@@ -45,6 +45,9 @@ namespace AldaVio.Forms
             get { return GetType().Name; }
         }
 
+        /// <summary>The program's help file that the window's help opens</summary>
+        protected string m_strHelpFile = Program.MainWorkSpace == null ? null : Program.MainWorkSpace.HelpFileLocation;
+
         /// <summary>Whether the window has answered the request for help itself</summary>
         public bool HelpRequestedHandled { get; set; }
         #endregion
@@ -134,6 +137,20 @@ namespace AldaVio.Forms
             }
         }
         #endregion
+
+        /// <summary>
+        /// Has the main window show the page of the given ribbon; with none, its own first page
+        /// </summary>
+        protected void requestActiveUI(DevExpress.XtraBars.Ribbon.RibbonControl ui)
+        {
+            Workspace ws = Program.MainWorkSpace;
+            if (ws == null || ws.MainForm == null)
+            {
+                return;
+            }
+            DevExpress.XtraBars.Ribbon.RibbonControl ribbon = ws.MainForm.TheRibbon;
+            ribbon.SelectedPage = ui != null ? ui.SelectedPage : ribbon.Pages.Count > 0 ? ribbon.Pages[0] : null;
+        }
 
         #region Designer
         private System.ComponentModel.IContainer components;

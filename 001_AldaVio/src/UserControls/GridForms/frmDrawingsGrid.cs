@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ProjectDAL;
+using AldaVio.ProjectFile.DAL;
 using AldaVio.Forms.WireGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;

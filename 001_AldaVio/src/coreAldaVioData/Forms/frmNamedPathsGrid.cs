@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using ProjectDAL7;
+using AldaVio.ProjectFile.DAL;
 using AldaVio.DataSources;
 using AldaVio.Exceptions;
 using AldaVio.Logic;
@@ -22,6 +22,8 @@ namespace AldaVio.Forms
 
 		public frmNamedPathsGrid(Workspace ws)
 		{
+			m_ws = ws;
+			InitializeComponent();
 		}
 
 		protected override void OnHelpRequested(HelpEventArgs hevent)
@@ -30,6 +32,7 @@ namespace AldaVio.Forms
 
 		private void frmNamedPathsGrid_Load(object sender, EventArgs e)
 		{
+			this.gridControl1.DataSource = m_ws.DataAccess.NamedPathsCollection;
 		}
 
 		private System.ComponentModel.IContainer components;
@@ -57,6 +60,9 @@ namespace AldaVio.Forms
 		[System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
 		{
+			this.Name = "frmNamedPathsGrid";
+			this.Text = "Benannte Pfade";
+			this.Load += new System.EventHandler(this.frmNamedPathsGrid_Load);
 		}
 	}
 }

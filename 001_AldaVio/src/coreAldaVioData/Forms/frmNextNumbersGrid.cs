@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using ProjectDAL7;
 using AldaVio.DataSources;
 using AldaVio.Exceptions;
 using AldaVio.Logic;
@@ -34,6 +33,8 @@ namespace AldaVio.Forms
 
 		public frmNextNumbersGrid(Workspace ws)
 		{
+			m_ws = ws;
+			InitializeComponent();
 		}
 
 		protected override void OnHelpRequested(HelpEventArgs hevent)
@@ -50,6 +51,7 @@ namespace AldaVio.Forms
 
 		private void frmNextNumbersGrid_Load(object sender, EventArgs e)
 		{
+			NeedsRefresh();
 		}
 
 		private void m_nextNumbersChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
@@ -58,6 +60,9 @@ namespace AldaVio.Forms
 
 		public void NeedsRefresh()
 		{
+			m_nextNumbers = new NextNumbersCollection(m_ws.CurrentProjectConnection);
+			m_nextNumbers.LoadAll();
+			this.gridControl1.DataSource = m_nextNumbers;
 		}
 
 		[System.Diagnostics.DebuggerStepThrough()]
@@ -77,6 +82,9 @@ namespace AldaVio.Forms
 		[System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
 		{
+			this.Name = "frmNextNumbersGrid";
+			this.Text = "Nächste Nummern";
+			this.Load += new System.EventHandler(this.frmNextNumbersGrid_Load);
 		}
 	}
 }
