@@ -605,7 +605,28 @@ namespace DevExpress.XtraGrid.Views.Base
         public int DataRowCount => RowCount;
         public int SelectedRowsCount => GetSelectedRows().Length;
         public bool ActiveFilterEnabled { get; set; } = true;
-        public string FindFilterText { get; private set; }
+        string _findFilter;
+        // shows only the rows that hold the text in one of their cells (all rows for none)
+        public string FindFilterText
+        {
+            get => _findFilter;
+            set
+            {
+                _findFilter = value;
+                var g = GridControl;
+                if (g == null) return;
+                var cm = g.DataSource != null && g.BindingContext != null ? g.BindingContext[g.DataSource, g.DataMember] as CurrencyManager : null;
+                cm?.SuspendBinding();
+                foreach (DataGridViewRow r in g.Rows)
+                {
+                    if (r.IsNewRow) continue;
+                    bool shown = string.IsNullOrEmpty(value);
+                    foreach (DataGridViewCell c in r.Cells) if (!shown && Convert.ToString(c.FormattedValue).IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0) shown = true;
+                    r.Visible = shown;
+                }
+                cm?.ResumeBinding();
+            }
+        }
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;

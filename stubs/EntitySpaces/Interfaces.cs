@@ -9,6 +9,21 @@ namespace EntitySpaces.Interfaces
 {
     public enum esDataRowState { Unchanged, Added, Modified, Deleted }
 
+    // the row states under their older name
+    public static class esRowState
+    {
+        public const esDataRowState Unchanged = esDataRowState.Unchanged;
+        public const esDataRowState Added = esDataRowState.Added;
+        public const esDataRowState Modified = esDataRowState.Modified;
+        public const esDataRowState Deleted = esDataRowState.Deleted;
+    }
+
+    // a data source over rows that a query or collection gave: its result set
+    public class esDataSource
+    {
+        public System.Data.DataSet ResultSet { get; set; }
+    }
+
     public enum esSqlAccessType { DynamicSQL, StoredProcedure, DynamicSql = DynamicSQL }
 
     [Serializable]

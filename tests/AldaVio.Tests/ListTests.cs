@@ -63,5 +63,27 @@ namespace AldaVio.Tests
             ws.WQP_Close(false);
             main.Dispose();
         }
+
+        [Fact]
+        public void TheProjectCablesGridSavesTheCablesEditedInItToTheProjectDatabase()
+        {
+            var main = ProjectWithLists("Kabelhafen", out Workspace ws);
+            string file = ws.ProjectFileName;
+            var grid = (frmProjectCablesGrid)Open(main, "CABLES");
+            Assert.Equal(2, grid.View.RowCount);
+
+            int row = Enumerable.Range(0, 2).Single(r => (string)grid.View.GetRowCellValue(r, "Number") == "C-2");
+            grid.View.SetRowCellValue(row, "Number", "C-20");
+            grid.View.SetRowCellValue(row, "Cable", "NYY-J 5x2,5");
+            grid.barCheckItemSave.PerformClick();
+            Assert.True(grid.Enabled);
+
+            ws.WQP_Close(false);
+            ws.WQP_Open(file);
+            var saved = ws.DataAccess.CablesCollection.Single(c => c.Number == "C-20");
+            Assert.Equal(new[] { "RACK-02", "PUMP-01", "NYY-J 5x2,5" }, new[] { saved.FromSys, saved.ToSys, saved.Cable });
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
     }
 }

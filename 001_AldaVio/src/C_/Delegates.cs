@@ -8,7 +8,7 @@ using EntitySpaces.Core;
 
 namespace AldaVio.Delegates
 {
-    public class WCGenericEventArgs : EventArgs
+    public partial class WCGenericEventArgs : EventArgs
     {
         private string key;
         private string value;

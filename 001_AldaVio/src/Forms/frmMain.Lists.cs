@@ -44,6 +44,8 @@ namespace AldaVio.Forms
         {
             switch (tag)
             {
+                case "CABLES":
+                    return new frmProjectCablesGrid(_Application);
                 case "CABLESBYDRAWING":
                     return new frmProjectCablesByDrawing(_Application);
                 case "CABLESBYEQUIPMENT":

@@ -1947,6 +1947,7 @@ namespace AldaVio.Forms
             // 
             this.ribbonPageLists = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroupLists = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.AddProjectListItem("Kabel", "CABLES");
             this.AddProjectListItem("Kabel nach Zeichnung", "CABLESBYDRAWING");
             this.AddProjectListItem("Kabel nach Gerät", "CABLESBYEQUIPMENT");
             this.AddProjectListItem("Systeme nach Zeichnung", "SYSTEMSBYDRAWING");

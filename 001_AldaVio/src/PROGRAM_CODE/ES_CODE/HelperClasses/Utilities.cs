@@ -14,5 +14,15 @@ namespace AldaVio.HelperClasses
         public enum RenameSysNameResults
         {
         }
+
+        /// <summary>
+        /// Locks the form against input while a long job runs, or unlocks it when it is locked; true when it is locked now.
+        /// </summary>
+        public bool LockUI(System.Windows.Forms.Form form)
+        {
+            form.Enabled = !form.Enabled;
+            form.Cursor = form.Enabled ? System.Windows.Forms.Cursors.Default : System.Windows.Forms.Cursors.WaitCursor;
+            return !form.Enabled;
+        }
     }
 }
