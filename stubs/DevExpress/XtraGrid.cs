@@ -67,6 +67,25 @@ namespace DevExpress.XtraGrid
         public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public new object DataSource { get => base.DataSource; set { base.DataSource = value; (MainView as ColumnView)?.OnDataSourceChanged(); } }
+        // the Delete key deletes the selected rows as the grid of .NET does: each is first put to UserDeletingRow, which may keep it
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyCode == Keys.Delete ? DeleteSelectedRows() : base.ProcessDataGridViewKey(e);
+        bool DeleteSelectedRows()
+        {
+            if (!AllowUserToDeleteRows || IsCurrentCellInEditMode) return false;
+            var rows = new List<DataGridViewRow>();
+            foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(r);
+            rows.Sort((a, b) => b.Index.CompareTo(a.Index));
+            foreach (var r in rows)
+            {
+                var e = new DataGridViewRowCancelEventArgs(r);
+                OnUserDeletingRow(e);
+                if (e.Cancel) continue;
+                if (base.DataSource != null && BindingContext?[base.DataSource, DataMember] is CurrencyManager cm) cm.RemoveAt(r.Index);
+                else Rows.Remove(r);
+                OnUserDeletedRow(new DataGridViewRowEventArgs(r));
+            }
+            return true;
+        }
         public void BeginInit() { }
         public void EndInit() => (MainView as ColumnView)?.SyncColumns();
         public void ForceInitialize() => EndInit();

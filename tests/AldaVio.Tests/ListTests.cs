@@ -65,7 +65,7 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void TheProjectCablesGridSavesTheCablesEditedInItToTheProjectDatabase()
+        public void TheProjectCablesGridSavesTheCablesEditedAndDeletedInItToTheProjectDatabase()
         {
             var main = ProjectWithLists("Kabelhafen", out Workspace ws);
             string file = ws.ProjectFileName;
@@ -78,10 +78,50 @@ namespace AldaVio.Tests
             grid.barCheckItemSave.PerformClick();
             Assert.True(grid.Enabled);
 
+            // a cable deleted from the grid is asked about first: No keeps it, Yes deletes it
+            foreach (string answer in new[] { "btnCancel", "btnOk" })
+            {
+                int first = Enumerable.Range(0, grid.View.RowCount).Single(r => (string)grid.View.GetRowCellValue(r, "Number") == "C-1");
+                grid.GridControl.CurrentCell = grid.GridControl.Rows[first].Cells[0];
+                grid.GridControl.Rows[first].Selected = true;
+                using (new Dialogs(d => { ((Button)d.Controls.Find(answer, true).Single()).PerformClick(); return DialogResult.None; }))
+                {
+                    typeof(DataGridView).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid.GridControl, new object[] { new KeyEventArgs(Keys.Delete) });
+                }
+                Assert.Equal(answer == "btnCancel" ? 2 : 1, grid.View.RowCount);
+            }
+            grid.barCheckItemSave.PerformClick();
+
             ws.WQP_Close(false);
             ws.WQP_Open(file);
-            var saved = ws.DataAccess.CablesCollection.Single(c => c.Number == "C-20");
+            var saved = ws.DataAccess.CablesCollection.Single();
             Assert.Equal(new[] { "RACK-02", "PUMP-01", "NYY-J 5x2,5" }, new[] { saved.FromSys, saved.ToSys, saved.Cable });
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ARevisionSavedInTheRevisionEditorIsReadBackFromTheProject()
+        {
+            var main = DrawingWindowTests.MainWindowWithProject("Revisionshafen", out Workspace ws);
+            string file = ws.ProjectFileName;
+            using (new Dialogs(d =>
+            {
+                d.Controls.Find("RevisionDescriptionTextEdit", true).Single().Text = "Rev. B";
+                d.Controls.Find("DescriptionMemoEdit", true).Single().Text = "Kabel C-2 verlegt";
+                ((FormEditBase)d).ribbonControl1.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Speichern").PerformClick();
+                return d.DialogResult == DialogResult.OK ? DialogResult.None : DialogResult.Abort;
+            }))
+            {
+                main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => (i.Tag as string) == "NEWREVISION").PerformClick();
+            }
+
+            ws.WQP_Close(false);
+            ws.WQP_Open(file);
+            var revision = ws.DataAccess.ProjectRevisionsCollections.Single();
+            Assert.Equal(new[] { "Rev. B", "Kabel C-2 verlegt", System.Environment.UserName }, new[] { revision.RevisionDescription, revision.Description, revision.SavedBy });
+            Assert.Equal(System.DateTime.Today, revision.DateCreated.Value.Date);
             ws.WQP_Close(false);
             main.Dispose();
         }

@@ -9,7 +9,7 @@ using EntitySpaces.Core;
 
 namespace AldaVio
 {
-    public class FormEditBase : DevExpress.XtraBars.Ribbon.RibbonForm
+    public partial class FormEditBase : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         public FormEditBase()
         {

@@ -404,6 +404,8 @@ namespace AldaVio.Dialogs
 			this.Controls.Add(this.dataLayoutControl);
 			this.Name = "frmEditProjectRevision";
 			this.ReallyCancel = true;
+			this.Load += new EventHandler(this.frmEditProjectRevision_Load);
+			this.Shown += new EventHandler(this.frmEditProjectRevision_Shown);
 			((ISupportInitialize)this.dataLayoutControl).EndInit();
 			this.dataLayoutControl.ResumeLayout(false);
 			((ISupportInitialize)this.dateModifiedTextEdit.Properties).EndInit();

@@ -1,5 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using AldaVio.Dialogs;
+using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.Forms
 {
@@ -8,6 +10,8 @@ namespace AldaVio.Forms
     {
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageLists;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupLists;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupProject;
+        private BarButtonItem bbiNewRevision;
 
         /// <summary>Adds a button for the list window of the tag to the page Listen</summary>
         private void AddProjectListItem(string caption, string tag)
@@ -19,6 +23,36 @@ namespace AldaVio.Forms
             item.ItemClick += new ItemClickEventHandler(this.OnProjectListItemClick);
             this.ribbonControl1.Items.Add(item);
             this.ribbonPageGroupLists.ItemLinks.Add(item);
+        }
+
+        /// <summary>
+        /// Opens the revision editor on a new revision of the open project (saved by the user, created now, its texts
+        /// empty and in no vault), and writes it to the project database when the editor saves it
+        /// </summary>
+        private void OnNewRevisionItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (_Application.ProjectFileName == null)
+            {
+                return;
+            }
+            ProjectRevisionsCollection revisions = new ProjectRevisionsCollection(_Application.CurrentProjectConnection);
+            ProjectRevisions revision = revisions.AddNew();
+            revision.Description = string.Empty;
+            revision.RevisionDescription = string.Empty;
+            revision.VaultLocation = string.Empty;
+            revision.VaultState = string.Empty;
+            revision.SavedBy = AldaVio.BLL.Login.Username;
+            revision.DateCreated = System.DateTime.Now;
+            revision.DateModified = revision.DateCreated;
+            revision.Locked = 0;
+            using (frmEditProjectRevision editor = new frmEditProjectRevision(_Application))
+            {
+                editor.Collection = revisions;
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    revisions.Save();
+                }
+            }
         }
 
         /// <summary>Opens the list window of the item's tag inside the main window, with the open project's data</summary>

@@ -1959,6 +1959,17 @@ namespace AldaVio.Forms
             this.ribbonPageGroupLists.Name = "ribbonPageGroupLists";
             this.ribbonPageGroupLists.Text = "Projektlisten";
             this.ribbonPageLists.Groups.Add(this.ribbonPageGroupLists);
+            this.ribbonPageGroupProject = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.bbiNewRevision = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiNewRevision.Caption = "Neue Revision";
+            this.bbiNewRevision.Name = "bbiNewRevision";
+            this.bbiNewRevision.Tag = "NEWREVISION";
+            this.bbiNewRevision.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewRevisionItemClick);
+            this.ribbonControl1.Items.Add(this.bbiNewRevision);
+            this.ribbonPageGroupProject.ItemLinks.Add(this.bbiNewRevision);
+            this.ribbonPageGroupProject.Name = "ribbonPageGroupProject";
+            this.ribbonPageGroupProject.Text = "Projekt";
+            this.ribbonPageLists.Groups.Add(this.ribbonPageGroupProject);
             this.ribbonPageLists.Name = "ribbonPageLists";
             this.ribbonPageLists.Text = "Listen";
             this.ribbonControl1.Pages.Add(this.ribbonPageLists);

@@ -33,6 +33,33 @@ namespace AldaVio
             string text;
             return xlate.TR(Texts.TryGetValue(id, out text) ? text : id);
         }
+
+        /// <summary>
+        /// The text of the dialogs' common word in the user's language
+        /// </summary>
+        public string GetString(eString id)
+        {
+            return xlate.TR(Words[id]);
+        }
+
+        private static readonly Dictionary<eString, string> Words = new Dictionary<eString, string>
+        {
+            { eString.message, "Message" },
+            { eString.Yes, "Yes" },
+            { eString.No, "No" },
+            { eString.Help, "Help" },
+        };
+    }
+
+    /// <summary>
+    /// The words that the dialogs share, by which LanguageManager gives them
+    /// </summary>
+    public enum eString
+    {
+        message,
+        Yes,
+        No,
+        Help
     }
 
     /// <summary>

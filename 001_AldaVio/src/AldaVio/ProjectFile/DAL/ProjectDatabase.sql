@@ -279,6 +279,14 @@ CREATE TABLE IF NOT EXISTS ProjectInfo (
 
 CREATE TABLE IF NOT EXISTS ProjectRevisions (
     GUID guid,
+    Description nvarchar(255),
+    RevisionDescription nvarchar(255),
+    SavedBy nvarchar(255),
+    DateCreated datetime,
+    DateModified datetime,
+    VaultLocation nvarchar(255),
+    VaultState nvarchar(255),
+    Locked integer,
     PRIMARY KEY (GUID)
 );
 

@@ -60,6 +60,62 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemGuid(ProjectRevisionsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.GUID); }
 		}
 
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Description
+		{
+			get { return base.GetSystemString(ProjectRevisionsMetadata.ColumnNames.Description); }
+			set { if (base.SetSystemString(ProjectRevisionsMetadata.ColumnNames.Description, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.Description); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string RevisionDescription
+		{
+			get { return base.GetSystemString(ProjectRevisionsMetadata.ColumnNames.RevisionDescription); }
+			set { if (base.SetSystemString(ProjectRevisionsMetadata.ColumnNames.RevisionDescription, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.RevisionDescription); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string SavedBy
+		{
+			get { return base.GetSystemString(ProjectRevisionsMetadata.ColumnNames.SavedBy); }
+			set { if (base.SetSystemString(ProjectRevisionsMetadata.ColumnNames.SavedBy, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.SavedBy); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual DateTime? DateCreated
+		{
+			get { return base.GetSystemDateTime(ProjectRevisionsMetadata.ColumnNames.DateCreated); }
+			set { if (base.SetSystemDateTime(ProjectRevisionsMetadata.ColumnNames.DateCreated, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.DateCreated); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual DateTime? DateModified
+		{
+			get { return base.GetSystemDateTime(ProjectRevisionsMetadata.ColumnNames.DateModified); }
+			set { if (base.SetSystemDateTime(ProjectRevisionsMetadata.ColumnNames.DateModified, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.DateModified); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string VaultLocation
+		{
+			get { return base.GetSystemString(ProjectRevisionsMetadata.ColumnNames.VaultLocation); }
+			set { if (base.SetSystemString(ProjectRevisionsMetadata.ColumnNames.VaultLocation, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.VaultLocation); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string VaultState
+		{
+			get { return base.GetSystemString(ProjectRevisionsMetadata.ColumnNames.VaultState); }
+			set { if (base.SetSystemString(ProjectRevisionsMetadata.ColumnNames.VaultState, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.VaultState); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual int? Locked
+		{
+			get { return base.GetSystemInt32(ProjectRevisionsMetadata.ColumnNames.Locked); }
+			set { if (base.SetSystemInt32(ProjectRevisionsMetadata.ColumnNames.Locked, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.Locked); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -186,11 +242,27 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "GUID": return this.GUID;
+				case "Description": return this.Description;
+				case "RevisionDescription": return this.RevisionDescription;
+				case "SavedBy": return this.SavedBy;
+				case "DateCreated": return this.DateCreated;
+				case "DateModified": return this.DateModified;
+				case "VaultLocation": return this.VaultLocation;
+				case "VaultState": return this.VaultState;
+				case "Locked": return this.Locked;
 				default: return null;
 			}
 		}
 
 		public esQueryItem GUID { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
+		public esQueryItem Description { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.Description, esSystemType.String); } }
+		public esQueryItem RevisionDescription { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.RevisionDescription, esSystemType.String); } }
+		public esQueryItem SavedBy { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.SavedBy, esSystemType.String); } }
+		public esQueryItem DateCreated { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.DateCreated, esSystemType.DateTime); } }
+		public esQueryItem DateModified { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.DateModified, esSystemType.DateTime); } }
+		public esQueryItem VaultLocation { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.VaultLocation, esSystemType.String); } }
+		public esQueryItem VaultState { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.VaultState, esSystemType.String); } }
+		public esQueryItem Locked { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.Locked, esSystemType.Int32); } }
 
 		#endregion
 	}
@@ -270,6 +342,22 @@ namespace AldaVio.ProjectFile.DAL
 
 			col = new esColumnMetadata("GUID", 0, typeof(System.Guid), esSystemType.Guid);
 			col.PropertyName = "GUID"; col.IsInPrimaryKey = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("Description", 1, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Description"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("RevisionDescription", 2, typeof(System.String), esSystemType.String);
+			col.PropertyName = "RevisionDescription"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("SavedBy", 3, typeof(System.String), esSystemType.String);
+			col.PropertyName = "SavedBy"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("DateCreated", 4, typeof(System.DateTime), esSystemType.DateTime);
+			col.PropertyName = "DateCreated"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("DateModified", 5, typeof(System.DateTime), esSystemType.DateTime);
+			col.PropertyName = "DateModified"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("VaultLocation", 6, typeof(System.String), esSystemType.String);
+			col.PropertyName = "VaultLocation"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("VaultState", 7, typeof(System.String), esSystemType.String);
+			col.PropertyName = "VaultState"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Locked", 8, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "Locked"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -298,6 +386,14 @@ namespace AldaVio.ProjectFile.DAL
 		public class ColumnNames
 		{
 			public const string GUID = "GUID";
+			public const string Description = "Description";
+			public const string RevisionDescription = "RevisionDescription";
+			public const string SavedBy = "SavedBy";
+			public const string DateCreated = "DateCreated";
+			public const string DateModified = "DateModified";
+			public const string VaultLocation = "VaultLocation";
+			public const string VaultState = "VaultState";
+			public const string Locked = "Locked";
 		}
 		#endregion
 
@@ -306,6 +402,14 @@ namespace AldaVio.ProjectFile.DAL
 		public class PropertyNames
 		{
 			public const string GUID = "GUID";
+			public const string Description = "Description";
+			public const string RevisionDescription = "RevisionDescription";
+			public const string SavedBy = "SavedBy";
+			public const string DateCreated = "DateCreated";
+			public const string DateModified = "DateModified";
+			public const string VaultLocation = "VaultLocation";
+			public const string VaultState = "VaultState";
+			public const string Locked = "Locked";
 		}
 		#endregion
 
@@ -350,6 +454,14 @@ namespace AldaVio.ProjectFile.DAL
 				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
 
 				meta.AddTypeMap("GUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("Description", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RevisionDescription", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SavedBy", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DateCreated", new esTypeMap("datetime", "System.DateTime"));
+				meta.AddTypeMap("DateModified", new esTypeMap("datetime", "System.DateTime"));
+				meta.AddTypeMap("VaultLocation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("VaultState", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Locked", new esTypeMap("int", "System.Int32"));
 
 				meta.Source = "ProjectRevisions";
 				meta.Destination = "ProjectRevisions";

@@ -29,6 +29,8 @@ namespace AldaVio.Forms
     /// </summary>
     public class GridFormExEx : GridFormBase
     {
+        private bool? deleteAnswerForAll;
+
         #region Constructors
         public GridFormExEx()
         {
@@ -147,6 +149,35 @@ namespace AldaVio.Forms
             gridView1.FocusedColumn = gridView1.Columns.ColumnByFieldName("ConditionerLibItemId");
         }
 
+        /// <summary>
+        /// Asks before a record is deleted from the grid (frmValidateDeletion); with "apply to all" the answer holds for
+        /// the other records deleted with it
+        /// </summary>
+        private void gridControl1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
+        {
+            if (deleteAnswerForAll.HasValue)
+            {
+                e.Cancel = !deleteAnswerForAll.Value;
+                return;
+            }
+            using (AldaVio.Dialogs.frmValidateDeletion validate = new AldaVio.Dialogs.frmValidateDeletion(Program.MainWorkSpace))
+            {
+                validate.MessageText = "Soll der Datensatz " + (e.Row.Index + 1) + " gelöscht werden?";
+                bool delete = validate.ShowDialog(this) == DialogResult.Yes;
+                if (validate.ApplyToAll)
+                {
+                    deleteAnswerForAll = delete;
+                }
+                e.Cancel = !delete;
+            }
+        }
+
+        // a new delete asks again
+        private void gridControl1_KeyDown(object sender, KeyEventArgs e)
+        {
+            deleteAnswerForAll = null;
+        }
+
         private void barCheckItemSave_ItemClick(object sender, ItemClickEventArgs e)
         {
             Save();
@@ -255,6 +286,9 @@ namespace AldaVio.Forms
             this.pageGroupEdit.Text = "Bearbeiten";
             this.ribbonPage1.Groups.Add(this.pageGroupEdit);
             this.gridView1.OptionsBehavior.Editable = true;
+            this.gridControl1.AllowUserToDeleteRows = true;
+            this.gridControl1.UserDeletingRow += new DataGridViewRowCancelEventHandler(this.gridControl1_UserDeletingRow);
+            this.gridControl1.KeyDown += new KeyEventHandler(this.gridControl1_KeyDown);
             this.ResumeLayout(false);
         }
         #endregion
