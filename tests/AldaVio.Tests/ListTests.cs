@@ -65,6 +65,24 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheOrphansListsShowTheCablesWithoutASystemAtAnEndAndTheSystemsNoCableReaches()
+        {
+            var main = ProjectWithLists("Waisenhafen", out Workspace ws);
+            ws.DataAccess.SystemsCollection.AddNew().SysName = "LEER-01";
+            ws.DataAccess.SystemsCollection.Save();
+            var cable = ws.DataAccess.CablesCollection.AddNew();
+            cable.Number = "C-3";
+            cable.FromSys = "RACK-01";
+            cable.ToSys = "ALT-09";
+            ws.DataAccess.CablesCollection.Save();
+
+            Assert.Equal(new[] { "C-3 RACK-01 ALT-09 Nach" }, Rows(Open(main, "ORPHANEDCABLES")));
+            Assert.Equal(new[] { "LEER-01" }, Rows(Open(main, "ORPHANEDSYSTEMS")));
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void TheProjectCablesGridSavesTheCablesEditedAndDeletedInItToTheProjectDatabase()
         {
             var main = ProjectWithLists("Kabelhafen", out Workspace ws);

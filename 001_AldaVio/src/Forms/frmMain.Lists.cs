@@ -96,6 +96,10 @@ namespace AldaVio.Forms
                     frmProjectUnassignedSystems unassignedSystems = new frmProjectUnassignedSystems(_Application);
                     unassignedSystems.Execute();
                     return unassignedSystems;
+                case "ORPHANEDCABLES":
+                    return new frmProjectOrphanedCables(_Application);
+                case "ORPHANEDSYSTEMS":
+                    return new frmProjectOrphanedSystems(_Application);
                 case "DRAWINGS":
                     return new frmDrawingsGrid(_Application);
                 case "NAMEDPATHS":

@@ -1953,6 +1953,8 @@ namespace AldaVio.Forms
             this.AddProjectListItem("Systeme nach Zeichnung", "SYSTEMSBYDRAWING");
             this.AddProjectListItem("Kabel ohne Zeichnung", "UNASSIGNEDCABLES");
             this.AddProjectListItem("Systeme ohne Zeichnung", "UNASSIGNEDSYSTEMS");
+            this.AddProjectListItem("Verwaiste Kabel", "ORPHANEDCABLES");
+            this.AddProjectListItem("Verwaiste Systeme", "ORPHANEDSYSTEMS");
             this.AddProjectListItem("Zeichnungen", "DRAWINGS");
             this.AddProjectListItem("Benannte Pfade", "NAMEDPATHS");
             this.AddProjectListItem("Nächste Nummern", "NEXTNUMBERS");

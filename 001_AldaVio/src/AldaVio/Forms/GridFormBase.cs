@@ -152,6 +152,111 @@ namespace AldaVio.Forms
             ribbon.SelectedPage = ui != null ? ui.SelectedPage : ribbon.Pages.Count > 0 ? ribbon.Pages[0] : null;
         }
 
+        #region Layout and buttons
+        /// <summary>The behaviour options of the window's grid view</summary>
+        protected DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior optionsBehavior
+        {
+            get { return gridView1.OptionsBehavior; }
+        }
+
+        /// <summary>The columns the grid shows: field name, caption, whether visible and width</summary>
+        protected System.Data.DataTable GetColumnInfo()
+        {
+            System.Data.DataTable columns = new System.Data.DataTable("Columns");
+            columns.Columns.Add("FieldName");
+            columns.Columns.Add("Caption");
+            columns.Columns.Add("Visible", typeof(bool));
+            columns.Columns.Add("Width", typeof(int));
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
+            {
+                columns.Rows.Add(column.FieldName, column.Caption, column.Visible, column.Width);
+            }
+            return columns;
+        }
+
+        /// <summary>How the grid is sorted</summary>
+        protected DevExpress.XtraGrid.Columns.GridColumnSortInfo[] GetSortInfo()
+        {
+            return gridView1.SortInfo.ToArray();
+        }
+
+        /// <summary>The options of the grid's view: whether it shows its group panel and row indicator, and can be edited</summary>
+        protected System.Data.DataTable GetGridInfo()
+        {
+            System.Data.DataTable grid = new System.Data.DataTable("Grid");
+            grid.Columns.Add("ShowGroupPanel", typeof(bool));
+            grid.Columns.Add("ShowIndicator", typeof(bool));
+            grid.Columns.Add("Editable", typeof(bool));
+            grid.Rows.Add(gridView1.OptionsView.ShowGroupPanel, gridView1.OptionsView.ShowIndicator, gridView1.OptionsBehavior.Editable);
+            return grid;
+        }
+
+        /// <summary>The looks of the grid's rows and column headers</summary>
+        protected DevExpress.Utils.AppearanceObject[] GetStyles()
+        {
+            return new[] { gridView1.Appearance.Row, gridView1.Appearance.HeaderPanel };
+        }
+
+        /// <summary>
+        /// Makes the view the window's grid view, laid out by the tables: its columns, sorting, grouping, options and looks
+        /// </summary>
+        protected void LoadFromDataTable(System.Data.DataTable columns, DevExpress.XtraGrid.Columns.GridColumnSortInfo[] sortInfo, System.Data.DataTable grid,
+            DevExpress.XtraGrid.Columns.GridColumnSortInfo[] groupInfo, DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.Utils.AppearanceObject[] styles)
+        {
+            gridControl1.MainView = view;
+            gridView1 = view;
+            foreach (System.Data.DataRow row in columns.Rows)
+            {
+                DevExpress.XtraGrid.Columns.GridColumn column = view.Columns.AddVisible((string)row["FieldName"], (string)row["Caption"]);
+                column.Visible = (bool)row["Visible"];
+                column.Width = (int)row["Width"];
+            }
+            view.SortInfo.ClearAndAddRange(sortInfo.Concat(groupInfo).Where(i => i.Column != null && view.Columns.ColumnByFieldName(i.Column.FieldName) != null).Distinct().ToArray());
+            if (grid.Rows.Count > 0)
+            {
+                view.OptionsView.ShowGroupPanel = (bool)grid.Rows[0]["ShowGroupPanel"];
+                view.OptionsView.ShowIndicator = (bool)grid.Rows[0]["ShowIndicator"];
+                view.OptionsBehavior.Editable = (bool)grid.Rows[0]["Editable"];
+            }
+            if (styles.Length > 1)
+            {
+                view.Appearance.Row.Assign(styles[0]);
+                view.Appearance.HeaderPanel.Assign(styles[1]);
+            }
+        }
+
+        /// <summary>Puts a button of the name (its Tag) on the window's button bar, with its hint and image</summary>
+        protected void ShowButton(string name, bool visible, string hint, System.Drawing.Image image)
+        {
+            repositoryItemGridButtons.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, name)
+            {
+                Tag = name,
+                Visible = visible,
+                ToolTip = hint,
+                Image = image
+            });
+        }
+
+        /// <summary>Shows the window's button bar once its buttons are on it</summary>
+        protected void FinalizeButtons()
+        {
+            barGridButtons.Visibility = repositoryItemGridButtons.Buttons.Any(b => b.Visible) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            ribbonControl1.ForceInitialize();
+        }
+
+        /// <summary>The number of rows selected in the grid</summary>
+        protected int NumSelectedGridRows()
+        {
+            return gridView1.SelectedRowsCount;
+        }
+
+        /// <summary>Turns the hints of the grid's cells on or off</summary>
+        protected void ToggleGridHints()
+        {
+            gridControl1.ShowCellToolTips = !gridControl1.ShowCellToolTips;
+        }
+        #endregion
+
         #region Designer
         private System.ComponentModel.IContainer components;
         public DevExpress.XtraGrid.GridControl gridControl1;
@@ -166,6 +271,8 @@ namespace AldaVio.Forms
         public BarButtonItem bbiTool3;
         public BarButtonItem bbiTool4;
         public BarButtonItem bbiImport;
+        public BarEditItem barGridButtons;
+        public DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemGridButtons;
 
         protected override void Dispose(bool disposing)
         {
@@ -186,6 +293,8 @@ namespace AldaVio.Forms
             this.bbiTool3 = new BarButtonItem();
             this.bbiTool4 = new BarButtonItem();
             this.bbiImport = new BarButtonItem();
+            this.barGridButtons = new BarEditItem();
+            this.repositoryItemGridButtons = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.repositoryItemHyperLinkEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit();
@@ -205,9 +314,15 @@ namespace AldaVio.Forms
             this.bbiTool3.ItemClick += new ItemClickEventHandler(this.bbiTool3_ItemClick);
             this.bbiTool4.ItemClick += new ItemClickEventHandler(this.bbiTool4_ItemClick);
             this.bbiImport.ItemClick += new ItemClickEventHandler(this.bbiImport_ItemClick);
-            this.ribbonControl1.Items.AddRange(new BarItem[] { this.bsiTools, this.bbiTool1, this.bbiTool2, this.bbiTool3, this.bbiTool4, this.bbiImport });
+            this.repositoryItemGridButtons.Buttons.Clear();
+            this.barGridButtons.Caption = "Auswahl";
+            this.barGridButtons.Edit = this.repositoryItemGridButtons;
+            this.barGridButtons.Visibility = BarItemVisibility.Never;
+            this.ribbonControl1.RepositoryItems.Add(this.repositoryItemGridButtons);
+            this.ribbonControl1.Items.AddRange(new BarItem[] { this.bsiTools, this.bbiTool1, this.bbiTool2, this.bbiTool3, this.bbiTool4, this.bbiImport, this.barGridButtons });
             this.pageGroupTools.ItemLinks.Add(this.bsiTools);
             this.pageGroupTools.ItemLinks.Add(this.bbiImport);
+            this.pageGroupTools.ItemLinks.Add(this.barGridButtons);
             this.pageGroupTools.Text = "Tools";
             this.ribbonPage1.Groups.Add(this.pageGroupTools);
             this.ribbonPage1.Text = "Liste";

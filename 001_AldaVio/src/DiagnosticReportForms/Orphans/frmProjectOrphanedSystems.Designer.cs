@@ -6,14 +6,13 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using AldaVio.Utilities;
-using AldaVio.Settings;
+using AldaVio.HelperClasses;
 
 #pragma warning disable 1591
 
 namespace AldaVio.Forms
 {
-	public class frmProjectOrphanedSystems : AldaVio.Forms.GridFormBase, AldaVio.Interfaces.INeedsRefresh
+	public partial class frmProjectOrphanedSystems : AldaVio.Forms.GridFormBase, AldaVio.Interfaces.INeedsRefresh
 	{
 		private Workspace ws_;
 		private System.ComponentModel.IContainer components = null;
@@ -96,6 +95,7 @@ namespace AldaVio.Forms
 			this.Name = "frmProjectOrphanedSystems";
 			this.Text = "Orphaned Specifications Found";
 			this.Shown += new System.EventHandler(this.frmProjectOrphanedSystems_Shown);
+			this.repositoryItemGridButtons.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.gridButton_ButtonClick);
 			this.gridView1.OptionsView.ShowIndicator = false;
 			this.gridControl1.ShowOnlyPredefinedDetails = true;
 		}
