@@ -66,7 +66,17 @@ namespace DevExpress.XtraGrid
         public object MenuManager { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public new object DataSource { get => base.DataSource; set { base.DataSource = value; (MainView as ColumnView)?.OnDataSourceChanged(); } }
+        public new object DataSource
+        {
+            get => base.DataSource;
+            set
+            {
+                base.DataSource = value;
+                (MainView as ColumnView)?.OnDataSourceChanged();
+                // a binding source given its data later: the main view binds its columns to the data's fields and the rows are bound again
+                if (value is BindingSource bs) bs.DataSourceChanged += (s, e) => { if (base.DataSource != bs) return; (MainView as ColumnView)?.OnDataSourceChanged(); base.DataSource = null; base.DataSource = bs; };
+            }
+        }
         // the Delete key deletes the selected rows as the grid of .NET does: each is first put to UserDeletingRow, which may keep it
         protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyCode == Keys.Delete ? DeleteSelectedRows() : base.ProcessDataGridViewKey(e);
         bool DeleteSelectedRows()
@@ -743,7 +753,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void SyncColumns()
         {
             var g = GridControl;
-            if (g == null || _update > 0) return;
+            if (g == null || _update > 0 || g.MainView != this) return; // only the grid's main view lays out its columns
             ApplyOptions();
             g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             if (Columns.Count == 0) { g.AutoGenerateColumns = true; return; }

@@ -42,7 +42,12 @@ namespace AldaVio.Tests
         // the rows of the window's grid, the cells of each joined by spaces
         internal static string[] Rows(GridFormBase list)
         {
-            return list.GridControl.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+            return Rows(list.GridControl);
+        }
+
+        internal static string[] Rows(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value).Where(v => v != null && v.ToString() != ""))).ToArray();
         }
 

@@ -59,6 +59,41 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheSystemNameErrorListShowsTheSystemsThatShareANameAndSaysWhenThereAreNone()
+        {
+            var main = DrawingWindowTests.MainWindowWithProject("Namenhafen", out Workspace ws);
+            var systems = ws.DataAccess.SystemsCollection;
+            systems.AddNew().SysName = "RACK-01";
+            systems.Save();
+
+            string[] Check()
+            {
+                string[] rows = null;
+                using (var dialogs = new Dialogs(d =>
+                {
+                    if (d is AldaVio.Dialogs.frmSysNameErrorCheck)
+                    {
+                        for (int i = 0; i < 100 && !d.Visible; i++)
+                            Application.DoEvents();
+                        rows = ListTests.Rows((DevExpress.XtraGrid.GridControl)d.Controls.Find("gridControl", true).Single());
+                    }
+                    return DialogResult.Cancel;
+                }))
+                {
+                    main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => (i.Tag as string) == "SYSNAMECHECK").PerformClick();
+                    return dialogs.Shown.Where(t => t == "There aren't any errors!").Concat(rows).ToArray();
+                }
+            }
+
+            Assert.Equal(new[] { "There aren't any errors!" }, Check());
+            systems.AddNew().SysName = "RACK-01";
+            systems.Save();
+            Assert.Equal(new[] { "RACK-01", "RACK-01" }, Check());
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void ADrawnCableIsNumberedAfterTheHighestNumberOfTheProjectInItsForm()
         {
             var main = DrawingWindowTests.MainWindowWithProject("Westkai", out Workspace ws);

@@ -12,6 +12,7 @@ namespace AldaVio.Forms
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupLists;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupProject;
         private BarButtonItem bbiNewRevision;
+        private BarButtonItem bbiSysNameCheck;
 
         /// <summary>Adds a button for the list window of the tag to the page Listen</summary>
         private void AddProjectListItem(string caption, string tag)
@@ -52,6 +53,19 @@ namespace AldaVio.Forms
                 {
                     revisions.Save();
                 }
+            }
+        }
+
+        /// <summary>Lists the system-name errors of the open project in the error list</summary>
+        private void OnSysNameCheckItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (_Application.ProjectFileName == null)
+            {
+                return;
+            }
+            using (frmSysNameErrorCheck errors = new frmSysNameErrorCheck(_Application))
+            {
+                errors.ShowDialog(this);
             }
         }
 

@@ -1969,6 +1969,13 @@ namespace AldaVio.Forms
             this.bbiNewRevision.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewRevisionItemClick);
             this.ribbonControl1.Items.Add(this.bbiNewRevision);
             this.ribbonPageGroupProject.ItemLinks.Add(this.bbiNewRevision);
+            this.bbiSysNameCheck = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiSysNameCheck.Caption = "Systemnamen prüfen";
+            this.bbiSysNameCheck.Name = "bbiSysNameCheck";
+            this.bbiSysNameCheck.Tag = "SYSNAMECHECK";
+            this.bbiSysNameCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSysNameCheckItemClick);
+            this.ribbonControl1.Items.Add(this.bbiSysNameCheck);
+            this.ribbonPageGroupProject.ItemLinks.Add(this.bbiSysNameCheck);
             this.ribbonPageGroupProject.Name = "ribbonPageGroupProject";
             this.ribbonPageGroupProject.Text = "Projekt";
             this.ribbonPageLists.Groups.Add(this.ribbonPageGroupProject);

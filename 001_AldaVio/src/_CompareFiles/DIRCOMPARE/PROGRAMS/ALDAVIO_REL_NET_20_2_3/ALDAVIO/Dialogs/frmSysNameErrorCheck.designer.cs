@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using ProjectDAL7;
+using AldaVio.ProjectFile.DAL;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
@@ -26,7 +26,6 @@ using AldaVio.Prompts;
 using VectorDraw.Professional.vdColors;
 using VectorDraw.Generics;
 using EntitySpaces.Core;
-using static VectorDraw.Professional.Constants;
 using VectorDraw.Geometry;
 using AldaVio.Helpers;
 using System.Security.Policy;
@@ -105,7 +104,7 @@ namespace AldaVio.Dialogs
                 col.OptionsFilter.FilterPopupMode = DevExpress.XtraGrid.Columns.FilterPopupMode.CheckedList;
 
             }
-            if (MessageBox.Show("There aren't any errors!", "Errors", MessageBoxButtons.OK) == DialogResult.OK)
+            if (this.errorBindingSource.Count == 0 && MessageBox.Show("There aren't any errors!", "Errors", MessageBoxButtons.OK) == DialogResult.OK)
             {
                 return;
             }
