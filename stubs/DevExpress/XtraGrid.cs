@@ -735,7 +735,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && !(value is Image)) { e.Value = text; e.FormattingApplied = true; }
         }
         bool IsBound(GridColumn col) => GridControl?.Columns.Count > 0 && DataGridColumn(col) is DataGridViewColumn c && !string.IsNullOrEmpty(c.DataPropertyName);
-        internal GridColumn ColumnOf(int index) { foreach (var p in _map) if (p.Value.Index == index) return p.Key; return null; }
+        internal GridColumn ColumnOf(int index)
+        {
+            foreach (var p in _map) if (p.Value.Index == index) return p.Key;
+            var g = GridControl;
+            return g != null && index >= 0 && index < g.Columns.Count && !string.IsNullOrEmpty(g.Columns[index].DataPropertyName) ? FieldColumn(g.Columns[index].DataPropertyName) : null;
+        }
+        // the column that stands for a field of the data when the view lays out none of its own (its columns come from the data)
+        readonly Dictionary<string, GridColumn> _fieldColumns = new Dictionary<string, GridColumn>();
+        GridColumn FieldColumn(string field) => _fieldColumns.TryGetValue(field, out var c) ? c : (_fieldColumns[field] = new GridColumn { FieldName = field, Caption = field, Name = "col" + field });
         internal DataGridViewColumn DataGridColumn(GridColumn col) => _map.TryGetValue(col, out var c) ? c : null;
         internal void OnDataSourceChanged() { _unbound.Clear(); SyncColumns(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         void ApplyOptions()
@@ -840,7 +848,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
-        public void SetRowCellValue(int rowHandle, string fieldName, object value) { var c = Columns.ColumnByFieldName(fieldName); if (c != null) SetRowCellValue(rowHandle, c, value); else { WriteField(GetRow(rowHandle), fieldName, value); GridControl?.InvalidateRow(rowHandle); } }
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            var c = Columns.ColumnByFieldName(fieldName);
+            if (c != null) { SetRowCellValue(rowHandle, c, value); return; }
+            c = FieldColumn(fieldName);
+            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, c, value));
+            WriteField(GetRow(rowHandle), fieldName, value);
+            GridControl?.InvalidateRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, c, value));
+        }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             if (column == null) return;

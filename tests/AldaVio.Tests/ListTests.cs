@@ -96,6 +96,12 @@ namespace AldaVio.Tests
             Assert.Equal(2, grid.View.RowCount);
 
             int row = Enumerable.Range(0, 2).Single(r => (string)grid.View.GetRowCellValue(r, "Number") == "C-2");
+            // a number that another cable has is put to the user, who has a new one given
+            using (new Dialogs(d => { ((CheckBox)d.Controls.Find("chkNewNumber", true).Single()).Checked = true; return DialogResult.None; }))
+            {
+                grid.View.SetRowCellValue(row, "Number", "C-1");
+            }
+            Assert.Equal("C-2", grid.View.GetRowCellValue(row, "Number"));
             grid.View.SetRowCellValue(row, "Number", "C-20");
             grid.View.SetRowCellValue(row, "Cable", "NYY-J 5x2,5");
             grid.barCheckItemSave.PerformClick();

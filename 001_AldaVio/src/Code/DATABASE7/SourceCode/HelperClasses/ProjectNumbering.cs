@@ -79,7 +79,7 @@ namespace AldaVio.HelperClasses
                 return;
 
             Regex digits = new Regex(@"\d+$");
-            List<string> used = this.ws.DataAccess.CablesCollection.Where(c => c != cable && !string.IsNullOrEmpty(c.Number)).Select(c => c.Number).ToList();
+            List<string> used = this.ws.DataAccess.CablesCollection.Where(c => c != cable && (c.CableGuid == null || c.CableGuid != cable.CableGuid) && !string.IsNullOrEmpty(c.Number)).Select(c => c.Number).ToList();
             string next = used.Where(n => digits.IsMatch(n)).OrderBy(n => long.Parse(digits.Match(n).Value)).LastOrDefault() ?? string.Empty;
             Match match = digits.Match(next);
             cable.Number = (match.Success ? next.Substring(0, match.Index) : next) + new SysNameHelper(this.ws).GetNewNumber(next, @"\d+$");
@@ -97,7 +97,7 @@ namespace AldaVio.HelperClasses
                 return;
 
             List<CableNoInfo> duplicates = new List<CableNoInfo>();
-            foreach (Cables other in this.ws.DataAccess.CablesCollection.Where(c => c != cable && c.Number == cable.Number))
+            foreach (Cables other in this.ws.DataAccess.CablesCollection.Where(c => c != cable && (c.CableGuid == null || c.CableGuid != cable.CableGuid) && c.Number == cable.Number))
             {
                 CableNoInfo info = new CableNoInfo(other.Number, other.FromSys, other.ToSys, other.FromPort, other.ToPort, AvailableStatus.Error);
                 info.pk = other.CableGuid.GetValueOrDefault();

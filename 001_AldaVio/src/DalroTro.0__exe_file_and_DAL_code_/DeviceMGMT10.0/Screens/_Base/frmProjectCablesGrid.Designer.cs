@@ -59,6 +59,7 @@ namespace AldaVio.Forms
 			// 
 			this.bindingSource1.DataSource = this._cableCollection;
 			this.gridControl1.DataSource = this.bindingSource1;
+			this.gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView1_CellValueChanged);
 			// 
 			// frmProjectCablesGrid
 			// 
