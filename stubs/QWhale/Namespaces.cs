@@ -1,4 +1,4 @@
-// Stand-in for QWhale: namespaces that the program imports but takes no type from; each holds one internal marker so that it exists.
+// Stand-in for QWhale: namespaces that the program imports but takes no type from (each holds one internal marker so that it exists), and the editor's prompt.
 namespace QWhale { internal static class NamespaceMarker { } }
 namespace QWhale.Editor { internal static class NamespaceMarker { } }
 
