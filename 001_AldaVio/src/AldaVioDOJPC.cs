@@ -115,6 +115,7 @@ namespace AldaVio
             CommandLineArgs = args;
             _settings = new Settings(this);
             QueryReportDataSource += Workspace_QueryReportDataSource;
+            new AldaVio.HelperClasses.ProjectNumbering(this);
         }
 
         public static Workspace GetWorkSpace(string[] args)

@@ -66,8 +66,37 @@ namespace DevExpress.XtraGrid
         public object MenuManager { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        // a source that is only enumerable is shown through a BindingSource, which lists its items
-        public new object DataSource { get => base.DataSource; set { base.DataSource = value is IEnumerable && !(value is IList) && !(value is IListSource) ? new BindingSource(value, null) : value; (_main as ColumnView)?.OnDataSourceChanged(); } }
+        public new object DataSource
+        {
+            get => base.DataSource;
+            set
+            {
+                // a source that is only enumerable is shown through a BindingSource, which lists its items
+                base.DataSource = value is IEnumerable && !(value is IList) && !(value is IListSource) ? new BindingSource(value, null) : value;
+                (MainView as ColumnView)?.OnDataSourceChanged();
+                // a binding source given its data later: the main view binds its columns to the data's fields and the rows are bound again
+                if (value is BindingSource bs) bs.DataSourceChanged += (s, e) => { if (base.DataSource != bs) return; (MainView as ColumnView)?.OnDataSourceChanged(); base.DataSource = null; base.DataSource = bs; };
+            }
+        }
+        // the Delete key deletes the selected rows as the grid of .NET does: each is first put to UserDeletingRow, which may keep it
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyCode == Keys.Delete ? DeleteSelectedRows() : base.ProcessDataGridViewKey(e);
+        bool DeleteSelectedRows()
+        {
+            if (!AllowUserToDeleteRows || IsCurrentCellInEditMode) return false;
+            var rows = new List<DataGridViewRow>();
+            foreach (DataGridViewRow r in SelectedRows) if (!r.IsNewRow) rows.Add(r);
+            rows.Sort((a, b) => b.Index.CompareTo(a.Index));
+            foreach (var r in rows)
+            {
+                var e = new DataGridViewRowCancelEventArgs(r);
+                OnUserDeletingRow(e);
+                if (e.Cancel) continue;
+                if (base.DataSource != null && BindingContext?[base.DataSource, DataMember] is CurrencyManager cm) cm.RemoveAt(r.Index);
+                else Rows.Remove(r);
+                OnUserDeletedRow(new DataGridViewRowEventArgs(r));
+            }
+            return true;
+        }
         public void BeginInit() { }
         public void EndInit() => (MainView as ColumnView)?.SyncColumns();
         public void ForceInitialize() => EndInit();
@@ -548,7 +577,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowFooterItems { get; set; } = true;
         public bool ShowGroupSortMenu { get; set; } = true;
         public bool ShowSummaryItemMenu { get; set; } = true;
-        public int SummaryItemMenuShowCount { get; set; }
+        public bool SummaryItemMenuShowCount { get; set; }
     }
     public class ColumnViewOptionsPrint
     {
@@ -640,7 +669,28 @@ namespace DevExpress.XtraGrid.Views.Base
         public int DataRowCount => RowCount;
         public int SelectedRowsCount => GetSelectedRows().Length;
         public bool ActiveFilterEnabled { get; set; } = true;
-        public string FindFilterText { get; private set; }
+        string _findFilter;
+        // shows only the rows that hold the text in one of their cells (all rows for none)
+        public string FindFilterText
+        {
+            get => _findFilter;
+            set
+            {
+                _findFilter = value;
+                var g = GridControl;
+                if (g == null) return;
+                var cm = g.DataSource != null && g.BindingContext != null ? g.BindingContext[g.DataSource, g.DataMember] as CurrencyManager : null;
+                cm?.SuspendBinding();
+                foreach (DataGridViewRow r in g.Rows)
+                {
+                    if (r.IsNewRow) continue;
+                    bool shown = string.IsNullOrEmpty(value);
+                    foreach (DataGridViewCell c in r.Cells) if (!shown && Convert.ToString(c.FormattedValue).IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0) shown = true;
+                    r.Visible = shown;
+                }
+                cm?.ResumeBinding();
+            }
+        }
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
@@ -737,7 +787,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && !(value is Image)) { e.Value = text; e.FormattingApplied = true; }
         }
         bool IsBound(GridColumn col) => GridControl?.Columns.Count > 0 && DataGridColumn(col) is DataGridViewColumn c && !string.IsNullOrEmpty(c.DataPropertyName);
-        internal GridColumn ColumnOf(int index) { foreach (var p in _map) if (p.Value.Index == index) return p.Key; return null; }
+        internal GridColumn ColumnOf(int index)
+        {
+            foreach (var p in _map) if (p.Value.Index == index) return p.Key;
+            var g = GridControl;
+            return g != null && index >= 0 && index < g.Columns.Count && !string.IsNullOrEmpty(g.Columns[index].DataPropertyName) ? FieldColumn(g.Columns[index].DataPropertyName) : null;
+        }
+        // the column that stands for a field of the data when the view lays out none of its own (its columns come from the data)
+        readonly Dictionary<string, GridColumn> _fieldColumns = new Dictionary<string, GridColumn>();
+        GridColumn FieldColumn(string field) => _fieldColumns.TryGetValue(field, out var c) ? c : (_fieldColumns[field] = new GridColumn { FieldName = field, Caption = field, Name = "col" + field });
         internal DataGridViewColumn DataGridColumn(GridColumn col) => _map.TryGetValue(col, out var c) ? c : null;
         internal void OnDataSourceChanged() { _unbound.Clear(); SyncColumns(); DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         void ApplyOptions()
@@ -755,7 +813,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void SyncColumns()
         {
             var g = GridControl;
-            if (g == null || _update > 0) return;
+            if (g == null || _update > 0 || g.MainView != this) return; // only the grid's main view lays out its columns
             ApplyOptions();
             g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             if (Columns.Count == 0) { g.AutoGenerateColumns = true; return; }
@@ -846,7 +904,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
-        public void SetRowCellValue(int rowHandle, string fieldName, object value) { var c = Columns.ColumnByFieldName(fieldName); if (c != null) SetRowCellValue(rowHandle, c, value); else { WriteField(GetRow(rowHandle), fieldName, value); GridControl?.InvalidateRow(rowHandle); } }
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            var c = Columns.ColumnByFieldName(fieldName);
+            if (c != null) { SetRowCellValue(rowHandle, c, value); return; }
+            c = FieldColumn(fieldName);
+            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, c, value));
+            WriteField(GetRow(rowHandle), fieldName, value);
+            GridControl?.InvalidateRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, c, value));
+        }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             if (column == null) return;

@@ -16,7 +16,7 @@ using AldaVio.UserControls;
 
 namespace AldaVio.Forms
 {
-    public class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm, AldaVio.Interfaces.IGlobalDrawingSettingsChanged, AldaVio.Interfaces.IRibbonControlForm
+    public partial class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm, AldaVio.Interfaces.IGlobalDrawingSettingsChanged, AldaVio.Interfaces.IRibbonControlForm
     {
         #region Events
 
@@ -2100,6 +2100,46 @@ namespace AldaVio.Forms
             this.ribbonPageLibrary.Name = "ribbonPageLibrary";
             this.ribbonPageLibrary.Text = "Bibliothek";
             this.ribbonControl1.Pages.Add(this.ribbonPageLibrary);
+            // 
+            // ribbonPageLists: Listen, the list windows of the open project
+            // 
+            this.ribbonPageLists = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupLists = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.AddProjectListItem("Kabel", "CABLES");
+            this.AddProjectListItem("Kabel nach Zeichnung", "CABLESBYDRAWING");
+            this.AddProjectListItem("Kabel nach Gerät", "CABLESBYEQUIPMENT");
+            this.AddProjectListItem("Systeme nach Zeichnung", "SYSTEMSBYDRAWING");
+            this.AddProjectListItem("Kabel ohne Zeichnung", "UNASSIGNEDCABLES");
+            this.AddProjectListItem("Systeme ohne Zeichnung", "UNASSIGNEDSYSTEMS");
+            this.AddProjectListItem("Verwaiste Kabel", "ORPHANEDCABLES");
+            this.AddProjectListItem("Verwaiste Systeme", "ORPHANEDSYSTEMS");
+            this.AddProjectListItem("Zeichnungen", "DRAWINGS");
+            this.AddProjectListItem("Benannte Pfade", "NAMEDPATHS");
+            this.AddProjectListItem("Nächste Nummern", "NEXTNUMBERS");
+            this.ribbonPageGroupLists.Name = "ribbonPageGroupLists";
+            this.ribbonPageGroupLists.Text = "Projektlisten";
+            this.ribbonPageLists.Groups.Add(this.ribbonPageGroupLists);
+            this.ribbonPageGroupProject = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.bbiNewRevision = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiNewRevision.Caption = "Neue Revision";
+            this.bbiNewRevision.Name = "bbiNewRevision";
+            this.bbiNewRevision.Tag = "NEWREVISION";
+            this.bbiNewRevision.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewRevisionItemClick);
+            this.ribbonControl1.Items.Add(this.bbiNewRevision);
+            this.ribbonPageGroupProject.ItemLinks.Add(this.bbiNewRevision);
+            this.bbiSysNameCheck = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiSysNameCheck.Caption = "Systemnamen prüfen";
+            this.bbiSysNameCheck.Name = "bbiSysNameCheck";
+            this.bbiSysNameCheck.Tag = "SYSNAMECHECK";
+            this.bbiSysNameCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSysNameCheckItemClick);
+            this.ribbonControl1.Items.Add(this.bbiSysNameCheck);
+            this.ribbonPageGroupProject.ItemLinks.Add(this.bbiSysNameCheck);
+            this.ribbonPageGroupProject.Name = "ribbonPageGroupProject";
+            this.ribbonPageGroupProject.Text = "Projekt";
+            this.ribbonPageLists.Groups.Add(this.ribbonPageGroupProject);
+            this.ribbonPageLists.Name = "ribbonPageLists";
+            this.ribbonPageLists.Text = "Listen";
+            this.ribbonControl1.Pages.Add(this.ribbonPageLists);
             // 
             // file items
             // 

@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using DevExpress.XtraBars;
+using AldaVio.HelperClasses;
+using AldaVio.ObjectData;
+using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.Forms
 {
@@ -33,6 +38,15 @@ namespace AldaVio.Forms
         {
             get { return gridView1; }
         }
+
+        /// <summary>The logger that the window's trace messages go to: the window's type</summary>
+        public string AttachedLogger
+        {
+            get { return GetType().Name; }
+        }
+
+        /// <summary>The program's help file that the window's help opens</summary>
+        protected string m_strHelpFile = Program.MainWorkSpace == null ? null : Program.MainWorkSpace.HelpFileLocation;
 
         /// <summary>Whether the window has answered the request for help itself</summary>
         public bool HelpRequestedHandled { get; set; }
@@ -100,6 +114,149 @@ namespace AldaVio.Forms
         }
         #endregion
 
+        #region Data
+        /// <summary>
+        /// Applies the user's rights to the window: its grid can be edited only with the permission to write
+        /// </summary>
+        protected void LoadPermissions()
+        {
+            PermissionsValues permissions = PermissionsVerifications.PermissionsCheck(null, null, Program.MainWorkSpace);
+            gridView1.OptionsBehavior.Editable = permissions.AllowWritePermission;
+        }
+
+        /// <summary>
+        /// Adds to each drawing of the collection the project's cables drawn in it (whose SheetName is the drawing's name)
+        /// </summary>
+        protected void AddMoreUserFieldsToCollectionData(DrawingCollection drawings)
+        {
+            List<Cables> cables = CableOP.LoadProjectCables(drawings.Project).ToList();
+            foreach (DrawingItem drawing in drawings)
+            {
+                drawing.Cables.Clear();
+                drawing.Cables.AddRange(cables.Where(c => c.SheetName == drawing.DrawingName).OrderBy(c => c.Number));
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Has the main window show the page of the given ribbon; with none, its own first page
+        /// </summary>
+        protected void requestActiveUI(DevExpress.XtraBars.Ribbon.RibbonControl ui)
+        {
+            Workspace ws = Program.MainWorkSpace;
+            if (ws == null || ws.MainForm == null)
+            {
+                return;
+            }
+            DevExpress.XtraBars.Ribbon.RibbonControl ribbon = ws.MainForm.TheRibbon;
+            ribbon.SelectedPage = ui != null ? ui.SelectedPage : ribbon.Pages.Count > 0 ? ribbon.Pages[0] : null;
+        }
+
+        #region Layout and buttons
+        /// <summary>The behaviour options of the window's grid view</summary>
+        protected DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior optionsBehavior
+        {
+            get { return gridView1.OptionsBehavior; }
+        }
+
+        /// <summary>The columns the grid shows: field name, caption, whether visible and width</summary>
+        protected System.Data.DataTable GetColumnInfo()
+        {
+            System.Data.DataTable columns = new System.Data.DataTable("Columns");
+            columns.Columns.Add("FieldName");
+            columns.Columns.Add("Caption");
+            columns.Columns.Add("Visible", typeof(bool));
+            columns.Columns.Add("Width", typeof(int));
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
+            {
+                columns.Rows.Add(column.FieldName, column.Caption, column.Visible, column.Width);
+            }
+            return columns;
+        }
+
+        /// <summary>How the grid is sorted</summary>
+        protected DevExpress.XtraGrid.Columns.GridColumnSortInfo[] GetSortInfo()
+        {
+            return gridView1.SortInfo.ToArray();
+        }
+
+        /// <summary>The options of the grid's view: whether it shows its group panel and row indicator, and can be edited</summary>
+        protected System.Data.DataTable GetGridInfo()
+        {
+            System.Data.DataTable grid = new System.Data.DataTable("Grid");
+            grid.Columns.Add("ShowGroupPanel", typeof(bool));
+            grid.Columns.Add("ShowIndicator", typeof(bool));
+            grid.Columns.Add("Editable", typeof(bool));
+            grid.Rows.Add(gridView1.OptionsView.ShowGroupPanel, gridView1.OptionsView.ShowIndicator, gridView1.OptionsBehavior.Editable);
+            return grid;
+        }
+
+        /// <summary>The looks of the grid's rows and column headers</summary>
+        protected DevExpress.Utils.AppearanceObject[] GetStyles()
+        {
+            return new[] { gridView1.Appearance.Row, gridView1.Appearance.HeaderPanel };
+        }
+
+        /// <summary>
+        /// Makes the view the window's grid view, laid out by the tables: its columns, sorting, grouping, options and looks
+        /// </summary>
+        protected void LoadFromDataTable(System.Data.DataTable columns, DevExpress.XtraGrid.Columns.GridColumnSortInfo[] sortInfo, System.Data.DataTable grid,
+            DevExpress.XtraGrid.Columns.GridColumnSortInfo[] groupInfo, DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.Utils.AppearanceObject[] styles)
+        {
+            gridControl1.MainView = view;
+            gridView1 = view;
+            foreach (System.Data.DataRow row in columns.Rows)
+            {
+                DevExpress.XtraGrid.Columns.GridColumn column = view.Columns.AddVisible((string)row["FieldName"], (string)row["Caption"]);
+                column.Visible = (bool)row["Visible"];
+                column.Width = (int)row["Width"];
+            }
+            view.SortInfo.ClearAndAddRange(sortInfo.Concat(groupInfo).Where(i => i.Column != null && view.Columns.ColumnByFieldName(i.Column.FieldName) != null).Distinct().ToArray());
+            if (grid.Rows.Count > 0)
+            {
+                view.OptionsView.ShowGroupPanel = (bool)grid.Rows[0]["ShowGroupPanel"];
+                view.OptionsView.ShowIndicator = (bool)grid.Rows[0]["ShowIndicator"];
+                view.OptionsBehavior.Editable = (bool)grid.Rows[0]["Editable"];
+            }
+            if (styles.Length > 1)
+            {
+                view.Appearance.Row.Assign(styles[0]);
+                view.Appearance.HeaderPanel.Assign(styles[1]);
+            }
+        }
+
+        /// <summary>Puts a button of the name (its Tag) on the window's button bar, with its hint and image</summary>
+        protected void ShowButton(string name, bool visible, string hint, System.Drawing.Image image)
+        {
+            repositoryItemGridButtons.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, name)
+            {
+                Tag = name,
+                Visible = visible,
+                ToolTip = hint,
+                Image = image
+            });
+        }
+
+        /// <summary>Shows the window's button bar once its buttons are on it</summary>
+        protected void FinalizeButtons()
+        {
+            barGridButtons.Visibility = repositoryItemGridButtons.Buttons.Any(b => b.Visible) ? BarItemVisibility.Always : BarItemVisibility.Never;
+            ribbonControl1.ForceInitialize();
+        }
+
+        /// <summary>The number of rows selected in the grid</summary>
+        protected int NumSelectedGridRows()
+        {
+            return gridView1.SelectedRowsCount;
+        }
+
+        /// <summary>Turns the hints of the grid's cells on or off</summary>
+        protected void ToggleGridHints()
+        {
+            gridControl1.ShowCellToolTips = !gridControl1.ShowCellToolTips;
+        }
+        #endregion
+
         #region Designer
         private System.ComponentModel.IContainer components;
         public DevExpress.XtraGrid.GridControl gridControl1;
@@ -114,6 +271,8 @@ namespace AldaVio.Forms
         public BarButtonItem bbiTool3;
         public BarButtonItem bbiTool4;
         public BarButtonItem bbiImport;
+        public BarEditItem barGridButtons;
+        public DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemGridButtons;
 
         protected override void Dispose(bool disposing)
         {
@@ -134,6 +293,8 @@ namespace AldaVio.Forms
             this.bbiTool3 = new BarButtonItem();
             this.bbiTool4 = new BarButtonItem();
             this.bbiImport = new BarButtonItem();
+            this.barGridButtons = new BarEditItem();
+            this.repositoryItemGridButtons = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.repositoryItemHyperLinkEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit();
@@ -153,9 +314,15 @@ namespace AldaVio.Forms
             this.bbiTool3.ItemClick += new ItemClickEventHandler(this.bbiTool3_ItemClick);
             this.bbiTool4.ItemClick += new ItemClickEventHandler(this.bbiTool4_ItemClick);
             this.bbiImport.ItemClick += new ItemClickEventHandler(this.bbiImport_ItemClick);
-            this.ribbonControl1.Items.AddRange(new BarItem[] { this.bsiTools, this.bbiTool1, this.bbiTool2, this.bbiTool3, this.bbiTool4, this.bbiImport });
+            this.repositoryItemGridButtons.Buttons.Clear();
+            this.barGridButtons.Caption = "Auswahl";
+            this.barGridButtons.Edit = this.repositoryItemGridButtons;
+            this.barGridButtons.Visibility = BarItemVisibility.Never;
+            this.ribbonControl1.RepositoryItems.Add(this.repositoryItemGridButtons);
+            this.ribbonControl1.Items.AddRange(new BarItem[] { this.bsiTools, this.bbiTool1, this.bbiTool2, this.bbiTool3, this.bbiTool4, this.bbiImport, this.barGridButtons });
             this.pageGroupTools.ItemLinks.Add(this.bsiTools);
             this.pageGroupTools.ItemLinks.Add(this.bbiImport);
+            this.pageGroupTools.ItemLinks.Add(this.barGridButtons);
             this.pageGroupTools.Text = "Tools";
             this.ribbonPage1.Groups.Add(this.pageGroupTools);
             this.ribbonPage1.Text = "Liste";

@@ -830,6 +830,104 @@ namespace AldaVio.ProjectFile.DAL
 			set { if (base.SetSystemBoolean(CablesMetadata.ColumnNames.UPDATED, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.UPDATED); }
 		}
 
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Comment1
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Comment1); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Comment1, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Comment1); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Comment2
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Comment2); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Comment2, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Comment2); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string Type
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.Type); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.Type, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.Type); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string NominalCrossSection
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.NominalCrossSection); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.NominalCrossSection, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.NominalCrossSection); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ColorCode
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ColorCode); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ColorCode, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ColorCode); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ProductInformation1
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ProductInformation1); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ProductInformation1, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ProductInformation1); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ProductInformation2
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ProductInformation2); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ProductInformation2, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ProductInformation2); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string ContactPin
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.ContactPin); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.ContactPin, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.ContactPin); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string CoreColorCode
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.CoreColorCode); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.CoreColorCode, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.CoreColorCode); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string PartNo1
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.PartNo1); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.PartNo1, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.PartNo1); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string PartNo2
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.PartNo2); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.PartNo2, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.PartNo2); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string MolexOrderNo
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.MolexOrderNo); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.MolexOrderNo, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.MolexOrderNo); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string MolexPinsetNo
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.MolexPinsetNo); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.MolexPinsetNo, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.MolexPinsetNo); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
+		public virtual string TicoPartNo
+		{
+			get { return base.GetSystemString(CablesMetadata.ColumnNames.TicoPartNo); }
+			set { if (base.SetSystemString(CablesMetadata.ColumnNames.TicoPartNo, value)) this.OnPropertyChanged(CablesMetadata.PropertyNames.TicoPartNo); }
+		}
+
 		#endregion
 
 		#region Query Logic
@@ -1066,6 +1164,20 @@ namespace AldaVio.ProjectFile.DAL
 				case "DBACODE": return this.DBACODE;
 				case "CHARGE": return this.CHARGE;
 				case "UPDATED": return this.UPDATED;
+				case "Comment1": return this.Comment1;
+				case "Comment2": return this.Comment2;
+				case "Type": return this.Type;
+				case "NominalCrossSection": return this.NominalCrossSection;
+				case "ColorCode": return this.ColorCode;
+				case "ProductInformation1": return this.ProductInformation1;
+				case "ProductInformation2": return this.ProductInformation2;
+				case "ContactPin": return this.ContactPin;
+				case "CoreColorCode": return this.CoreColorCode;
+				case "PartNo1": return this.PartNo1;
+				case "PartNo2": return this.PartNo2;
+				case "MolexOrderNo": return this.MolexOrderNo;
+				case "MolexPinsetNo": return this.MolexPinsetNo;
+				case "TicoPartNo": return this.TicoPartNo;
 				default: return null;
 			}
 		}
@@ -1181,6 +1293,20 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem DBACODE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DBACODE, esSystemType.String); } }
 		public esQueryItem CHARGE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CHARGE, esSystemType.Int32); } }
 		public esQueryItem UPDATED { get { return new esQueryItem(this, CablesMetadata.ColumnNames.UPDATED, esSystemType.Boolean); } }
+		public esQueryItem Comment1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Comment1, esSystemType.String); } }
+		public esQueryItem Comment2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Comment2, esSystemType.String); } }
+		public esQueryItem Type { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Type, esSystemType.String); } }
+		public esQueryItem NominalCrossSection { get { return new esQueryItem(this, CablesMetadata.ColumnNames.NominalCrossSection, esSystemType.String); } }
+		public esQueryItem ColorCode { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ColorCode, esSystemType.String); } }
+		public esQueryItem ProductInformation1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ProductInformation1, esSystemType.String); } }
+		public esQueryItem ProductInformation2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ProductInformation2, esSystemType.String); } }
+		public esQueryItem ContactPin { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ContactPin, esSystemType.String); } }
+		public esQueryItem CoreColorCode { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CoreColorCode, esSystemType.String); } }
+		public esQueryItem PartNo1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PartNo1, esSystemType.String); } }
+		public esQueryItem PartNo2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PartNo2, esSystemType.String); } }
+		public esQueryItem MolexOrderNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.MolexOrderNo, esSystemType.String); } }
+		public esQueryItem MolexPinsetNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.MolexPinsetNo, esSystemType.String); } }
+		public esQueryItem TicoPartNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.TicoPartNo, esSystemType.String); } }
 
 		#endregion
 	}
@@ -1538,6 +1664,34 @@ namespace AldaVio.ProjectFile.DAL
 			col.PropertyName = "CHARGE"; col.IsNullable = true; col.NumericPrecision = 10; this.m_columns.Add(col);
 			col = new esColumnMetadata("UPDATED", 110, typeof(System.Boolean), esSystemType.Boolean);
 			col.PropertyName = "UPDATED"; col.IsNullable = true; this.m_columns.Add(col);
+			col = new esColumnMetadata("Comment1", 111, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Comment1"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Comment2", 112, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Comment2"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("Type", 113, typeof(System.String), esSystemType.String);
+			col.PropertyName = "Type"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("NominalCrossSection", 114, typeof(System.String), esSystemType.String);
+			col.PropertyName = "NominalCrossSection"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ColorCode", 115, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ColorCode"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ProductInformation1", 116, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ProductInformation1"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ProductInformation2", 117, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ProductInformation2"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("ContactPin", 118, typeof(System.String), esSystemType.String);
+			col.PropertyName = "ContactPin"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("CoreColorCode", 119, typeof(System.String), esSystemType.String);
+			col.PropertyName = "CoreColorCode"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("PartNo1", 120, typeof(System.String), esSystemType.String);
+			col.PropertyName = "PartNo1"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("PartNo2", 121, typeof(System.String), esSystemType.String);
+			col.PropertyName = "PartNo2"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("MolexOrderNo", 122, typeof(System.String), esSystemType.String);
+			col.PropertyName = "MolexOrderNo"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("MolexPinsetNo", 123, typeof(System.String), esSystemType.String);
+			col.PropertyName = "MolexPinsetNo"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
+			col = new esColumnMetadata("TicoPartNo", 124, typeof(System.String), esSystemType.String);
+			col.PropertyName = "TicoPartNo"; col.IsNullable = true; col.CharacterMaxLength = 255; this.m_columns.Add(col);
 		}
 		#endregion
 
@@ -1676,6 +1830,20 @@ namespace AldaVio.ProjectFile.DAL
 			public const string DBACODE = "DBACODE";
 			public const string CHARGE = "CHARGE";
 			public const string UPDATED = "UPDATED";
+			public const string Comment1 = "Comment1";
+			public const string Comment2 = "Comment2";
+			public const string Type = "Type";
+			public const string NominalCrossSection = "NominalCrossSection";
+			public const string ColorCode = "ColorCode";
+			public const string ProductInformation1 = "ProductInformation1";
+			public const string ProductInformation2 = "ProductInformation2";
+			public const string ContactPin = "ContactPin";
+			public const string CoreColorCode = "CoreColorCode";
+			public const string PartNo1 = "PartNo1";
+			public const string PartNo2 = "PartNo2";
+			public const string MolexOrderNo = "MolexOrderNo";
+			public const string MolexPinsetNo = "MolexPinsetNo";
+			public const string TicoPartNo = "TicoPartNo";
 		}
 		#endregion
 
@@ -1794,6 +1962,20 @@ namespace AldaVio.ProjectFile.DAL
 			public const string DBACODE = "DBACODE";
 			public const string CHARGE = "CHARGE";
 			public const string UPDATED = "UPDATED";
+			public const string Comment1 = "Comment1";
+			public const string Comment2 = "Comment2";
+			public const string Type = "Type";
+			public const string NominalCrossSection = "NominalCrossSection";
+			public const string ColorCode = "ColorCode";
+			public const string ProductInformation1 = "ProductInformation1";
+			public const string ProductInformation2 = "ProductInformation2";
+			public const string ContactPin = "ContactPin";
+			public const string CoreColorCode = "CoreColorCode";
+			public const string PartNo1 = "PartNo1";
+			public const string PartNo2 = "PartNo2";
+			public const string MolexOrderNo = "MolexOrderNo";
+			public const string MolexPinsetNo = "MolexPinsetNo";
+			public const string TicoPartNo = "TicoPartNo";
 		}
 		#endregion
 
@@ -1948,6 +2130,20 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("DBACODE", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CHARGE", new esTypeMap("int", "System.Int32"));
 				meta.AddTypeMap("UPDATED", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("Comment1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Comment2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Type", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("NominalCrossSection", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ColorCode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProductInformation1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProductInformation2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ContactPin", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CoreColorCode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("PartNo1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("PartNo2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("MolexOrderNo", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("MolexPinsetNo", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("TicoPartNo", new esTypeMap("nvarchar", "System.String"));
 
 				meta.Source = "Cables";
 				meta.Destination = "Cables";

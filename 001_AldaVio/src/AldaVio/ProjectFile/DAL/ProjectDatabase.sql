@@ -113,6 +113,20 @@ CREATE TABLE IF NOT EXISTS Cables (
     DBACODE nvarchar(255),
     CHARGE integer,
     UPDATED bit,
+    Comment1 nvarchar(255) DEFAULT '',
+    Comment2 nvarchar(255) DEFAULT '',
+    Type nvarchar(255),
+    NominalCrossSection nvarchar(255),
+    ColorCode nvarchar(255),
+    ProductInformation1 nvarchar(255),
+    ProductInformation2 nvarchar(255),
+    ContactPin nvarchar(255),
+    CoreColorCode nvarchar(255),
+    PartNo1 nvarchar(255),
+    PartNo2 nvarchar(255),
+    MolexOrderNo nvarchar(255),
+    MolexPinsetNo nvarchar(255),
+    TicoPartNo nvarchar(255),
     PRIMARY KEY (CableGuid)
 );
 
@@ -153,6 +167,7 @@ CREATE TABLE IF NOT EXISTS Systems (
     MaximumVoltage decimal,
     Tag nvarchar(255),
     SystemId integer,
+    Description nvarchar(255) DEFAULT '',
     PRIMARY KEY (GUID)
 );
 
@@ -216,6 +231,8 @@ CREATE TABLE IF NOT EXISTS LockCables (
 
 CREATE TABLE IF NOT EXISTS NextNumbers (
     ID integer,
+    SeqUID nvarchar(255),
+    LastNumber integer,
     PRIMARY KEY (ID)
 );
 
@@ -289,6 +306,14 @@ CREATE TABLE IF NOT EXISTS ProjectInfo (
 
 CREATE TABLE IF NOT EXISTS ProjectRevisions (
     GUID guid,
+    Description nvarchar(255),
+    RevisionDescription nvarchar(255),
+    SavedBy nvarchar(255),
+    DateCreated datetime,
+    DateModified datetime,
+    VaultLocation nvarchar(255),
+    VaultState nvarchar(255),
+    Locked integer,
     PRIMARY KEY (GUID)
 );
 
