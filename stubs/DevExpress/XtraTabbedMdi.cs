@@ -101,6 +101,8 @@ namespace DevExpress.XtraTabbedMdi
                 Pages.Add(page);
                 child.FormClosed += (s, a) => { Pages.Remove(page); PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page)); if (_selected == page) { _selected = null; SelectedPageChanged?.Invoke(this, EventArgs.Empty); } };
                 PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
+                // a page's form fills the MDI client as a maximized child; docked as well, Mono's MDI maximizing and the dock would move it to and fro without end
+                if (child.WindowState == FormWindowState.Maximized) child.Dock = DockStyle.None;
             }
             if (_selected != page) { _selected = page; SelectedPageChanged?.Invoke(this, EventArgs.Empty); }
         }

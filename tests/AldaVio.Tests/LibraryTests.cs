@@ -142,6 +142,30 @@ namespace AldaVio.Tests
             Assert.Equal("Steckertyp", ws.LangDAL.GetWord("wcmConnectorType2158", "Steckertyp"));
         }
         [Fact]
+        public void TheSignalTypesWindowOpenedFromTheRibbonComesToRestInTheMainWindow()
+        {
+            System.Windows.Forms.Form list = null;
+            int resizes = 0, afterASecond = -1;
+            DateTime opened = DateTime.MaxValue;
+            // the window is opened and watched while the main window runs its message loop; closing it ends any resizing
+            RunningProgram.Run(new string[0], () =>
+            {
+                var main = System.Windows.Forms.Application.OpenForms.OfType<AldaVio.Forms.frmMain>().Single();
+                if (list == null)
+                    main.Invoke((Action)(() =>
+                    {
+                        main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Signaltypen").PerformClick();
+                        list = main.MdiChildren.OfType<AldaVio.Forms.frmSignalTypes>().Single();
+                        list.SizeChanged += (s, e) => resizes++;
+                        opened = DateTime.Now;
+                    }));
+                if (afterASecond < 0 && DateTime.Now > opened.AddSeconds(1))
+                    afterASecond = resizes;
+                return DateTime.Now > opened.AddSeconds(2);
+            }, window => list.Close());
+            Assert.Equal(afterASecond, resizes);
+        }
+        [Fact]
         public void AListWindowSavesItsChangedCollectionWhenItClosesSilently()
         {
             WorkspaceOnNewLibrary("treelist");
