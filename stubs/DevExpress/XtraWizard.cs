@@ -75,7 +75,7 @@ namespace DevExpress.XtraWizard
     public class WizardControl : Panel, ISupportInitialize
     {
         int _index;
-        readonly Button _back = new Button { Text = "< Back", Width = 80 }, _next = new Button { Text = "Next >", Width = 80 }, _cancel = new Button { Text = "Cancel", Width = 80 }, _help = new Button { Text = "Help", Width = 80, Visible = false };
+        readonly Button _back = new Button { Text = "< Back", Width = 80 }, _next = new Button { Text = "Next >", Width = 80 }, _cancel = new Button { Text = "Cancel", Width = 80, CausesValidation = false }, _help = new Button { Text = "Help", Width = 80, Visible = false };
         readonly FlowLayoutPanel _buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
         internal Panel Body { get; } = new Panel { Dock = DockStyle.Fill };
         public WizardControl()
@@ -86,7 +86,8 @@ namespace DevExpress.XtraWizard
             Controls.Add(Body); Controls.Add(_buttons);
             _next.Click += (s, e) => { if (_index >= Pages.Count - 1) FinishFromNext(); else Move(1); };
             _back.Click += (s, e) => Move(-1);
-            _cancel.Click += (s, e) => { var a = new CancelEventArgs(); CancelClick?.Invoke(this, a); if (!a.Cancel) FindForm()?.Close(); };
+            // Cancel leaves the wizard without validating what was typed: a dialog ends with Cancel, a window closes
+            _cancel.Click += (s, e) => { var a = new CancelEventArgs(); CancelClick?.Invoke(this, a); var f = FindForm(); if (a.Cancel || f == null) return; if (f.Modal) f.DialogResult = DialogResult.Cancel; else f.Close(); };
             _help.Click += (s, e) => HelpClick?.Invoke(this, new WizardCommandButtonClickEventArgs(SelectedPage));
         }
         public WizardPageCollection Pages { get; }
