@@ -15,7 +15,8 @@ namespace AldaVio.Tests
         volatile bool _stop;
         readonly Thread _thread;
 
-        // answer gets each new dialog on its own thread and returns the button to press (None: the answer closed it itself)
+        // answer gets each new dialog on its own thread, once it is loaded and its window made (before that, Invoke would run on this thread),
+        // and returns the button to press (None: the answer closed it itself)
         public Dialogs(Func<Form, DialogResult> answer)
         {
             _answer = answer;
@@ -26,21 +27,26 @@ namespace AldaVio.Tests
                 {
                     Thread.Sleep(50);
                     Form dialog;
-                    try { dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !known.Contains(f)); }
+                    try { dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.IsHandleCreated && !known.Contains(f)); }
                     catch (InvalidOperationException) { continue; }
                     if (dialog == null) continue;
                     known.Add(dialog);
-                    dialog.Invoke((Action)(() =>
+                    try
                     {
-                        var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) as string;
-                        lock (_shown) _shown.Add(text ?? string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
-                        var result = _answer(dialog);
-                        if (result != DialogResult.None)
+                        dialog.Invoke((Action)(() =>
                         {
-                            dialog.DialogResult = result;
-                            dialog.Close();
-                        }
-                    }));
+                            var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) as string;
+                            lock (_shown) _shown.Add(text ?? string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                            var result = _answer(dialog);
+                            if (result != DialogResult.None)
+                            {
+                                dialog.DialogResult = result;
+                                dialog.Close();
+                            }
+                        }));
+                    }
+                    // a failed answer fails the test that reads Shown, not the whole test run
+                    catch (Exception ex) { lock (_shown) _shown.Add("answer failed: " + (ex.InnerException ?? ex).Message); }
                 }
             }) { IsBackground = true };
             _thread.Start();
@@ -48,6 +54,6 @@ namespace AldaVio.Tests
 
         public string[] Shown { get { lock (_shown) return _shown.ToArray(); } }
 
-        public void Dispose() { _stop = true; _thread.Join(); }
+        public void Dispose() { _stop = true; _thread.Join(10000); }
     }
 }

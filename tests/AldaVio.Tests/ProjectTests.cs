@@ -141,7 +141,7 @@ namespace AldaVio.Tests
                 Find<DevExpress.XtraEditors.ComboBoxEdit>(wizard, "cboSchemaProcedures").SelectedIndex = 0;
                 Press(control, control.NextText);
                 var logged = Find<ListBox>(wizard, "lstLoggedEvents").Items;
-                for (int i = 0; i < 600 && (ws.ProjectFileName == original || !logged.Contains("Project Back-Save Operation Completed.")); i++)
+                for (int i = 0; i < 600 && !logged.Contains("Project Back-Save Operation Completed."); i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(50);

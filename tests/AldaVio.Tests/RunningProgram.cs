@@ -20,7 +20,7 @@ namespace AldaVio.Tests
                 new Thread(() =>
                 {
                     frmMain window = null;
-                    for (int i = 0; i < 300 && ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) == null || !ready()); i++)
+                    for (int i = 0; i < 300 && ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null || !ready()); i++)
                         Thread.Sleep(100);
                     window?.Invoke((Action)(() =>
                     {

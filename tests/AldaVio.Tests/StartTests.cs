@@ -36,7 +36,7 @@ namespace AldaVio.Tests
                 {
                     new Thread(() =>
                     {
-                        while (++ticks < 300 && (!File.Exists(report) || (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) == null))
+                        while (++ticks < 300 && (!File.Exists(report) || (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null))
                             Thread.Sleep(100);
                         window?.Invoke((Action)(() =>
                         {
@@ -82,7 +82,7 @@ namespace AldaVio.Tests
                 new Thread(() =>
                 {
                     frmMain window = null;
-                    for (int i = 0; i < 300 && (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault()) == null; i++)
+                    for (int i = 0; i < 300 && (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null; i++)
                         Thread.Sleep(100);
                     window?.Invoke((Action)(() =>
                     {

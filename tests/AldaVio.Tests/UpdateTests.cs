@@ -42,7 +42,8 @@ namespace AldaVio.Tests
                         if (page == null)
                             return false;
                         Control check = page.Controls.Find("btnCheckForUpdates", true).Single();
-                        if (step == 0 || (step == 1 && dialogs.Shown.Length == 1))
+                        // the button takes the second click only once the message box's modal loop has given the page back
+                        if (step == 0 || (step == 1 && dialogs.Shown.Length == 1 && (bool)page.Invoke((Func<bool>)(() => check.CanSelect))))
                         {
                             if (step++ == 1)
                                 settings["xjIdfoOblw"] = "";
