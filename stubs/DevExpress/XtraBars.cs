@@ -464,6 +464,8 @@ namespace DevExpress.XtraBars
                 t = tb;
             }
             t.Click += (s, e) => OnClick(link);
+            // Mono's host item disposes its control from the finalizer as well, after the window's message loop has ended
+            if (t is ToolStripControlHost) GC.SuppressFinalize(t);
             return t;
         }
         static object ValueOf(object item) => item is XtraEditors.Controls.ImageComboBoxItem i ? i.Value : item;

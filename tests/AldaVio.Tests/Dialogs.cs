@@ -15,7 +15,7 @@ namespace AldaVio.Tests
         volatile bool _stop;
         readonly Thread _thread;
 
-        // answer gets each new dialog on its own thread, once it is loaded and its window made (before that, Invoke would run on this thread),
+        // answer gets each new dialog on its own thread, once it is shown,
         // and returns the button to press (None: the answer closed it itself)
         public Dialogs(Func<Form, DialogResult> answer)
         {
@@ -33,7 +33,8 @@ namespace AldaVio.Tests
                     known.Add(dialog);
                     try
                     {
-                        dialog.Invoke((Action)(() =>
+                        // BeginInvoke always goes to the dialog's thread; Mono's Invoke runs here while the dialog is still being made
+                        dialog.EndInvoke(dialog.BeginInvoke((Action)(() =>
                         {
                             var text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) as string;
                             lock (_shown) _shown.Add(text ?? string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
@@ -43,7 +44,7 @@ namespace AldaVio.Tests
                                 dialog.DialogResult = result;
                                 dialog.Close();
                             }
-                        }));
+                        })));
                     }
                     // a failed answer fails the test that reads Shown, not the whole test run
                     catch (Exception ex) { lock (_shown) _shown.Add("answer failed: " + (ex.InnerException ?? ex).Message); }

@@ -22,7 +22,7 @@ namespace AldaVio.Tests
                     frmMain window = null;
                     for (int i = 0; i < 300 && ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null || !ready()); i++)
                         Thread.Sleep(100);
-                    window?.Invoke((Action)(() =>
+                    window?.BeginInvoke((Action)(() =>
                     {
                         try { look(window); }
                         catch (Exception ex) { failure = ex; }

@@ -38,7 +38,7 @@ namespace AldaVio.Tests
                     {
                         while (++ticks < 300 && (!File.Exists(report) || (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null))
                             Thread.Sleep(100);
-                        window?.Invoke((Action)(() =>
+                        window?.BeginInvoke((Action)(() =>
                         {
                             pages = window.TheRibbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Select(p => p.Text).ToArray();
                             logo = (DevExpress.XtraBars.Ribbon.RibbonLogoHelper)typeof(frmMain).GetField("ribbonLogoHelper1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
@@ -84,7 +84,7 @@ namespace AldaVio.Tests
                     frmMain window = null;
                     for (int i = 0; i < 300 && (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null; i++)
                         Thread.Sleep(100);
-                    window?.Invoke((Action)(() =>
+                    window?.BeginInvoke((Action)(() =>
                     {
                         bool thrown = false;
                         window.Paint += (s, e) =>
@@ -97,7 +97,7 @@ namespace AldaVio.Tests
                     }));
                     for (int i = 0; i < 300 && (dialog = Application.OpenForms.OfType<frmException>().FirstOrDefault()) == null; i++)
                         Thread.Sleep(100);
-                    window?.Invoke((Action)(() =>
+                    window?.BeginInvoke((Action)(() =>
                     {
                         shown = dialog == null ? null : string.Join("\n", dialog.Controls.Find("lstMessages", true).OfType<DevExpress.XtraEditors.ListBoxControl>().SelectMany(l => l.Items.Cast<object>()));
                         dialog?.Close();
