@@ -21,10 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(string blockName)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(blockName);
-			else
-				return LoadByPrimaryKeyStoredProcedure(blockName);
+			return LoadByPrimaryKeyDynamic(blockName);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(string blockName)
@@ -32,13 +29,6 @@ namespace AldaVio.ProjectFile.DAL
 			BlockDataQuery query = new BlockDataQuery();
 			query.Where(query.BlockName == blockName);
 			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(string blockName)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("BlockName", blockName);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
@@ -267,12 +257,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new BlockData();
@@ -285,11 +269,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public BlockDataQuery()
 		{
-		}
-
-		public BlockDataQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -21,10 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(string blockGeometryName)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(blockGeometryName);
-			else
-				return LoadByPrimaryKeyStoredProcedure(blockGeometryName);
+			return LoadByPrimaryKeyDynamic(blockGeometryName);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(string blockGeometryName)
@@ -32,13 +29,6 @@ namespace AldaVio.ProjectFile.DAL
 			BlockGeometryQuery query = new BlockGeometryQuery();
 			query.Where(query.BlockGeometryName == blockGeometryName);
 			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(string blockGeometryName)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("BlockGeometryName", blockGeometryName);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
@@ -168,12 +158,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new BlockGeometry();
@@ -186,11 +170,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public BlockGeometryQuery()
 		{
-		}
-
-		public BlockGeometryQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -21,10 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(string blockAcronym)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(blockAcronym);
-			else
-				return LoadByPrimaryKeyStoredProcedure(blockAcronym);
+			return LoadByPrimaryKeyDynamic(blockAcronym);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(string blockAcronym)
@@ -32,13 +29,6 @@ namespace AldaVio.ProjectFile.DAL
 			BlockImageQuery query = new BlockImageQuery();
 			query.Where(query.BlockAcronym == blockAcronym);
 			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(string blockAcronym)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("BlockAcronym", blockAcronym);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
@@ -132,12 +122,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new BlockImage();
@@ -158,11 +142,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public BlockImageQuery()
 		{
-		}
-
-		public BlockImageQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

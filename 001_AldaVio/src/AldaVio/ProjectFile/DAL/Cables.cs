@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esCables : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid cableGuid)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(cableGuid);
-			else
-				return LoadByPrimaryKeyStoredProcedure(cableGuid);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid cableGuid)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(cableGuid);
-			else
-				return LoadByPrimaryKeyStoredProcedure(cableGuid);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid cableGuid)
-		{
-			CablesQuery query = new CablesQuery();
-			query.Where(query.CableGuid == cableGuid);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid cableGuid)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("CableGuid", cableGuid);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -1323,12 +1289,6 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new Cables();
@@ -1358,11 +1318,6 @@ namespace AldaVio.ProjectFile.DAL
 		public CablesCollection(esConnectionElement conn)
 		{
 			base.es.Connection.Name = conn.Name;
-		}
-
-		public Cables FindByPrimaryKey(Guid cableGuid)
-		{
-			return this.SingleOrDefault(e => e.CableGuid == cableGuid);
 		}
 
 		#region Custom

@@ -21,18 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(Guid circuitUID)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(circuitUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(circuitUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid circuitUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(circuitUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(circuitUID);
+			return LoadByPrimaryKeyDynamic(circuitUID);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(Guid circuitUID)
@@ -40,13 +29,6 @@ namespace AldaVio.ProjectFile.DAL
 			CircuitsQuery query = new CircuitsQuery();
 			query.Where(query.CircuitUID == circuitUID);
 			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid circuitUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("CircuitUID", circuitUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
@@ -387,12 +369,6 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new Circuits();
@@ -414,11 +390,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			base.es.Connection.Name = conn.Name;
 		}
-
-		public Circuits FindByPrimaryKey(Guid circuitUID)
-		{
-			return this.SingleOrDefault(e => e.CircuitUID == circuitUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -428,12 +399,6 @@ namespace AldaVio.ProjectFile.DAL
 		public CircuitsQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public CircuitsQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

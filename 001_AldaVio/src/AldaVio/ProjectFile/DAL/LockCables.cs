@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esLockCables : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(long iD)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, long iD)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(long iD)
-		{
-			LockCablesQuery query = new LockCablesQuery();
-			query.Where(query.ID == iD);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(long iD)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ID", iD);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -207,12 +173,6 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new LockCables();
@@ -228,16 +188,6 @@ namespace AldaVio.ProjectFile.DAL
 		public LockCablesCollection()
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
-		}
-
-		public LockCablesCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public LockCables FindByPrimaryKey(long iD)
-		{
-			return this.SingleOrDefault(e => e.ID == iD);
 		}
 
 		#region Custom
@@ -258,12 +208,6 @@ namespace AldaVio.ProjectFile.DAL
 		public LockCablesQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public LockCablesQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

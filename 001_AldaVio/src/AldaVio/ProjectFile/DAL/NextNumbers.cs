@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esNextNumbers : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(long iD)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, long iD)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(long iD)
-		{
-			NextNumbersQuery query = new NextNumbersQuery();
-			query.Where(query.ID == iD);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(long iD)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ID", iD);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -224,12 +190,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new NextNumbers();
@@ -251,11 +211,6 @@ namespace AldaVio.ProjectFile.DAL
 			base.es.Connection.Name = conn.Name;
 		}
 
-		public NextNumbers FindByPrimaryKey(long iD)
-		{
-			return this.SingleOrDefault(e => e.ID == iD);
-		}
-
 		#region Custom
 
 		public void Combine(NextNumbersCollection collection)
@@ -273,11 +228,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public NextNumbersQuery()
 		{
-		}
-
-		public NextNumbersQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esParallelBlinds : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid gUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid gUID)
-		{
-			ParallelBlindsQuery query = new ParallelBlindsQuery();
-			query.Where(query.GUID == gUID);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -234,12 +200,6 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new ParallelBlinds();
@@ -256,16 +216,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
-
-		public ParallelBlindsCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public ParallelBlinds FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -275,12 +225,6 @@ namespace AldaVio.ProjectFile.DAL
 		public ParallelBlindsQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ParallelBlindsQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

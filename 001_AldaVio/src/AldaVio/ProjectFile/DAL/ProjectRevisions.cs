@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esProjectRevisions : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid gUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid gUID)
-		{
-			ProjectRevisionsQuery query = new ProjectRevisionsQuery();
-			query.Where(query.GUID == gUID);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -278,12 +244,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new ProjectRevisions();
@@ -304,11 +264,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			base.es.Connection.Name = conn.Name;
 		}
-
-		public ProjectRevisions FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -317,11 +272,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public ProjectRevisionsQuery()
 		{
-		}
-
-		public ProjectRevisionsQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

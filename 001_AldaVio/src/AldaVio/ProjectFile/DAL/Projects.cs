@@ -19,40 +19,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esProjects : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(int iD)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, int iD)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(int iD)
-		{
-			ProjectsQuery query = new ProjectsQuery();
-			query.Where(query.ID == iD);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(int iD)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ID", iD);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -251,12 +217,6 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new Projects();
@@ -273,16 +233,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
-
-		public ProjectsCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public Projects FindByPrimaryKey(int iD)
-		{
-			return this.SingleOrDefault(e => e.ID == iD);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -292,12 +242,6 @@ namespace AldaVio.ProjectFile.DAL
 		public ProjectsQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ProjectsQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -23,18 +23,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(int iD)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, int iD)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
+			return LoadByPrimaryKeyDynamic(iD);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(int iD)
@@ -42,13 +31,6 @@ namespace AldaVio.ProjectFile.DAL
 			ProjectsReportQuery query = new ProjectsReportQuery();
 			query.Where(query.ID == iD);
 			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(int iD)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ID", iD);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
@@ -218,12 +200,6 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new ProjectsReport();
@@ -240,16 +216,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
-
-		public ProjectsReportCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public ProjectsReport FindByPrimaryKey(int iD)
-		{
-			return this.SingleOrDefault(e => e.ID == iD);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -259,12 +225,6 @@ namespace AldaVio.ProjectFile.DAL
 		public ProjectsReportQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ProjectsReportQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

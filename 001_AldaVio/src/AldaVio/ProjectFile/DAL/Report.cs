@@ -19,41 +19,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esReport : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(string reportName, string propertyName)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(reportName, propertyName);
-			else
-				return LoadByPrimaryKeyStoredProcedure(reportName, propertyName);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, string reportName, string propertyName)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(reportName, propertyName);
-			else
-				return LoadByPrimaryKeyStoredProcedure(reportName, propertyName);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(string reportName, string propertyName)
-		{
-			ReportQuery query = new ReportQuery();
-			query.Where(query.ReportName == reportName, query.PropertyName == propertyName);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(string reportName, string propertyName)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ReportName", reportName);
-			parms.Add("PropertyName", propertyName);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -228,12 +193,6 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new Report();
@@ -250,16 +209,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
-
-		public ReportCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public Report FindByPrimaryKey(string reportName, string propertyName)
-		{
-			return this.SingleOrDefault(e => e.ReportName == reportName && e.PropertyName == propertyName);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -269,12 +218,6 @@ namespace AldaVio.ProjectFile.DAL
 		public ReportQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ReportQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()
