@@ -207,42 +207,11 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "BlockName": return this.BlockName;
-				case "BlockType": return this.BlockType;
-				case "BlockManufacturer": return this.BlockManufacturer;
-				case "BlockManufacturerPartNumber": return this.BlockManufacturerPartNumber;
-				case "BlockDisplayTag": return this.BlockDisplayTag;
-				case "BlockBaseTag": return this.BlockBaseTag;
-				case "BlockArticleNumber": return this.BlockArticleNumber;
-				case "BlockCode": return this.BlockCode;
-				case "BlockOwner": return this.BlockOwner;
-				case "BlockGroup": return this.BlockGroup;
-				case "BlockRevision": return this.BlockRevision;
-				case "BlockDescription": return this.BlockDescription;
-				case "BlockArea": return this.BlockArea;
-				case "BlockSubarea": return this.BlockSubarea;
-				case "BlockDefinitionTypeID": return this.BlockDefinitionTypeID;
-				case "BlockArrowheadDirectionID": return this.BlockArrowheadDirectionID;
 				default: return null;
 			}
 		}
 
 		public esQueryItem BlockName { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockName, esSystemType.String); } }
-		public esQueryItem BlockType { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockType, esSystemType.String); } }
-		public esQueryItem BlockManufacturer { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockManufacturer, esSystemType.String); } }
-		public esQueryItem BlockManufacturerPartNumber { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockManufacturerPartNumber, esSystemType.String); } }
-		public esQueryItem BlockDisplayTag { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockDisplayTag, esSystemType.String); } }
-		public esQueryItem BlockBaseTag { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockBaseTag, esSystemType.String); } }
-		public esQueryItem BlockArticleNumber { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockArticleNumber, esSystemType.String); } }
-		public esQueryItem BlockCode { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockCode, esSystemType.String); } }
-		public esQueryItem BlockOwner { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockOwner, esSystemType.String); } }
-		public esQueryItem BlockGroup { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockGroup, esSystemType.String); } }
-		public esQueryItem BlockRevision { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockRevision, esSystemType.String); } }
-		public esQueryItem BlockDescription { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockDescription, esSystemType.String); } }
-		public esQueryItem BlockArea { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockArea, esSystemType.String); } }
-		public esQueryItem BlockSubarea { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockSubarea, esSystemType.String); } }
-		public esQueryItem BlockDefinitionTypeID { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockDefinitionTypeID, esSystemType.Int32); } }
-		public esQueryItem BlockArrowheadDirectionID { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockArrowheadDirectionID, esSystemType.Int32); } }
-
 		#endregion
 	}
 

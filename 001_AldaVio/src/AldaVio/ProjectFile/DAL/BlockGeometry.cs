@@ -130,20 +130,11 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "BlockGeometryName": return this.BlockGeometryName;
-				case "LastVisioEditDateTime": return this.LastVisioEditDateTime;
-				case "BlockGeometryVisioDocument": return this.BlockGeometryVisioDocument;
-				case "BlockInsertGeometryVdmlDocument": return this.BlockInsertGeometryVdmlDocument;
-				case "BlockInsertGeometryVDFDocument": return this.BlockInsertGeometryVDFDocument;
 				default: return null;
 			}
 		}
 
 		public esQueryItem BlockGeometryName { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockGeometryName, esSystemType.String); } }
-		public esQueryItem LastVisioEditDateTime { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.LastVisioEditDateTime, esSystemType.DateTime); } }
-		public esQueryItem BlockGeometryVisioDocument { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockGeometryVisioDocument, esSystemType.ByteArray); } }
-		public esQueryItem BlockInsertGeometryVdmlDocument { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockInsertGeometryVdmlDocument, esSystemType.ByteArray); } }
-		public esQueryItem BlockInsertGeometryVDFDocument { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockInsertGeometryVDFDocument, esSystemType.ByteArray); } }
-
 		#endregion
 	}
 

@@ -33,17 +33,6 @@ namespace AldaVio.ProjectFile.DAL
 
 		#endregion
 
-		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual string BlockAcronym
-		{
-			get { return base.GetSystemString(BlockImageMetadata.ColumnNames.BlockAcronym); }
-			set { if (base.SetSystemString(BlockImageMetadata.ColumnNames.BlockAcronym, value)) this.OnPropertyChanged(BlockImageMetadata.PropertyNames.BlockAcronym); }
-		}
-
-		#endregion
-
 		#region Query Logic
 
 		protected override IMetadata Meta

@@ -902,39 +902,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return CablesMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private CablesQuery query;
-
-		public CablesQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new CablesQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(CablesQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(CablesQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -1022,87 +989,23 @@ namespace AldaVio.ProjectFile.DAL
 				case "CableGuid": return this.CableGuid;
 				case "ID": return this.ID;
 				case "Number": return this.Number;
-				case "CableDesg": return this.CableDesg;
-				case "Location": return this.Location;
 				case "FromSys": return this.FromSys;
-				case "FromType": return this.FromType;
-				case "FromPort": return this.FromPort;
-				case "FromConn": return this.FromConn;
 				case "FromLocation": return this.FromLocation;
 				case "ToSys": return this.ToSys;
-				case "ToType": return this.ToType;
-				case "ToPort": return this.ToPort;
-				case "ToConn": return this.ToConn;
 				case "ToLocation": return this.ToLocation;
 				case "SystemOri": return this.SystemOri;
 				case "SystemDest": return this.SystemDest;
 				case "Conn": return this.Conn;
 				case "Strand": return this.Strand;
-				case "StrandCount": return this.StrandCount;
-				case "Ordinal": return this.Ordinal;
-				case "Extra": return this.Extra;
-				case "Total": return this.Total;
-				case "Priority": return this.Priority;
-				case "IsEtc": return this.IsEtc;
-				case "End1Name": return this.End1Name;
-				case "End2Name": return this.End2Name;
-				case "EqptIpOri": return this.EqptIpOri;
-				case "EqptIpDest": return this.EqptIpDest;
-				case "IsVariable": return this.IsVariable;
-				case "IsPhots": return this.IsPhots;
-				case "cCable": return this.cCable;
-				case "LinkedCable": return this.LinkedCable;
-				case "PowerOn": return this.PowerOn;
 				case "IsBackBone": return this.IsBackBone;
-				case "PortStart": return this.PortStart;
-				case "PortEnd": return this.PortEnd;
-				case "SheetName": return this.SheetName;
-				case "ToSheetName": return this.ToSheetName;
-				case "LayerName": return this.LayerName;
-				case "ConnectionElementId": return this.ConnectionElementId;
-				case "VerificationCellString": return this.VerificationCellString;
 				case "NO": return this.NO;
 				case "SRLGUID": return this.SRLGUID;
 				case "DSTGUID": return this.DSTGUID;
 				case "LINK": return this.LINK;
 				case "DIAMETER": return this.DIAMETER;
-				case "CId": return this.CId;
-				case "VersionId": return this.VersionId;
-				case "Cable": return this.Cable;
 				case "Description": return this.Description;
-				case "CSize": return this.CSize;
-				case "Cores": return this.Cores;
-				case "ManufaturerId": return this.ManufaturerId;
-				case "Manufacturer": return this.Manufacturer;
-				case "StyleId": return this.StyleId;
-				case "Style": return this.Style;
-				case "Imperial": return this.Imperial;
-				case "Topology": return this.Topology;
-				case "Insulation": return this.Insulation;
-				case "Comment": return this.Comment;
-				case "Weight": return this.Weight;
-				case "WeightUnit": return this.WeightUnit;
-				case "MinBendingRadius": return this.MinBendingRadius;
-				case "OverallDiameter": return this.OverallDiameter;
-				case "VoltageRating": return this.VoltageRating;
-				case "StockCode": return this.StockCode;
-				case "Generated": return this.Generated;
 				case "Tag": return this.Tag;
-				case "CableId": return this.CableId;
 				case "CircuitUID": return this.CircuitUID;
-				case "TFS_QRLink": return this.TFS_QRLink;
-				case "Item_Zone": return this.Item_Zone;
-				case "Item_Area": return this.Item_Area;
-				case "FromArea": return this.FromArea;
-				case "ToArea": return this.ToArea;
-				case "BuildOperation": return this.BuildOperation;
-				case "FunctionType": return this.FunctionType;
-				case "Reserved1": return this.Reserved1;
-				case "Reserved2": return this.Reserved2;
-				case "Reserved3": return this.Reserved3;
-				case "Reserved4": return this.Reserved4;
-				case "Reserved5": return this.Reserved5;
-				case "CircuitStatus": return this.CircuitStatus;
 				case "SYSSRCID": return this.SYSSRCID;
 				case "SYSDSTID": return this.SYSDSTID;
 				case "LINELENGHT": return this.LINELENGHT;
@@ -1110,7 +1013,6 @@ namespace AldaVio.ProjectFile.DAL
 				case "REVCOUNT": return this.REVCOUNT;
 				case "PAIRS": return this.PAIRS;
 				case "IOCOUNT": return this.IOCOUNT;
-				case "ToIOCOUNT": return this.ToIOCOUNT;
 				case "PRODUCER": return this.PRODUCER;
 				case "SRLMSHGUID": return this.SRLMSHGUID;
 				case "DSTMSHGUID": return this.DSTMSHGUID;
@@ -1129,21 +1031,6 @@ namespace AldaVio.ProjectFile.DAL
 				case "DSTNAME": return this.DSTNAME;
 				case "DBACODE": return this.DBACODE;
 				case "CHARGE": return this.CHARGE;
-				case "UPDATED": return this.UPDATED;
-				case "Comment1": return this.Comment1;
-				case "Comment2": return this.Comment2;
-				case "Type": return this.Type;
-				case "NominalCrossSection": return this.NominalCrossSection;
-				case "ColorCode": return this.ColorCode;
-				case "ProductInformation1": return this.ProductInformation1;
-				case "ProductInformation2": return this.ProductInformation2;
-				case "ContactPin": return this.ContactPin;
-				case "CoreColorCode": return this.CoreColorCode;
-				case "PartNo1": return this.PartNo1;
-				case "PartNo2": return this.PartNo2;
-				case "MolexOrderNo": return this.MolexOrderNo;
-				case "MolexPinsetNo": return this.MolexPinsetNo;
-				case "TicoPartNo": return this.TicoPartNo;
 				default: return null;
 			}
 		}
@@ -1151,87 +1038,23 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem CableGuid { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CableGuid, esSystemType.Guid); } }
 		public esQueryItem ID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ID, esSystemType.Int64); } }
 		public esQueryItem Number { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Number, esSystemType.String); } }
-		public esQueryItem CableDesg { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CableDesg, esSystemType.String); } }
-		public esQueryItem Location { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Location, esSystemType.String); } }
 		public esQueryItem FromSys { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FromSys, esSystemType.String); } }
-		public esQueryItem FromType { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FromType, esSystemType.String); } }
-		public esQueryItem FromPort { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FromPort, esSystemType.String); } }
-		public esQueryItem FromConn { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FromConn, esSystemType.String); } }
 		public esQueryItem FromLocation { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FromLocation, esSystemType.String); } }
 		public esQueryItem ToSys { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToSys, esSystemType.String); } }
-		public esQueryItem ToType { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToType, esSystemType.String); } }
-		public esQueryItem ToPort { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToPort, esSystemType.String); } }
-		public esQueryItem ToConn { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToConn, esSystemType.String); } }
 		public esQueryItem ToLocation { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToLocation, esSystemType.String); } }
 		public esQueryItem SystemOri { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SystemOri, esSystemType.String); } }
 		public esQueryItem SystemDest { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SystemDest, esSystemType.String); } }
 		public esQueryItem Conn { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Conn, esSystemType.Int32); } }
 		public esQueryItem Strand { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Strand, esSystemType.Int32); } }
-		public esQueryItem StrandCount { get { return new esQueryItem(this, CablesMetadata.ColumnNames.StrandCount, esSystemType.Int32); } }
-		public esQueryItem Ordinal { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Ordinal, esSystemType.Int32); } }
-		public esQueryItem Extra { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Extra, esSystemType.Int32); } }
-		public esQueryItem Total { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Total, esSystemType.Int32); } }
-		public esQueryItem Priority { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Priority, esSystemType.Int32); } }
-		public esQueryItem IsEtc { get { return new esQueryItem(this, CablesMetadata.ColumnNames.IsEtc, esSystemType.Int32); } }
-		public esQueryItem End1Name { get { return new esQueryItem(this, CablesMetadata.ColumnNames.End1Name, esSystemType.String); } }
-		public esQueryItem End2Name { get { return new esQueryItem(this, CablesMetadata.ColumnNames.End2Name, esSystemType.String); } }
-		public esQueryItem EqptIpOri { get { return new esQueryItem(this, CablesMetadata.ColumnNames.EqptIpOri, esSystemType.String); } }
-		public esQueryItem EqptIpDest { get { return new esQueryItem(this, CablesMetadata.ColumnNames.EqptIpDest, esSystemType.String); } }
-		public esQueryItem IsVariable { get { return new esQueryItem(this, CablesMetadata.ColumnNames.IsVariable, esSystemType.Boolean); } }
-		public esQueryItem IsPhots { get { return new esQueryItem(this, CablesMetadata.ColumnNames.IsPhots, esSystemType.Boolean); } }
-		public esQueryItem cCable { get { return new esQueryItem(this, CablesMetadata.ColumnNames.cCable, esSystemType.Boolean); } }
-		public esQueryItem LinkedCable { get { return new esQueryItem(this, CablesMetadata.ColumnNames.LinkedCable, esSystemType.Boolean); } }
-		public esQueryItem PowerOn { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PowerOn, esSystemType.Boolean); } }
 		public esQueryItem IsBackBone { get { return new esQueryItem(this, CablesMetadata.ColumnNames.IsBackBone, esSystemType.Boolean); } }
-		public esQueryItem PortStart { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PortStart, esSystemType.Int32); } }
-		public esQueryItem PortEnd { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PortEnd, esSystemType.Int32); } }
-		public esQueryItem SheetName { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SheetName, esSystemType.String); } }
-		public esQueryItem ToSheetName { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToSheetName, esSystemType.String); } }
-		public esQueryItem LayerName { get { return new esQueryItem(this, CablesMetadata.ColumnNames.LayerName, esSystemType.String); } }
-		public esQueryItem ConnectionElementId { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ConnectionElementId, esSystemType.Int32); } }
-		public esQueryItem VerificationCellString { get { return new esQueryItem(this, CablesMetadata.ColumnNames.VerificationCellString, esSystemType.String); } }
 		public esQueryItem NO { get { return new esQueryItem(this, CablesMetadata.ColumnNames.NO, esSystemType.String); } }
 		public esQueryItem SRLGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRLGUID, esSystemType.Guid); } }
 		public esQueryItem DSTGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTGUID, esSystemType.Guid); } }
 		public esQueryItem LINK { get { return new esQueryItem(this, CablesMetadata.ColumnNames.LINK, esSystemType.Boolean); } }
 		public esQueryItem DIAMETER { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DIAMETER, esSystemType.Decimal); } }
-		public esQueryItem CId { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CId, esSystemType.Int32); } }
-		public esQueryItem VersionId { get { return new esQueryItem(this, CablesMetadata.ColumnNames.VersionId, esSystemType.Int32); } }
-		public esQueryItem Cable { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Cable, esSystemType.String); } }
 		public esQueryItem Description { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Description, esSystemType.String); } }
-		public esQueryItem CSize { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CSize, esSystemType.String); } }
-		public esQueryItem Cores { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Cores, esSystemType.Int32); } }
-		public esQueryItem ManufaturerId { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ManufaturerId, esSystemType.Int32); } }
-		public esQueryItem Manufacturer { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Manufacturer, esSystemType.String); } }
-		public esQueryItem StyleId { get { return new esQueryItem(this, CablesMetadata.ColumnNames.StyleId, esSystemType.Int32); } }
-		public esQueryItem Style { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Style, esSystemType.String); } }
-		public esQueryItem Imperial { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Imperial, esSystemType.Boolean); } }
-		public esQueryItem Topology { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Topology, esSystemType.String); } }
-		public esQueryItem Insulation { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Insulation, esSystemType.String); } }
-		public esQueryItem Comment { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Comment, esSystemType.String); } }
-		public esQueryItem Weight { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Weight, esSystemType.Decimal); } }
-		public esQueryItem WeightUnit { get { return new esQueryItem(this, CablesMetadata.ColumnNames.WeightUnit, esSystemType.String); } }
-		public esQueryItem MinBendingRadius { get { return new esQueryItem(this, CablesMetadata.ColumnNames.MinBendingRadius, esSystemType.Decimal); } }
-		public esQueryItem OverallDiameter { get { return new esQueryItem(this, CablesMetadata.ColumnNames.OverallDiameter, esSystemType.Decimal); } }
-		public esQueryItem VoltageRating { get { return new esQueryItem(this, CablesMetadata.ColumnNames.VoltageRating, esSystemType.String); } }
-		public esQueryItem StockCode { get { return new esQueryItem(this, CablesMetadata.ColumnNames.StockCode, esSystemType.String); } }
-		public esQueryItem Generated { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Generated, esSystemType.Boolean); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Tag, esSystemType.String); } }
-		public esQueryItem CableId { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CableId, esSystemType.Int32); } }
 		public esQueryItem CircuitUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CircuitUID, esSystemType.Guid); } }
-		public esQueryItem TFS_QRLink { get { return new esQueryItem(this, CablesMetadata.ColumnNames.TFS_QRLink, esSystemType.String); } }
-		public esQueryItem Item_Zone { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Item_Zone, esSystemType.String); } }
-		public esQueryItem Item_Area { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Item_Area, esSystemType.String); } }
-		public esQueryItem FromArea { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FromArea, esSystemType.String); } }
-		public esQueryItem ToArea { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToArea, esSystemType.String); } }
-		public esQueryItem BuildOperation { get { return new esQueryItem(this, CablesMetadata.ColumnNames.BuildOperation, esSystemType.String); } }
-		public esQueryItem FunctionType { get { return new esQueryItem(this, CablesMetadata.ColumnNames.FunctionType, esSystemType.String); } }
-		public esQueryItem Reserved1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved1, esSystemType.String); } }
-		public esQueryItem Reserved2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved2, esSystemType.String); } }
-		public esQueryItem Reserved3 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved3, esSystemType.String); } }
-		public esQueryItem Reserved4 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved4, esSystemType.String); } }
-		public esQueryItem Reserved5 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Reserved5, esSystemType.String); } }
-		public esQueryItem CircuitStatus { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CircuitStatus, esSystemType.Int32); } }
 		public esQueryItem SYSSRCID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SYSSRCID, esSystemType.Int32); } }
 		public esQueryItem SYSDSTID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SYSDSTID, esSystemType.Int32); } }
 		public esQueryItem LINELENGHT { get { return new esQueryItem(this, CablesMetadata.ColumnNames.LINELENGHT, esSystemType.Decimal); } }
@@ -1239,7 +1062,6 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem REVCOUNT { get { return new esQueryItem(this, CablesMetadata.ColumnNames.REVCOUNT, esSystemType.Int32); } }
 		public esQueryItem PAIRS { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PAIRS, esSystemType.Int32); } }
 		public esQueryItem IOCOUNT { get { return new esQueryItem(this, CablesMetadata.ColumnNames.IOCOUNT, esSystemType.Int32); } }
-		public esQueryItem ToIOCOUNT { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ToIOCOUNT, esSystemType.Int32); } }
 		public esQueryItem PRODUCER { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PRODUCER, esSystemType.String); } }
 		public esQueryItem SRLMSHGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRLMSHGUID, esSystemType.Guid); } }
 		public esQueryItem DSTMSHGUID { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTMSHGUID, esSystemType.Guid); } }
@@ -1258,22 +1080,6 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem DSTNAME { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTNAME, esSystemType.String); } }
 		public esQueryItem DBACODE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DBACODE, esSystemType.String); } }
 		public esQueryItem CHARGE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CHARGE, esSystemType.Int32); } }
-		public esQueryItem UPDATED { get { return new esQueryItem(this, CablesMetadata.ColumnNames.UPDATED, esSystemType.Boolean); } }
-		public esQueryItem Comment1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Comment1, esSystemType.String); } }
-		public esQueryItem Comment2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Comment2, esSystemType.String); } }
-		public esQueryItem Type { get { return new esQueryItem(this, CablesMetadata.ColumnNames.Type, esSystemType.String); } }
-		public esQueryItem NominalCrossSection { get { return new esQueryItem(this, CablesMetadata.ColumnNames.NominalCrossSection, esSystemType.String); } }
-		public esQueryItem ColorCode { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ColorCode, esSystemType.String); } }
-		public esQueryItem ProductInformation1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ProductInformation1, esSystemType.String); } }
-		public esQueryItem ProductInformation2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ProductInformation2, esSystemType.String); } }
-		public esQueryItem ContactPin { get { return new esQueryItem(this, CablesMetadata.ColumnNames.ContactPin, esSystemType.String); } }
-		public esQueryItem CoreColorCode { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CoreColorCode, esSystemType.String); } }
-		public esQueryItem PartNo1 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PartNo1, esSystemType.String); } }
-		public esQueryItem PartNo2 { get { return new esQueryItem(this, CablesMetadata.ColumnNames.PartNo2, esSystemType.String); } }
-		public esQueryItem MolexOrderNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.MolexOrderNo, esSystemType.String); } }
-		public esQueryItem MolexPinsetNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.MolexPinsetNo, esSystemType.String); } }
-		public esQueryItem TicoPartNo { get { return new esQueryItem(this, CablesMetadata.ColumnNames.TicoPartNo, esSystemType.String); } }
-
 		#endregion
 	}
 

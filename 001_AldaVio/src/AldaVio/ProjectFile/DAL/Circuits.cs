@@ -50,20 +50,6 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual string CircuitLabel
-		{
-			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.CircuitLabel); }
-			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.CircuitLabel, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.CircuitLabel); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual string CircuitCableSpecType
-		{
-			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.CircuitCableSpecType); }
-			set { if (base.SetSystemString(CircuitsMetadata.ColumnNames.CircuitCableSpecType, value)) this.OnPropertyChanged(CircuitsMetadata.PropertyNames.CircuitCableSpecType); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
 		public virtual string Tag
 		{
 			get { return base.GetSystemString(CircuitsMetadata.ColumnNames.Tag); }
@@ -308,52 +294,13 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "CircuitUID": return this.CircuitUID;
-				case "CircuitName": return this.CircuitName;
-				case "CircuitLabel": return this.CircuitLabel;
-				case "CircuitCableSpecType": return this.CircuitCableSpecType;
 				case "Tag": return this.Tag;
-				case "CircuitId": return this.CircuitId;
-				case "CircuitCategory": return this.CircuitCategory;
-				case "CircuitDesignation": return this.CircuitDesignation;
-				case "Service": return this.Service;
-				case "EndReference": return this.EndReference;
-				case "ExpectedLength": return this.ExpectedLength;
-				case "SafetyClass": return this.SafetyClass;
-				case "Priority": return this.Priority;
-				case "LifeStatus": return this.LifeStatus;
-				case "Classification": return this.Classification;
-				case "Item_Safety_Designation": return this.Item_Safety_Designation;
-				case "Reserved1": return this.Reserved1;
-				case "Reserved2": return this.Reserved2;
-				case "Reserved3": return this.Reserved3;
-				case "Reserved4": return this.Reserved4;
-				case "Reserved5": return this.Reserved5;
 				default: return null;
 			}
 		}
 
 		public esQueryItem CircuitUID { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitUID, esSystemType.Guid); } }
-		public esQueryItem CircuitName { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitName, esSystemType.String); } }
-		public esQueryItem CircuitLabel { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitLabel, esSystemType.String); } }
-		public esQueryItem CircuitCableSpecType { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitCableSpecType, esSystemType.String); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Tag, esSystemType.String); } }
-		public esQueryItem CircuitId { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitId, esSystemType.Int32); } }
-		public esQueryItem CircuitCategory { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitCategory, esSystemType.String); } }
-		public esQueryItem CircuitDesignation { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitDesignation, esSystemType.String); } }
-		public esQueryItem Service { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Service, esSystemType.String); } }
-		public esQueryItem EndReference { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.EndReference, esSystemType.String); } }
-		public esQueryItem ExpectedLength { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.ExpectedLength, esSystemType.Decimal); } }
-		public esQueryItem SafetyClass { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.SafetyClass, esSystemType.String); } }
-		public esQueryItem Priority { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Priority, esSystemType.String); } }
-		public esQueryItem LifeStatus { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.LifeStatus, esSystemType.String); } }
-		public esQueryItem Classification { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Classification, esSystemType.String); } }
-		public esQueryItem Item_Safety_Designation { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Item_Safety_Designation, esSystemType.String); } }
-		public esQueryItem Reserved1 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved1, esSystemType.String); } }
-		public esQueryItem Reserved2 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved2, esSystemType.String); } }
-		public esQueryItem Reserved3 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved3, esSystemType.String); } }
-		public esQueryItem Reserved4 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved4, esSystemType.String); } }
-		public esQueryItem Reserved5 { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Reserved5, esSystemType.String); } }
-
 		#endregion
 	}
 

@@ -17,55 +17,11 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esDefaultDisplaySettings : esEntity
 	{
-		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(DefaultDisplaySettingsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(DefaultDisplaySettingsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(DefaultDisplaySettingsMetadata.PropertyNames.GUID); }
-		}
-
-		#endregion
-
 		#region Query Logic
 
 		protected override IMetadata Meta
 		{
 			get { return DefaultDisplaySettingsMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private DefaultDisplaySettingsQuery query;
-
-		public DefaultDisplaySettingsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new DefaultDisplaySettingsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(DefaultDisplaySettingsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(DefaultDisplaySettingsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -99,13 +55,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(DefaultDisplaySettingsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -151,12 +100,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, DefaultDisplaySettingsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 
 		#endregion
 	}

@@ -17,55 +17,11 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esDrawingRevisions : esEntity
 	{
-		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(DrawingRevisionsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(DrawingRevisionsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(DrawingRevisionsMetadata.PropertyNames.GUID); }
-		}
-
-		#endregion
-
 		#region Query Logic
 
 		protected override IMetadata Meta
 		{
 			get { return DrawingRevisionsMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private DrawingRevisionsQuery query;
-
-		public DrawingRevisionsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new DrawingRevisionsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(DrawingRevisionsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(DrawingRevisionsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -99,13 +55,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(DrawingRevisionsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -151,12 +100,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, DrawingRevisionsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 
 		#endregion
 	}

@@ -245,34 +245,15 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "GUID": return this.GUID;
-				case "Id": return this.Id;
 				case "LocationName": return this.LocationName;
-				case "ReferenceName": return this.ReferenceName;
-				case "FilePath": return this.FilePath;
-				case "Latitude": return this.Latitude;
-				case "Longitude": return this.Longitude;
-				case "Easting": return this.Easting;
-				case "Northing": return this.Northing;
-				case "Elevation": return this.Elevation;
 				case "Tag": return this.Tag;
-				case "LocationId": return this.LocationId;
 				default: return null;
 			}
 		}
 
 		public esQueryItem GUID { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
-		public esQueryItem Id { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Id, esSystemType.Int32); } }
 		public esQueryItem LocationName { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.LocationName, esSystemType.String); } }
-		public esQueryItem ReferenceName { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.ReferenceName, esSystemType.String); } }
-		public esQueryItem FilePath { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.FilePath, esSystemType.String); } }
-		public esQueryItem Latitude { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Latitude, esSystemType.Decimal); } }
-		public esQueryItem Longitude { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Longitude, esSystemType.Decimal); } }
-		public esQueryItem Easting { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Easting, esSystemType.Decimal); } }
-		public esQueryItem Northing { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Northing, esSystemType.Decimal); } }
-		public esQueryItem Elevation { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Elevation, esSystemType.Decimal); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Tag, esSystemType.String); } }
-		public esQueryItem LocationId { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.LocationId, esSystemType.Int32); } }
-
 		#endregion
 	}
 

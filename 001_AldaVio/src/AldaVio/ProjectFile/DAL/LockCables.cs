@@ -17,17 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esLockCables : esEntity
 	{
-		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual long? ID
-		{
-			get { return base.GetSystemInt64(LockCablesMetadata.ColumnNames.ID); }
-			set { if (base.SetSystemInt64(LockCablesMetadata.ColumnNames.ID, value)) this.OnPropertyChanged(LockCablesMetadata.PropertyNames.ID); }
-		}
-
-		#endregion
-
 		#region Query Logic
 
 		protected override IMetadata Meta

@@ -101,13 +101,6 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 
-		public bool Load(LockSysQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
 		protected override esDynamicQuery GetDynamicQuery()
 		{
 			if (this.query == null)
@@ -151,12 +144,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "ID": return this.ID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem ID { get { return new esQueryItem(this, LockSysMetadata.ColumnNames.ID, esSystemType.Int64); } }
 
 		#endregion
 	}

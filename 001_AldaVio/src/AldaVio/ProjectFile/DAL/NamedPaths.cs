@@ -34,39 +34,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return NamedPathsMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private NamedPathsQuery query;
-
-		public NamedPathsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new NamedPathsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(NamedPathsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(NamedPathsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -99,13 +66,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(NamedPathsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -151,12 +111,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, NamedPathsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 
 		#endregion
 	}

@@ -48,39 +48,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return NextNumbersMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private NextNumbersQuery query;
-
-		public NextNumbersQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new NextNumbersQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(NextNumbersQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(NextNumbersQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -113,13 +80,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(NextNumbersQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -165,16 +125,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "ID": return this.ID;
-				case "SeqUID": return this.SeqUID;
-				case "LastNumber": return this.LastNumber;
 				default: return null;
 			}
 		}
-
-		public esQueryItem ID { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.ID, esSystemType.Int64); } }
-		public esQueryItem SeqUID { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.SeqUID, esSystemType.String); } }
-		public esQueryItem LastNumber { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.LastNumber, esSystemType.Int64); } }
 
 		#endregion
 	}
@@ -211,15 +164,6 @@ namespace AldaVio.ProjectFile.DAL
 			base.es.Connection.Name = conn.Name;
 		}
 
-		#region Custom
-
-		public void Combine(NextNumbersCollection collection)
-		{
-			foreach (NextNumbers entity in collection.ToList())
-				this.AttachEntity(entity);
-		}
-
-		#endregion
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]

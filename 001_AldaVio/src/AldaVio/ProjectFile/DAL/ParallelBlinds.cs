@@ -20,20 +20,6 @@ namespace AldaVio.ProjectFile.DAL
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(ParallelBlindsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(ParallelBlindsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(ParallelBlindsMetadata.PropertyNames.GUID); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual string SystemName
-		{
-			get { return base.GetSystemString(ParallelBlindsMetadata.ColumnNames.SystemName); }
-			set { if (base.SetSystemString(ParallelBlindsMetadata.ColumnNames.SystemName, value)) this.OnPropertyChanged(ParallelBlindsMetadata.PropertyNames.SystemName); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
 		public virtual string ManufacturerModel
 		{
 			get { return base.GetSystemString(ParallelBlindsMetadata.ColumnNames.ManufacturerModel); }
@@ -54,39 +40,6 @@ namespace AldaVio.ProjectFile.DAL
 		protected override IMetadata Meta
 		{
 			get { return ParallelBlindsMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private ParallelBlindsQuery query;
-
-		public ParallelBlindsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ParallelBlindsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ParallelBlindsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ParallelBlindsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -120,13 +73,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ParallelBlindsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -172,7 +118,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				case "SystemName": return this.SystemName;
 				case "ManufacturerModel": return this.ManufacturerModel;
 				case "SeriesModelName": return this.SeriesModelName;
@@ -180,7 +125,6 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 
-		public esQueryItem GUID { get { return new esQueryItem(this, ParallelBlindsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 		public esQueryItem SystemName { get { return new esQueryItem(this, ParallelBlindsMetadata.ColumnNames.SystemName, esSystemType.String); } }
 		public esQueryItem ManufacturerModel { get { return new esQueryItem(this, ParallelBlindsMetadata.ColumnNames.ManufacturerModel, esSystemType.String); } }
 		public esQueryItem SeriesModelName { get { return new esQueryItem(this, ParallelBlindsMetadata.ColumnNames.SeriesModelName, esSystemType.String); } }

@@ -53,39 +53,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return ProjectInfoMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private ProjectInfoQuery query;
-
-		public ProjectInfoQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ProjectInfoQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ProjectInfoQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ProjectInfoQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -118,13 +85,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ProjectInfoQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -170,18 +130,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
-				case "FileName": return this.FileName;
-				case "ProjectTitle": return this.ProjectTitle;
-				case "ProjectCode": return this.ProjectCode;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.GUID, esSystemType.Guid); } }
-		public esQueryItem FileName { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.FileName, esSystemType.String); } }
-		public esQueryItem ProjectTitle { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.ProjectTitle, esSystemType.String); } }
-		public esQueryItem ProjectCode { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.ProjectCode, esSystemType.String); } }
 
 		#endregion
 	}

@@ -20,13 +20,6 @@ namespace AldaVio.ProjectFile.DAL
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(ProjectRevisionsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(ProjectRevisionsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.GUID); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
 		public virtual string Description
 		{
 			get { return base.GetSystemString(ProjectRevisionsMetadata.ColumnNames.Description); }
@@ -90,39 +83,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return ProjectRevisionsMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private ProjectRevisionsQuery query;
-
-		public ProjectRevisionsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ProjectRevisionsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ProjectRevisionsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ProjectRevisionsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -155,13 +115,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ProjectRevisionsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -207,28 +160,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
-				case "Description": return this.Description;
-				case "RevisionDescription": return this.RevisionDescription;
-				case "SavedBy": return this.SavedBy;
-				case "DateCreated": return this.DateCreated;
-				case "DateModified": return this.DateModified;
-				case "VaultLocation": return this.VaultLocation;
-				case "VaultState": return this.VaultState;
-				case "Locked": return this.Locked;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
-		public esQueryItem Description { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.Description, esSystemType.String); } }
-		public esQueryItem RevisionDescription { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.RevisionDescription, esSystemType.String); } }
-		public esQueryItem SavedBy { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.SavedBy, esSystemType.String); } }
-		public esQueryItem DateCreated { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.DateCreated, esSystemType.DateTime); } }
-		public esQueryItem DateModified { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.DateModified, esSystemType.DateTime); } }
-		public esQueryItem VaultLocation { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.VaultLocation, esSystemType.String); } }
-		public esQueryItem VaultState { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.VaultState, esSystemType.String); } }
-		public esQueryItem Locked { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.Locked, esSystemType.Int32); } }
 
 		#endregion
 	}

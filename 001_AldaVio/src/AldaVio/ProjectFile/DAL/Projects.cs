@@ -22,13 +22,6 @@ namespace AldaVio.ProjectFile.DAL
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual int? ID
-		{
-			get { return base.GetSystemInt32(ProjectsMetadata.ColumnNames.ID); }
-			set { if (base.SetSystemInt32(ProjectsMetadata.ColumnNames.ID, value)) this.OnPropertyChanged(ProjectsMetadata.PropertyNames.ID); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
 		public virtual int? Selection
 		{
 			get { return base.GetSystemInt32(ProjectsMetadata.ColumnNames.Selection); }
@@ -74,39 +67,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return ProjectsMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private ProjectsQuery query;
-
-		public ProjectsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ProjectsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ProjectsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ProjectsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -139,13 +99,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ProjectsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -192,16 +145,11 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "ID": return this.ID;
-				case "Selection": return this.Selection;
-				case "SelectionCollectionXML": return this.SelectionCollectionXML;
 				default: return null;
 			}
 		}
 
 		public esQueryItem ID { get { return new esQueryItem(this, ProjectsMetadata.ColumnNames.ID, esSystemType.Int32); } }
-		public esQueryItem Selection { get { return new esQueryItem(this, ProjectsMetadata.ColumnNames.Selection, esSystemType.Int32); } }
-		public esQueryItem SelectionCollectionXML { get { return new esQueryItem(this, ProjectsMetadata.ColumnNames.SelectionCollectionXML, esSystemType.String); } }
-
 		#endregion
 	}
 

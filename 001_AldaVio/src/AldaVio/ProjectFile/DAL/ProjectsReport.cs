@@ -38,13 +38,6 @@ namespace AldaVio.ProjectFile.DAL
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual int? ID
-		{
-			get { return base.GetSystemInt32(ProjectsReportMetadata.ColumnNames.ID); }
-			set { if (base.SetSystemInt32(ProjectsReportMetadata.ColumnNames.ID, value)) this.OnPropertyChanged(ProjectsReportMetadata.PropertyNames.ID); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
 		public virtual string SheetProjectCollectionXML
 		{
 			get { return base.GetSystemString(ProjectsReportMetadata.ColumnNames.SheetProjectCollectionXML); }
@@ -126,13 +119,6 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 
-		public bool Load(ProjectsReportQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
 		protected override esDynamicQuery GetDynamicQuery()
 		{
 			if (this.query == null)
@@ -177,14 +163,11 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "ID": return this.ID;
-				case "SheetProjectCollectionXML": return this.SheetProjectCollectionXML;
 				default: return null;
 			}
 		}
 
 		public esQueryItem ID { get { return new esQueryItem(this, ProjectsReportMetadata.ColumnNames.ID, esSystemType.Int32); } }
-		public esQueryItem SheetProjectCollectionXML { get { return new esQueryItem(this, ProjectsReportMetadata.ColumnNames.SheetProjectCollectionXML, esSystemType.String); } }
-
 		#endregion
 	}
 

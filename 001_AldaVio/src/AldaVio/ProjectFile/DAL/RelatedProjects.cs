@@ -17,55 +17,11 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esRelatedProjects : esEntity
 	{
-		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(RelatedProjectsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(RelatedProjectsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(RelatedProjectsMetadata.PropertyNames.GUID); }
-		}
-
-		#endregion
-
 		#region Query Logic
 
 		protected override IMetadata Meta
 		{
 			get { return RelatedProjectsMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private RelatedProjectsQuery query;
-
-		public RelatedProjectsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new RelatedProjectsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(RelatedProjectsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(RelatedProjectsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -99,13 +55,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(RelatedProjectsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -151,12 +100,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, RelatedProjectsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 
 		#endregion
 	}

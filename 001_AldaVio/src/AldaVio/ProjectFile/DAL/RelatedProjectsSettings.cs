@@ -17,55 +17,11 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esRelatedProjectsSettings : esEntity
 	{
-		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(RelatedProjectsSettingsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(RelatedProjectsSettingsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(RelatedProjectsSettingsMetadata.PropertyNames.GUID); }
-		}
-
-		#endregion
-
 		#region Query Logic
 
 		protected override IMetadata Meta
 		{
 			get { return RelatedProjectsSettingsMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private RelatedProjectsSettingsQuery query;
-
-		public RelatedProjectsSettingsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new RelatedProjectsSettingsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(RelatedProjectsSettingsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(RelatedProjectsSettingsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -99,13 +55,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(RelatedProjectsSettingsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -151,12 +100,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, RelatedProjectsSettingsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 
 		#endregion
 	}

@@ -22,20 +22,6 @@ namespace AldaVio.ProjectFile.DAL
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual string ReportName
-		{
-			get { return base.GetSystemString(ReportMetadata.ColumnNames.ReportName); }
-			set { if (base.SetSystemString(ReportMetadata.ColumnNames.ReportName, value)) this.OnPropertyChanged(ReportMetadata.PropertyNames.ReportName); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual string PropertyName
-		{
-			get { return base.GetSystemString(ReportMetadata.ColumnNames.PropertyName); }
-			set { if (base.SetSystemString(ReportMetadata.ColumnNames.PropertyName, value)) this.OnPropertyChanged(ReportMetadata.PropertyNames.PropertyName); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
 		public virtual byte[] ReportPropertyValue
 		{
 			get { return base.GetSystemByteArray(ReportMetadata.ColumnNames.ReportPropertyValue); }
@@ -49,39 +35,6 @@ namespace AldaVio.ProjectFile.DAL
 		protected override IMetadata Meta
 		{
 			get { return ReportMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private ReportQuery query;
-
-		public ReportQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ReportQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ReportQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ReportQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -115,13 +68,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ReportQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -169,15 +115,12 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				case "ReportName": return this.ReportName;
 				case "PropertyName": return this.PropertyName;
-				case "ReportPropertyValue": return this.ReportPropertyValue;
 				default: return null;
 			}
 		}
 
 		public esQueryItem ReportName { get { return new esQueryItem(this, ReportMetadata.ColumnNames.ReportName, esSystemType.String); } }
 		public esQueryItem PropertyName { get { return new esQueryItem(this, ReportMetadata.ColumnNames.PropertyName, esSystemType.String); } }
-		public esQueryItem ReportPropertyValue { get { return new esQueryItem(this, ReportMetadata.ColumnNames.ReportPropertyValue, esSystemType.ByteArray); } }
-
 		#endregion
 	}
 

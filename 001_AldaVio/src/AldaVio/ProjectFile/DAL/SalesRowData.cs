@@ -17,55 +17,11 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esSalesRowData : esEntity
 	{
-		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(SalesRowDataMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(SalesRowDataMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(SalesRowDataMetadata.PropertyNames.GUID); }
-		}
-
-		#endregion
-
 		#region Query Logic
 
 		protected override IMetadata Meta
 		{
 			get { return SalesRowDataMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private SalesRowDataQuery query;
-
-		public SalesRowDataQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new SalesRowDataQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(SalesRowDataQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(SalesRowDataQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -99,13 +55,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(SalesRowDataQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -151,12 +100,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, SalesRowDataMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 
 		#endregion
 	}

@@ -20,13 +20,6 @@ namespace AldaVio.ProjectFile.DAL
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(SysNameFormatDetailMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(SysNameFormatDetailMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(SysNameFormatDetailMetadata.PropertyNames.GUID); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
 		public virtual Guid? FKSysNameFormatMaster
 		{
 			get { return base.GetSystemGuid(SysNameFormatDetailMetadata.ColumnNames.FKSysNameFormatMaster); }
@@ -69,39 +62,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return SysNameFormatDetailMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private SysNameFormatDetailQuery query;
-
-		public SysNameFormatDetailQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new SysNameFormatDetailQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(SysNameFormatDetailQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(SysNameFormatDetailQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -134,13 +94,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(SysNameFormatDetailQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -186,23 +139,12 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				case "FKSysNameFormatMaster": return this.FKSysNameFormatMaster;
-				case "TokenType": return this.TokenType;
-				case "CustomString": return this.CustomString;
-				case "Regex": return this.Regex;
-				case "RangeTo": return this.RangeTo;
 				default: return null;
 			}
 		}
 
-		public esQueryItem GUID { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 		public esQueryItem FKSysNameFormatMaster { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.FKSysNameFormatMaster, esSystemType.Guid); } }
-		public esQueryItem TokenType { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.TokenType, esSystemType.Int32); } }
-		public esQueryItem CustomString { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.CustomString, esSystemType.String); } }
-		public esQueryItem Regex { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.Regex, esSystemType.String); } }
-		public esQueryItem RangeTo { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.RangeTo, esSystemType.Int64); } }
-
 		#endregion
 	}
 

@@ -34,39 +34,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return SysNameFormatMasterMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private SysNameFormatMasterQuery query;
-
-		public SysNameFormatMasterQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new SysNameFormatMasterQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(SysNameFormatMasterQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(SysNameFormatMasterQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -99,13 +66,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(SysNameFormatMasterQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -151,12 +111,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, SysNameFormatMasterMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 
 		#endregion
 	}

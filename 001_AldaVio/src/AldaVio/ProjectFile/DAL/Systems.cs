@@ -420,84 +420,17 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "GUID": return this.GUID;
-				case "ID": return this.ID;
-				case "UID": return this.UID;
 				case "SysName": return this.SysName;
-				case "SysType": return this.SysType;
 				case "SystemName": return this.SystemName;
-				case "SystemType": return this.SystemType;
-				case "Kind": return this.Kind;
-				case "Location": return this.Location;
-				case "Port": return this.Port;
-				case "PortRange": return this.PortRange;
-				case "FirstIndex": return this.FirstIndex;
-				case "StrandCount": return this.StrandCount;
-				case "CFE1Name": return this.CFE1Name;
-				case "CFE2Name": return this.CFE2Name;
-				case "CFEStatus": return this.CFEStatus;
-				case "CircuitUID": return this.CircuitUID;
-				case "CircuitPKVersion": return this.CircuitPKVersion;
-				case "SId": return this.SId;
-				case "VersionId": return this.VersionId;
-				case "System": return this.System;
-				case "Voltage": return this.Voltage;
-				case "SignalType": return this.SignalType;
-				case "SignalTypeAcr": return this.SignalTypeAcr;
-				case "Criticality": return this.Criticality;
-				case "Position": return this.Position;
-				case "Color": return this.Color;
-				case "LType": return this.LType;
-				case "LWeight": return this.LWeight;
-				case "LScale": return this.LScale;
-				case "ProtConfiguration": return this.ProtConfiguration;
-				case "IndividuallyShieldedTriad": return this.IndividuallyShieldedTriad;
-				case "MaximumCapacitance": return this.MaximumCapacitance;
-				case "MaximumVoltage": return this.MaximumVoltage;
 				case "Tag": return this.Tag;
-				case "SystemId": return this.SystemId;
-				case "Description": return this.Description;
 				default: return null;
 			}
 		}
 
 		public esQueryItem GUID { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
-		public esQueryItem ID { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.ID, esSystemType.Int32); } }
-		public esQueryItem UID { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.UID, esSystemType.String); } }
 		public esQueryItem SysName { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SysName, esSystemType.String); } }
-		public esQueryItem SysType { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SysType, esSystemType.String); } }
 		public esQueryItem SystemName { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SystemName, esSystemType.String); } }
-		public esQueryItem SystemType { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SystemType, esSystemType.String); } }
-		public esQueryItem Kind { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Kind, esSystemType.Int32); } }
-		public esQueryItem Location { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Location, esSystemType.String); } }
-		public esQueryItem Port { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Port, esSystemType.Int32); } }
-		public esQueryItem PortRange { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.PortRange, esSystemType.Int32); } }
-		public esQueryItem FirstIndex { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.FirstIndex, esSystemType.Int32); } }
-		public esQueryItem StrandCount { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.StrandCount, esSystemType.Int32); } }
-		public esQueryItem CFE1Name { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.CFE1Name, esSystemType.String); } }
-		public esQueryItem CFE2Name { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.CFE2Name, esSystemType.String); } }
-		public esQueryItem CFEStatus { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.CFEStatus, esSystemType.String); } }
-		public esQueryItem CircuitUID { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.CircuitUID, esSystemType.Guid); } }
-		public esQueryItem CircuitPKVersion { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.CircuitPKVersion, esSystemType.Int32); } }
-		public esQueryItem SId { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SId, esSystemType.Int32); } }
-		public esQueryItem VersionId { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.VersionId, esSystemType.Int32); } }
-		public esQueryItem System { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.System, esSystemType.String); } }
-		public esQueryItem Voltage { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Voltage, esSystemType.String); } }
-		public esQueryItem SignalType { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SignalType, esSystemType.Int32); } }
-		public esQueryItem SignalTypeAcr { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SignalTypeAcr, esSystemType.String); } }
-		public esQueryItem Criticality { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Criticality, esSystemType.String); } }
-		public esQueryItem Position { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Position, esSystemType.Int32); } }
-		public esQueryItem Color { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Color, esSystemType.Int32); } }
-		public esQueryItem LType { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.LType, esSystemType.String); } }
-		public esQueryItem LWeight { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.LWeight, esSystemType.Int32); } }
-		public esQueryItem LScale { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.LScale, esSystemType.Decimal); } }
-		public esQueryItem ProtConfiguration { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.ProtConfiguration, esSystemType.String); } }
-		public esQueryItem IndividuallyShieldedTriad { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.IndividuallyShieldedTriad, esSystemType.Boolean); } }
-		public esQueryItem MaximumCapacitance { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.MaximumCapacitance, esSystemType.Decimal); } }
-		public esQueryItem MaximumVoltage { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.MaximumVoltage, esSystemType.Decimal); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Tag, esSystemType.String); } }
-		public esQueryItem SystemId { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SystemId, esSystemType.Int32); } }
-		public esQueryItem Description { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Description, esSystemType.String); } }
-
 		#endregion
 	}
 

@@ -48,39 +48,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return ViasMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private ViasQuery query;
-
-		public ViasQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ViasQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ViasQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ViasQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -113,13 +80,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ViasQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -165,14 +125,12 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				case "_23_S_PartNumber": return this._23_S_PartNumber;
 				case "_24_C_PartNumber": return this._24_C_PartNumber;
 				default: return null;
 			}
 		}
 
-		public esQueryItem GUID { get { return new esQueryItem(this, ViasMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 		public esQueryItem _23_S_PartNumber { get { return new esQueryItem(this, ViasMetadata.ColumnNames._23_S_PartNumber, esSystemType.String); } }
 		public esQueryItem _24_C_PartNumber { get { return new esQueryItem(this, ViasMetadata.ColumnNames._24_C_PartNumber, esSystemType.String); } }
 
