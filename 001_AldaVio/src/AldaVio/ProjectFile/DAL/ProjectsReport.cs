@@ -90,65 +90,6 @@ namespace AldaVio.ProjectFile.DAL
 
 
 	[Serializable]
-	public abstract class esProjectsReportCollection : esEntityCollection<ProjectsReport>
-	{
-		#region Query Logic
-
-		protected override IMetadata Meta
-		{
-			get { return ProjectsReportMetadata.Meta(); }
-		}
-
-		protected override string GetCollectionName()
-		{
-			return "ProjectsReportCollection";
-		}
-
-		[Browsable(false)]
-		public ProjectsReportQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ProjectsReportQuery();
-					this.InitQuery(this.query);
-				}
-
-				return query;
-			}
-		}
-
-		protected override esDynamicQuery GetDynamicQuery()
-		{
-			if (this.query == null)
-			{
-				this.query = new ProjectsReportQuery();
-				this.InitQuery(query);
-			}
-			return this.query;
-		}
-
-		protected void InitQuery(ProjectsReportQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
-
-		protected override void HookupQuery(esDynamicQuery query)
-		{
-			this.InitQuery((ProjectsReportQuery)query);
-		}
-
-		private ProjectsReportQuery query;
-		#endregion
-	}
-
-
-	[Serializable]
 	public abstract class esProjectsReportQuery : esDynamicQuerySerializable
 	{
 		#region Query Logic
@@ -186,18 +127,6 @@ namespace AldaVio.ProjectFile.DAL
 		public override esEntity CreateInstance()
 		{
 			return new ProjectsReport();
-		}
-	}
-
-	[Serializable]
-	[DebuggerDisplay("Count = {Count}")]
-	[CollectionDataContract]
-	[XmlType("ProjectsReportCollection")]
-	public partial class ProjectsReportCollection : esProjectsReportCollection, IEnumerable<ProjectsReport>
-	{
-		public ProjectsReportCollection()
-		{
-			this.es.Connection.Name = ProjectConnection.Name;
 		}
 	}
 

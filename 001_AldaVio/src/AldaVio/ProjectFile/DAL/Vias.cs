@@ -53,92 +53,6 @@ namespace AldaVio.ProjectFile.DAL
 
 
 	[Serializable]
-	public abstract class esViasCollection : esEntityCollection<Vias>
-	{
-		#region Query Logic
-
-		protected override IMetadata Meta
-		{
-			get { return ViasMetadata.Meta(); }
-		}
-
-		protected override string GetCollectionName()
-		{
-			return "ViasCollection";
-		}
-
-		[Browsable(false)]
-		public ViasQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ViasQuery();
-					this.InitQuery(this.query);
-				}
-
-				return query;
-			}
-		}
-
-		protected override esDynamicQuery GetDynamicQuery()
-		{
-			if (this.query == null)
-			{
-				this.query = new ViasQuery();
-				this.InitQuery(query);
-			}
-			return this.query;
-		}
-
-		protected void InitQuery(ViasQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
-
-		protected override void HookupQuery(esDynamicQuery query)
-		{
-			this.InitQuery((ViasQuery)query);
-		}
-
-		private ViasQuery query;
-		#endregion
-	}
-
-
-	[Serializable]
-	public abstract class esViasQuery : esDynamicQuerySerializable
-	{
-		#region Query Logic
-
-		protected override IMetadata Meta
-		{
-			get { return ViasMetadata.Meta(); }
-		}
-
-		protected override esQueryItem QueryItemFromName(string name)
-		{
-			switch (name)
-			{
-				case "_23_S_PartNumber": return this._23_S_PartNumber;
-				case "_24_C_PartNumber": return this._24_C_PartNumber;
-				default: return null;
-			}
-		}
-
-		public esQueryItem _23_S_PartNumber { get { return new esQueryItem(this, ViasMetadata.ColumnNames._23_S_PartNumber, esSystemType.String); } }
-		public esQueryItem _24_C_PartNumber { get { return new esQueryItem(this, ViasMetadata.ColumnNames._24_C_PartNumber, esSystemType.String); } }
-
-		#endregion
-	}
-
-
-	[Serializable]
 	[DebuggerDisplay("Data = {Debug}")]
 	[DataContract]
 	[XmlType("Vias")]
@@ -152,33 +66,6 @@ namespace AldaVio.ProjectFile.DAL
 		public override esEntity CreateInstance()
 		{
 			return new Vias();
-		}
-	}
-
-	[Serializable]
-	[DebuggerDisplay("Count = {Count}")]
-	[CollectionDataContract]
-	[XmlType("ViasCollection")]
-	public partial class ViasCollection : esViasCollection, IEnumerable<Vias>
-	{
-		public ViasCollection()
-		{
-			this.es.Connection.Name = ProjectConnection.Name;
-		}
-	}
-
-	[DebuggerDisplay("Query = {Parse()}")]
-	[Serializable]
-	public partial class ViasQuery : esViasQuery
-	{
-		public ViasQuery()
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		protected override string GetQueryName()
-		{
-			return "ViasQuery";
 		}
 	}
 
