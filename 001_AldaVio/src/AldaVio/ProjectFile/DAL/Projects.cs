@@ -22,6 +22,13 @@ namespace AldaVio.ProjectFile.DAL
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
+		public virtual int? ID
+		{
+			get { return base.GetSystemInt32(ProjectsMetadata.ColumnNames.ID); }
+			set { if (base.SetSystemInt32(ProjectsMetadata.ColumnNames.ID, value)) this.OnPropertyChanged(ProjectsMetadata.PropertyNames.ID); }
+		}
+
+		[DataMember(EmitDefaultValue = false)]
 		public virtual int? Selection
 		{
 			get { return base.GetSystemInt32(ProjectsMetadata.ColumnNames.Selection); }
