@@ -212,6 +212,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		public esQueryItem BlockName { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockName, esSystemType.String); } }
+
 		#endregion
 	}
 

@@ -135,6 +135,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		public esQueryItem BlockGeometryName { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockGeometryName, esSystemType.String); } }
+
 		#endregion
 	}
 

@@ -1080,6 +1080,7 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem DSTNAME { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DSTNAME, esSystemType.String); } }
 		public esQueryItem DBACODE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.DBACODE, esSystemType.String); } }
 		public esQueryItem CHARGE { get { return new esQueryItem(this, CablesMetadata.ColumnNames.CHARGE, esSystemType.Int32); } }
+
 		#endregion
 	}
 

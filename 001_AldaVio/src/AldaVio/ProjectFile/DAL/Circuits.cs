@@ -301,6 +301,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public esQueryItem CircuitUID { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.CircuitUID, esSystemType.Guid); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, CircuitsMetadata.ColumnNames.Tag, esSystemType.String); } }
+
 		#endregion
 	}
 

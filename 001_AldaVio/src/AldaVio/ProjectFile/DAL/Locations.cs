@@ -254,6 +254,7 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem GUID { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 		public esQueryItem LocationName { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.LocationName, esSystemType.String); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Tag, esSystemType.String); } }
+
 		#endregion
 	}
 

@@ -157,6 +157,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		public esQueryItem ID { get { return new esQueryItem(this, ProjectsMetadata.ColumnNames.ID, esSystemType.Int32); } }
+
 		#endregion
 	}
 

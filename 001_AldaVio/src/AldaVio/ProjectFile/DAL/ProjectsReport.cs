@@ -109,6 +109,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		public esQueryItem ID { get { return new esQueryItem(this, ProjectsReportMetadata.ColumnNames.ID, esSystemType.Int32); } }
+
 		#endregion
 	}
 

@@ -121,6 +121,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public esQueryItem ReportName { get { return new esQueryItem(this, ReportMetadata.ColumnNames.ReportName, esSystemType.String); } }
 		public esQueryItem PropertyName { get { return new esQueryItem(this, ReportMetadata.ColumnNames.PropertyName, esSystemType.String); } }
+
 		#endregion
 	}
 

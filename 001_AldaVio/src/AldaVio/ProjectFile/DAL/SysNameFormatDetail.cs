@@ -145,6 +145,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		public esQueryItem FKSysNameFormatMaster { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.FKSysNameFormatMaster, esSystemType.Guid); } }
+
 		#endregion
 	}
 

@@ -431,6 +431,7 @@ namespace AldaVio.ProjectFile.DAL
 		public esQueryItem SysName { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SysName, esSystemType.String); } }
 		public esQueryItem SystemName { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.SystemName, esSystemType.String); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, SystemsMetadata.ColumnNames.Tag, esSystemType.String); } }
+
 		#endregion
 	}
 
