@@ -21,10 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(string blockName)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(blockName);
-			else
-				return LoadByPrimaryKeyStoredProcedure(blockName);
+			return LoadByPrimaryKeyDynamic(blockName);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(string blockName)
@@ -32,13 +29,6 @@ namespace AldaVio.ProjectFile.DAL
 			BlockDataQuery query = new BlockDataQuery();
 			query.Where(query.BlockName == blockName);
 			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(string blockName)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("BlockName", blockName);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
@@ -217,41 +207,11 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "BlockName": return this.BlockName;
-				case "BlockType": return this.BlockType;
-				case "BlockManufacturer": return this.BlockManufacturer;
-				case "BlockManufacturerPartNumber": return this.BlockManufacturerPartNumber;
-				case "BlockDisplayTag": return this.BlockDisplayTag;
-				case "BlockBaseTag": return this.BlockBaseTag;
-				case "BlockArticleNumber": return this.BlockArticleNumber;
-				case "BlockCode": return this.BlockCode;
-				case "BlockOwner": return this.BlockOwner;
-				case "BlockGroup": return this.BlockGroup;
-				case "BlockRevision": return this.BlockRevision;
-				case "BlockDescription": return this.BlockDescription;
-				case "BlockArea": return this.BlockArea;
-				case "BlockSubarea": return this.BlockSubarea;
-				case "BlockDefinitionTypeID": return this.BlockDefinitionTypeID;
-				case "BlockArrowheadDirectionID": return this.BlockArrowheadDirectionID;
 				default: return null;
 			}
 		}
 
 		public esQueryItem BlockName { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockName, esSystemType.String); } }
-		public esQueryItem BlockType { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockType, esSystemType.String); } }
-		public esQueryItem BlockManufacturer { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockManufacturer, esSystemType.String); } }
-		public esQueryItem BlockManufacturerPartNumber { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockManufacturerPartNumber, esSystemType.String); } }
-		public esQueryItem BlockDisplayTag { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockDisplayTag, esSystemType.String); } }
-		public esQueryItem BlockBaseTag { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockBaseTag, esSystemType.String); } }
-		public esQueryItem BlockArticleNumber { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockArticleNumber, esSystemType.String); } }
-		public esQueryItem BlockCode { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockCode, esSystemType.String); } }
-		public esQueryItem BlockOwner { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockOwner, esSystemType.String); } }
-		public esQueryItem BlockGroup { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockGroup, esSystemType.String); } }
-		public esQueryItem BlockRevision { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockRevision, esSystemType.String); } }
-		public esQueryItem BlockDescription { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockDescription, esSystemType.String); } }
-		public esQueryItem BlockArea { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockArea, esSystemType.String); } }
-		public esQueryItem BlockSubarea { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockSubarea, esSystemType.String); } }
-		public esQueryItem BlockDefinitionTypeID { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockDefinitionTypeID, esSystemType.Int32); } }
-		public esQueryItem BlockArrowheadDirectionID { get { return new esQueryItem(this, BlockDataMetadata.ColumnNames.BlockArrowheadDirectionID, esSystemType.Int32); } }
 
 		#endregion
 	}
@@ -267,12 +227,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new BlockData();
@@ -285,11 +239,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public BlockDataQuery()
 		{
-		}
-
-		public BlockDataQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -21,10 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(string blockGeometryName)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(blockGeometryName);
-			else
-				return LoadByPrimaryKeyStoredProcedure(blockGeometryName);
+			return LoadByPrimaryKeyDynamic(blockGeometryName);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(string blockGeometryName)
@@ -32,13 +29,6 @@ namespace AldaVio.ProjectFile.DAL
 			BlockGeometryQuery query = new BlockGeometryQuery();
 			query.Where(query.BlockGeometryName == blockGeometryName);
 			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(string blockGeometryName)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("BlockGeometryName", blockGeometryName);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
@@ -140,19 +130,11 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "BlockGeometryName": return this.BlockGeometryName;
-				case "LastVisioEditDateTime": return this.LastVisioEditDateTime;
-				case "BlockGeometryVisioDocument": return this.BlockGeometryVisioDocument;
-				case "BlockInsertGeometryVdmlDocument": return this.BlockInsertGeometryVdmlDocument;
-				case "BlockInsertGeometryVDFDocument": return this.BlockInsertGeometryVDFDocument;
 				default: return null;
 			}
 		}
 
 		public esQueryItem BlockGeometryName { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockGeometryName, esSystemType.String); } }
-		public esQueryItem LastVisioEditDateTime { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.LastVisioEditDateTime, esSystemType.DateTime); } }
-		public esQueryItem BlockGeometryVisioDocument { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockGeometryVisioDocument, esSystemType.ByteArray); } }
-		public esQueryItem BlockInsertGeometryVdmlDocument { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockInsertGeometryVdmlDocument, esSystemType.ByteArray); } }
-		public esQueryItem BlockInsertGeometryVDFDocument { get { return new esQueryItem(this, BlockGeometryMetadata.ColumnNames.BlockInsertGeometryVDFDocument, esSystemType.ByteArray); } }
 
 		#endregion
 	}
@@ -168,12 +150,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new BlockGeometry();
@@ -186,11 +162,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public BlockGeometryQuery()
 		{
-		}
-
-		public BlockGeometryQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -17,89 +17,11 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esDrawings : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid gUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid gUID)
-		{
-			DrawingsQuery query = new DrawingsQuery();
-			query.Where(query.GUID == gUID);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
-		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(DrawingsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(DrawingsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(DrawingsMetadata.PropertyNames.GUID); }
-		}
-
-		#endregion
-
 		#region Query Logic
 
 		protected override IMetadata Meta
 		{
 			get { return DrawingsMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private DrawingsQuery query;
-
-		public DrawingsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new DrawingsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(DrawingsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(DrawingsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -133,13 +55,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(DrawingsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -185,12 +100,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, DrawingsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 
 		#endregion
 	}
@@ -204,12 +116,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public Drawings()
 		{
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -232,11 +138,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			base.es.Connection.Name = conn.Name;
 		}
-
-		public Drawings FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -245,11 +146,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public DrawingsQuery()
 		{
-		}
-
-		public DrawingsQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -21,18 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(Guid gUID)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
+			return LoadByPrimaryKeyDynamic(gUID);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(Guid gUID)
@@ -40,13 +29,6 @@ namespace AldaVio.ProjectFile.DAL
 			LocationsQuery query = new LocationsQuery();
 			query.Where(query.GUID == gUID);
 			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
@@ -263,33 +245,15 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "GUID": return this.GUID;
-				case "Id": return this.Id;
 				case "LocationName": return this.LocationName;
-				case "ReferenceName": return this.ReferenceName;
-				case "FilePath": return this.FilePath;
-				case "Latitude": return this.Latitude;
-				case "Longitude": return this.Longitude;
-				case "Easting": return this.Easting;
-				case "Northing": return this.Northing;
-				case "Elevation": return this.Elevation;
 				case "Tag": return this.Tag;
-				case "LocationId": return this.LocationId;
 				default: return null;
 			}
 		}
 
 		public esQueryItem GUID { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
-		public esQueryItem Id { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Id, esSystemType.Int32); } }
 		public esQueryItem LocationName { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.LocationName, esSystemType.String); } }
-		public esQueryItem ReferenceName { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.ReferenceName, esSystemType.String); } }
-		public esQueryItem FilePath { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.FilePath, esSystemType.String); } }
-		public esQueryItem Latitude { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Latitude, esSystemType.Decimal); } }
-		public esQueryItem Longitude { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Longitude, esSystemType.Decimal); } }
-		public esQueryItem Easting { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Easting, esSystemType.Decimal); } }
-		public esQueryItem Northing { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Northing, esSystemType.Decimal); } }
-		public esQueryItem Elevation { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Elevation, esSystemType.Decimal); } }
 		public esQueryItem Tag { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.Tag, esSystemType.String); } }
-		public esQueryItem LocationId { get { return new esQueryItem(this, LocationsMetadata.ColumnNames.LocationId, esSystemType.Int32); } }
 
 		#endregion
 	}
@@ -304,12 +268,6 @@ namespace AldaVio.ProjectFile.DAL
 		public Locations()
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -333,11 +291,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			base.es.Connection.Name = conn.Name;
 		}
-
-		public Locations FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -347,12 +300,6 @@ namespace AldaVio.ProjectFile.DAL
 		public LocationsQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public LocationsQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

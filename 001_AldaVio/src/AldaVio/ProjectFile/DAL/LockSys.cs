@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esLockSys : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(long iD)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, long iD)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(long iD)
-		{
-			LockSysQuery query = new LockSysQuery();
-			query.Where(query.ID == iD);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(long iD)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ID", iD);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -135,13 +101,6 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 
-		public bool Load(LockSysQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
 		protected override esDynamicQuery GetDynamicQuery()
 		{
 			if (this.query == null)
@@ -185,12 +144,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "ID": return this.ID;
 				default: return null;
 			}
 		}
-
-		public esQueryItem ID { get { return new esQueryItem(this, LockSysMetadata.ColumnNames.ID, esSystemType.Int64); } }
 
 		#endregion
 	}
@@ -204,12 +160,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public LockSys()
 		{
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -232,11 +182,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			base.es.Connection.Name = conn.Name;
 		}
-
-		public LockSys FindByPrimaryKey(long iD)
-		{
-			return this.SingleOrDefault(e => e.ID == iD);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -245,11 +190,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public LockSysQuery()
 		{
-		}
-
-		public LockSysQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

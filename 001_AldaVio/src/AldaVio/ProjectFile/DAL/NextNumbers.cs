@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esNextNumbers : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(long iD)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, long iD)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(long iD)
-		{
-			NextNumbersQuery query = new NextNumbersQuery();
-			query.Where(query.ID == iD);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(long iD)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ID", iD);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -81,39 +47,6 @@ namespace AldaVio.ProjectFile.DAL
 		protected override IMetadata Meta
 		{
 			get { return NextNumbersMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private NextNumbersQuery query;
-
-		public NextNumbersQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new NextNumbersQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(NextNumbersQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(NextNumbersQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -147,13 +80,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(NextNumbersQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -199,16 +125,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "ID": return this.ID;
-				case "SeqUID": return this.SeqUID;
-				case "LastNumber": return this.LastNumber;
 				default: return null;
 			}
 		}
-
-		public esQueryItem ID { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.ID, esSystemType.Int64); } }
-		public esQueryItem SeqUID { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.SeqUID, esSystemType.String); } }
-		public esQueryItem LastNumber { get { return new esQueryItem(this, NextNumbersMetadata.ColumnNames.LastNumber, esSystemType.Int64); } }
 
 		#endregion
 	}
@@ -222,12 +141,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public NextNumbers()
 		{
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -251,20 +164,6 @@ namespace AldaVio.ProjectFile.DAL
 			base.es.Connection.Name = conn.Name;
 		}
 
-		public NextNumbers FindByPrimaryKey(long iD)
-		{
-			return this.SingleOrDefault(e => e.ID == iD);
-		}
-
-		#region Custom
-
-		public void Combine(NextNumbersCollection collection)
-		{
-			foreach (NextNumbers entity in collection.ToList())
-				this.AttachEntity(entity);
-		}
-
-		#endregion
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -273,11 +172,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public NextNumbersQuery()
 		{
-		}
-
-		public NextNumbersQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -17,55 +17,7 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esParallelBlinds : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid gUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid gUID)
-		{
-			ParallelBlindsQuery query = new ParallelBlindsQuery();
-			query.Where(query.GUID == gUID);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(ParallelBlindsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(ParallelBlindsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(ParallelBlindsMetadata.PropertyNames.GUID); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual string SystemName
-		{
-			get { return base.GetSystemString(ParallelBlindsMetadata.ColumnNames.SystemName); }
-			set { if (base.SetSystemString(ParallelBlindsMetadata.ColumnNames.SystemName, value)) this.OnPropertyChanged(ParallelBlindsMetadata.PropertyNames.SystemName); }
-		}
 
 		[DataMember(EmitDefaultValue = false)]
 		public virtual string ManufacturerModel
@@ -88,39 +40,6 @@ namespace AldaVio.ProjectFile.DAL
 		protected override IMetadata Meta
 		{
 			get { return ParallelBlindsMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private ParallelBlindsQuery query;
-
-		public ParallelBlindsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ParallelBlindsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ParallelBlindsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ParallelBlindsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -154,13 +73,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ParallelBlindsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -206,7 +118,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				case "SystemName": return this.SystemName;
 				case "ManufacturerModel": return this.ManufacturerModel;
 				case "SeriesModelName": return this.SeriesModelName;
@@ -214,7 +125,6 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 
-		public esQueryItem GUID { get { return new esQueryItem(this, ParallelBlindsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 		public esQueryItem SystemName { get { return new esQueryItem(this, ParallelBlindsMetadata.ColumnNames.SystemName, esSystemType.String); } }
 		public esQueryItem ManufacturerModel { get { return new esQueryItem(this, ParallelBlindsMetadata.ColumnNames.ManufacturerModel, esSystemType.String); } }
 		public esQueryItem SeriesModelName { get { return new esQueryItem(this, ParallelBlindsMetadata.ColumnNames.SeriesModelName, esSystemType.String); } }
@@ -234,12 +144,6 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new ParallelBlinds();
@@ -256,16 +160,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
-
-		public ParallelBlindsCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public ParallelBlinds FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -275,12 +169,6 @@ namespace AldaVio.ProjectFile.DAL
 		public ParallelBlindsQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ParallelBlindsQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

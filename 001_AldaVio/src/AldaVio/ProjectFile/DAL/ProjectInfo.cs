@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esProjectInfo : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid gUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid gUID)
-		{
-			ProjectInfoQuery query = new ProjectInfoQuery();
-			query.Where(query.GUID == gUID);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -87,39 +53,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return ProjectInfoMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private ProjectInfoQuery query;
-
-		public ProjectInfoQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ProjectInfoQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ProjectInfoQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ProjectInfoQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -152,13 +85,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ProjectInfoQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -204,18 +130,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
-				case "FileName": return this.FileName;
-				case "ProjectTitle": return this.ProjectTitle;
-				case "ProjectCode": return this.ProjectCode;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.GUID, esSystemType.Guid); } }
-		public esQueryItem FileName { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.FileName, esSystemType.String); } }
-		public esQueryItem ProjectTitle { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.ProjectTitle, esSystemType.String); } }
-		public esQueryItem ProjectCode { get { return new esQueryItem(this, ProjectInfoMetadata.ColumnNames.ProjectCode, esSystemType.String); } }
 
 		#endregion
 	}
@@ -229,12 +146,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public ProjectInfo()
 		{
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -257,11 +168,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			base.es.Connection.Name = conn.Name;
 		}
-
-		public ProjectInfo FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -270,11 +176,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public ProjectInfoQuery()
 		{
-		}
-
-		public ProjectInfoQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -17,48 +17,7 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esProjectRevisions : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid gUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid gUID)
-		{
-			ProjectRevisionsQuery query = new ProjectRevisionsQuery();
-			query.Where(query.GUID == gUID);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(ProjectRevisionsMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(ProjectRevisionsMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(ProjectRevisionsMetadata.PropertyNames.GUID); }
-		}
 
 		[DataMember(EmitDefaultValue = false)]
 		public virtual string Description
@@ -124,39 +83,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return ProjectRevisionsMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private ProjectRevisionsQuery query;
-
-		public ProjectRevisionsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ProjectRevisionsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ProjectRevisionsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ProjectRevisionsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -189,13 +115,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ProjectRevisionsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -241,28 +160,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
-				case "Description": return this.Description;
-				case "RevisionDescription": return this.RevisionDescription;
-				case "SavedBy": return this.SavedBy;
-				case "DateCreated": return this.DateCreated;
-				case "DateModified": return this.DateModified;
-				case "VaultLocation": return this.VaultLocation;
-				case "VaultState": return this.VaultState;
-				case "Locked": return this.Locked;
 				default: return null;
 			}
 		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.GUID, esSystemType.Guid); } }
-		public esQueryItem Description { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.Description, esSystemType.String); } }
-		public esQueryItem RevisionDescription { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.RevisionDescription, esSystemType.String); } }
-		public esQueryItem SavedBy { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.SavedBy, esSystemType.String); } }
-		public esQueryItem DateCreated { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.DateCreated, esSystemType.DateTime); } }
-		public esQueryItem DateModified { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.DateModified, esSystemType.DateTime); } }
-		public esQueryItem VaultLocation { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.VaultLocation, esSystemType.String); } }
-		public esQueryItem VaultState { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.VaultState, esSystemType.String); } }
-		public esQueryItem Locked { get { return new esQueryItem(this, ProjectRevisionsMetadata.ColumnNames.Locked, esSystemType.Int32); } }
 
 		#endregion
 	}
@@ -276,12 +176,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public ProjectRevisions()
 		{
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -304,11 +198,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			base.es.Connection.Name = conn.Name;
 		}
-
-		public ProjectRevisions FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -317,11 +206,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public ProjectRevisionsQuery()
 		{
-		}
-
-		public ProjectRevisionsQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -19,40 +19,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esProjects : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(int iD)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, int iD)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(int iD)
-		{
-			ProjectsQuery query = new ProjectsQuery();
-			query.Where(query.ID == iD);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(int iD)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ID", iD);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -108,39 +74,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return ProjectsMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private ProjectsQuery query;
-
-		public ProjectsQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ProjectsQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ProjectsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ProjectsQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -173,13 +106,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ProjectsQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -226,15 +152,11 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "ID": return this.ID;
-				case "Selection": return this.Selection;
-				case "SelectionCollectionXML": return this.SelectionCollectionXML;
 				default: return null;
 			}
 		}
 
 		public esQueryItem ID { get { return new esQueryItem(this, ProjectsMetadata.ColumnNames.ID, esSystemType.Int32); } }
-		public esQueryItem Selection { get { return new esQueryItem(this, ProjectsMetadata.ColumnNames.Selection, esSystemType.Int32); } }
-		public esQueryItem SelectionCollectionXML { get { return new esQueryItem(this, ProjectsMetadata.ColumnNames.SelectionCollectionXML, esSystemType.String); } }
 
 		#endregion
 	}
@@ -249,12 +171,6 @@ namespace AldaVio.ProjectFile.DAL
 		public Projects()
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -273,16 +189,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
-
-		public ProjectsCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public Projects FindByPrimaryKey(int iD)
-		{
-			return this.SingleOrDefault(e => e.ID == iD);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -292,12 +198,6 @@ namespace AldaVio.ProjectFile.DAL
 		public ProjectsQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ProjectsQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -23,18 +23,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public virtual bool LoadByPrimaryKey(int iD)
 		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, int iD)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(iD);
-			else
-				return LoadByPrimaryKeyStoredProcedure(iD);
+			return LoadByPrimaryKeyDynamic(iD);
 		}
 
 		private bool LoadByPrimaryKeyDynamic(int iD)
@@ -44,23 +33,9 @@ namespace AldaVio.ProjectFile.DAL
 			return Load(query);
 		}
 
-		private bool LoadByPrimaryKeyStoredProcedure(int iD)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ID", iD);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
 		#endregion
 
 		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual int? ID
-		{
-			get { return base.GetSystemInt32(ProjectsReportMetadata.ColumnNames.ID); }
-			set { if (base.SetSystemInt32(ProjectsReportMetadata.ColumnNames.ID, value)) this.OnPropertyChanged(ProjectsReportMetadata.PropertyNames.ID); }
-		}
 
 		[DataMember(EmitDefaultValue = false)]
 		public virtual string SheetProjectCollectionXML
@@ -115,72 +90,6 @@ namespace AldaVio.ProjectFile.DAL
 
 
 	[Serializable]
-	public abstract class esProjectsReportCollection : esEntityCollection<ProjectsReport>
-	{
-		#region Query Logic
-
-		protected override IMetadata Meta
-		{
-			get { return ProjectsReportMetadata.Meta(); }
-		}
-
-		protected override string GetCollectionName()
-		{
-			return "ProjectsReportCollection";
-		}
-
-		[Browsable(false)]
-		public ProjectsReportQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ProjectsReportQuery();
-					this.InitQuery(this.query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ProjectsReportQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected override esDynamicQuery GetDynamicQuery()
-		{
-			if (this.query == null)
-			{
-				this.query = new ProjectsReportQuery();
-				this.InitQuery(query);
-			}
-			return this.query;
-		}
-
-		protected void InitQuery(ProjectsReportQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
-
-		protected override void HookupQuery(esDynamicQuery query)
-		{
-			this.InitQuery((ProjectsReportQuery)query);
-		}
-
-		private ProjectsReportQuery query;
-		#endregion
-	}
-
-
-	[Serializable]
 	public abstract class esProjectsReportQuery : esDynamicQuerySerializable
 	{
 		#region Query Logic
@@ -195,13 +104,11 @@ namespace AldaVio.ProjectFile.DAL
 			switch (name)
 			{
 				case "ID": return this.ID;
-				case "SheetProjectCollectionXML": return this.SheetProjectCollectionXML;
 				default: return null;
 			}
 		}
 
 		public esQueryItem ID { get { return new esQueryItem(this, ProjectsReportMetadata.ColumnNames.ID, esSystemType.Int32); } }
-		public esQueryItem SheetProjectCollectionXML { get { return new esQueryItem(this, ProjectsReportMetadata.ColumnNames.SheetProjectCollectionXML, esSystemType.String); } }
 
 		#endregion
 	}
@@ -218,37 +125,9 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new ProjectsReport();
-		}
-	}
-
-	[Serializable]
-	[DebuggerDisplay("Count = {Count}")]
-	[CollectionDataContract]
-	[XmlType("ProjectsReportCollection")]
-	public partial class ProjectsReportCollection : esProjectsReportCollection, IEnumerable<ProjectsReport>
-	{
-		public ProjectsReportCollection()
-		{
-			this.es.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ProjectsReportCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public ProjectsReport FindByPrimaryKey(int iD)
-		{
-			return this.SingleOrDefault(e => e.ID == iD);
 		}
 	}
 
@@ -259,12 +138,6 @@ namespace AldaVio.ProjectFile.DAL
 		public ProjectsReportQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ProjectsReportQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -19,56 +19,7 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esReport : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(string reportName, string propertyName)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(reportName, propertyName);
-			else
-				return LoadByPrimaryKeyStoredProcedure(reportName, propertyName);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, string reportName, string propertyName)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(reportName, propertyName);
-			else
-				return LoadByPrimaryKeyStoredProcedure(reportName, propertyName);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(string reportName, string propertyName)
-		{
-			ReportQuery query = new ReportQuery();
-			query.Where(query.ReportName == reportName, query.PropertyName == propertyName);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(string reportName, string propertyName)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("ReportName", reportName);
-			parms.Add("PropertyName", propertyName);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual string ReportName
-		{
-			get { return base.GetSystemString(ReportMetadata.ColumnNames.ReportName); }
-			set { if (base.SetSystemString(ReportMetadata.ColumnNames.ReportName, value)) this.OnPropertyChanged(ReportMetadata.PropertyNames.ReportName); }
-		}
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual string PropertyName
-		{
-			get { return base.GetSystemString(ReportMetadata.ColumnNames.PropertyName); }
-			set { if (base.SetSystemString(ReportMetadata.ColumnNames.PropertyName, value)) this.OnPropertyChanged(ReportMetadata.PropertyNames.PropertyName); }
-		}
 
 		[DataMember(EmitDefaultValue = false)]
 		public virtual byte[] ReportPropertyValue
@@ -84,39 +35,6 @@ namespace AldaVio.ProjectFile.DAL
 		protected override IMetadata Meta
 		{
 			get { return ReportMetadata.Meta(); }
-		}
-
-		[IgnoreDataMember]
-		private ReportQuery query;
-
-		public ReportQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ReportQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ReportQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ReportQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
@@ -150,13 +68,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(ReportQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -204,14 +115,12 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				case "ReportName": return this.ReportName;
 				case "PropertyName": return this.PropertyName;
-				case "ReportPropertyValue": return this.ReportPropertyValue;
 				default: return null;
 			}
 		}
 
 		public esQueryItem ReportName { get { return new esQueryItem(this, ReportMetadata.ColumnNames.ReportName, esSystemType.String); } }
 		public esQueryItem PropertyName { get { return new esQueryItem(this, ReportMetadata.ColumnNames.PropertyName, esSystemType.String); } }
-		public esQueryItem ReportPropertyValue { get { return new esQueryItem(this, ReportMetadata.ColumnNames.ReportPropertyValue, esSystemType.ByteArray); } }
 
 		#endregion
 	}
@@ -226,12 +135,6 @@ namespace AldaVio.ProjectFile.DAL
 		public Report()
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -250,16 +153,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
-
-		public ReportCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public Report FindByPrimaryKey(string reportName, string propertyName)
-		{
-			return this.SingleOrDefault(e => e.ReportName == reportName && e.PropertyName == propertyName);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -269,12 +162,6 @@ namespace AldaVio.ProjectFile.DAL
 		public ReportQuery()
 		{
 			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ReportQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

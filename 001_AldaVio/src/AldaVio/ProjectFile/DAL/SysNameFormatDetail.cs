@@ -17,48 +17,7 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esSysNameFormatDetail : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid gUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid gUID)
-		{
-			SysNameFormatDetailQuery query = new SysNameFormatDetailQuery();
-			query.Where(query.GUID == gUID);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
-
-		[DataMember(EmitDefaultValue = false)]
-		public virtual Guid? GUID
-		{
-			get { return base.GetSystemGuid(SysNameFormatDetailMetadata.ColumnNames.GUID); }
-			set { if (base.SetSystemGuid(SysNameFormatDetailMetadata.ColumnNames.GUID, value)) this.OnPropertyChanged(SysNameFormatDetailMetadata.PropertyNames.GUID); }
-		}
 
 		[DataMember(EmitDefaultValue = false)]
 		public virtual Guid? FKSysNameFormatMaster
@@ -103,39 +62,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return SysNameFormatDetailMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private SysNameFormatDetailQuery query;
-
-		public SysNameFormatDetailQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new SysNameFormatDetailQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(SysNameFormatDetailQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(SysNameFormatDetailQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
 		#endregion
 	}
 
@@ -168,13 +94,6 @@ namespace AldaVio.ProjectFile.DAL
 
 				return query;
 			}
-		}
-
-		public bool Load(SysNameFormatDetailQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
 		}
 
 		protected override esDynamicQuery GetDynamicQuery()
@@ -220,22 +139,12 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			switch (name)
 			{
-				case "GUID": return this.GUID;
 				case "FKSysNameFormatMaster": return this.FKSysNameFormatMaster;
-				case "TokenType": return this.TokenType;
-				case "CustomString": return this.CustomString;
-				case "Regex": return this.Regex;
-				case "RangeTo": return this.RangeTo;
 				default: return null;
 			}
 		}
 
-		public esQueryItem GUID { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.GUID, esSystemType.Guid); } }
 		public esQueryItem FKSysNameFormatMaster { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.FKSysNameFormatMaster, esSystemType.Guid); } }
-		public esQueryItem TokenType { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.TokenType, esSystemType.Int32); } }
-		public esQueryItem CustomString { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.CustomString, esSystemType.String); } }
-		public esQueryItem Regex { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.Regex, esSystemType.String); } }
-		public esQueryItem RangeTo { get { return new esQueryItem(this, SysNameFormatDetailMetadata.ColumnNames.RangeTo, esSystemType.Int64); } }
 
 		#endregion
 	}
@@ -249,12 +158,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public SysNameFormatDetail()
 		{
-		}
-
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
 		}
 
 		public override esEntity CreateInstance()
@@ -277,11 +180,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			base.es.Connection.Name = conn.Name;
 		}
-
-		public SysNameFormatDetail FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
 	}
 
 	[DebuggerDisplay("Query = {Parse()}")]
@@ -290,11 +188,6 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		public SysNameFormatDetailQuery()
 		{
-		}
-
-		public SysNameFormatDetailQuery(string joinAlias)
-		{
-			this.es.JoinAlias = joinAlias;
 		}
 
 		protected override string GetQueryName()

@@ -17,40 +17,6 @@ namespace AldaVio.ProjectFile.DAL
 	[DataContract]
 	public abstract class esVias : esEntity
 	{
-		#region LoadByPrimaryKey
-
-		public virtual bool LoadByPrimaryKey(Guid gUID)
-		{
-			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, Guid gUID)
-		{
-			if (sqlAccessType == esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(gUID);
-			else
-				return LoadByPrimaryKeyStoredProcedure(gUID);
-		}
-
-		private bool LoadByPrimaryKeyDynamic(Guid gUID)
-		{
-			ViasQuery query = new ViasQuery();
-			query.Where(query.GUID == gUID);
-			return Load(query);
-		}
-
-		private bool LoadByPrimaryKeyStoredProcedure(Guid gUID)
-		{
-			esParameters parms = new esParameters();
-			parms.Add("GUID", gUID);
-			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-
-		#endregion
-
 		#region Properties
 
 		[DataMember(EmitDefaultValue = false)]
@@ -82,134 +48,6 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return ViasMetadata.Meta(); }
 		}
-
-		[IgnoreDataMember]
-		private ViasQuery query;
-
-		public ViasQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ViasQuery();
-					this.InitQuery(query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ViasQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected void InitQuery(ViasQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
-		#endregion
-	}
-
-
-	[Serializable]
-	public abstract class esViasCollection : esEntityCollection<Vias>
-	{
-		#region Query Logic
-
-		protected override IMetadata Meta
-		{
-			get { return ViasMetadata.Meta(); }
-		}
-
-		protected override string GetCollectionName()
-		{
-			return "ViasCollection";
-		}
-
-		[Browsable(false)]
-		public ViasQuery Query
-		{
-			get
-			{
-				if (this.query == null)
-				{
-					this.query = new ViasQuery();
-					this.InitQuery(this.query);
-				}
-
-				return query;
-			}
-		}
-
-		public bool Load(ViasQuery query)
-		{
-			this.query = query;
-			this.InitQuery(this.query);
-			return this.Query.Load();
-		}
-
-		protected override esDynamicQuery GetDynamicQuery()
-		{
-			if (this.query == null)
-			{
-				this.query = new ViasQuery();
-				this.InitQuery(query);
-			}
-			return this.query;
-		}
-
-		protected void InitQuery(ViasQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
-
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
-		}
-
-		protected override void HookupQuery(esDynamicQuery query)
-		{
-			this.InitQuery((ViasQuery)query);
-		}
-
-		private ViasQuery query;
-		#endregion
-	}
-
-
-	[Serializable]
-	public abstract class esViasQuery : esDynamicQuerySerializable
-	{
-		#region Query Logic
-
-		protected override IMetadata Meta
-		{
-			get { return ViasMetadata.Meta(); }
-		}
-
-		protected override esQueryItem QueryItemFromName(string name)
-		{
-			switch (name)
-			{
-				case "GUID": return this.GUID;
-				case "_23_S_PartNumber": return this._23_S_PartNumber;
-				case "_24_C_PartNumber": return this._24_C_PartNumber;
-				default: return null;
-			}
-		}
-
-		public esQueryItem GUID { get { return new esQueryItem(this, ViasMetadata.ColumnNames.GUID, esSystemType.Guid); } }
-		public esQueryItem _23_S_PartNumber { get { return new esQueryItem(this, ViasMetadata.ColumnNames._23_S_PartNumber, esSystemType.String); } }
-		public esQueryItem _24_C_PartNumber { get { return new esQueryItem(this, ViasMetadata.ColumnNames._24_C_PartNumber, esSystemType.String); } }
-
 		#endregion
 	}
 
@@ -225,58 +63,9 @@ namespace AldaVio.ProjectFile.DAL
 			this.es.Connection.Name = ProjectConnection.Name;
 		}
 
-		[DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
-		protected override esEntityDebuggerView[] Debug
-		{
-			get { return base.Debug; }
-		}
-
 		public override esEntity CreateInstance()
 		{
 			return new Vias();
-		}
-	}
-
-	[Serializable]
-	[DebuggerDisplay("Count = {Count}")]
-	[CollectionDataContract]
-	[XmlType("ViasCollection")]
-	public partial class ViasCollection : esViasCollection, IEnumerable<Vias>
-	{
-		public ViasCollection()
-		{
-			this.es.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ViasCollection(esConnectionElement conn)
-		{
-			base.es.Connection.Name = conn.Name;
-		}
-
-		public Vias FindByPrimaryKey(Guid gUID)
-		{
-			return this.SingleOrDefault(e => e.GUID == gUID);
-		}
-	}
-
-	[DebuggerDisplay("Query = {Parse()}")]
-	[Serializable]
-	public partial class ViasQuery : esViasQuery
-	{
-		public ViasQuery()
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-		}
-
-		public ViasQuery(string joinAlias)
-		{
-			if (ProjectConnection.Name != null) this.es2.Connection.Name = ProjectConnection.Name;
-			this.es.JoinAlias = joinAlias;
-		}
-
-		protected override string GetQueryName()
-		{
-			return "ViasQuery";
 		}
 	}
 
