@@ -152,13 +152,13 @@ namespace AldaVio.Tests
             {
                 var main = System.Windows.Forms.Application.OpenForms.OfType<AldaVio.Forms.frmMain>().Single();
                 if (list == null)
-                    main.Invoke((Action)(() =>
+                    main.EndInvoke(main.BeginInvoke((Action)(() =>
                     {
                         main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Signaltypen").PerformClick();
                         list = main.MdiChildren.OfType<AldaVio.Forms.frmSignalTypes>().Single();
                         list.SizeChanged += (s, e) => resizes++;
                         opened = DateTime.Now;
-                    }));
+                    })));
                 if (afterASecond < 0 && DateTime.Now > opened.AddSeconds(1))
                     afterASecond = resizes;
                 return DateTime.Now > opened.AddSeconds(2);

@@ -20,8 +20,16 @@ namespace AldaVio.Tests
                 new Thread(() =>
                 {
                     frmMain window = null;
-                    for (int i = 0; i < 300 && ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null || !ready()); i++)
+                    for (int i = 0; i < 300; i++)
+                    {
+                        try
+                        {
+                            if ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) != null && ready())
+                                break;
+                        }
+                        catch (InvalidOperationException) { } // a form or control was added while this thread read the list
                         Thread.Sleep(100);
+                    }
                     window?.BeginInvoke((Action)(() =>
                     {
                         try { look(window); }

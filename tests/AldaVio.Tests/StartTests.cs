@@ -16,6 +16,13 @@ namespace AldaVio.Tests
             typeof(Workspace).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
+        // the program's form once its window is made, read from another thread (where the list may change while it is read)
+        static T OpenForm<T>() where T : Form
+        {
+            try { return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated); }
+            catch (InvalidOperationException) { return null; }
+        }
+
         [Fact]
         public void TheProgramStartsWithItsWorkspaceAndGlobalDatabaseAndShowsTheMainWindow()
         {
@@ -36,7 +43,7 @@ namespace AldaVio.Tests
                 {
                     new Thread(() =>
                     {
-                        while (++ticks < 300 && (!File.Exists(report) || (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null))
+                        while (++ticks < 300 && (!File.Exists(report) || (window = OpenForm<frmMain>()) == null))
                             Thread.Sleep(100);
                         window?.BeginInvoke((Action)(() =>
                         {
@@ -82,7 +89,7 @@ namespace AldaVio.Tests
                 new Thread(() =>
                 {
                     frmMain window = null;
-                    for (int i = 0; i < 300 && (window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) == null; i++)
+                    for (int i = 0; i < 300 && (window = OpenForm<frmMain>()) == null; i++)
                         Thread.Sleep(100);
                     window?.BeginInvoke((Action)(() =>
                     {
@@ -95,7 +102,7 @@ namespace AldaVio.Tests
                         };
                         window.Invalidate();
                     }));
-                    for (int i = 0; i < 300 && (dialog = Application.OpenForms.OfType<frmException>().FirstOrDefault()) == null; i++)
+                    for (int i = 0; i < 300 && (dialog = OpenForm<frmException>()) == null; i++)
                         Thread.Sleep(100);
                     window?.BeginInvoke((Action)(() =>
                     {

@@ -38,20 +38,24 @@ namespace AldaVio.Tests
                 {
                     RunningProgram.Run(new string[0], () =>
                     {
-                        frmStartUp page = Application.OpenForms.OfType<frmStartUp>().FirstOrDefault(f => f.Visible);
+                        frmStartUp page = Application.OpenForms.OfType<frmStartUp>().FirstOrDefault(f => f.Visible && f.IsHandleCreated);
                         if (page == null)
                             return false;
-                        Control check = page.Controls.Find("btnCheckForUpdates", true).Single();
-                        // the button takes the second click only once the message box's modal loop has given the page back
-                        if (step == 0 || (step == 1 && dialogs.Shown.Length == 1 && (bool)page.Invoke((Func<bool>)(() => check.CanSelect))))
+                        // the page is read on its own thread
+                        return (bool)page.EndInvoke(page.BeginInvoke((Func<bool>)(() =>
                         {
-                            if (step++ == 1)
-                                settings["xjIdfoOblw"] = "";
-                            page.BeginInvoke((Action)(() => ((Button)check).PerformClick()));
-                            return false;
-                        }
-                        status = (string)page.Invoke((Func<string>)(() => page.Controls.Find("txtUpdateStatus", true).Single().Text));
-                        return step == 2 && status.Length > 0;
+                            var check = (Button)page.Controls.Find("btnCheckForUpdates", true).Single();
+                            // the button takes the second click only once the message box's modal loop has given the page back
+                            if (step == 0 || (step == 1 && dialogs.Shown.Length == 1 && check.CanSelect))
+                            {
+                                if (step++ == 1)
+                                    settings["xjIdfoOblw"] = "";
+                                page.BeginInvoke((Action)check.PerformClick);
+                                return false;
+                            }
+                            status = page.Controls.Find("txtUpdateStatus", true).Single().Text;
+                            return step == 2 && status.Length > 0;
+                        })));
                     }, window => { });
                 }
                 finally
