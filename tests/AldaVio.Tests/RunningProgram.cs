@@ -15,6 +15,8 @@ namespace AldaVio.Tests
         {
             typeof(Workspace).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Exception failure = null;
+            // windows of earlier tests may still be open; the window looked for is the one this start makes
+            var earlier = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
             var ui = new Thread(() =>
             {
                 new Thread(() =>
@@ -24,7 +26,7 @@ namespace AldaVio.Tests
                     {
                         try
                         {
-                            if ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated)) != null && ready())
+                            if ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated && !earlier.Contains(f))) != null && ready())
                                 break;
                         }
                         catch (InvalidOperationException) { } // a form or control was added while this thread read the list

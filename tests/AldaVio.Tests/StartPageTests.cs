@@ -23,7 +23,8 @@ namespace AldaVio.Tests
 
             string[] links = null;
             bool checkedAtStart = false;
-            RunningProgram.Run(new string[0], () => Application.OpenForms.OfType<frmStartUp>().Any(f => f.Visible), window =>
+            var earlier = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
+            RunningProgram.Run(new string[0], () => Application.OpenForms.OfType<frmStartUp>().Any(f => f.Visible && !earlier.Contains(f)), window =>
             {
                 checkedAtStart = window.bciStartPage.Checked;
                 var navBar = window.MdiChildren.OfType<frmStartUp>().Single().Controls.Find("navBarControl1", true).OfType<NavBarControl>().Single();

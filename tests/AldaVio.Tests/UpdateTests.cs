@@ -30,6 +30,7 @@ namespace AldaVio.Tests
             settings["xjIdfoOblw"] = "2";
 
             int step = 0;
+            var earlier = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
             string status = null;
             using (new FolderServer(folder, port))
             using (var dialogs = new Dialogs(d => DialogResult.OK))
@@ -38,7 +39,7 @@ namespace AldaVio.Tests
                 {
                     RunningProgram.Run(new string[0], () =>
                     {
-                        frmStartUp page = Application.OpenForms.OfType<frmStartUp>().FirstOrDefault(f => f.Visible && f.IsHandleCreated);
+                        frmStartUp page = Application.OpenForms.OfType<frmStartUp>().FirstOrDefault(f => f.Visible && f.IsHandleCreated && !earlier.Contains(f));
                         if (page == null)
                             return false;
                         // the page is read on its own thread
