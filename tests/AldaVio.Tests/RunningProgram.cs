@@ -37,11 +37,6 @@ namespace AldaVio.Tests
                         try { look(window); }
                         catch (Exception ex) { failure = ex; }
                         window.Close();
-                        // Mono's message loop may miss the quit that closing the main window posts (seen once in many
-                        // runs after the update check); the thread is ended after ten seconds so that no later test meets it
-                        var exit = new System.Windows.Forms.Timer { Interval = 10000 };
-                        exit.Tick += (s, e) => { exit.Stop(); Application.ExitThread(); };
-                        exit.Start();
                     }));
                 }) { IsBackground = true }.Start();
                 new App(true).Run(args);
