@@ -43,6 +43,13 @@ namespace AldaVio.Tests
                             {
                                 dialog.DialogResult = result;
                                 dialog.Close();
+                                // Mono's modal loop looks whether its dialog has closed only after a window message, and an invoked
+                                // call like this one is none (a click on the dialog's button is one): post one to a window of this thread
+                                var window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog && f.IsHandleCreated && !f.InvokeRequired);
+                                var message = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+                                var post = message == null ? null : typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(IntPtr), message, typeof(IntPtr), typeof(IntPtr) }, null);
+                                if (window != null && post != null)
+                                    post.Invoke(null, new object[] { window.Handle, Enum.ToObject(message, 0), IntPtr.Zero, IntPtr.Zero });
                             }
                         })));
                     }

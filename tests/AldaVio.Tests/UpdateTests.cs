@@ -13,7 +13,7 @@ namespace AldaVio.Tests
 {
     public class UpdateTests
     {
-        [Fact(Skip = "in some runs after other tests its program does not end when its main window closes, and the run then hangs; cause not yet found")]
+        [Fact]
         public void TheUpdateCheckReportsWhatTheUpdateServerHoldsAndAModuleWithoutLicenceIsRefused()
         {
             string folder = ProjectTests.NewFolder("updates");
