@@ -160,6 +160,7 @@ namespace DevExpress.XtraBars.Ribbon
         readonly RibbonBarManager _manager;
         RibbonPage _selected;
         int _update;
+        Font _groupFont;
         object _appMenu;
         public RibbonControl()
         {
@@ -261,7 +262,7 @@ namespace DevExpress.XtraBars.Ribbon
                     if (group.Text.Length > 0 && DrawGroupCaptions)
                     {
                         var g = group;
-                        var caption = new ToolStripLabel(group.Text) { Font = new Font(Font, FontStyle.Bold), Tag = group };
+                        var caption = new ToolStripLabel(group.Text) { Font = _groupFont ?? (_groupFont = new Font(Font, FontStyle.Bold)), Tag = group };
                         caption.Click += (s, e) => g.RaiseCaptionButtonClick();
                         pageItem.DropDownItems.Add(caption);
                     }

@@ -741,6 +741,7 @@ namespace DevExpress.XtraBars
     public class RibbonGalleryBarItem : BarItem
     {
         public RibbonGalleryBarItem() { Gallery = new Ribbon.RibbonGallery(this); }
+        Font _groupFont;
         public RibbonGalleryBarItem(BarManager manager) : this() { Manager = manager; }
         public Ribbon.RibbonGallery Gallery { get; }
         public Ribbon.GalleryDropDown GalleryDropDown { get; set; }
@@ -759,7 +760,7 @@ namespace DevExpress.XtraBars
             foreach (var g in Gallery.Groups)
             {
                 if (t.DropDownItems.Count > 0) t.DropDownItems.Add(new ToolStripSeparator());
-                if (!string.IsNullOrEmpty(g.Caption)) t.DropDownItems.Add(new ToolStripLabel(g.Caption) { Font = new Font(Control.DefaultFont, FontStyle.Bold) });
+                if (!string.IsNullOrEmpty(g.Caption)) t.DropDownItems.Add(new ToolStripLabel(g.Caption) { Font = _groupFont ?? (_groupFont = new Font(Control.DefaultFont, FontStyle.Bold)) });
                 foreach (var item in g.Items)
                 {
                     var gi = item;

@@ -374,7 +374,7 @@ namespace DevExpress.XtraLayout
             if (!isRoot && group.GroupBordersVisible)
             {
                 int cap = group.CaptionHeight;
-                if (cap > 0) { var lbl = Caption(group, used, visible); lbl.Font = new Font(Font, FontStyle.Bold); lbl.Bounds = new Rectangle(area.X + 2, area.Y, area.Width - 4, cap); }
+                if (cap > 0) { var lbl = Caption(group, used, visible); if (!lbl.Font.Bold) lbl.Font = new Font(Font, FontStyle.Bold); lbl.Bounds = new Rectangle(area.X + 2, area.Y, area.Width - 4, cap); }
                 inner = new Rectangle(area.X + 5, area.Y + cap + 2, Math.Max(0, area.Width - 10), Math.Max(0, area.Height - cap - 7));
             }
             int textWidth = 0;

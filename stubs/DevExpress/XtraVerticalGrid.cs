@@ -82,6 +82,7 @@ namespace DevExpress.XtraVerticalGrid
     {
         bool _building;
         BaseRow _focused;
+        Font _categoryFont;
         public VGridControlBase()
         {
             Rows2 = new VGridRows(this);
@@ -134,7 +135,7 @@ namespace DevExpress.XtraVerticalGrid
                 int i = base.Rows.Add(r.Properties.Caption, r.Properties.Value);
                 base.Rows[i].Tag = r;
                 base.Rows[i].ReadOnly = r is CategoryRow || r.Properties.ReadOnly || !OptionsBehavior.Editable;
-                if (r is CategoryRow) base.Rows[i].DefaultCellStyle.Font = new Font(Font, FontStyle.Bold);
+                if (r is CategoryRow) base.Rows[i].DefaultCellStyle.Font = _categoryFont ?? (_categoryFont = new Font(Font, FontStyle.Bold));
             }
             _building = false;
         }
