@@ -14,7 +14,7 @@ namespace AldaVio.Tests
     {
         static void ClickExtrasItem(string caption, Func<Form, DialogResult> answer)
         {
-            RunningProgram.Run(new string[0], () => true, window =>
+            RunningProgram.Run(new string[0], window => true, window =>
             {
                 using (new Dialogs(answer))
                     window.TheRibbon.Items.Cast<BarItem>().Single(i => i.Caption == caption).PerformClick();
@@ -67,7 +67,7 @@ namespace AldaVio.Tests
         public void HelpInTheMainWindowTellsTheUserThatTheHelpFileIsMissing()
         {
             string[] shown = null;
-            RunningProgram.Run(new string[0], () => true, window =>
+            RunningProgram.Run(new string[0], window => true, window =>
             {
                 using (var dialogs = new Dialogs(d => DialogResult.OK))
                 {
@@ -86,7 +86,7 @@ namespace AldaVio.Tests
             string[] files = null;
             string caption = null;
             string[] topics = null;
-            RunningProgram.Run(new string[0], () => true, window =>
+            RunningProgram.Run(new string[0], window => true, window =>
             {
                 string folder = Path.GetDirectoryName(Program.MainWorkSpace.HelpFileLocation);
                 Directory.CreateDirectory(folder);

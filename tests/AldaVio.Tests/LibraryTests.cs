@@ -148,17 +148,15 @@ namespace AldaVio.Tests
             int resizes = 0, afterASecond = -1;
             DateTime opened = DateTime.MaxValue;
             // the window is opened and watched while the main window runs its message loop; closing it ends any resizing
-            RunningProgram.Run(new string[0], () =>
+            RunningProgram.Run(new string[0], main =>
             {
-                var main = System.Windows.Forms.Application.OpenForms.OfType<AldaVio.Forms.frmMain>().Single();
                 if (list == null)
-                    main.EndInvoke(main.BeginInvoke((Action)(() =>
-                    {
-                        main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Signaltypen").PerformClick();
-                        list = main.MdiChildren.OfType<AldaVio.Forms.frmSignalTypes>().Single();
-                        list.SizeChanged += (s, e) => resizes++;
-                        opened = DateTime.Now;
-                    })));
+                {
+                    main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Signaltypen").PerformClick();
+                    list = main.MdiChildren.OfType<AldaVio.Forms.frmSignalTypes>().Single();
+                    list.SizeChanged += (s, e) => resizes++;
+                    opened = DateTime.Now;
+                }
                 if (afterASecond < 0 && DateTime.Now > opened.AddSeconds(1))
                     afterASecond = resizes;
                 return DateTime.Now > opened.AddSeconds(2);

@@ -50,7 +50,7 @@ namespace AldaVio.Tests
             string[] captions = null;
             try
             {
-                RunningProgram.Run(new[] { "-m", "Tally zählen", "-e", report }, () => File.Exists(report), window =>
+                RunningProgram.Run(new[] { "-m", "Tally zählen", "-e", report }, window => File.Exists(report), window =>
                 {
                     RibbonPageGroup group = window.TheRibbon.Pages.GetPageByText("Extras").Groups.GetGroupByText("Zähler");
                     captions = group.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item.Caption).ToArray();

@@ -10,8 +10,8 @@ namespace AldaVio.Tests
 {
     static class RunningProgram
     {
-        // ready is asked every 100 ms (on a worker thread) until it holds; then look runs on the main window's thread before the window closes
-        internal static void Run(string[] args, Func<bool> ready, Action<frmMain> look)
+        // ready is asked every 100 ms until it holds, and look then once before the window closes, both on the main window's thread
+        internal static void Run(string[] args, Func<frmMain, bool> ready, Action<frmMain> look)
         {
             typeof(Workspace).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             Exception failure = null;
@@ -26,7 +26,8 @@ namespace AldaVio.Tests
                     {
                         try
                         {
-                            if ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated && !earlier.Contains(f))) != null && ready())
+                            if ((window = Application.OpenForms.OfType<frmMain>().FirstOrDefault(f => f.IsHandleCreated && !earlier.Contains(f))) != null
+                                && (bool)window.EndInvoke(window.BeginInvoke(ready, window)))
                                 break;
                         }
                         catch (InvalidOperationException) { } // a form or control was added while this thread read the list

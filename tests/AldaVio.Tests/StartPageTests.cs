@@ -23,8 +23,7 @@ namespace AldaVio.Tests
 
             string[] links = null;
             bool checkedAtStart = false;
-            var earlier = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
-            RunningProgram.Run(new string[0], () => Application.OpenForms.OfType<frmStartUp>().Any(f => f.Visible && !earlier.Contains(f)), window =>
+            RunningProgram.Run(new string[0], window => window.MdiChildren.OfType<frmStartUp>().Any(f => f.Visible), window =>
             {
                 checkedAtStart = window.bciStartPage.Checked;
                 var navBar = window.MdiChildren.OfType<frmStartUp>().Single().Controls.Find("navBarControl1", true).OfType<NavBarControl>().Single();

@@ -30,33 +30,28 @@ namespace AldaVio.Tests
             settings["xjIdfoOblw"] = "2";
 
             int step = 0;
-            var earlier = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
             string status = null;
             using (new FolderServer(folder, port))
             using (var dialogs = new Dialogs(d => DialogResult.OK))
             {
                 try
                 {
-                    RunningProgram.Run(new string[0], () =>
+                    RunningProgram.Run(new string[0], window =>
                     {
-                        frmStartUp page = Application.OpenForms.OfType<frmStartUp>().FirstOrDefault(f => f.Visible && f.IsHandleCreated && !earlier.Contains(f));
+                        frmStartUp page = window.MdiChildren.OfType<frmStartUp>().FirstOrDefault(f => f.Visible);
                         if (page == null)
                             return false;
-                        // the page is read on its own thread
-                        return (bool)page.EndInvoke(page.BeginInvoke((Func<bool>)(() =>
+                        var check = (Button)page.Controls.Find("btnCheckForUpdates", true).Single();
+                        // the button takes the second click only once the message box's modal loop has given the page back
+                        if (step == 0 || (step == 1 && dialogs.Shown.Length == 1 && check.CanSelect))
                         {
-                            var check = (Button)page.Controls.Find("btnCheckForUpdates", true).Single();
-                            // the button takes the second click only once the message box's modal loop has given the page back
-                            if (step == 0 || (step == 1 && dialogs.Shown.Length == 1 && check.CanSelect))
-                            {
-                                if (step++ == 1)
-                                    settings["xjIdfoOblw"] = "";
-                                page.BeginInvoke((Action)check.PerformClick);
-                                return false;
-                            }
-                            status = page.Controls.Find("txtUpdateStatus", true).Single().Text;
-                            return step == 2 && status.Length > 0;
-                        })));
+                            if (step++ == 1)
+                                settings["xjIdfoOblw"] = "";
+                            page.BeginInvoke((Action)check.PerformClick);
+                            return false;
+                        }
+                        status = page.Controls.Find("txtUpdateStatus", true).Single().Text;
+                        return step == 2 && status.Length > 0;
                     }, window => { });
                 }
                 finally
