@@ -916,6 +916,7 @@ namespace AldaVio
 
         internal void Shutdown()
         {
+            Settings.SaveUserSettings();
         }
 
         public event SettingsForm.QueryPanelsDelegate QuerySettingsPanels;

@@ -274,10 +274,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    // A TextBox with the editor buttons on its right edge.
+    // A TextBox with the editor buttons on its right edge (labels that take clicks: Mono draws no button inside a TextBox).
     public class ButtonEdit : TextEdit
     {
-        readonly List<Button> _buttons = new List<Button>();
+        readonly List<Label> _buttons = new List<Label>();
         public ButtonEdit() { ApplyProperties(); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)RepositoryProperties;
@@ -291,8 +291,7 @@ namespace DevExpress.XtraEditors
             foreach (var eb in p.Buttons)
             {
                 if (!eb.Visible) continue;
-                var b = new Button { Text = eb.DisplayText, Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right, Width = eb.Width > 0 ? eb.Width : 20, Enabled = eb.Enabled, Tag = eb, Cursor = Cursors.Default, Image = eb.Image, FlatStyle = FlatStyle.Flat };
-                b.FlatAppearance.BorderSize = 0;
+                var b = new Label { Text = eb.DisplayText, Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right, Width = eb.Width > 0 ? eb.Width : 20, Enabled = eb.Enabled, Tag = eb, Cursor = Cursors.Default, Image = eb.Image, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter };
                 b.Click += (s, e) => PerformClick(eb);
                 _buttons.Add(b);
                 Controls.Add(b);

@@ -70,12 +70,15 @@ namespace DevExpress.XtraWizard
         protected override void RemoveItem(int index) { _owner.Body.Controls.Remove(this[index]); base.RemoveItem(index); _owner.ShowPage(); }
     }
 
+    // Back and Cancel take no focus, so that a field whose check fails does not keep the user on its page or in the wizard
+    sealed class CommandButton : Button { public CommandButton() { SetStyle(ControlStyles.Selectable, false); } }
+
     // Shows the selected page above a row of command buttons; Next and Back move through Pages. On the last page
     // Next is the Finish button: it raises NextClick for that page, then finishes unless the handler set Handled.
     public class WizardControl : Panel, ISupportInitialize
     {
         int _index;
-        readonly Button _back = new Button { Text = "< Back", Width = 80 }, _next = new Button { Text = "Next >", Width = 80 }, _cancel = new Button { Text = "Cancel", Width = 80, CausesValidation = false }, _help = new Button { Text = "Help", Width = 80, Visible = false };
+        readonly Button _back = new CommandButton { Text = "< Back", Width = 80 }, _next = new Button { Text = "Next >", Width = 80 }, _cancel = new CommandButton { Text = "Cancel", Width = 80, CausesValidation = false }, _help = new Button { Text = "Help", Width = 80, Visible = false };
         readonly FlowLayoutPanel _buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
         internal Panel Body { get; } = new Panel { Dock = DockStyle.Fill };
         public WizardControl()

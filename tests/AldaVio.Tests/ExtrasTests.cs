@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using AldaVio.Translation;
 using DevExpress.XtraBars;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -22,30 +21,23 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void AnEntryAddedThroughTheDictionaryEditorComesBackTranslated()
+        public void AnEntryAddedThroughTheDictionaryEditorIsTranslatedAfterARestart()
         {
-            string file = Path.Combine(Path.GetTempPath(), "aldavio-dic-" + Guid.NewGuid().ToString("N") + ".vdb5");
-            using (var cn = new SqliteConnection("Data Source=" + file + ";Version=3"))
-            {
-                cn.Open();
-                using (var cmd = cn.CreateCommand())
+            // added twice: the second entry takes the place of the first
+            foreach (string text in new[] { "Kabelrinne", "Kabelpritsche" })
+                ClickExtrasItem("Wörterbuch", dialog =>
                 {
-                    cmd.CommandText = "CREATE TABLE translations (english_text TEXT, ali_format TEXT, DE TEXT, IT TEXT);";
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            xlate.Initialize(file, "DE");
-            Assert.Equal("Cable tray", xlate.TR("Cable tray", "DE", "test"));
+                    dialog.Controls.Find("textEdit0", true).Single().Text = "Cable tray";
+                    dialog.Controls.Find("textEdit1", true).Single().Text = text;
+                    ((Button)dialog.Controls.Find("btnSave", true).Single()).PerformClick();
+                    return DialogResult.None;
+                });
+            xlate.Initialize(Path.GetTempFileName(), "EN");
 
-            ClickExtrasItem("Wörterbuch", dialog =>
-            {
-                dialog.Controls.Find("textEdit0", true).Single().Text = "Cable tray";
-                dialog.Controls.Find("textEdit1", true).Single().Text = "Kabelpritsche";
-                ((Button)dialog.Controls.Find("btnSave", true).Single()).PerformClick();
-                return DialogResult.None;
-            });
+            string translated = null;
+            RunningProgram.Run(new string[0], window => true, window => translated = xlate.TR("Cable tray", "DE", "test"));
 
-            Assert.Equal("Kabelpritsche", xlate.TR("Cable tray", "DE", "test"));
+            Assert.Equal("Kabelpritsche", translated);
         }
 
         [Fact]

@@ -198,16 +198,34 @@ namespace AldaVio.Tests
                 Assert.StartsWith("A Project with the same name and path already exists.", dialogs.Shown[1]);
             }
 
-            // a code of 3 characters asks again; cancelling the prompt leaves no code
+            // a code of 3 characters asks again: the code of 4 typed into the prompt is kept, cancelling the prompt leaves none
+            foreach (string typed in new[] { "4321", null })
+                using (var wizard = new frmNewDrawingWizard(ws))
+                using (var dialogs = new Dialogs(d =>
+                {
+                    if (typed == null) return DialogResult.Cancel;
+                    Find<Control>(d, "txtValue").Text = typed;
+                    return DialogResult.OK;
+                }))
+                {
+                    wizard.Show();
+                    var code = Find<DevExpress.XtraEditors.SpinEdit>(wizard, "spnProjectCode");
+                    code.EditValue = 123;
+                    typeof(frmNewDrawingWizard).GetMethod("spnProjectCode_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] { code, EventArgs.Empty });
+                    Assert.Contains("Project Code must be either a number of 4 digits or 4 characters long", dialogs.Shown.Single());
+                    Assert.Equal(typed == null ? 0m : 4321m, code.EditValue);
+                }
+
+            // the wizard is left after the duplicate-name message whatever its fields hold
             using (var wizard = new frmNewDrawingWizard(ws))
-            using (var dialogs = new Dialogs(d => DialogResult.Cancel))
+            using (new Dialogs(d => DialogResult.OK))
             {
                 wizard.Show();
-                var code = Find<DevExpress.XtraEditors.SpinEdit>(wizard, "spnProjectCode");
-                code.EditValue = 123;
-                typeof(frmNewDrawingWizard).GetMethod("spnProjectCode_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] { code, EventArgs.Empty });
-                Assert.Contains("Project Code must be either a number of 4 digits or 4 characters long", dialogs.Shown.Single());
-                Assert.Equal(0m, code.EditValue);
+                Find<Control>(wizard, "txtProjectPath").Text = folder;
+                Find<Control>(wizard, "txtProjectTitle").Text = "Kraftwerk Süd";
+                var closing = new FormClosingEventArgs(CloseReason.UserClosing, true);
+                typeof(frmNewDrawingWizard).GetMethod("frmNewDrawingWizard_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wizard, new object[] { wizard, closing });
+                Assert.False(closing.Cancel);
             }
         }
         [Fact]
@@ -238,7 +256,13 @@ namespace AldaVio.Tests
                 return DialogResult.None;
             }))
             {
-                unPack.ShowDialog();
+                // the wizard ends and gives its owner, the main window, back
+                using (var main = new Form())
+                {
+                    main.Show();
+                    unPack.ShowDialog(main);
+                    Assert.True(main.Enabled);
+                }
             }
 
             Assert.Equal(Path.Combine(local, "Westwerk", "Westwerk.wqp"), ws.ProjectFileName);

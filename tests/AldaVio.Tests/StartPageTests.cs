@@ -39,5 +39,20 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { "Projekt öffnen …", "Neues Projekt …", "Suedhafen" }, links.Take(3));
             Assert.Equal(file, Program.MainWorkSpace.ProjectFileName);
         }
+
+        [Fact]
+        public void TheProjectsOpenedBeforeTheProgramEndedAreItsRecentProjectsAtTheNextStart()
+        {
+            Workspace ws = ProjectTests.StartedWorkspace();
+            string file = ProjectTests.CreateWithWizard(ws, ProjectTests.NewFolder("Osthafen"), "Hafen Ost", 4242);
+            ws.WQP_Close(false);
+            RunningProgram.Run(new[] { file }, window => Program.MainWorkSpace.ProjectFileName == file, window => { });
+
+            string[] recent = null;
+            RunningProgram.Run(new string[0], window => true, window => recent = Program.MainWorkSpace.Settings.RecentFiles.Select(i => i.FilePath).ToArray());
+
+            Assert.Equal(file, recent[0]);
+            Assert.Equal(recent.Distinct(), recent);
+        }
     }
 }

@@ -203,6 +203,7 @@ namespace AldaVio.Dialogs
 
 		private void frmNewDrawingWizard_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			e.Cancel = false;
 		}
 
 		private void txtProjectPath_ButtonPressed(object sender, ButtonPressedEventArgs e)
@@ -292,6 +293,8 @@ namespace AldaVio.Dialogs
 
 			if (checkProjectNo(projCode)==false) {
 				spnProjectCode.EditValue = 0;
+			} else {
+				spnProjectCode.EditValue = projCode;
 			}
 		}
 

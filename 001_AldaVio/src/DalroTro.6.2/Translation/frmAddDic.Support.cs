@@ -21,7 +21,7 @@ namespace AldaVio.Translation
             using (VistaDBConnection connection = new VistaDBConnection("Data Source=" + xlate.LanguagesDbLocation))
             {
                 connection.Open();
-                using (VistaDBCommand command = new VistaDBCommand("INSERT INTO translations (english_text, " + Tweaks.TweakTableName(null, language) + ") VALUES (@code, @text)", connection))
+                using (VistaDBCommand command = new VistaDBCommand("INSERT OR REPLACE INTO translations (english_text, " + Tweaks.TweakTableName(null, language) + ") VALUES (@code, @text)", connection))
                 {
                     command.Parameters.AddWithValue("@code", textEdit0.Text);
                     command.Parameters.AddWithValue("@text", textEdit1.Text);

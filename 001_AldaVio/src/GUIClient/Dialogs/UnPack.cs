@@ -147,7 +147,7 @@ namespace AldaVio.Dialogs
                     }
                 }
 
-                this.Hide();
+                this.Close();
             }
             else if (e.Page == packageWizardPage)
             {

@@ -53,6 +53,7 @@ namespace AldaVio
 			{
 				UserSettingsFilePath = "/UserSettings.xml";
 			}
+			UserSettings = (UserSettings)GALVAVIK.Utils.Settings.Load(UserSettingsFilePath, typeof(UserSettings));
 			ProjectSettingsFilePath = "";
 			UserMRUFilePath = "/MRUList.txt";
 			SupportPathFilePath = "/SuppPatchList.txt";
@@ -86,7 +87,7 @@ namespace AldaVio
 			}
 			set
 			{
-				userSettingsFilePath = Environment.ExpandEnvironmentVariables("%userprofile%") + "\\Local Settings\\Application Data\\AldaVio" + value;
+				userSettingsFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "AldaVio") + value;
 			}
 		}
 

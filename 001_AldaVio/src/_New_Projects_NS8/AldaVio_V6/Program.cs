@@ -154,6 +154,7 @@ namespace AldaVio
         }
         protected override void OnShutdown()
         {
+            Program.MainWorkSpace.Shutdown();
             Program.MainWorkSpace.Dispose();
             base.OnShutdown();
         }
@@ -161,6 +162,9 @@ namespace AldaVio
         {
             Program.MainWorkSpace.SetSplashMessage("Globale Bibliothek wird verbunden …");
             Program.MainWorkSpace.ConnectToGlobalDatabase();
+            string languages = System.IO.Path.Combine(AldaVio.HelperClasses.GlobalVariables.CurrentLibraryLocation, "Database", "Languages.vdb5");
+            AldaVio.HelperClasses.CommonFunctions.CreateDatabaseIfMissing(languages, "AldaVio.Translations.sql");
+            AldaVio.Translation.xlate.Initialize(languages, "DE");
             return true;
         }
 

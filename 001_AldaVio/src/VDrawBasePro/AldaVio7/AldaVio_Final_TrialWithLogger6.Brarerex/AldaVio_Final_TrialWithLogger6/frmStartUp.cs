@@ -354,6 +354,7 @@ public partial class frmStartUp : DevExpress.XtraEditors.XtraForm, AldaVio.Inter
     
     protected override void Dispose(bool disposing)
     {
+        base.Dispose(disposing);
     }
 
     #region SetGdiPlusMode()

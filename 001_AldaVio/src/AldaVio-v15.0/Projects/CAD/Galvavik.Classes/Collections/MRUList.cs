@@ -42,9 +42,10 @@ namespace GALVAVIK.Utils
             maxCapacity = maxCap;
         }
 
+        /// <summary>Fills the empty list from its file; a list already filled is newer than the file.</summary>
         public void LoadMru()
         {
-            if (System.IO.File.Exists(fileName))
+            if (items.Count == 0 && System.IO.File.Exists(fileName))
                 foreach (T item in LoadFromFile(fileName))
                     items.AddLast(item);
         }

@@ -17,6 +17,7 @@ namespace GALVAVIK.Utils
 
         public static void Save(string fileName, Type type, object settings)
         {
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fileName)));
             ((GALVAVIKAppConfiguration)settings).WriteKeysToConfig(fileName);
         }
     }
