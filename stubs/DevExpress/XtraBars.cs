@@ -442,13 +442,18 @@ namespace DevExpress.XtraBars
             }
             else if (_edit is RepositoryItemButtonEdit be && be.GetType() == typeof(RepositoryItemButtonEdit))
             {
-                // the editor's buttons as the items of a drop-down: a click on one presses that button
-                var d = new ToolStripDropDownButton { Text = Caption };
-                foreach (var b in be.Buttons)
+                // the editor's buttons as the items of a drop-down menu, listed when it opens: a click on one presses that button
+                var d = new ToolStripMenuItem { Text = Caption };
+                d.DropDownOpening += (o, a) =>
                 {
-                    var button = b;
-                    if (button.Visible) d.DropDownItems.Add(button.DisplayText, button.Image, (s, e) => be.RaiseButton(this, button));
-                }
+                    d.DropDownItems.Clear();
+                    foreach (var b in be.Buttons)
+                    {
+                        var button = b;
+                        if (button.Visible) d.DropDownItems.Add(button.DisplayText, button.Image, (s, e) => be.RaiseButton(this, button));
+                    }
+                };
+                d.DropDownItems.Add(new ToolStripMenuItem("") { Visible = false });
                 t = d;
             }
             else if (_edit is RepositoryItemCheckEdit)

@@ -180,6 +180,25 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TwoViasMadeInTheViaDialogAreRowsOfTheProjectAndCancelAddsNone()
+        {
+            var main = DrawingWindowTests.MainWindowWithProject("Viahafen", out Workspace ws);
+            foreach (var (text, button) in new[] { ("S-1", "btnOK"), ("S-2", "btnOK"), ("S-3", "btnCancel") })
+                using (new Dialogs(d => { d.Controls.Find("txtStructure", true).Single().Text = text; d.ValidateChildren(); ((Button)d.Controls.Find(button, true).Single()).PerformClick(); return DialogResult.None; }))
+                    main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Neue Durchkontaktierung").PerformClick();
+
+            using (var cn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(ws.CurrentProjectLocation.ProjectPath, ws.CurrentProjectLocation.DatabaseFileName) + ";Version=3"))
+            using (var cmd = cn.CreateCommand())
+            {
+                cn.Open();
+                cmd.CommandText = "SELECT group_concat(\"23_S_PartNumber\") FROM (SELECT * FROM Vias ORDER BY 2)";
+                Assert.Equal("S-1,S-2", cmd.ExecuteScalar());
+            }
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void ACircuitTriadEqualsEachOfItsThreeCablesAndNoOther()
         {
             Func<Cables> cable = () => new Cables { CableGuid = Guid.NewGuid() };

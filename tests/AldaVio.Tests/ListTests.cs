@@ -131,6 +131,49 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheKeysPressedInTheCablesGridReachItAndEscapeStillEndsTheDrawingTool()
+        {
+            var main = ProjectWithLists("Tastenhafen", out Workspace ws);
+            string file = ws.ProjectFileName;
+            var grid = (frmProjectCablesGrid)Open(main, "CABLES");
+            // a key as the window's message loop hands it to the grid, through the main window's key preview
+            System.Action<Keys> press = key => typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(grid.GridControl, new object[] { Message.Create(grid.GridControl.Handle, 0x100, (System.IntPtr)key, System.IntPtr.Zero) });
+            grid.GridControl.CurrentCell = grid.GridControl.Rows[0].Cells[0];
+            press(Keys.Down);
+            Assert.Equal(1, grid.GridControl.CurrentCell.RowIndex);
+            string other = (string)grid.View.GetRowCellValue(0, "Number");
+            using (var dialogs = new Dialogs(d => { ((Button)d.Controls.Find("btnOk", true).Single()).PerformClick(); return DialogResult.None; }))
+            {
+                press(Keys.Delete);
+                Assert.Single(dialogs.Shown);
+            }
+            grid.barCheckItemSave.PerformClick();
+            ws.AutoCommand = Enums.AutoCommandTypes.DrawCablesTool;
+            press(Keys.Escape);
+            Assert.Equal(Enums.AutoCommandTypes.None, ws.AutoCommand);
+
+            ws.WQP_Close(false);
+            ws.WQP_Open(file);
+            Assert.Equal(other, ws.DataAccess.CablesCollection.Single().Number);
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void TheAuswahlMenuOfTheOrphanedSystemsListOpensWithItsSelectAndDeleteButtons()
+        {
+            var main = ProjectWithLists("Auswahlhafen", out Workspace ws);
+            var list = Open(main, "ORPHANEDSYSTEMS");
+            var auswahl = (ToolStripDropDownItem)list.barGridButtons.Links[0].ToolStripItem;
+            auswahl.ShowDropDown();
+            Assert.Equal(new[] { "Refresh", "Select", "Delete" }, auswahl.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            auswahl.HideDropDown();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void ARevisionSavedInTheRevisionEditorIsReadBackFromTheProject()
         {
             var main = DrawingWindowTests.MainWindowWithProject("Revisionshafen", out Workspace ws);

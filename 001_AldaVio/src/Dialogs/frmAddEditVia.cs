@@ -31,7 +31,7 @@ namespace AldaVio.TALDAREN.Dialogs
 
         Workspace Ws;
         FormModes formMode;
-        AldaVio.ProjectFile.DAL.Vias Vias;
+        internal AldaVio.ProjectFile.DAL.Vias Vias;
         AldaVio.ProjectFile.DAL.CablesCollection cablesToAttachTo;
         AldaVio.ProjectFile.DAL.CircuitsCollection circuitsToAttachTo;
         private System.ComponentModel.IContainer components = null;
@@ -77,6 +77,8 @@ namespace AldaVio.TALDAREN.Dialogs
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            if (formMode == FormModes.New)
+                viasBindingSource.DataSource = Vias = new AldaVio.ProjectFile.DAL.Vias();
         }
 
         /// <summary>
@@ -523,9 +525,9 @@ namespace AldaVio.TALDAREN.Dialogs
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(835, 481);
-            this.Controls.Add(this.dataLayoutControl1);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.dataLayoutControl1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
             this.LookAndFeel.SkinName = "Seven Classic";
             this.MinimizeBox = false;

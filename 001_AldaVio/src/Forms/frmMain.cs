@@ -561,7 +561,6 @@ namespace AldaVio.Forms
                     _Application.ActiveTool = null;
                     break;
             }
-            e.Handled = true;
         }
 
         private void frmMain_KeyUp(object sender, KeyEventArgs e)
@@ -2782,11 +2781,14 @@ namespace AldaVio.Forms
             new AldaVio.TALDAREN.Forms.frmIDGPSLocation(_Application) { CallingForm = this }.Show(this);
         }
 
-        /// <summary>Opens the via dialog for a new via.</summary>
+        /// <summary>Opens the via dialog for a new via of the open project; OK writes it to the project.</summary>
         private void OnNewViaItemClick(object sender, ItemClickEventArgs e)
         {
+            if (!TaldarenProjectOpen())
+                return;
             using (var dialog = new AldaVio.TALDAREN.Dialogs.frmAddEditVia(_Application) { FormMode = AldaVio.TALDAREN.Dialogs.frmAddEditVia.FormModes.New })
-                dialog.ShowDialog(this);
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    dialog.Vias.Save();
         }
 
         /// <summary>Exports the open project's circuits to a spreadsheet and tells where it went.</summary>
