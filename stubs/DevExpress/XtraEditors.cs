@@ -759,6 +759,23 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         readonly RepositoryItemPictureEdit _props = new RepositoryItemPictureEdit();
         public PictureEdit() { _props.Owner = this; }
+        // the context menu, made with the window (Mono gives a new menu the thread's main window as its owner) unless
+        // Properties.ShowMenu is off: Load reads an image file chosen in an open-file dialog, Paste takes the clipboard's
+        // image, Clear empties the picture
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (!_props.ShowMenu || ContextMenuStrip != null) return;
+            ContextMenuStrip = new ContextMenuStrip();
+            ContextMenuStrip.Items.Add("Load...", null, (s, a) =>
+            {
+                using (var dialog = new OpenFileDialog { Filter = "Image files|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.tif;*.tiff|All files|*.*" })
+                    if (dialog.ShowDialog(this) == DialogResult.OK) EditValue = System.IO.File.ReadAllBytes(dialog.FileName);
+            });
+            ContextMenuStrip.Items.Add("Paste", null, (s, a) => { var image = Clipboard.GetImage(); if (image != null) EditValue = image; });
+            ContextMenuStrip.Items.Add("Clear", null, (s, a) => EditValue = null);
+        }
+        protected override void Dispose(bool disposing) { if (disposing) ContextMenuStrip?.Dispose(); base.Dispose(disposing); }
         public RepositoryItemPictureEdit Properties => _props;
         public event EventHandler EditValueChanged;
         public event EventHandler ImageChanged;

@@ -1,11 +1,15 @@
 // Stand-in for DevExpress.XtraTreeList: TreeList is a TreeView; each TreeListNode wraps a TreeNode and keeps one value per column;
-// a data source with key and parent fields is turned into nodes.
+// a data source with key and parent fields is turned into nodes. Each row draws the cells of the visible columns side by side;
+// a click on a cell, Enter or a typed key opens a text box over the cell that writes its value back when it closes (Enter
+// keeps it open on a text that is no value of the field; leaving it drops such a text).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -321,8 +325,9 @@ namespace DevExpress.XtraTreeList
 
     public class TreeList : TreeView, ISupportInitialize
     {
-        TreeListNode _lastFocused;
-        TreeListColumn _focusedColumn;
+        TreeListNode _lastFocused, _editNode;
+        TreeListColumn _focusedColumn, _editColumn;
+        TextBox _editor;
         object _dataSource;
         int _nextId, _update;
         readonly Dictionary<(TreeListNode, TreeListColumn), object> _unbound = new Dictionary<(TreeListNode, TreeListColumn), object>();
@@ -332,6 +337,7 @@ namespace DevExpress.XtraTreeList
             Nodes = new TreeListNodes(this, null);
             OptionsView.Changed = () => CheckBoxes = OptionsView.ShowCheckBoxes;
             HideSelection = false; FullRowSelect = true;
+            DrawMode = TreeViewDrawMode.OwnerDrawText; ResizeRedraw = true;
         }
         public TreeListColumnCollection Columns { get; }
         public new TreeListNodes Nodes { get; }
@@ -419,11 +425,37 @@ namespace DevExpress.XtraTreeList
         public void ForceInitialize() => RefreshTexts();
         public void PopulateColumns() { var rows = ListBindingHelper.GetList(_dataSource) as IList; if (rows == null || rows.Count == 0) return; Columns.Clear(); foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(rows[0])) Columns.AddVisible(p.Name); }
         public void BestFitColumns() { }
-        public void PostEditor() { }
-        public void CloseEditor() { }
-        public void ShowEditor() { }
-        public void HideEditor() { }
-        public void RefreshNode(TreeListNode node) { if (node == null) return; node.TreeNode.Text = NodeText(node); NodeChanged?.Invoke(this, new NodeEventArgs(node)); }
+        // the focused cell's editor: a text box over the cell, shown when the tree list and the column allow editing
+        public void ShowEditor()
+        {
+            var node = FocusedNode; var column = FocusedColumn ?? FirstVisibleColumn();
+            if (_editor != null || node == null || column == null || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
+            var showing = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, showing);
+            if (showing.Cancel) return;
+            _editNode = node; _editColumn = column;
+            _editor = new TextBox { Bounds = CellBounds(node, column), Text = node.GetDisplayText(column) };
+            _editor.KeyPress += (s, e) => { if (e.KeyChar == '\r') CloseEditor(); else if (e.KeyChar == (char)Keys.Escape) HideEditor(); else return; if (_editor == null) Focus(); e.Handled = true; };
+            _editor.Leave += (s, e) => { PostEditor(); HideEditor(); };
+            Controls.Add(_editor);
+            _editor.Focus();
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+        // writes the editor's text to the cell, as a value of the record's field type; false when the text is no such value
+        public bool PostEditor()
+        {
+            if (_editor == null || _editor.Text == _editNode.GetDisplayText(_editColumn)) return true;
+            object value = _editor.Text;
+            var record = GetDataRecordByNode(_editNode);
+            var field = record == null ? null : TypeDescriptor.GetProperties(record).Find(_editColumn.FieldName, true);
+            try { if (field != null && field.PropertyType != typeof(string)) value = _editor.Text.Length == 0 ? null : field.Converter.ConvertFromString(null, CultureInfo.CurrentCulture, _editor.Text); }
+            catch (Exception) { _editor.SelectAll(); return false; }
+            _editNode.SetValue(_editColumn, value);
+            return true;
+        }
+        public void CloseEditor() { if (PostEditor()) HideEditor(); }
+        public void HideEditor() { var editor = _editor; if (editor == null) return; _editor = null; Controls.Remove(editor); editor.Dispose(); }
+        public void RefreshNode(TreeListNode node) { if (node == null) return; node.TreeNode.Text = NodeText(node); Invalidate(); NodeChanged?.Invoke(this, new NodeEventArgs(node)); }
         public TreeListNode NextVisibleNode(TreeListNode node) => node?.NextVisibleNode;
         public void MoveFirst() => FocusedNode = Nodes.FirstNode;
         public void MoveLast() => FocusedNode = Nodes.LastNode;
@@ -515,11 +547,47 @@ namespace DevExpress.XtraTreeList
             foreach (var c in Columns) if (c.Visible && (best == null || c.VisibleIndex < best.VisibleIndex)) best = c;
             return best;
         }
+        // the visible columns in their order, each with its left edge and width (shared out over the client width with AutoWidth)
+        List<(TreeListColumn column, int left, int width)> ColumnLayout()
+        {
+            var columns = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            int total = columns.Sum(c => c.Width), x = 0;
+            var layout = new List<(TreeListColumn, int, int)>();
+            foreach (var c in columns) { int w = OptionsView.AutoWidth && total > 0 ? c.Width * ClientSize.Width / total : c.Width; layout.Add((c, x, w)); x += w; }
+            return layout;
+        }
+        // a cell: its column's strip of the node's row, the first starting after the node's indent
+        Rectangle CellBounds(TreeListNode node, TreeListColumn column)
+        {
+            var row = node.TreeNode.Bounds;
+            foreach (var (c, left, width) in ColumnLayout()) if (c == column) { int x = Math.Max(left, row.X); return new Rectangle(x, row.Y, left + width - x, row.Height); }
+            return Rectangle.Empty;
+        }
+        string CellText(TreeListNode node, TreeListColumn col)
+        {
+            var value = col != null ? node.GetValue(col) : node.Count > 0 ? node.GetValue(0) : null;
+            return col?.ColumnEdit != null ? col.ColumnEdit.FormatDisplayText(value) : col != null ? col.Format.GetDisplayText(value) : Convert.ToString(value);
+        }
+        protected override void OnDrawNode(DrawTreeNodeEventArgs e)
+        {
+            base.OnDrawNode(e);
+            var node = (TreeListNode)e.Node.Tag;
+            var row = e.Node.Bounds;
+            Color back = e.Node.IsSelected ? SystemColors.Highlight : BackColor, fore = e.Node.IsSelected ? SystemColors.HighlightText : ForeColor;
+            using (var brush = new SolidBrush(back)) e.Graphics.FillRectangle(brush, row.X, row.Y, ClientSize.Width - row.X, row.Height);
+            foreach (var (column, left, width) in ColumnLayout())
+            {
+                var cell = CellBounds(node, column);
+                var a = new CustomDrawNodeCellEventArgs(new GraphicsCache(e.Graphics), cell, new AppearanceObject { BackColor = back, ForeColor = fore }, node, column, CellText(node, column));
+                CustomDrawNodeCell?.Invoke(this, a);
+                if (!a.Handled) TextRenderer.DrawText(e.Graphics, a.CellText, Font, cell, fore, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                e.Graphics.DrawLine(SystemPens.ControlDark, left + width - 1, row.Y, left + width - 1, row.Bottom - 1);
+            }
+        }
         string NodeText(TreeListNode node)
         {
             var col = FirstVisibleColumn();
-            var value = col != null ? node.GetValue(col) : node.Count > 0 ? node.GetValue(0) : null;
-            var text = col?.ColumnEdit != null ? col.ColumnEdit.FormatDisplayText(value) : col != null ? col.Format.GetDisplayText(value) : Convert.ToString(value);
+            var text = CellText(node, col);
             if (CustomDrawNodeCell != null)
             {
                 using (var g = CreateGraphics())
@@ -549,7 +617,16 @@ namespace DevExpress.XtraTreeList
             SelectionChanged?.Invoke(this, EventArgs.Empty);
             if (node == _lastFocused) return;
             var old = _lastFocused; _lastFocused = node;
+            Invalidate();
             FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
+        }
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || _editor != null || (char.IsControl(e.KeyChar) && e.KeyChar != '\r')) return;
+            ShowEditor();
+            if (_editor == null || e.KeyChar == '\r') return;
+            _editor.Text = e.KeyChar.ToString(); _editor.SelectionStart = 1; e.Handled = true;
         }
         protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
         {
@@ -574,6 +651,9 @@ namespace DevExpress.XtraTreeList
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            var node = FocusedNode;
+            var column = e.Button == MouseButtons.Left && node != null ? ColumnLayout().Select(c => c.column).FirstOrDefault(c => CellBounds(node, c).Contains(e.Location)) : null;
+            if (column != null) { FocusedColumn = column; ShowEditor(); }
             if (e.Button != MouseButtons.Right || PopupMenuShowing == null) return;
             var menu = new Utils.Menu.DXPopupMenu();
             var a = new PopupMenuShowingEventArgs(menu, e.Location) { HitInfo = CalcHitInfo(e.Location) };

@@ -131,7 +131,7 @@ namespace EntitySpaces.Core
         public bool IsAdded { get { return entity.rowState == esDataRowState.Added; } }
         public bool IsModified { get { return entity.rowState == esDataRowState.Modified; } }
         public bool IsDeleted { get { return entity.rowState == esDataRowState.Deleted; } }
-        public bool IsDirty { get { return entity.rowState != esDataRowState.Unchanged && !(entity.rowState == esDataRowState.Added && entity.current.Count == 0); } }
+        public bool IsDirty { get { return entity.rowState != esDataRowState.Unchanged; } }
         public List<string> ModifiedColumns { get { return entity.modifiedColumns; } }
         public bool IsLazyLoadDisabled { get { return !esConfigSettings.EnableLazyLoading; } }
         public string spLoadByPrimaryKey { get { return esMap.Get(entity.Meta, Connection).spLoadByPrimaryKey; } }
@@ -527,14 +527,14 @@ namespace EntitySpaces.Core
 
         internal void Remove(esEntity e, bool keepForDelete)
         {
-            int i = entities.IndexOf(e);
+            int i = entities.FindIndex(x => ReferenceEquals(x, e));
             if (i < 0) return;
             entities.RemoveAt(i);
             if (keepForDelete) deleted.Add(e);
             ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.ItemDeleted, i));
         }
 
-        internal void Forget(esEntity e) { deleted.Remove(e); }
+        internal void Forget(esEntity e) { deleted.RemoveAll(x => ReferenceEquals(x, e)); }
 
         protected bool OnQueryLoaded(esDynamicQuery query, DataTable table)
         {

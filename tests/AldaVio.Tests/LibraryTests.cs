@@ -77,17 +77,30 @@ namespace AldaVio.Tests
         public void ANewManufacturerIsSavedWithItsAddressAndLogo()
         {
             Workspace ws = WorkspaceOnNewLibrary("maker");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bolt-logo.png");
+            new System.Drawing.Bitmap(7, 5).Save(file, System.Drawing.Imaging.ImageFormat.Png);
             using (var dialog = new AldaVio.Dialogs.frmNewManufacturer(ws))
-            using (var dialogs = new Dialogs(d => System.Windows.Forms.DialogResult.OK))
             {
                 dialog.Show();
                 Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtName").Text = " Bolt Audio ";
                 Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtAddress").Text = "Hafenstrasse 4";
                 Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtPhone1").Text = "040 123";
                 Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtWebsite").Text = "bolt.example";
-                Field<DevExpress.XtraEditors.PictureEdit>(dialog, "picImage").EditValue = new System.Drawing.Bitmap(7, 5);
-                Click(dialog, "btnSave");
-                Assert.Empty(dialogs.Shown);
+                // the logo through the picture's menu: Load, and the file's name given in the open-file dialog
+                using (new Dialogs(d =>
+                {
+                    Func<System.Windows.Forms.Control, System.Collections.Generic.IEnumerable<System.Windows.Forms.Control>> all = null;
+                    all = c => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                    all(d).OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
+                    ((System.Windows.Forms.Button)d.AcceptButton).PerformClick();
+                    return System.Windows.Forms.DialogResult.None;
+                }))
+                    Field<DevExpress.XtraEditors.PictureEdit>(dialog, "picImage").ContextMenuStrip.Items[0].PerformClick();
+                using (var dialogs = new Dialogs(d => System.Windows.Forms.DialogResult.OK))
+                {
+                    Click(dialog, "btnSave");
+                    Assert.Empty(dialogs.Shown);
+                }
                 Assert.False(dialog.Visible);
             }
 

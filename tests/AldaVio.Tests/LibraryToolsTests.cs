@@ -69,6 +69,38 @@ namespace AldaVio.Tests
             Assert.Equal(audio.SigGUID, tombstones.Single().DeletedPK);
         }
 
+        // Types the text into the focused node's cell of the column: the cell's editor opens, takes the text and closes.
+        static void TypeIntoCell(frmSignalTypes window, string column, string text)
+        {
+            window.treeList1.FocusedColumn = Member<TreeListColumn>(window, column);
+            window.treeList1.ShowEditor();
+            window.treeList1.Controls.OfType<TextBox>().Single().Text = text;
+            window.treeList1.CloseEditor();
+        }
+
+        [Fact]
+        public void SignalTypesTypedIntoTheCellsOfTheSignalTypesWindowAreSavedAsItCloses()
+        {
+            Workspace ws = LibraryTests.WorkspaceOnNewLibrary("signal-type-cells");
+            InSignalTypesWindow(ws, window =>
+            {
+                var newSignalType = Member<DevExpress.XtraBars.BarButtonItem>(window, "NewSignalType");
+                newSignalType.PerformClick();
+                Assert.True(window.IsDirty);
+                TypeIntoCell(window, "SignalTypes", "Audio");
+                TypeIntoCell(window, "LineWeight", "2");
+                newSignalType.PerformClick();
+                TypeIntoCell(window, "SignalTypes", "Video");
+                TypeIntoCell(window, "LinePattern", "DASHED");
+                window.treeList1.FocusedNode = window.treeList1.Nodes[0];
+                TypeIntoCell(window, "SignalTypes", "Audio analog");
+                window.treeList1.FocusedNode = window.treeList1.Nodes[1];
+                Member<DevExpress.XtraBars.BarButtonItem>(window, "DeleteSignalType").PerformClick();
+            });
+            SignalTypes audio = SavedSignalTypes().Single();
+            Assert.Equal(new object[] { "Audio analog", null, 2.0 }, new object[] { audio.SignalType, audio.LineType, audio.LineWeight });
+        }
+
         [Fact]
         public void TheLibraryMakesTheBlockOfTheFocusedEquipmentInTheActiveDrawing()
         {
