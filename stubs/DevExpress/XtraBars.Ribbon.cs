@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -255,22 +256,31 @@ namespace DevExpress.XtraBars.Ribbon
                 }
                 pageItem.Text = page.Text; pageItem.Visible = page.Visible; pageItem.Tag = page;
                 pageItem.DropDownItems.Clear();
+                // a page whose links would not fit the screen's height (Mono's menus do not scroll) lists each group in a sub-menu
+                bool nested = page.Groups.Where(g => g.Visible).Sum(g => g.ItemLinks.Count + 2) * 22 > Screen.PrimaryScreen.WorkingArea.Height;
                 foreach (var group in page.Groups)
                 {
                     if (!group.Visible) continue;
-                    if (pageItem.DropDownItems.Count > 0) pageItem.DropDownItems.Add(new ToolStripSeparator());
-                    if (group.Text.Length > 0 && DrawGroupCaptions)
+                    var items = pageItem.DropDownItems;
+                    if (nested)
+                    {
+                        var sub = new ToolStripMenuItem(group.Text.Length > 0 ? group.Text : page.Text);
+                        items.Add(sub);
+                        items = sub.DropDownItems;
+                    }
+                    else if (items.Count > 0) items.Add(new ToolStripSeparator());
+                    if (!nested && group.Text.Length > 0 && DrawGroupCaptions)
                     {
                         var g = group;
                         var caption = new ToolStripLabel(group.Text) { Font = _groupFont ?? (_groupFont = new Font(Font, FontStyle.Bold)), Tag = group };
                         caption.Click += (s, e) => g.RaiseCaptionButtonClick();
-                        pageItem.DropDownItems.Add(caption);
+                        items.Add(caption);
                     }
                     foreach (var link in group.ItemLinks)
                     {
                         if (link.Item.Manager == null) Items.Add(link.Item);
-                        if (link.BeginGroup && pageItem.DropDownItems.Count > 0 && !(pageItem.DropDownItems[pageItem.DropDownItems.Count - 1] is ToolStripLabel)) pageItem.DropDownItems.Add(new ToolStripSeparator());
-                        pageItem.DropDownItems.Add(link.ToolStripItem);
+                        if (link.BeginGroup && items.Count > 0 && !(items[items.Count - 1] is ToolStripLabel)) items.Add(new ToolStripSeparator());
+                        items.Add(link.ToolStripItem);
                     }
                 }
                 base.Items.Add(pageItem);
