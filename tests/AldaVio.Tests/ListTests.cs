@@ -168,6 +168,11 @@ namespace AldaVio.Tests
             var auswahl = (ToolStripDropDownItem)list.barGridButtons.Links[0].ToolStripItem;
             auswahl.ShowDropDown();
             Assert.Equal(new[] { "Refresh", "Select", "Delete" }, auswahl.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            // Select picks in the drawing; the list window's page stays once on the main window's ribbon
+            using (new Dialogs(d => DialogResult.OK))
+                auswahl.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Select").PerformClick();
+            Application.DoEvents();
+            Assert.Single(main.MainMenuStrip.Items.Cast<ToolStripItem>(), i => i.Text == "Liste");
             auswahl.HideDropDown();
             ws.WQP_Close(false);
             main.Dispose();

@@ -27,10 +27,14 @@ namespace AldaVio
     /// </summary>
     public class JigView
     {
-        /// <summary>Hides the dialog while objects are picked in the drawing and shows it again after</summary>
+        /// <summary>
+        /// Hides the dialog while objects are picked in the drawing and shows it again after; a window inside the main
+        /// window stays, as Mono merges its ribbon page into the main window's once more each time it is shown again
+        /// </summary>
         public void ConfigUIForJigDialog(Form dialog, bool picking)
         {
-            dialog.Visible = !picking;
+            if (!dialog.IsMdiChild)
+                dialog.Visible = !picking;
         }
     }
 }
