@@ -77,7 +77,7 @@ namespace AldaVio.Tests
         public void ANewManufacturerIsSavedWithItsAddressAndLogo()
         {
             Workspace ws = WorkspaceOnNewLibrary("maker");
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bolt-logo.png");
+            string file = System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName())).FullName, "bolt-logo.png");
             new System.Drawing.Bitmap(7, 5).Save(file, System.Drawing.Imaging.ImageFormat.Png);
             using (var dialog = new AldaVio.Dialogs.frmNewManufacturer(ws))
             {
@@ -91,6 +91,15 @@ namespace AldaVio.Tests
                 {
                     Func<System.Windows.Forms.Control, System.Collections.Generic.IEnumerable<System.Windows.Forms.Control>> all = null;
                     all = c => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                    // Mono's file dialog lists its folder, and draws the pictures in it, on threads of its own that end the whole run
+                    // when they answer a dialog already gone: the answer waits for the list and gives the pictures half a second
+                    var view = all(d).OfType<System.Windows.Forms.ListView>().First();
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    var folder = view.GetType().GetField("vfs", flags).GetValue(view);
+                    while ((folder.GetType().GetField("worker", flags).GetValue(folder) as System.Threading.Thread)?.IsAlive == true)
+                        System.Threading.Thread.Sleep(20);
+                    for (var end = DateTime.Now.AddSeconds(0.5); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                        System.Windows.Forms.Application.DoEvents();
                     all(d).OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
                     ((System.Windows.Forms.Button)d.AcceptButton).PerformClick();
                     return System.Windows.Forms.DialogResult.None;
