@@ -745,8 +745,8 @@ namespace DevExpress.XtraBars
 
     public class RibbonGalleryBarItem : BarItem
     {
-        public RibbonGalleryBarItem() { Gallery = new Ribbon.RibbonGallery(this); }
         Font _groupFont;
+        public RibbonGalleryBarItem() { Gallery = new Ribbon.RibbonGallery(this); }
         public RibbonGalleryBarItem(BarManager manager) : this() { Manager = manager; }
         public Ribbon.RibbonGallery Gallery { get; }
         public Ribbon.GalleryDropDown GalleryDropDown { get; set; }

@@ -383,8 +383,6 @@ namespace DevExpress.XtraTreeList
         public event FilterPopupExcelQueryFilterCriteriaEventHandler FilterPopupExcelQueryFilterCriteria;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
-        public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event EventHandler SelectionChanged;
 
@@ -430,16 +428,12 @@ namespace DevExpress.XtraTreeList
         {
             var node = FocusedNode; var column = FocusedColumn ?? FirstVisibleColumn();
             if (_editor != null || node == null || column == null || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
-            var showing = new CancelEventArgs();
-            ShowingEditor?.Invoke(this, showing);
-            if (showing.Cancel) return;
             _editNode = node; _editColumn = column;
             _editor = new TextBox { Bounds = CellBounds(node, column), Text = node.GetDisplayText(column) };
             _editor.KeyPress += (s, e) => { if (e.KeyChar == '\r') CloseEditor(); else if (e.KeyChar == (char)Keys.Escape) HideEditor(); else return; if (_editor == null) Focus(); e.Handled = true; };
             _editor.Leave += (s, e) => { PostEditor(); HideEditor(); };
             Controls.Add(_editor);
             _editor.Focus();
-            ShownEditor?.Invoke(this, EventArgs.Empty);
         }
         // writes the editor's text to the cell, as a value of the record's field type; false when the text is no such value
         public bool PostEditor()
