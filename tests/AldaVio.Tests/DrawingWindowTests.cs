@@ -115,6 +115,34 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ACableToolEndedWithEscapeLeavesNoSourcePickedForItsNextRun()
+        {
+            var main = MainWindowWithProject("Kabelhafen", out Workspace ws);
+            foreach (string name in new[] { "RACK-01", "RACK-02", "RACK-03" })
+            {
+                ws.DataAccess.SystemsCollection.AddNew().SysName = name;
+            }
+            ws.DataAccess.SystemsCollection.Save();
+            string file = DrawingFile(ws, "Plan", d => Cabinets(d, ("RACK-01", -150, -60), ("RACK-02", 100, 40), ("RACK-03", 100, -60)));
+            var window = OpenFromExplorer(main, file);
+            var drawCables = main.TheRibbon.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => (i.Tag as string) == "DRAWCABLES");
+
+            drawCables.PerformClick();
+            Click(window, -140, -40);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { new KeyEventArgs(Keys.Escape) });
+            drawCables.PerformClick();
+            Click(window, 110, -40);
+            Assert.Empty(window.Document.Model.Entities.OfType<vdPolyline>());
+            Click(window, 110, 60);
+
+            var line = window.Document.Model.Entities.OfType<vdPolyline>().Single();
+            Assert.Equal(new[] { "RACK-03", "RACK-02" }, new[] { XDataFunctions.GetWCSRC(line), XDataFunctions.GetWCDST(line) });
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void ABlockMovedWithItsWiresTakesTheEndsOfTheWiresAlong()
         {
             var main = MainWindowWithProject("Suedhafen", out Workspace ws);

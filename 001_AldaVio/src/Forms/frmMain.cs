@@ -559,6 +559,8 @@ namespace AldaVio.Forms
                 case Keys.Escape:
                     _Application.AutoCommand = AutoCommandTypes.None;
                     _Application.ActiveTool = null;
+                    foreach (Form child in MdiChildren)
+                        (child as AldaVio.DrawingForm.frmDraw)?.DropCableSource();
                     break;
             }
         }

@@ -57,6 +57,15 @@ namespace AldaVio.DrawingForm
             }
         }
 
+        /// <summary>Escape ended the draw-cables tool: a source already picked is dropped, so the next run picks one again.</summary>
+        internal void DropCableSource()
+        {
+            if (dynamicDrawHelper.Mode == DynamicDrawHelper.DrawType.wcDrawCable)
+            {
+                dynamicDrawHelper.ResetProcs();
+            }
+        }
+
         /// <summary>The project's system that the block stands for, or null when it stands for none.</summary>
         private Systems SystemOf(vdInsert insert)
         {
