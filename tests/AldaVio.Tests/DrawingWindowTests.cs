@@ -129,7 +129,8 @@ namespace AldaVio.Tests
 
             drawCables.PerformClick();
             Click(window, -140, -40);
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { new KeyEventArgs(Keys.Escape) });
+            var control = window.vdScrollableControl1.BaseControl;
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { Message.Create(control.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero) });
             drawCables.PerformClick();
             Click(window, 110, -40);
             Assert.Empty(window.Document.Model.Entities.OfType<vdPolyline>());
