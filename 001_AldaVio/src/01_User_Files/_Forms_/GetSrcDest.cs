@@ -125,7 +125,7 @@ namespace AldaVio.HelperClasses
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (handle == null ? 0 : handle.GetHashCode()) ^ (attributeTagString == null ? 0 : attributeTagString.GetHashCode());
         }
     }
 
