@@ -178,7 +178,7 @@ namespace AldaVio.Dialogs
 
         private void loadTimer_Tick(object sender, EventArgs e)
         {
-            if (AldaVio.HelperClasses.Misc.IsStateCorrect(this))
+            if (AldaVio.HelperClasses.Misc.IsStateCorrect(this) == false)
                 return;
             if (this.loadTimer.Tag.GetType().IsArray == false)
                 return;
@@ -275,6 +275,7 @@ namespace AldaVio.Dialogs
                     }
 
                     AldaVio.HelperClasses.Utilities.Writetxt("Checking PreserveDataType : ad.ValueString.Length = " + ad.ValueString.Length + ", ad.DefaultValue = [" + ad.DefaultValue + "], ad.FixData = " + ad.FixData);
+                    if (doc != null)
                     if ((AldaVio.ES.AttributeMode.Current == AldaVio.ES.AttributeMode.Replace) || (ad.FixData == false))
                     {
                         AldaVio.HelperClasses.Misc.FixFlag(info.VDFX.BlocksAccess[insert.Name], doc.BlocksAccess[insert.Name], false);
@@ -305,7 +306,7 @@ namespace AldaVio.Dialogs
                         else if (ad.ValueString == ad.DefaultValue
                                 && flags == 2
                                 && flag == VectorDraw.Professional.vdPrimaries.AttributeValueFlagsEnum.ADXF_VISIBLE
-                                && AldaVio.HelperClasses.Misc.GetProperty(doc.BlocksAccess[insert.Name], ad.TagString) == null)
+                                && (doc == null || AldaVio.HelperClasses.Misc.GetProperty(doc.BlocksAccess[insert.Name], ad.TagString) == null))
                             property.IsDefined = false;
                     }
 
@@ -592,7 +593,7 @@ namespace AldaVio.Dialogs
 
         void btnCancel_Click(object a, EventArgs b)
         {
-            if (ClonedBlock != null)
+            if (ClonedBlock != null && !object.ReferenceEquals(ClonedBlock, this.workspace.Utilities.vdFramedView.ActiveFigure))
                 if (ClonedBlock.OwnerDocument != null)
                     this.ClonedBlock.OwnerDocument.Dispose();
                 else
