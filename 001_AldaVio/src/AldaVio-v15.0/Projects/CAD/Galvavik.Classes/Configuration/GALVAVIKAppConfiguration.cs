@@ -227,6 +227,9 @@ namespace GALVAVIK.Utils
             // *** Loop through child nodes and use reflection to match up nodes to Properties
             foreach (XmlNode node in mainNode.ChildNodes)
             {
+                if (node.NodeType != XmlNodeType.Element)
+                    continue;
+
                 string NodeName = node.Name;
                 // *** check for an attribute and set a new node name from there
                 if (node.Attributes.Count > 0)
