@@ -209,12 +209,12 @@ namespace AldaVio.Dialogs
 
 		protected override void OnHelpButtonClicked(CancelEventArgs e)
 		{
-			Help.ShowHelp(this, WCProperties.HelpPath, HelpNavigator.Topic, base.Tag.ToString());
+			Help.ShowHelp(this, WCProperties.HelpPath, HelpNavigator.Topic, Convert.ToString(base.Tag));
 		}
 
 		protected override void OnHelpRequested(HelpEventArgs hevent)
 		{
-			Help.ShowHelp(this, WCProperties.HelpPath, HelpNavigator.Topic, base.Tag.ToString());
+			Help.ShowHelp(this, WCProperties.HelpPath, HelpNavigator.Topic, Convert.ToString(base.Tag));
 		}
 
 		protected override void OnLoad(EventArgs e)
