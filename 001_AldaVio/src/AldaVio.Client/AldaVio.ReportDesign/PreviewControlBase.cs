@@ -337,8 +337,8 @@ namespace AldaVio.ReportDesign
             else
             {
                 num2 += 2 * SystemInformation.BorderSize.Height;
-                width = num2;
-                height = num2 * 2 / 3;
+                width = num2 * 2 / 3;
+                height = num2;
             }
             this.DrawPage(e.Graphics, width, height);
             if (this.LabelInfo == null || !(this.LabelInfo.PageWidth > 0f) || !(this.LabelInfo.PageHeight > 0f))
