@@ -116,14 +116,17 @@ namespace AldaVio.Tests
             control.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
         }
 
-        [Fact]
-        public void SaveAsCopiesTheOpenProjectUnderANewNameAndOpensTheCopy()
+        // the schema procedure: 0 the project's own, 1 the block geometries and schemas of the connections folder's file
+        [Theory, InlineData(0), InlineData(1)]
+        public void SaveAsCopiesTheOpenProjectUnderANewNameAndOpensTheCopy(int schemaProcedure)
         {
             Workspace ws = StartedWorkspace();
             string folder = NewFolder("Westwerk");
             string original = CreateWithWizard(ws, folder, "Kraftwerk West", 2468);
             AddSystemsAndCable(ws);
             File.WriteAllText(Path.Combine(folder, "drawings", "Plan.vdml"), "Plan");
+            Directory.CreateDirectory(Path.Combine(folder, "connections"));
+            File.WriteAllText(Path.Combine(folder, "connections", "BlockGeometriesAndSchema.mdb"), "Schema");
             string saveFolder = Path.GetDirectoryName(folder);
             string[] originalFiles = Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Select(f => f + File.GetLastWriteTimeUtc(f).Ticks).ToArray();
 
@@ -138,7 +141,7 @@ namespace AldaVio.Tests
                 Press(control, control.NextText);
                 Find<Control>(wizard, "txtProjectName").Text = "Westwerk 2";
                 Find<Control>(wizard, "btnBrowseSaveFolder").Text = saveFolder;
-                Find<DevExpress.XtraEditors.ComboBoxEdit>(wizard, "cboSchemaProcedures").SelectedIndex = 0;
+                Find<DevExpress.XtraEditors.ComboBoxEdit>(wizard, "cboSchemaProcedures").SelectedIndex = schemaProcedure;
                 Press(control, control.NextText);
                 var logged = Find<ListBox>(wizard, "lstLoggedEvents").Items;
                 for (int i = 0; i < 600 && !logged.Contains("Project Back-Save Operation Completed."); i++)

@@ -271,6 +271,18 @@ namespace AldaVio.Dialogs
 
               return;
             }
+
+            Log.Verbose("Invoking operation to save project GEOMETRY...");
+            this.ReportProgressMessage("Invoking operation to save project GEOMETRY...", false);
+            this.proj.SaveBlockGeometryAndSchema();
+
+            Log.Verbose("Invoking operation to save project BLOCK DATA...");
+            this.ReportProgressMessage("Invoking operation to save project BLOCK DATA...", false);
+            this.proj.SaveProjectBlockAttributeData();
+
+            Log.Verbose("Invoking operation to save project CONNECTS...");
+            this.ReportProgressMessage("Invoking operation to save project CONNECTS...", false);
+            this.proj.SaveProjectConnections();
           }
         }
       }
