@@ -187,7 +187,7 @@ namespace AldaVio.Forms
         private List<RippleOpReturnValue> RippleImportDrawingOperations(string vExcelFileName, bool vShowImportResults)
         {
             DataTable myDataTable = new DataTable();
-            myDataTable.Load(ApplicationPreferences.GetDefaultFolderSynch("import_drawing").ElectricalDefaultFolderSynchPath.ElectricalDefaultFolderSynchPath);
+            myDataTable.Load(vExcelFileName);
             FolderSyncHandler myFolderSyncHandler = new FolderSyncHandler();
 
             return myFolderSyncHandler.Process_transform(myDataTable);
