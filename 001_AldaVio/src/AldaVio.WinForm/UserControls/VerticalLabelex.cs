@@ -41,7 +41,7 @@ namespace AldaVio.UserControls
 		{
 			get
 			{
-				return null;
+				return base.CreateParams;
 			}
 		}
 
