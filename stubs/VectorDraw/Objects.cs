@@ -126,10 +126,12 @@ namespace VectorDraw.Professional.vdObjects
             vdmlFile.Read(this, fileName); FileName = fileName; IsModified = false;
             return true;
         }
-        // writes the drawing to a .vdml file and makes it the document's file
+        // writes the drawing to a .vdml file and makes it the document's file; false when the file can't be written
         public bool SaveAs(string fileName)
         {
-            vdmlFile.Write(this, fileName); FileName = fileName; IsModified = false;
+            try { vdmlFile.Write(this, fileName); }
+            catch (System.Exception e) when (e is System.IO.IOException || e is System.UnauthorizedAccessException) { return false; }
+            FileName = fileName; IsModified = false;
             return true;
         }
         public delegate void MouseDownEventHandler(System.Windows.Forms.MouseEventArgs e, ref bool cancel);

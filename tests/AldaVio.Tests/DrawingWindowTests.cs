@@ -474,6 +474,16 @@ namespace AldaVio.Tests
                 Assert.Contains("Schaltplan.vdml", dialogs.Shown.Single());
             }
             Assert.False(window.IsDisposed);
+            // a drawing that can't be written (its folder is gone) stays open with its changes, and the user is told
+            string folder = Path.GetDirectoryName(file);
+            Directory.Move(folder, folder + "-weg");
+            using (var dialogs = new Dialogs(d => DialogResult.Yes))
+            {
+                window.Close();
+                Assert.Contains(dialogs.Shown, text => text.Contains("kann nicht gespeichert werden"));
+            }
+            Assert.False(window.IsDisposed);
+            Directory.Move(folder + "-weg", folder);
             using (new Dialogs(d => DialogResult.Yes))
             {
                 window.Close();

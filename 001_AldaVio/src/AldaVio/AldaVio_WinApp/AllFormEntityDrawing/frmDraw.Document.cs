@@ -13,6 +13,7 @@ namespace AldaVio.DrawingForm
     public partial class frmDraw
     {
         private bool _BypassSave;
+        private bool _LastSaveSucceeded;
 
         public frmDraw(Workspace ws, string fileName)
         {
@@ -69,11 +70,16 @@ namespace AldaVio.DrawingForm
             _IsSaving = true;
             try
             {
-                _Document.SaveAs(_FileName);
+                _LastSaveSucceeded = _Document.SaveAs(_FileName);
             }
             finally
             {
                 _IsSaving = false;
+            }
+            if (!_LastSaveSucceeded)
+            {
+                MessageBox.Show("Die Zeichnung „" + _FileName + "“ kann nicht gespeichert werden.", "AldaVio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             application.OnAfterDrawingSave(new WCGenericEventArgs("FileName", _FileName));
         }
@@ -83,6 +89,11 @@ namespace AldaVio.DrawingForm
             _IsSaveAndClose = true;
             _SaveAndCloseResult = DialogResult.Yes;
             SaveDrawing();
+            if (!_LastSaveSucceeded)
+            {
+                _IsSaveAndClose = false;
+                return;
+            }
             Close();
         }
 
@@ -127,6 +138,11 @@ namespace AldaVio.DrawingForm
                 {
                     case DialogResult.Yes:
                         SaveDrawing();
+                        if (!_LastSaveSucceeded)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                         break;
                     case DialogResult.Cancel:
                         e.Cancel = true;
