@@ -211,7 +211,7 @@ namespace AldaVio.Forms
                 column.Visible = (bool)row["Visible"];
                 column.Width = (int)row["Width"];
             }
-            view.SortInfo.ClearAndAddRange(sortInfo.Concat(groupInfo).Where(i => i.Column != null && view.Columns.ColumnByFieldName(i.Column.FieldName) != null).Distinct().ToArray());
+            view.SortInfo.ClearAndAddRange(MapSortInfo(sortInfo.Concat(groupInfo).Distinct().ToArray(), view));
             if (grid.Rows.Count > 0)
             {
                 view.OptionsView.ShowGroupPanel = (bool)grid.Rows[0]["ShowGroupPanel"];
@@ -223,6 +223,14 @@ namespace AldaVio.Forms
                 view.Appearance.Row.Assign(styles[0]);
                 view.Appearance.HeaderPanel.Assign(styles[1]);
             }
+        }
+
+        /// <summary>The sort entries whose columns the view has, made over to the view's own columns</summary>
+        private static DevExpress.XtraGrid.Columns.GridColumnSortInfo[] MapSortInfo(DevExpress.XtraGrid.Columns.GridColumnSortInfo[] infos, DevExpress.XtraGrid.Views.Grid.GridView view)
+        {
+            return infos.Where(i => i.Column != null && view.Columns.ColumnByFieldName(i.Column.FieldName) != null)
+                .Select(i => new DevExpress.XtraGrid.Columns.GridColumnSortInfo(view.Columns.ColumnByFieldName(i.Column.FieldName), i.SortOrder))
+                .ToArray();
         }
 
         /// <summary>Puts a button of the name (its Tag) on the window's button bar, with its hint and image</summary>
