@@ -397,6 +397,8 @@ namespace DevExpress.XtraTreeList
             set { if (_focusedColumn == value) return; var old = _focusedColumn; _focusedColumn = value; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, value)); }
         }
         public void SetFocusedNode(TreeListNode node) => FocusedNode = node;
+        // puts the node, with its children, under the other node (at the top level when that is null)
+        public void MoveNode(TreeListNode sourceNode, TreeListNode destinationNode) { sourceNode.TreeNode.Remove(); (destinationNode == null ? BaseNodes : destinationNode.TreeNode.Nodes).Add(sourceNode.TreeNode); }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) => AppendNode(nodeData, parentNode, null);
         public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, FindNodeByID(parentNodeId), null);
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag) => AppendNode(nodeData, parentNode, CheckState.Unchecked, CheckState.Unchecked, tag);

@@ -30,6 +30,8 @@ namespace AldaVio.Forms
             TreeListNode node = this.treeList1.FindNode(n => this.treeList1.GetDataRecordByNode(n) == record);
             if (node == null)
                 return;
+            if (parentNode != null)
+                this.treeList1.MoveNode(node, parentNode);
             node.Tag = tag;
             for (int i = 0; nodeData != null && i < nodeData.Length && i < this.treeList1.Columns.Count; i++)
                 node.SetValue(this.treeList1.Columns[i], nodeData[i]);
