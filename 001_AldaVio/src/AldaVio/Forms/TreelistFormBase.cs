@@ -500,6 +500,8 @@ namespace AldaVio.Forms
     /// <param name="e">The <see cref="DevExpress.XtraBars.ItemClickEventArgs" /> instance containing the event data.</param>
     private void bbiFunction_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
+        if (treeList1.FocusedNode == null)
+            return;
         ExpressionBuilderFormCollectionBase oForm = new ExpressionBuilderFormCollectionBase(treeList1.FocusedNode.GetValue(this.treeList1.FocusedColumn));
         oForm.Show();
     }
