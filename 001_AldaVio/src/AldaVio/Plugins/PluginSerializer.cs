@@ -185,7 +185,7 @@ namespace AldaVio.Plugins
 
             try
             {
-                fs = new FileStream(fileName, System.IO.FileMode.Open);
+                fs = new FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read);
                 r = new XmlTextReader(fs);
                 r.DtdProcessing = DtdProcessing.Ignore;
                 item = (PluginInfo)(new XmlSerializer(typeof(PluginInfo))).Deserialize(r);
