@@ -1,4 +1,4 @@
-// Stand-in for VectorDraw: the constant enumerations (justification, line weights, orientation, polyline, arc and color types).
+// Stand-in for VectorDraw: the constant enumerations (justification, line weights, orientation, polyline, arc, color and fill types).
 namespace VectorDraw.Professional.Constants
 {
     public enum VdConstHorJust { VdTextHorLeft = 0, VdTextHorCenter = 1, VdTextHorRight = 2, VdTextHorAligned = 3, VdTextHorMiddle = 4, VdTextHorFit = 5, vdText_HJMiddle = VdTextHorCenter, vdText_HJLeft = VdTextHorLeft }
@@ -16,6 +16,7 @@ namespace VectorDraw.Professional.Constants
     public enum wsUnitsType { vdInches = 0, vdMillimeters = 1 }
     public enum colorMethodType { byLayer = 0, byBlock = 1, byEntity = 2 }
     public enum TextAlignmentEnum { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
+    public enum VdFillMode { ovdFillModeSolid = 1 }
 }
 
 namespace VectorDraw.Professional.Constants

@@ -55,6 +55,8 @@ namespace VectorDraw.Professional.vdFigures // vdCircle
         public gPoint Center { get; set; } = new gPoint();
         public gPoint CenterPoint { get => Center; set => Center = value; }
         public double Radius { get; set; }
+        // how the circle is filled (none when null)
+        public vdHatchProperties HatchProperties { get; set; }
         public override gPoints GetPoints() { var r = new gPoints(); for (int i = 0; i < 4; i++) r.Add(Center.Polar(i * Math.PI / 2, Radius)); return r; }
         public override gPoint BasePoint { get => Center; set => Center = value; }
         public override void Transformby(Matrix m) { var e = m.Transform(Center.Polar(0, Radius)); Center = m.Transform(Center); Radius = Center.Distance3D(e); }
@@ -217,6 +219,14 @@ namespace VectorDraw.Professional.vdFigures // vdText
 
 namespace VectorDraw.Professional.vdObjects // vdHatch
 {
+    // how a figure is filled: the fill mode and its colour
+    public class vdHatchProperties
+    {
+        public vdHatchProperties(VdFillMode fillMode) { FillMode = fillMode; }
+        public VdFillMode FillMode { get; set; }
+        public vdColor FillColor { get; set; }
+    }
+
     public class vdHatch : vdFigure
     {
         public vdHatch() { }

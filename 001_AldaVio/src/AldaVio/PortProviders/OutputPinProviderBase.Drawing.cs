@@ -76,6 +76,8 @@ namespace AldaVio.PortProviders
             PinDrawingData data = GetDrawingData(settings.DrawingData, settings.Canvas, settings.PortModel.Size);
             vdCircle circle = new vdCircle(settings.Canvas.ActiveDocument, GetPointToPoint(settings, data, 0, 0), data.StudDimension / 2);
             circle.PenColor = new vdColor(System.Drawing.Color.FromName(colorName));
+            circle.HatchProperties = new vdHatchProperties(VectorDraw.Professional.Constants.VdFillMode.ovdFillModeSolid);
+            circle.HatchProperties.FillColor = new vdColor(System.Drawing.Color.FromName(colorName));
             return circle;
         }
 
