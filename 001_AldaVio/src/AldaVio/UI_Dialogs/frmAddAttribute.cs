@@ -215,6 +215,11 @@ namespace AldaVio.VDFReplacementDialogs
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #endregion
 
