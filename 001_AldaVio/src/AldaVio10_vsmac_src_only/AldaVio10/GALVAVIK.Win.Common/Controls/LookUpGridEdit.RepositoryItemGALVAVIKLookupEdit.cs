@@ -134,9 +134,9 @@ namespace GALVAVIK.Controls
 		public override void Assign(DevExpress.XtraEditors.Repository.RepositoryItem item)
 		{
 			base.Assign(item);
-			if (this.PopupControl != null)
+			if (_popupContainerControl != null)
 			{
-				this.PopupControl.Dispose();
+				_popupContainerControl.Dispose();
 			}
 
 			_popupContainerControl = new PopupContainerControl();
@@ -146,6 +146,8 @@ namespace GALVAVIK.Controls
 			_popupContainerControl.Controls.Add(_ucLookUpGrid);
 			this.PopupControl = _popupContainerControl;
 			this.ListDataSource = (item as RepositoryItemGALVAVIKLookupEdit).ListDataSource;
+			this.DisplayColumn = (item as RepositoryItemGALVAVIKLookupEdit).DisplayColumn;
+			this.ValueColumn = (item as RepositoryItemGALVAVIKLookupEdit).ValueColumn;
 		}
 
 		public object SelectedObject
