@@ -76,7 +76,7 @@ namespace AldaVio.SettingsForm
 
         static SettingsPanelItemsContainer()
         {
-            _items = null;
+            _items = new SettingsPanelItemsContainer();
         }
         #endregion
     }
