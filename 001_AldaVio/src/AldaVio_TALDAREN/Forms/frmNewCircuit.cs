@@ -524,9 +524,9 @@ namespace AldaVio.TALDAREN.Forms
         private void frmNewCircuit_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            CircuitToInsert = circuitFinder1.focussed_circuit;
+            CircuitToInsert = circuitFinder1.focussed_circuit ?? CircuitToInsert;
 
-            if (CircuitToInsert.CircuitCableSpecType == "Auto")
+            if (CircuitToInsert != null && CircuitToInsert.CircuitCableSpecType == "Auto")
             {
                 Conductor gc = gridControl1.DataSource as Conductor;
                 for (int i = 0; i < BusCount; i++)
@@ -799,13 +799,13 @@ namespace AldaVio.TALDAREN.Forms
                     lk = sender as GridLookUpEdit;
                 }
 
-                Systems.Current.LayerIsEnabled = ck.Checked;
-                Systems.Current.GLayerEnabled = ck.Checked ? 0 : 1;
+                Systems.Current.LayerIsEnabled = ck != null ? ck.Checked : chblayerEnabled.Checked;
+                Systems.Current.GLayerEnabled = (ck != null ? ck.Checked : chblayerEnabled.Checked) ? 0 : 1;
                 if (Systems.Current.GLayerEnabled == 0)
                 {
                     Systems.Current.GLayerSource = "Gis";
                     GisDQ2 gis = new GisDQ2();
-                    gis.Query.Where(gis.Query.Id.Equal(int.Parse(lk.EditValue.ToString())));
+                    gis.Query.Where(gis.Query.Id.Equal(int.Parse((lk != null ? lk.EditValue : systemGLayerName.EditValue).ToString())));
                     gis.LoadAll();
                     systemGLayerDesc.Text = gis.LayerDesc;
                     systemGLayerDesc_TextChanged(systemGLayerDesc, e);
