@@ -27,7 +27,7 @@ namespace WinFormsControls
         /// </summary>
         private void RedrawControl()
         {
-            Invalidate(Bounds, true);
+            Invalidate(ClientRectangle, true);
         }
         #endregion
 
