@@ -81,6 +81,15 @@ namespace AldaVio.HelperClasses
         {
         }
 
+        private static string RemapRegexPart(SysNameFormatDetail item)
+        {
+            string pat = item.Regex.TrimEnd('}').TrimStart('{');
+            string[] splitted = pat.Split(new char[] { ',' });
+            if (splitted.Length == 2)
+                return splitted[1] != "*" ? "{" + splitted[0] + "," + (item.RangeTo.ToString().Length - 1).ToString() + "}" : "{" + splitted[0] + ",*" + "}";
+            return item.Regex;
+        }
+
         public string GetLikeString(Systems s, SysNameFormatMaster master)
         {
             StringBuilder sb=new StringBuilder();
@@ -118,7 +127,7 @@ namespace AldaVio.HelperClasses
 
                         break;
                     case SysNameTokenType.Number:
-                        string sss = EnsureRegex(master, master.SysNameFormatDetailCollection);
+                        string sss = RemapRegexPart(item);
                         sb.Append(sss.TrimStart('^'));
                         break;
                     case SysNameTokenType.Date:
@@ -481,12 +490,17 @@ namespace AldaVio.HelperClasses
         #region IEquatable<SysNameInfo> Members
         public override bool Equals(object obj)
         {
-            return true;
+            return Equals(obj as SysNameInfo);
+        }
+
+        public override int GetHashCode()
+        {
+            return sysName == null ? 0 : sysName.GetHashCode();
         }
 
         public bool Equals(SysNameInfo other)
         {
-            return true;
+            return other != null && string.Equals(sysName, other.sysName);
         } 
 
         #endregion
