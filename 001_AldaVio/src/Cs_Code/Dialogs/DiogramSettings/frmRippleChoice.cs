@@ -62,6 +62,7 @@ namespace AldaVio.Dialogs
         #region Dispose
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
         #endregion
 
