@@ -37,6 +37,9 @@ namespace AldaVio.Forms
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         #endregion
