@@ -113,6 +113,8 @@ namespace AldaVio.Tests
             var amp = equipment.AddNew();
             amp.EquipmentName = "Amplifier";
             amp.FKManufacturer = acme.ManuGUID;
+            // display parameters that hold the mechanical view's own parameters after theirs, as ToString writes them
+            amp.DisplayParams = @"Width\1\MechanicalStencilInfo\Width\3\TextHeight\0.5";
             var left = amp.InputsCollectionByFKEquip.AddNew();
             left.Name = "IN L";
             left.DisplayOrder = 1;

@@ -284,7 +284,7 @@ namespace AldaVio
                                 break;
                             }
 
-                            var displayPropertyInfo = new DisplayPropertyInfo(components[i + 1]);
+                            var displayPropertyInfo = new DisplayPropertyInfo(string.Join(@"\", components, i + 1, components.Length - i - 1));
 
                             this.MechanicalStencilInfo = new MechanicalStencilInfo
                             {
@@ -301,6 +301,7 @@ namespace AldaVio
                             };
 
                             displayPropertyInfo.FreezePropertyChangedEvent(false);
+                            i = components.Length;
                             break;
                         }
                     case "displaymechanicalviewinfo":
