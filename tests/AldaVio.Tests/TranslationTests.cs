@@ -32,6 +32,7 @@ namespace AldaVio.Tests
             Assert.Equal("Öffnen", xlate.TR("Open", "DE", "test"));
             Assert.Equal("Leitungen (Kabel)", xlate.TR("Cables", "DE", "test"));
             Assert.Equal("Exit", xlate.TR("Exit", "DE", "test"));
+            Assert.Equal("Exit", xlate.TR("Exit"));
             Assert.Equal("Print", xlate.TR("Print", "DE", "test"));
         }
     }

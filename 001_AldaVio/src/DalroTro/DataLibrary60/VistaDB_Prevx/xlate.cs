@@ -191,6 +191,9 @@ namespace AldaVio.Translation
 
             if ( dict.ContainsKey( strToXlate ) )
             {
+                if ( dict[strToXlate].Trim() == "" )
+                    return strToXlate.Replace( "&", "" );
+
                 return dict[strToXlate];
             }
             else
@@ -210,7 +213,7 @@ namespace AldaVio.Translation
 
                 if ( m != null )
                 {
-                    m.Invoke( s, null );
+                    m.Invoke( fOrUc, m.GetParameters().Length == 0 ? null : new object[] { s, System.EventArgs.Empty } );
                 }
                 else
                 {
@@ -218,7 +221,7 @@ namespace AldaVio.Translation
 
                     if ( m != null )
                     {
-                        m.Invoke( s, null );
+                        m.Invoke( fOrUc, m.GetParameters().Length == 0 ? null : new object[] { s, System.EventArgs.Empty } );
                     }
                     else
                     {
@@ -226,7 +229,7 @@ namespace AldaVio.Translation
 
                         if ( m != null )
                         {
-                            m.Invoke( s, null );
+                            m.Invoke( fOrUc, m.GetParameters().Length == 0 ? null : new object[] { s, System.EventArgs.Empty } );
                         }
                         else
                         {
