@@ -100,6 +100,7 @@ namespace AldaVio.MechanicalProviders
             wName.Layer = layer;
 
 
+            aux.Rotation = settings.BaseRotate;
             angle1.Rotation = settings.BaseRotate;
             xHorizLine.Rotation = settings.BaseRotate;
             yVerticalLine.Rotation = settings.BaseRotate;
