@@ -88,6 +88,7 @@ namespace AldaVio.MechanicalProviders
             angle3.Layer = layer;
             angle4.Layer = layer;
 
+            border.Rotation = settings.BaseRotate;
             angle1.Rotation = settings.BaseRotate;
             angle2.Rotation = settings.BaseRotate;
             angle3.Rotation = settings.BaseRotate;
