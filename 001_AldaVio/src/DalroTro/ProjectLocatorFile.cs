@@ -372,6 +372,23 @@ namespace AldaVio.ProjectFileFunctions
             this.metaData = item.ProviderMetaDataKey;
             this.EmbedFiles = item.EmbedFiles;
             this.FolderSync = item.FolderSync;
+            this.projectName = item.ProjectName;
+            this.Header = item.Header;
+            this.SchematicResetRelay = item.SchematicResetRelay;
+            this.SchematicResetSequence = item.SchematicResetSequence;
+            this.SchematicBikPointsDefinitionBlock = item.SchematicBikPointsDefinitionBlock;
+            this.SchematicPowerResistorValues = item.SchematicPowerResistorValues;
+            this.SchematicMultipleTerminalContactsPins = item.SchematicMultipleTerminalContactsPins;
+            this.SchematicMovable = item.SchematicMovable;
+            this.SchematicCutArcResistorGeometry = item.SchematicCutArcResistorGeometry;
+            this.SchematicInsulationJacketing = item.SchematicInsulationJacketing;
+            this.Geometry3DOutlineAnglesDefinition = item.Geometry3DOutlineAnglesDefinition;
+            this.Geometry3DEulerExtrusions = item.Geometry3DEulerExtrusions;
+            this.Geometry2DBasicsSymbol = item.Geometry2DBasicsSymbol;
+            this.Geometry2DBasicsRatedCurrentAttributes = item.Geometry2DBasicsRatedCurrentAttributes;
+            this.Geometry2DBasicsRatedVoltageAttributes = item.Geometry2DBasicsRatedVoltageAttributes;
+            this.Geometry2DCompiledPointCodeSegments = item.Geometry2DCompiledPointCodeSegments;
+            this.Geometry2DBasicsNone = item.Geometry2DBasicsNone;
 
             this.gID = item.GUID;
 
