@@ -49,6 +49,7 @@ namespace Syncfusion.XlsIO
         IRange this[int row, int column] { get; }
         string Text { get; set; }
         double Number { get; set; }
+        bool HasNumber { get; }
         string Value { get; }
         string CellStyleName { set; }
     }
@@ -115,7 +116,7 @@ namespace Syncfusion.XlsIO
         public void Dispose() { }
     }
 
-    // one cell: text, number, the value as text ("" when empty) and its named style
+    // one cell: text, number (and whether it holds one), the value as text ("" when empty) and its named style
     class Cell : IRange
     {
         readonly ExcelRange cell;
@@ -123,6 +124,7 @@ namespace Syncfusion.XlsIO
         public IRange this[int row, int column] => new Cell(cell.Worksheet.Cells[row, column]);
         public string Text { get => Convert.ToString(cell.Value, System.Globalization.CultureInfo.InvariantCulture) ?? ""; set => cell.Value = value; }
         public double Number { get => Convert.ToDouble(cell.Value ?? 0, System.Globalization.CultureInfo.InvariantCulture); set => cell.Value = value; }
+        public bool HasNumber => cell.Value is double || cell.Value is decimal || cell.Value is int || cell.Value is long;
         public string Value => Text;
         public string CellStyleName { set => cell.StyleName = value; }
     }

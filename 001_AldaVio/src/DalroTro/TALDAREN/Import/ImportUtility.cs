@@ -121,6 +121,10 @@ namespace AldaVio.TALDAREN
 		private static double Number(IWorksheet sheet, Dictionary<string, int> columns, int row, string header)
 		{
 			string text = Text(sheet, columns, row, header);
+			if (text != null && sheet.Range[row, columns[header]].HasNumber)
+			{
+				return sheet.Range[row, columns[header]].Number;
+			}
 			double number;
 			return text != null && double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? number : 0;
 		}
