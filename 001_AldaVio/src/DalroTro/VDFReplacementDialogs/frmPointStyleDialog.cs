@@ -141,7 +141,13 @@ namespace AldaVio.VDFReplacementDialogs
         { }
 
         protected override void Dispose(bool disposing)
-        { }
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         private void InitializeComponent()
         {
