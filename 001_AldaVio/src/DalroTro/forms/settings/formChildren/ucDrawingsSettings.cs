@@ -28,6 +28,8 @@ namespace AldaVio.SettingsForm
         public void SaveSettings(Workspace ws)
         {
             ws.Project.Drawings.GetDataRow().BeginEdit();
+            try
+            {
             ws.Project.Drawings.DefBlkScale = double.Parse(txtDefBlkScale.EditValue.ToString());
             ws.Project.Drawings.DefBlkLineWDPixels = int.Parse(spinDefBlkLineWidth.EditValue.ToString());
             if (txtTempUnit.SelectedIndex == 0)
@@ -65,6 +67,12 @@ namespace AldaVio.SettingsForm
             ws.Project.Drawings.Color_JumperLine = StringToVdColor(ColorToString(colorJumperLine.Color));
             ws.Project.Drawings.Color_TermPanel = StringToVdColor(ColorToString(colorTermPanel.Color));
             ws.Project.Drawings.GetDataRow().EndEdit();
+            }
+            catch
+            {
+                ws.Project.Drawings.GetDataRow().CancelEdit();
+                throw;
+            }
         }
         public void GetSettings(Workspace ws)
         {
