@@ -318,6 +318,13 @@ namespace ContentDesigners
             this.innerMarker.Location = new Point(a.X - (this.innerMarker.Width / 2), a.Y - (this.innerMarker.Height / 2));
         }
 
+        static Color ApplySaturation(Color c, float s)
+        {
+            float v = Math.Max(c.R, Math.Max(c.G, c.B));
+            s = Math.Max(0f, Math.Min(1f, s));
+            return Color.FromArgb((int)Math.Round(v - ((v - c.R) * s)), (int)Math.Round(v - ((v - c.G) * s)), (int)Math.Round(v - ((v - c.B) * s)));
+        }
+
         static byte HueComponent(float a, float b, float c)
         {
             float num = ((a % 360f) + 360f) % 360f;
@@ -387,9 +394,10 @@ namespace ContentDesigners
             set
             {
                 this.saturation = ((float)value) / 100f;
-                this.selectedColor = ColorFromHue(this.hue, this.saturation, this.luminance / 255f);
+                this.selectedColor = ApplySaturation(ColorFromHue(this.hue, this.saturation, this.luminance / 255f), this.saturation);
                 this.Invalidate();
                 this.ApplyColor(this.selectedColor);
+                this.saturation = ((float)value) / 100f;
                 this.SetColorState(ColorState.Standard);
                 this.RefreshDisplay();
             }
