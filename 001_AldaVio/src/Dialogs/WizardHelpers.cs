@@ -56,6 +56,9 @@ namespace AldaVio
 		public static bool Validate(ref string path)
 		{
 			path = path.Trim();
+			if (path.IndexOfAny(Path.GetInvalidPathChars()) >= 0) {
+				return false;
+			}
 			return !HasError(Path.GetFileName(path));
 		}
 	}
