@@ -79,6 +79,8 @@ namespace AldaVio.TALDAREN.Dialogs
             base.OnLoad(e);
             if (formMode == FormModes.New)
                 viasBindingSource.DataSource = Vias = new AldaVio.ProjectFile.DAL.Vias();
+            else
+                viasBindingSource.DataSource = Vias;
         }
 
         /// <summary>
