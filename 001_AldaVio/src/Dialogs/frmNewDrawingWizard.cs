@@ -130,7 +130,12 @@ namespace AldaVio.Dialogs
 				if (MessageBox.Show ("Directory entered does not exist. Do you want to create it", Text, MessageBoxButtons.YesNo) != DialogResult.Yes) {
 					e.Cancel = true;
 				} else {
-					Directory.CreateDirectory (txtProjectPath.Text);
+					try {
+						Directory.CreateDirectory (txtProjectPath.Text);
+					} catch (Exception ex) {
+						MessageBox.Show (ex.Message, Text);
+						e.Cancel = true;
+					}
 				}
 			}
 		}
@@ -144,9 +149,9 @@ namespace AldaVio.Dialogs
 		{
 			if (txtProjectPath.Text == "" || txtProjectPath.Text.Length <= 2) {
 				txtProjectPath.Properties.Buttons[0].Visible = true;
-				txtProjectPath.Properties.Buttons[0].Kind = ButtonPredefines.Close;
+				txtProjectPath.Properties.Buttons[0].Kind = ButtonPredefines.Plus;
 			} else {
-				txtProjectPath.Properties.Buttons[0].Kind = ButtonPredefines.Close;
+				txtProjectPath.Properties.Buttons[0].Kind = ButtonPredefines.Redo;
 				txtProjectPath.Properties.Buttons[0].Visible = true;
 			}
 
