@@ -260,6 +260,7 @@ namespace AldaVio.Dialogs
                     {
                         (this.baseCablesBindingSource.DataSource as CableTypesCollection).Insert(0, diaCables.BaseCableInfo);
                         this.baseCablesBindingSource.MoveFirst();
+                        cbCableTypes.EditValue = diaCables.BaseCableInfo;
                     }
                 }
             }
