@@ -399,7 +399,7 @@ namespace AldaVio.Dialogs {
             // 
             // itemFromTo
             // 
-            this.itemFromTo.Control = this.cboMaterial;
+            this.itemFromTo.Control = null;
             this.itemFromTo.Location = new System.Drawing.Point(0, 48);
             this.itemFromTo.Name = "itemFromTo";
             this.itemFromTo.Size = new System.Drawing.Size(488, 24);
@@ -422,7 +422,7 @@ namespace AldaVio.Dialogs {
             // 
             // itemManufacturerExtra
             // 
-            this.itemManufacturerExtra.Control = this.cboManufacturer;
+            this.itemManufacturerExtra.Control = null;
             this.itemManufacturerExtra.Location = new System.Drawing.Point(123, 72);
             this.itemManufacturerExtra.Name = "itemManufacturerExtra";
             this.itemManufacturerExtra.OptionsTableLayoutItem.ColumnIndex = 2;
@@ -436,7 +436,7 @@ namespace AldaVio.Dialogs {
             // 
             // itemMaterialExtra
             // 
-            this.itemMaterialExtra.Control = this.cboMaterial;
+            this.itemMaterialExtra.Control = null;
             this.itemMaterialExtra.Location = new System.Drawing.Point(123, 96);
             this.itemMaterialExtra.Name = "itemMaterialExtra";
             this.itemMaterialExtra.OptionsTableLayoutItem.ColumnIndex = 2;
