@@ -75,7 +75,7 @@ namespace AldaVio.BodyProviders
             {
                 r1 = dblHeight / bulge;
                 r2 = dblWidth / bulge;
-                r3 = Math.Sqrt(Math.Pow(dblWidth / 2, 2) + Math.Pow(-1 * ((dblHeight * dblHeight / 4) - (r2 * r2 / 4)) / dblHeight, 2));
+                r3 = Math.Sqrt(Math.Pow(dblHeight / 2, 2) + Math.Pow(-1 * ((dblHeight * dblHeight / 4) - (r2 * r2 / 4)) / dblHeight, 2));
                 LineFirstOfTwo = dblWidth * (1 - (r2 - (r2 / 2 - Math.Sqrt(r3 * r3 - r1 * r1 / 4))) / (r2 - Math.Sqrt(r3 * r3 - (r1 / 2) * (r1 / 2))));
                 LineSecondOfTwo = r2 * ((Math.Sqrt(r3 * r3 - r1 * r1 / 4) - (r1 / 2)) / (r2 - Math.Sqrt(r3 * r3 - (r1 / 2) * (r1 / 2))));
             }
