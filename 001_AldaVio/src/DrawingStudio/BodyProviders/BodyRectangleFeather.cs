@@ -166,8 +166,8 @@ namespace AldaVio.BodyProviders
             #region Kenarları düzgünleştiriyoruz.
             if (h != 1)//sonsuz bulge degilse
             {
-                r1 = Math.Abs(y11 - y12) / (2 * dblBulge);
-                r2 = Math.Abs(x11 - x21) / (2 * dblBulge);
+                r1 = Math.Abs(p1.y - p2.y) / (2 * dblBulge);
+                r2 = Math.Abs(p1.x - p2.x) / (2 * dblBulge);
                 VdPoint p1Cent = new VdPoint(x11 + r2, y11, 0);
                 VdPoint p2Cent = new VdPoint(x12 - r2, y12, 0);
                 VdPoint p3Cent = new VdPoint(x21 + r2, y21, 0);
