@@ -156,7 +156,7 @@ namespace AldaVio.BodyProviders
             {
                 while (h < dblBulge)
                 {
-                    double r = r2 * Math.Sqrt(1 - Math.Pow(1 - h / dblBulge, 2));
+                    double r = r1 * Math.Sqrt(1 - Math.Pow(1 - h / dblBulge, 2));
                     if (r < 0.001) r = 0;
 
                     for (int l = 4; l >= 1; l--)
