@@ -328,7 +328,7 @@ namespace AldaVio.BodyProviders
         /// </summary>
         public VdPolyline BreakLineIntersect(VdRectangle rec)
         {
-            List<VdPoint> at = Crossings(rec, false);
+            List<VdPoint> at = Crossings(rec, false).OrderBy(p => (p.x - StartPoint.x) * Vector.x + (p.y - StartPoint.y) * Vector.y).ToList();
             return new VdPolyline { VdPoint = { StartPoint, at.Count > 0 ? at[0] : EndPoint } };
         }
 
@@ -337,7 +337,7 @@ namespace AldaVio.BodyProviders
         /// </summary>
         public void BreakAt(VdPolyline pol, bool first)
         {
-            List<VdPoint> at = Crossings(pol, false);
+            List<VdPoint> at = Crossings(pol, false).OrderBy(p => (p.x - StartPoint.x) * Vector.x + (p.y - StartPoint.y) * Vector.y).ToList();
             if (at.Count > 0 && first)
             {
                 EndPoint = at[0];
@@ -479,7 +479,7 @@ namespace AldaVio.BodyProviders
 
         public void Clear() => items.Clear();
 
-        protected override void CopyParts() => items = new List<VdEntity>(items);
+        protected override void CopyParts() => items = items.Select(e => e.Dublicate()).ToList();
 
         /// <summary>
         /// Puts the figure in the place of the one at the index.
@@ -509,6 +509,13 @@ namespace AldaVio.BodyProviders
             List<VdEntity> lines = new List<VdEntity>();
             foreach (VdEntity e in items)
             {
+                if (e is VdSelection nested)
+                {
+                    VdSelection sub = new VdSelection();
+                    nested.Explode(sub);
+                    lines.AddRange(sub.items);
+                    continue;
+                }
                 List<VdPoint> pts = e.Points;
                 for (int i = 1; i < pts.Count + (e.Closed ? 1 : 0); i++)
                 {
