@@ -60,7 +60,7 @@ namespace AldaVio.MechanicalProviders
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Equals(object obj)
         {
-            return (obj != null) && obj.ToString().Equals(this.m_Name);
+            return (obj != null) && obj.ToString().Equals(this.Name);
         }
 
         ///  <summary>
