@@ -441,22 +441,23 @@ namespace AldaVio.Dialogs
         {
             this.takeOffBindingSource.EndEdit();
             TakeOffItemsCollection toic = this.takeOffItemsCollection;
+            int rowIndex = gridViewTakeOffs.GetDataSourceRowIndex(gridViewTakeOffs.FocusedRowHandle);
 
-            ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).NewFlag = true;
+            ((TakeOffItems)toic[rowIndex]).NewFlag = true;
 
             DialogResult dr;
-            if (((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialAmount == 0 || (((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialAmount != ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialAmount))
+            if (((TakeOffItems)toic[rowIndex]).MaterialAmount == 0 || (((TakeOffItems)toic[rowIndex]).MaterialAmount != ((TakeOffItems)toic[rowIndex]).MaterialAmount))
             {
                 dr = AldaVio.InputBoxes.InputBox.ShowMsg(this, "Material", "Amount (m)", 0, 0, 800, 600);
-                ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialAmount = AldaVio.InputBoxes.InputBox.dValue;
+                ((TakeOffItems)toic[rowIndex]).MaterialAmount = AldaVio.InputBoxes.InputBox.dValue;
             }
 
 
-            if (((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialAmount != 0 && ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialAmount == ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialAmount)
+            if (((TakeOffItems)toic[rowIndex]).MaterialAmount != 0 && ((TakeOffItems)toic[rowIndex]).MaterialAmount == ((TakeOffItems)toic[rowIndex]).MaterialAmount)
             {
-                ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).Description = "U" + ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialAmount.ToString("##0.00") + "m " + ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).Material + "/" + ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).Description;
-                if (((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialUnits == String.Empty)
-                    ((TakeOffItems)toic[gridViewTakeOffs.FocusedRowHandle]).MaterialUnits = "m";
+                ((TakeOffItems)toic[rowIndex]).Description = "U" + ((TakeOffItems)toic[rowIndex]).MaterialAmount.ToString("##0.00") + "m " + ((TakeOffItems)toic[rowIndex]).Material + "/" + ((TakeOffItems)toic[rowIndex]).Description;
+                if (((TakeOffItems)toic[rowIndex]).MaterialUnits == String.Empty)
+                    ((TakeOffItems)toic[rowIndex]).MaterialUnits = "m";
             }
 
             this.takeOffBindingSource.DataSource = toic;
