@@ -238,6 +238,8 @@ namespace AldaVio.TALDAREN.Forms
                         DataRow row = this.gridViewMain.GetDataRow(i);
                         if (row != null && this.gridViewMain.IsRowSelected(i))
                             row.Delete();
+                        else if (row == null && this.gridViewMain.IsRowSelected(i))
+                            (this.gridViewMain.GetRow(i) as Locations)?.MarkAsDeleted();
                     }
                 }
                 finally
@@ -373,7 +375,8 @@ namespace AldaVio.TALDAREN.Forms
 
                     if (!this.LeaveLocationMarker)
                     {
-                        this.workspace.ActiveDocument.Model.Entities.RemoveByLayerType(Workspace.LayTypeName(LayerInternalTypes.Spot));
+                        if (this.SelectedLocations.Count <= 1)
+                            this.workspace.ActiveDocument.Model.Entities.RemoveByLayerType(Workspace.LayTypeName(LayerInternalTypes.Spot));
                         var location1st = this.CreateCircleMarker(Workspace.LayTypeName(LayerInternalTypes.Spot));
                         this.workspace.ActiveDocument.BlockInsert(location1st, this.workspace.ActiveDocument.ActiveLayOut, tempLongitudeValue, tempLatitudeValue, 0.0);
                         location1st.WorkInUCS = false;
