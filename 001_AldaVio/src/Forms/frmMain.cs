@@ -917,7 +917,7 @@ namespace AldaVio.Forms
         public long ConvertSetTime(string theTime)
         {
             string[] array = theTime.Split('.', ':');
-            TimeSpan timeSpan = new TimeSpan(Convert.ToInt32(array[0], CultureInfo.InvariantCulture), Convert.ToInt32(array[1], CultureInfo.InvariantCulture), Convert.ToInt32(array[2], CultureInfo.InvariantCulture), Convert.ToInt32(array[0], CultureInfo.InvariantCulture), Convert.ToInt32(array[3], CultureInfo.InvariantCulture));
+            TimeSpan timeSpan = new TimeSpan(Convert.ToInt32(array[0], CultureInfo.InvariantCulture), Convert.ToInt32(array[1], CultureInfo.InvariantCulture), Convert.ToInt32(array[2], CultureInfo.InvariantCulture), Convert.ToInt32(array[3], CultureInfo.InvariantCulture));
             return timeSpan.Ticks;
         }
 
