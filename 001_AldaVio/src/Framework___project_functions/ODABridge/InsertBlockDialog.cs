@@ -218,6 +218,11 @@ namespace AldaVio.VDFReplacementDialogs
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void StartRotate()
