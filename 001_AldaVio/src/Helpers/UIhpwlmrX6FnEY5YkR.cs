@@ -194,12 +194,10 @@ namespace GALVAVIK.Helpers
             base.OnMouseLeave(a);
             if (!this.IsDisposed)
             {
-                int num = (((base.PointToClient(Control.MousePosition).X - this.offsetX) / 0x10) - 1) * 16;
-                if ((this.offsetX + num) != this.SelectedIndex)
+                if (this.hotIndex != -1)
                 {
-                    this.SelectedIndex = this.offsetX + num;
+                    this.hotIndex = -1;
                     this.Invalidate();
-                    this.OnIndexSelected(this.SelectedIndex);
                 }
             }
         }
@@ -284,6 +282,8 @@ namespace GALVAVIK.Helpers
                 else
                 {
                     point = new Point((this.offsetX + ((index + 0x10) / 0x10)) * 0x10, (index + 0x10) * 0x10);
+                    this.hotPoint = point;
+                    this.selectedPoint = point;
                     this.hotIndex = this.offsetX + ((this.hotPoint.X / 0x10) * 0x10);
                     this.SelectedIndex = this.offsetX + ((this.selectedPoint.X / 0x10) * 0x10);
                 }
