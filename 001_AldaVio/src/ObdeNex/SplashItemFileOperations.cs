@@ -54,7 +54,7 @@ namespace ObdeNex
                 else
                 {
                     fileName = "PluginMenu";
-                    SplashItem splashItem = SplashItemFileOperations.LoadFromFile(PathAndFilename.Concat(text2, Path.DirectorySeparatorChar, fileName, ".xml"));
+                    SplashItem splashItem = System.IO.File.Exists(PathAndFilename.Concat(text2, Path.DirectorySeparatorChar, fileName, ".xml")) ? SplashItemFileOperations.LoadFromFile(PathAndFilename.Concat(text2, Path.DirectorySeparatorChar, fileName, ".xml")) : new SplashItem();
                     if (splashItem.AppMode == "ESSINTEL")
                     {
                         fileName = "PluginMenuESS";
