@@ -91,7 +91,7 @@ namespace AldaVio.HelperClasses
 			{
 				for (int rowHandle = row + step * i; rowHandle >= minRow && rowHandle <= maxRow; rowHandle += step)
 				{
-					object rowCellValue = view.GetRowCellValue(rowHandle, col.FieldName);
+					object rowCellValue = view.GetRowCellValue(row, col.FieldName);
 					if (rowCellValue == null || rowCellValue.ToString() == string.Empty)
 					{
 						view.SetRowCellValue(rowHandle, col.FieldName, i * step);
