@@ -55,8 +55,26 @@ namespace GALVAVIK.Controls
             {
                 return;
             }
-            double value = Convert.ToDouble(e.Value);
+            double value;
+            if (!TryConvertToDouble(e.Value, out value))
+            {
+                return;
+            }
             e.DisplayText = Math.Round(this.editValueIsRadians ? this.RadiansToDegrees(value) : value, 6).ToString() + " °";
+        }
+
+        private static bool TryConvertToDouble(object source, out double result)
+        {
+            try
+            {
+                result = Convert.ToDouble(source);
+                return true;
+            }
+            catch (FormatException)
+            {
+                result = 0d;
+                return false;
+            }
         }
 
         private void OnQueryPopUp(object sender, CancelEventArgs e)
@@ -64,8 +82,11 @@ namespace GALVAVIK.Controls
             PopupContainerEdit edit = sender as PopupContainerEdit;
             if (edit != null && edit.EditValue != null && !(edit.EditValue is DBNull))
             {
-                double value = Convert.ToDouble(edit.EditValue);
-                this.Rotation = (float) (this.editValueIsRadians ? this.RadiansToDegrees(value) : value);
+                double value;
+                if (TryConvertToDouble(edit.EditValue, out value))
+                {
+                    this.Rotation = (float) (this.editValueIsRadians ? this.RadiansToDegrees(value) : value);
+                }
             }
         }
 
