@@ -83,6 +83,7 @@ namespace AldaVio.PluginIntegration
                 throw new ArgumentNullException(ExceptionLegend.PLUGIN_INSTANCE_BAD);
             if (!System.IO.Directory.Exists(Path))
                 throw new DirectoryNotFoundException(ExceptionLegend.DIR_NOT_FOUND);
+            workSpace = ws;
 
             try
             {
