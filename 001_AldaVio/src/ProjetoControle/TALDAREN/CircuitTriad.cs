@@ -36,6 +36,9 @@ namespace AldaVio.TALDAREN
         {
             bool res = true;
 
+            if (!(obj is Cables))
+                return false;
+
             if (((Cables)obj).CableGuid != LeftBB.CableGuid
                 && ((Cables)obj).CableGuid != BlindJumper.CableGuid
                 && ((Cables)obj).CableGuid != RightBB.CableGuid)
