@@ -243,11 +243,11 @@ namespace AldaVio.PortProviders
             string value, gPoint Insertionpt, double txtHt, string layername, string styleName)
         {
             //aligment point
-            if (name.Contains("R")) //right
+            if (Name.Contains("R")) //right
             {
                 Insertionpt.x -= _Parent.SecondBranch;
             }
-            else if (name.Contains("L")) //left
+            else if (Name.Contains("L")) //left
             {
                 Insertionpt.x += _Parent.SecondBranch;
             }
