@@ -99,7 +99,7 @@ namespace AldaVio.ReportDesign
             Band detail = report.Bands[BandKind.Detail];
             header.Controls.Clear();
             detail.Controls.Clear();
-            int pageWidth = (Landscape ? report.PageHeight : report.PageWidth) - report.Margins.Left - report.Margins.Right;
+            int pageWidth = report.PageWidth - report.Margins.Left - report.Margins.Right;
             float width = FitFieldsToPage && fields.Length > 0 ? pageWidth / (float)fields.Length : 100F;
             for (int i = 0; i < fields.Length; i++)
             {
