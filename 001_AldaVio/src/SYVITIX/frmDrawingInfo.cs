@@ -29,5 +29,10 @@ public int SelectedItemStringsIndex { get; set; }
 public string[] ItemStrings { get; set; }
 public void InitializeItems() {}
 public MessageBoxButtons MessageBoxButtons { get; set; }
-protected override void Dispose(bool disposing) {}
+protected override void Dispose(bool disposing) {
+if (disposing && (components != null)) {
+components.Dispose();
+}
+base.Dispose(disposing);
+}
 }}
