@@ -427,12 +427,13 @@ namespace AldaVio.HelperClasses
             DateTime time = DateTime.Now;
             string d = "";
             String FolderName = Strings.DirectoryMachineApplicationData + "\\LocalLow\\NorteTia\\AldaVio\\";
+            String BakFolderName = FolderName.TrimEnd('\\');
             String BakstringIx;
             int d1 = 0;
 
-            if (Directory.Exists(FolderName + "Bak\\" + d))
+            if (Directory.Exists(BakFolderName + "Bak\\" + d))
             {
-                BakstringIx = Directory.GetDirectories(FolderName + "Bak\\" + d).Length.ToString(new String('0', 3));
+                BakstringIx = Directory.GetDirectories(BakFolderName + "Bak\\" + d).Length.ToString(new String('0', 3));
                 d1 = Convert.ToInt32(BakstringIx);
             }
             d = time.Year.ToString(new String('0', 4)) + time.Month.ToString(new String('0', 2));
@@ -440,19 +441,19 @@ namespace AldaVio.HelperClasses
             int mAldaVioIndex = d1;
             if (Directory.Exists(FolderName))
             {
-                if (Directory.Exists(FolderName + "Bak\\" + d))
+                if (Directory.Exists(BakFolderName + "Bak\\" + d))
                 {
 
-                    Directory.Move(FolderName, FolderName + "Bak\\" + d + mAldaVioIndex.ToString(new String('0', 3)));
+                    Directory.Move(FolderName, BakFolderName + "Bak\\" + d + mAldaVioIndex.ToString(new String('0', 3)));
                 }
                 else
                 {
                     String[] files;
 
-                    if (!Directory.Exists(FolderName + "Bak"))
-                        Directory.CreateDirectory(FolderName + "Bak");
+                    if (!Directory.Exists(BakFolderName + "Bak"))
+                        Directory.CreateDirectory(BakFolderName + "Bak");
 
-                    files = Directory.GetDirectories(FolderName + "Bak");
+                    files = Directory.GetDirectories(BakFolderName + "Bak");
                     string S = "";
 
                     if (files.Length != 0)
@@ -460,21 +461,21 @@ namespace AldaVio.HelperClasses
                         S = files[files.Length - 1];
                         S = S.Substring(S.Length - 4);
                     }
-                    if (Directory.Exists(FolderName + "Bak\\" + S + mAldaVioIndex.ToString(new String('0', 3))))
+                    if (Directory.Exists(BakFolderName + "Bak\\" + S + mAldaVioIndex.ToString(new String('0', 3))))
                     {
-                        if (Directory.Exists(FolderName + "Bak\\" + S + "_" + mAldaVioIndex.ToString(new String('0', 3))))
+                        if (Directory.Exists(BakFolderName + "Bak\\" + S + "_" + mAldaVioIndex.ToString(new String('0', 3))))
                         {
-                            Directory.Move(FolderName, FolderName + "Bak\\" + S + "_" +
+                            Directory.Move(FolderName, BakFolderName + "Bak\\" + S + "_" +
                             (mAldaVioIndex + 1).ToString(new String('0', 3)));
                         }
                         else
                         {
-                            Directory.Move(FolderName, FolderName + "Bak\\" + S + "_" + mAldaVioIndex.ToString(new String('0', 3)));
+                            Directory.Move(FolderName, BakFolderName + "Bak\\" + S + "_" + mAldaVioIndex.ToString(new String('0', 3)));
                         }
                     }
                     else
                     {
-                        Directory.Move(FolderName, FolderName + "Bak\\" + S + mAldaVioIndex.ToString(new String('0', 3)));
+                        Directory.Move(FolderName, BakFolderName + "Bak\\" + S + mAldaVioIndex.ToString(new String('0', 3)));
                     }
 
                 }
@@ -486,14 +487,14 @@ namespace AldaVio.HelperClasses
             }
 
             File.Copy(Strings.UserApplicationSettingsFile, FolderName + "\\" + Strings.UserApplicationSettingsFile);
-            File.Copy(SettingsPaths.DefaultDrawing.ToString(), FolderName + "\\" + Strings.Drawing1);
+            File.Copy(Strings.DirectoryCommonDocuments + "\\Drawing1.VDCT", FolderName + "\\" + Strings.Drawing1);
 
             var ws = Workspace.CurrentWorkspace;
             ws.CustomBlockManager.CreateDefaultLibrary();
             ws.CustomBlockManager.SaveChanges();
 
             string _s1 = Strings.DirectoryApplicationCommon + "\\";
-            string _s2 = Strings.DirectoryMachineApplicationData + "\\Data\\NorteTia\\AldaVio";
+            string _s2 = Strings.DirectoryMachineApplicationData + "\\LocalLow\\NorteTia\\AldaVio";
             File.Copy(_s1 + "CommonSettings.ini", _s2 + "\\CommonSettings.ini");
             File.Copy(_s1 + "WireElements.ini", _s2 + "\\WireElements.ini");
 
