@@ -262,13 +262,14 @@ namespace AldaVio.BodyProviders
                   catColorRect.EntityData =
                      vslot.Left.Text.Handle + "," + vslot.Left.Text.InsertionPoint.x.ToString() + "," + vslot.Left.Text.InsertionPoint.y + "," + (Math.PI / 2).ToString() + "," +
                      vslot.Right.Text.Handle + "," + vslot.Right.Text.InsertionPoint.x.ToString() + "," + vslot.Right.Text.InsertionPoint.y + "," + (Math.PI / 2).ToString() + "," +
-                     vs.Left.Width.ToString() + "," + vs.Right.Width.ToString();
+                     vslot.Left.Width.ToString() + "," + vslot.Right.Width.ToString();
 
                   catColorRect.Color = vslot.Left.Text.Color;
                   catColorRect.PenStyle = VdConstLnType.vdltContinuous;
                   catColorRect.ConstantWidth = 0;
                }
 
+               ++index;
                if (x_min > 0)
                {
                   //vertical line inits
@@ -279,7 +280,7 @@ namespace AldaVio.BodyProviders
                   }
 
                   myVertLine.EndPoint = new vdPoint(x_min_init, currY - vslot.VerticalSize + vslot.MaxVerticalSize, 0);
-                  if ((++index) == cfg.VirtualSlots.Length) //check if this is the last one. The compensation in the start Y is different for the last one
+                  if (index == cfg.VirtualSlots.Length) //check if this is the last one. The compensation in the start Y is different for the last one
                   {
                      myVertLine.EndPoint = new vdPoint(
                          x_min_init, y2 - vslot.ShiftHor, 0);
@@ -528,6 +529,7 @@ namespace AldaVio.BodyProviders
                {
                   //insert black line
                   vdLine blackLine = new vdLine();
+                  body.OwnerGraphics.ActiveLayOut.AddItem(blackLine);
 
                   blackLine.StartPoint = new vdPoint(x_min_init, y1 + vslot.MaxVerticalSize - vslot.VerticalSize, 0);
                   blackLine.EndPoint = new vdPoint(
@@ -712,13 +714,13 @@ namespace AldaVio.BodyProviders
 
                vShiftText2.TextValue = txt55;
                vShiftText2.TextString = txt55;
-               vShiftText2.InsertionPoint.x = x1 + pin[i * 2].Length + cfg.Margin * symbolSize;
+               vShiftText2.InsertionPoint.x = x1 + pin[shiftSlot.FirstPinIndex + i * 2].Length + cfg.Margin * symbolSize;
                double vext = VirtualModuleSlotShiftHeight(cfg.VSlots[0]); ;
 
                // any shifting?
                vext = cfg.VSlots[0].ShiftSize;
 
-               vShiftText2.InsertionPoint.y = pin[i * 2].Start.y - (vext) * symbolSize - cfg.VSlots[0].ShiftLeft * symbolSize;
+               vShiftText2.InsertionPoint.y = pin[shiftSlot.FirstPinIndex + i * 2].Start.y - (vext) * symbolSize - cfg.VSlots[0].ShiftLeft * symbolSize;
 
                vShiftText2.ModifiedGraphics();
 
