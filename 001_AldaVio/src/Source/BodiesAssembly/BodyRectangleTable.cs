@@ -212,6 +212,7 @@ namespace AldaVio.BodyProviders
             foreach (VirtualSlot vs in cfg.VirtualSlots)
             {
                //it seems that we do not need to account for the margin but we dont know why is working so....
+               slotswithnopins = vs.Left.CountLines == 0 && vs.Right.CountLines == 0;
                yPos -= (vs.VerticalSize - (slotswithnopins ? 0 : cfg.Margin) ) * symbolSize;
 
                VirtualSlot vSlot = cfg.Body.VirtualSlots[slotindex];
