@@ -484,7 +484,7 @@ namespace AldaVio.TALDAREN.Forms
 
 		private void frmNewBackBone_SizeChanged(object sender, EventArgs e)
 		{
-			if (this.WindowState == FormWindowState.Minimized)
+			if (this.WindowState == FormWindowState.Minimized || MyCablesCol == null)
 				return ;
 
 			for (int i = 0; i < MyCablesCol.RecordCount; i++)
@@ -905,7 +905,7 @@ namespace AldaVio.TALDAREN.Forms
 			if (gvAvailableCables.RowCount > 0)
 			{
 				if(!MyCablesCol[gvAvailableCables.GetSelectedRows()[0]].IsNullColumn(AldaVio.ProjectFile.DAL.CablesMetaData.Entity.DIAMETER))
-					CaTQ.Where(CaTQ.DIAMETER == gvAvailableCables.GetSelectedRows()[0]);
+					CaTQ.Where(CaTQ.DIAMETER == MyCablesCol[gvAvailableCables.GetSelectedRows()[0]].DIAMETER);
 			}
 
 			DevExpress.XtraTreeList.Columns.TreeListColumn NameCOl = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -1132,6 +1132,8 @@ namespace AldaVio.TALDAREN.Forms
             tmrRefreshSourceLoc.Enabled = false;
             sbtnCreate.Focus();
             tmrRefreshSourceLoc.Enabled = false;
+            if (theWS.MyMainFrmInterface.NewBackBoneWindow == null)
+                return;
             theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.dmVector1.Position = KShareMethods.ConvertToADraw(LastSelectedSourceLocGuid, PositionDirection.Source, BackboneFlowDirection.VERTICAL);
             theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.MDF0ID = (long)lueFromSys.EditValue;
             theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.MDF1ID = LastSelectedSourceLocGuid;
