@@ -99,6 +99,13 @@ namespace AldaVio.Tests
             // to the middle panel: both backbones touch it, the one leaving it as well as the one arriving
             circuit = finder.FindCircuit(Panel(ws, "A"), Panel(ws, "B"), 1, "1");
             Assert.All(circuit, p => Assert.Equal(-2, p.CktOrdinal));
+
+            // from a panel whose strands count from 1: its strand 1, past its one cable, is a strand of its own to C
+            Panel(ws, "A").FirstIndex = 1;
+            ws.DataAccess.CablesCollection.Single(c => c.Number == "BB-AB").Conn = 1;
+            ws.DataAccess.CablesCollection.Save();
+            circuit = finder.FindCircuit(Panel(ws, "A"), Panel(ws, "C"), 2, "1");
+            Assert.Equal(new[] { "PP-A>PP-C" }, circuit.Select(p => p.Cable.SystemOri + ">" + p.Cable.SystemDest));
             ws.WQP_Close(false);
         }
 

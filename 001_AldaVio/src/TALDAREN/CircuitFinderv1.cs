@@ -252,15 +252,15 @@ namespace AldaVio.TALDAREN
 					pe = new ProgressEventArgs(max,min,strandCount+UltimateSysName.StrandCount,min+i, string.Format("Current Strand {0} ",i), new Object());
 					OnProgress(this, pe);			// tell interested parties about progress
 
-					Cables cbl = CandidateRoutes[i].Cable;
+					Cables cbl = CandidateRoutes[i - firstSys.FirstIndex].Cable;
 					if( this.UltimateSysName.SysName == cbl.SystemDest )
-						CandidateRoutes[i].CktOrdinal =i;
+						CandidateRoutes[i - firstSys.FirstIndex].CktOrdinal =i;
 
 					CablesCollection cCols = CablesDAL.GetNextDownStreamCable( cbl.Conn, cbl.SystemOri, cbl.SystemDest );
 					if( cCols.Count  == 0 ) 
 					{	// We should have gotten either the ultimateSys System or we should have got a BackBone Cable
 						if( this.UltimateSysName.SysName == cbl.SystemDest )
-							CandidateRoutes[i].CktOrdinal =i;
+							CandidateRoutes[i - firstSys.FirstIndex].CktOrdinal =i;
 						continue;
 					}
 					else
@@ -272,7 +272,7 @@ namespace AldaVio.TALDAREN
 						}
 
 						pcs[i] = new PossibleCircuitItem(cCols[0] as Cables, m_CandidateRoutes.Count,0,  ultimateSys.SysName ==  ((Cables)cCols[0]).SystemDest,i);
-						CandidateRoutes[i] = new PossibleCircuitItem(cCols[0] as Cables, m_CandidateRoutes.Count,0,  ultimateSys.SysName ==  ((Cables)cCols[0]).SystemDest,i);
+						CandidateRoutes[i - firstSys.FirstIndex] = new PossibleCircuitItem(cCols[0] as Cables, m_CandidateRoutes.Count,0,  ultimateSys.SysName ==  ((Cables)cCols[0]).SystemDest,i);
 					}
 				}
 
@@ -289,7 +289,8 @@ namespace AldaVio.TALDAREN
 
 				foreach( PossibleCircuitItem p in pcs )		// for each of the wires
 				{
-					CablesDAL.AddBackBoneCablesToList( p.Cable, CandidateRoutes );	// now add all the backbone into the list upstream
+					if( p != null )
+						CablesDAL.AddBackBoneCablesToList( p.Cable, CandidateRoutes );	// now add all the backbone into the list upstream
 				}
 
 				CablesCollection BackBoneCables = new CablesCollection();
