@@ -18,9 +18,20 @@ namespace AldaVio.TALDAREN
 	{
 		public static gPoint ConvertFromString(string s)
 		{
-			double x = VectorDraw.Serialize.FormatValConvertor.ConvertStringToDoubleSeparator(s.Substring(0, 1), ',', '.');
-			double y = VectorDraw.Serialize.FormatValConvertor.ConvertStringToDoubleSeparator(s.Substring(2), ',', '.');
+			int sep = SeparatorIndex(s);
+			double x = VectorDraw.Serialize.FormatValConvertor.ConvertStringToDoubleSeparator(s.Substring(0, sep), ',', '.');
+			double y = VectorDraw.Serialize.FormatValConvertor.ConvertStringToDoubleSeparator(s.Substring(sep + 1), ',', '.');
 			return new gPoint(x, y);
+		}
+
+		private static int SeparatorIndex(string s)
+		{
+			for (int i = 1; i < s.Length; i++)
+			{
+				char c = s[i];
+				if (!char.IsDigit(c) && c != '.' && c != ',') return i;
+			}
+			return s.IndexOf(',');
 		}
 	}
 }
