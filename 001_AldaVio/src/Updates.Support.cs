@@ -116,8 +116,32 @@ namespace Installer
 
         public void Run()
         {
-            int split = CommandLine.IndexOf(' ');
-            Process.Start(CommandLine.Substring(0, split), CommandLine.Substring(split + 1));
+            string file = CommandLine.Trim();
+            string arguments = "";
+            if (file.StartsWith("\""))
+            {
+                int end = file.IndexOf('"', 1);
+                if (end > 0)
+                {
+                    arguments = file.Substring(end + 1).Trim();
+                    file = file.Substring(1, end - 1);
+                }
+            }
+            else if (!File.Exists(file))
+            {
+                int split = file.IndexOf(' ');
+                int first = split;
+                while (split >= 0 && !File.Exists(file.Substring(0, split)))
+                    split = file.IndexOf(' ', split + 1);
+                if (split < 0)
+                    split = first;
+                if (split >= 0)
+                {
+                    arguments = file.Substring(split + 1);
+                    file = file.Substring(0, split);
+                }
+            }
+            Process.Start(file, arguments);
         }
     }
 }
