@@ -65,7 +65,7 @@ namespace AldaVio.Forms
 
         public void NeedsRefresh()
         {
-            frmDrawingsGrid_FormClosing(null, null);
+            refreshDrawingsInMasterDetail();
         }
 
         protected override void Dispose(bool disposing)
