@@ -180,7 +180,7 @@ namespace AldaVio.VDFReplacementDialogs
                     Doc.vdXrefRefs.moveToEnd(Doc.vdXrefRefs[Doc.vdXrefRefs.FindIndex(activeFullPath)].ID);
                     Doc.FireReferenceChangeEvents = false;
                     RefreshButton_Click(sender, e);
-                    treeList.SetFocusedNode(treeList.FocusedNode.ParentNode);
+                    treeList.SetFocusedNode(treeList.Nodes[0].Nodes[treeList.Nodes[0].Nodes.Count - 1]);
                     TreeListNode NewNode;
                     NewNode = treeList.FocusedNode;
                     treeList.SetFocusedNode(NewNode.ParentNode);
@@ -248,7 +248,11 @@ namespace AldaVio.VDFReplacementDialogs
             form.Doc = Doc;
 
             if (Doc != null && Doc.vdXrefRefs.Count > 0)
+            {
+                bool fireEvents = Doc.FireReferenceChangeEvents;
                 form.ShowDialog();
+                Doc.FireReferenceChangeEvents = fireEvents;
+            }
             else
                 MessageBox.Show("There is no xref that attached to the drawing.", "No Reference");
 
