@@ -56,7 +56,7 @@ namespace AldaVio.Find
 
             if (found == true)
             {
-                dih.LastCalledIndex = i - 1;
+                dih.LastCalledIndex = i;
             }
             else
             {
