@@ -140,7 +140,7 @@ namespace AldaVio.VisioConverter
                 vdLayers vdyrs = new vdLayers();
                 ly = new vdLayer(Name);
                 ly.IsOn = true;
-                vdyrs.Add(ly);
+                layers.Add(ly);
                 foreach (vdLayer l in vdyrs)
                     l.IsOn = true;
             }
