@@ -37,7 +37,7 @@ namespace AldaVio.BodyProviders
             if ((CS.Case.LocalType == ProductTypes.Local_LIT_CAP) && (CS.ExtraInputs[0, 0].BoolValue == true))
             {
                 //Shrink by radius
-                CS.ExtraInputs[0, 1].DoubleValue -= 0.2;
+                double shrunkOD = CS.ExtraInputs[0, 1].DoubleValue - 0.2;
 
                 sideLen = CS.Size1A;
                 ang = Gadgets.DegToRad(tabAng);
@@ -72,7 +72,7 @@ namespace AldaVio.BodyProviders
                     {
                         //O.D.
 
-                        rad = CS.ExtraInputs[0, 1].DoubleValue / 2.0;
+                        rad = shrunkOD / 2.0;
                         rad = (double)(int)(rad * 16.0) / 16.0;
 
                         sideLen = CS.Size1A;
