@@ -280,14 +280,13 @@ namespace AldaVio.Dialogs
             // 
             // secondaryGridView
             // 
-            this.secondaryGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.colAssembly,
-            this.colSubAssembly,
-            this.colWireName,
-            this.colWireEnd,
-            this.colDevice,
-            this.colPin,
-            this.colLength});
+            this.secondaryGridView.Columns.AddVisible("Assembly", "Assembly");
+            this.secondaryGridView.Columns.AddVisible("SubAssembly", "Sub-Assembly");
+            this.secondaryGridView.Columns.AddVisible("WireName", "Wire");
+            this.secondaryGridView.Columns.AddVisible("WireEnd", "End");
+            this.secondaryGridView.Columns.AddVisible("Device", "Device");
+            this.secondaryGridView.Columns.AddVisible("Pin", "Pin");
+            this.secondaryGridView.Columns.AddVisible("Length", "Length");
             this.secondaryGridView.GridControl = this.gridControl;
             this.secondaryGridView.Name = "secondaryGridView";
             // 
