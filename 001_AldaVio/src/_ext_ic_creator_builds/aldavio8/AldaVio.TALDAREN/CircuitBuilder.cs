@@ -150,8 +150,8 @@ namespace AldaVio.TALDAREN
                     }
                     else
                     {
-                        copihheaderentity.Move(new gPoint(-4.7 * cablesCol.IndexOf(cable), 0));
-                        copihheaderentity.Move(new gPoint(-1.7, 0));
+                        copihheaderentity.Evaluate();
+                        copihheaderentity.Move(new gPoint(pt.x - 4.7 * cablesCol.IndexOf(cable) - 1.7, pt.y));
                     }
 
                     copihheaderentity.Paint();
