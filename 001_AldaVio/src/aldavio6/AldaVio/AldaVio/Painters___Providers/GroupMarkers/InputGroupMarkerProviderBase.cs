@@ -28,7 +28,7 @@ namespace AldaVio.GroupMarkers
             set { mvarName = value; }
         }
 
-        public System.Drawing.Bitmap Image { get { return (System.Drawing.Bitmap)Properties.Resources.ResourceManager.GetObject("si_" + mvarName); } }
+        public System.Drawing.Bitmap Image { get { return (System.Drawing.Bitmap)Properties.Resources.ResourceManager.GetObject("si_" + Name); } }
 
         #endregion ======================== INSTANSE VARIABLES & HANDLERS
 
