@@ -131,6 +131,10 @@ namespace AldaVio.Dialogs {
 		#endregion
 		#region protected class members
 		protected override void Dispose(bool disposing) {
+			if (disposing && components != null) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 		#endregion
 		private void InitializeComponent() {
