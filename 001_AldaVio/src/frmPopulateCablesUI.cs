@@ -94,6 +94,9 @@ namespace AldaVio.Dialogs
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && (components != null))
+				components.Dispose();
+			base.Dispose(disposing);
 		}
 
 		#region Install Layout
