@@ -222,7 +222,14 @@ namespace AldaVio.UserControls
 
     protected override void Dispose(bool disposing)
     {
-
+      if (disposing)
+      {
+        if (refreshTimer != null) refreshTimer.Dispose();
+        if (loadWorker != null) loadWorker.Dispose();
+        if (previewWorker != null) previewWorker.Dispose();
+        if (components != null) components.Dispose();
+      }
+      base.Dispose(disposing);
     }
     #endregion
 
