@@ -167,7 +167,7 @@ public partial class wcEditBlock
               {
                 if (degree2 < 180.0)
                 {
-                  angle = 1.5707963267948966;
+                  angle = 4.7123889803846897;
                   flag = true;
                 }
                 degree1 = degree2;
