@@ -225,7 +225,7 @@ namespace AldaVio.GlobalDataAccess
 				Dictionary<string, object> extra = new Dictionary<string, object>();
 				for (int i = 0; i < value.Length; i++)
 				{
-					extra.Add((string)value[i].Key, (int)value[i].Value);
+					extra.Add((string)value[i].Key, value[i].Value);
 				}
 				this.Entity.SetExtraColumns(extra);
 			}
