@@ -850,5 +850,10 @@ namespace AldaVio.GlobalDataAccess
             var compare2 = other.EquipmentGUID;
             return compare1.HasValue == compare2.HasValue && (!compare1.HasValue || compare1.Value == compare2.Value);
 		}
+
+		public override int GetHashCode()
+		{
+			return this.EquipmentGUID.GetHashCode();
+		}
 	}
 }
