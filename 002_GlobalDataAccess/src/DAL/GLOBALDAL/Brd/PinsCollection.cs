@@ -304,7 +304,7 @@ namespace AldaVio.GlobalDataAccess
 			try{
 				this.GetTombstonesCollection().Save();
 			}
-			catch (Exception){}
+			catch (Exception){ throw; }
 			if (this.isSyncSave == false)
 			{
 				foreach(Pins cust in this)
