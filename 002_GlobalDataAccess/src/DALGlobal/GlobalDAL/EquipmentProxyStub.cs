@@ -824,7 +824,7 @@ namespace AldaVio.GlobalDataAccess
             
             for ( int i = 0; i < value.Length; i++ )
             {
-               target.Add((string)value[i].Key, (int)value[i].Value);
+               target.Add((string)value[i].Key, value[i].Value);
             }
             Entity.SetExtraColumns(target);
          }
@@ -849,7 +849,7 @@ namespace AldaVio.GlobalDataAccess
             }
             set
             {
-                this.entity = value;
+                this.theEntity = this.entity = value;
             }
         }
         #endregion Entity
