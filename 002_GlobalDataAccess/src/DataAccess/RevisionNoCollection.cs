@@ -385,6 +385,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
+                throw;
             }
             if(!this.isSyncSave)
             {
