@@ -62,6 +62,11 @@ namespace AldaVio.GlobalDataAccess
 			entity.AcceptChanges();
 			entity.MarkAsDeleted();
 			entity.Save();
+			SignalTypesTombstones tombstone = new SignalTypesTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = sigGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save();
 
 		}
 
