@@ -381,7 +381,9 @@ namespace AldaVio.GlobalDataAccess
                         newEntity.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
                     }
                 }
+                conflictHereCollection.isSyncSave = true;
                 conflictHereCollection.Save();
+                conflictHereCollection.isSyncSave = false;
             }
 
             count = 0;
@@ -401,7 +403,9 @@ namespace AldaVio.GlobalDataAccess
                     }
                 }
 
+                conflictThereCollection.isSyncSave = true;
                 conflictThereCollection.Save();
+                conflictThereCollection.isSyncSave = false;
             }
 
             isSyncSave = true;
