@@ -210,7 +210,7 @@ namespace AldaVio.GlobalDataAccess
 				Dictionary<string, object> dict = new Dictionary<string, object>();
 				for(int i = 0; i < value.Length; i++)
                 {
-					dict.Add((string)value[i].Key, (int)value[i].Value);
+					dict.Add((string)value[i].Key, value[i].Value);
 				}
                 this.Entity.SetExtraColumns(dict);
             }
