@@ -68,6 +68,12 @@ namespace AldaVio.GlobalDataAccess
             entity.AcceptChanges();
             entity.MarkAsDeleted();
             entity.Save();
+
+            ManufacturersTombstones t = new ManufacturersTombstones();
+            t.DeletedDate = DateTime.Now;
+            t.DeletedPK = manuGUID;
+            t.Id = Guid.NewGuid();
+            t.Save();
         }
 
         /// <summary>
