@@ -729,7 +729,7 @@ namespace AldaVio.GlobalDataAccess
 				Dictionary<string, object> extraColumns = new Dictionary<string, object>();
 				for (int i = 0; i < value.Length; i++)
 				{
-					extraColumns.Add((string)value[i].Key, (int)value[i].Value);
+					extraColumns.Add((string)value[i].Key, value[i].Value);
 				}
 				this.Entity.SetExtraColumns(extraColumns);
 			}
