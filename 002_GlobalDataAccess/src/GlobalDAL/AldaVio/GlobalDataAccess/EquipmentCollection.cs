@@ -385,7 +385,7 @@ namespace AldaVio.GlobalDataAccess
                             }
                             else
                             {
-                                if (thatR.es.Meta.Columns.FindByColumnName(col.PropertyName.ToLower()) != null)
+                                if (thatR.es.Meta.Columns.FindByColumnName(col.PropertyName) != null)
                                     thatR.SetColumn(col.PropertyName, replaceR.GetColumn(col.PropertyName));
                             }
                         }                        
