@@ -313,7 +313,7 @@ namespace AldaVio.GlobalDataAccess
 			try{
 				this.GetTombstonesCollection().Save();
 			}
-			catch (Exception){}
+			catch (Exception){throw;}
 			if (this.isSyncSave == false)
 			{
 				foreach(PinOutProfiles cust in this)
