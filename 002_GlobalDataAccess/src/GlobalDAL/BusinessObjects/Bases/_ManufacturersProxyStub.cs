@@ -340,7 +340,7 @@ namespace AldaVio.GlobalDataAccess
 				Dictionary<string, object> columns = new Dictionary<string, object>();	
 				for (int i =0; i < value.Length; i++)
 				{
-					columns.Add((string)value[i].Key, (int)value[i].Value);
+					columns.Add((string)value[i].Key, value[i].Value);
 				}
 				this.Entity.SetExtraColumns(columns);
 			}
