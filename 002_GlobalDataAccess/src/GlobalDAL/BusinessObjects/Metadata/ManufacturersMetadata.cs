@@ -333,6 +333,15 @@ namespace AldaVio.GlobalDataAccess
 					_SQLITE.AddTypeMap("ModifiedBy", new esTypeMap("integer", "System.Int32"));
 					_SQLITE.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 					_SQLITE.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
+					_SQLITE.AddTypeMap("Address", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("AddressLine2", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("Phone1", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("Phone2", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("Mobile", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("IsDeprecated", new esTypeMap("bit", "System.Boolean"));
+					_SQLITE.AddTypeMap("MimeType", new esTypeMap("nvarchar", "System.String"));
+					_SQLITE.AddTypeMap("ModifiedByUser", new esTypeMap("text", "System.String"));
+					_SQLITE.AddTypeMap("CreatedBy", new esTypeMap("text", "System.String"));
 
 					
 					_SQLITE.Source = "Manufacturers";
