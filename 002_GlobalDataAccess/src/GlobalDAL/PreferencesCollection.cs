@@ -95,12 +95,12 @@ namespace AldaVio.GlobalDataAccess
 			}
 
 
-			if (conflictHereCollection == null && conflictDirective == ConflictDirective.Default)
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.Ask)
 			{
 				return stats;
 			}
 
-			if (conflictThereCollection == null && conflictDirective == ConflictDirective.Default)
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.Ask)
 			{
 				return stats;
 			}
