@@ -45,7 +45,7 @@ namespace AldaVio.GlobalDataAccess
 
         public List<SyncStats> SynchronizeAll(esConnectionElement LocalDbConnection, esConnectionElement RemoteDbConnection, esConnectionElement LocalConflictsDbConnection, esConnectionElement RemoteConflictsDbConnection, SyncDirection dir, ConflictDirective confDir)
 		{
-			return SynchronizeAll(LocalDbConnection, RemoteDbConnection, LocalConflictsDbConnection, RemoteConflictsDbConnection, dir, confDir, GlobalTablesToSynchronize.ManufacturersCollection);
+			return SynchronizeAll(LocalDbConnection, RemoteDbConnection, LocalConflictsDbConnection, RemoteConflictsDbConnection, dir, confDir, GlobalTablesToSynchronize.All);
         }
 
 		public bool IsOK { get; set; }
