@@ -349,6 +349,12 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("integer", "System.Int32"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
+				meta.AddTypeMap("ModifiedByUser", new esTypeMap("ntext", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("ntext", "System.String"));
+				meta.AddTypeMap("SignalCode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Segment", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("LineWeight", new esTypeMap("float", "System.Double"));
+				meta.AddTypeMap("WireType", new esTypeMap("nvarchar", "System.String"));
 
 				
 				
