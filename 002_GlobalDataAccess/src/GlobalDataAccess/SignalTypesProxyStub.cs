@@ -372,7 +372,7 @@ namespace AldaVio.GlobalDataAccess
 
 				for (int i = 0; i < value.Length; i++) 
 				{ 
-					extraData.Add((string)value[i].Key, (int)value[i].Value); 
+					extraData.Add((string)value[i].Key, value[i].Value); 
 				} 
 
 				Entity.SetExtraColumns(extraData);
