@@ -435,7 +435,7 @@ namespace AldaVio.GlobalDataAccess
             {
                 this.GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             if (!isSyncSave)
             {
