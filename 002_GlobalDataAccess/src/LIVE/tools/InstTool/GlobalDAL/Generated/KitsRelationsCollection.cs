@@ -287,7 +287,7 @@ namespace AldaVio.GlobalDataAccess
 			try{
 				this.GetTombstonesCollection().Save();
 			}
-			catch (Exception){}
+			catch (Exception){throw;}
 			if (this.isSyncSave == false)
 			{
 				foreach(KitsRelations cust in this)
