@@ -211,7 +211,7 @@ public class RevisionNoTombstonesProxyStub
 			
 			for(int i = 0; i < value.Length; ++i)
 			{
-				dict.Add((string)value[i].Key, (int)value[i].Value);
+				dict.Add((string)value[i].Key, value[i].Value);
 			}
 				
 			Entity.SetExtraColumns(dict);
