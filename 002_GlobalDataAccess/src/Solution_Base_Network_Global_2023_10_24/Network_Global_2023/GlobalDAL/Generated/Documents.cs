@@ -325,7 +325,7 @@ namespace AldaVio.GlobalDataAccess
                     var target = new System.Collections.Generic.Dictionary<string, object>();
                     for (int i = 0; i < value.Length; i++)
                     {
-                        target.Add((string)value[i].Key, (int)value[i].Value);
+                        target.Add((string)value[i].Key, value[i].Value);
                     }
                     Entity.SetExtraColumns(target);
                 }
