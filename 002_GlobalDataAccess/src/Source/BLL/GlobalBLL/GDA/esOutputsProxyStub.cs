@@ -478,7 +478,7 @@ namespace AldaVio.GlobalDataAccess
 
 				for(int i = 0; i < value.Length; i++)
 				{
-					oc.Add((string)value[i].Key, (int)value[i].Value);
+					oc.Add((string)value[i].Key, value[i].Value);
 				}
 				
 				this.Entity.SetExtraColumns(oc);
