@@ -277,7 +277,7 @@ namespace AldaVio.GlobalDataAccess
 
 				for(int i = 0; i < value.Length; i++)
 				{
-					extraCols.Add(( string )value[ i ].Key, ( int )value[ i ].Value);
+					extraCols.Add(( string )value[ i ].Key, value[ i ].Value);
 				}
 				
 				this.Entity.SetExtraColumns(extraCols);
