@@ -185,8 +185,8 @@ namespace AldaVio.ProjectFile.DAL
 			query.OnLoadDelegate = this.OnQueryLoaded;
 			if (!esConfigSettings.EnableLazyLoading) query.es2.Lazy = false;
 
-			if (!this.Query.es2.HasConnection)
-				this.Query.es2.Connection = this.Connection;
+			if (!query.es2.HasConnection)
+				query.es2.Connection = this.Connection;
 		}
 		#endregion
 	}
