@@ -26,7 +26,7 @@ namespace AldaVio.SettingsForm
         public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms) { GetSettings(ws); forms.Add(this); }
         public void Save() { SaveSettings(ws); }
         private void cboLanguage_SelectedIndexChanged(object sender, System.EventArgs e) { }
-        protected override void Dispose(bool disposing) { }
+        protected override void Dispose(bool disposing) { if (disposing && (components != null)) { components.Dispose(); } base.Dispose(disposing); }
         private void InitializeComponent() { }
 
     }
@@ -56,7 +56,7 @@ namespace AldaVio.SettingsForm
         public System.Windows.Forms.UserControl UserControl { get { return this; } }
         public void installForm(System.Collections.Generic.List<ISettingsControlPanel> forms) { GetSettings(ws); forms.Add(this); }
         public void Save() { SaveSettings(ws); }
-        protected override void Dispose(bool disposing) { }
+        protected override void Dispose(bool disposing) { if (disposing && (components != null)) { components.Dispose(); } base.Dispose(disposing); }
         private void InitializeComponent() { }
     }
     #endregion

@@ -69,6 +69,11 @@ namespace AldaVio.Dialogs
 
     protected override void Dispose(bool disposing)
     {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      base.Dispose(disposing);
     }
 
     private void InitializeComponent()

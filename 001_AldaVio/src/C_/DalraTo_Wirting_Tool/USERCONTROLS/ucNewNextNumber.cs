@@ -39,6 +39,11 @@ namespace AldaVio.UserControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void  Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -72,6 +72,11 @@ namespace AldaVio.TALDAREN.UserControls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
