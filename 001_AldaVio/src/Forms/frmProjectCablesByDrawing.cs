@@ -64,6 +64,7 @@ namespace AldaVio.Forms
                 reportContent.PrintingSystemBase.PageSettings.Landscape = false;
                 reportContent.CreateDocument(true);
                 reportContent.CloseLoadingFormDialog();
+                reportContent.Print();
             }
         }
 
