@@ -157,7 +157,7 @@ namespace AldaVio.VDFReplacementDialogs
                     vdXrefRefs.moveToBeg(RefA);
                     Doc.FireReferenceChangeEvents = false;
                     RefreshButton_Click(sender, e);
-                    treeList.SetFocusedNode(treeList.FocusedNode.ParentNode);
+                    treeList.SetFocusedNode(treeList.Nodes[0].Nodes[0]);
                 }
                 else
                 {
