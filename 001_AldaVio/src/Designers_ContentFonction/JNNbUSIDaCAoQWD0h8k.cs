@@ -360,9 +360,11 @@ namespace ContentDesigners
             set
             {
                 this.hue = value;
-                this.selectedColor = ColorFromHue(this.hue, this.saturation, this.luminance / 255f);
+                float s = this.saturation;
+                this.selectedColor = ApplySaturation(ColorFromHue(this.hue, this.saturation, this.luminance / 255f), this.saturation);
                 this.Invalidate();
                 this.ApplyColor(this.selectedColor);
+                this.saturation = s;
                 this.SetColorState(ColorState.Standard);
                 this.RefreshDisplay();
             }
@@ -377,9 +379,11 @@ namespace ContentDesigners
             set
             {
                 this.luminance = value;
-                this.selectedColor = ColorFromHue(this.hue, this.saturation, this.luminance / 255f);
+                float s = this.saturation;
+                this.selectedColor = ApplySaturation(ColorFromHue(this.hue, this.saturation, this.luminance / 255f), this.saturation);
                 this.Invalidate();
                 this.ApplyColor(this.selectedColor);
+                this.saturation = s;
                 this.SetColorState(ColorState.Standard);
                 this.RefreshDisplay();
             }
