@@ -266,7 +266,7 @@ namespace AldaVio.Dialogs
 				}
 			}
 
-			string pname = Path.Combine(Path.GetDirectoryName(fn), txtProjectTitle.Text.Trim());
+			string pname = txtProjectTitle.Text.Trim().IndexOfAny(Path.GetInvalidPathChars()) >= 0 ? txtProjectTitle.Text : Path.Combine(Path.GetDirectoryName(fn), txtProjectTitle.Text.Trim());
 			if (!ValidFileName.Validate (ref pname)) {
 				DevExpress.XtraEditors.XtraMessageBox.Show ("Invalid Project Name");
 				e.Cancel = true;
