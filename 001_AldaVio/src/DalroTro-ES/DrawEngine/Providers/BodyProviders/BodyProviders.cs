@@ -86,7 +86,7 @@ namespace AldaVio.BodyProviders {
 
         public override bool Equals(object obj)
         {
-            return this.ToString() == obj.ToString();
+            return obj != null && this.ToString() == obj.ToString();
         }
 
         #region IConvertible Member
