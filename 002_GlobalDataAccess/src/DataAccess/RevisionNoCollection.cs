@@ -332,7 +332,9 @@ namespace AldaVio.GlobalDataAccess
                         conflictEntity.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
                     }
                 }
+                conflictHereCollection.isSyncSave = true;
                 conflictHereCollection.Save();
+                conflictHereCollection.isSyncSave = false;
             }
             count = 0;
             if (conflictThereCollection != null)
@@ -349,7 +351,9 @@ namespace AldaVio.GlobalDataAccess
                         conflictEntity.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
                     }
                 }
+                conflictThereCollection.isSyncSave = true;
                 conflictThereCollection.Save();
+                conflictThereCollection.isSyncSave = false;
             }
 
             this.isSyncSave = true;

@@ -424,7 +424,9 @@ namespace AldaVio.GlobalDataAccess
 
 				}
 
+				conflictHereCollection.isSyncSave = true;
 				conflictHereCollection.Save();
+				conflictHereCollection.isSyncSave = false;
 			}
 			i = 0;
 			if (conflictThereCollection != null)
@@ -447,7 +449,9 @@ namespace AldaVio.GlobalDataAccess
 						}
 					}
 				}
+				conflictThereCollection.isSyncSave = true;
 				conflictThereCollection.Save();
+				conflictThereCollection.isSyncSave = false;
 			}
 
 			// Save the tombstone bits as well
@@ -495,6 +499,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch (System.Exception)
 			{
+				throw;
 			}
 			//we dont update modified dates during a sync save we need our dates to match
 			if (!isSyncSave)

@@ -250,7 +250,9 @@ namespace AldaVio.GlobalDataAccess
 						}
 					}
 				}
+				conflictHereCollection.isSyncSave = true;
 				conflictHereCollection.Save();
+				conflictHereCollection.isSyncSave = false;
 			}
 			i = 0;
 			if (conflictThereCollection != null)
@@ -266,7 +268,9 @@ namespace AldaVio.GlobalDataAccess
 						}
 					}
 				}
+				conflictThereCollection.isSyncSave = true;
 				conflictThereCollection.Save();
+				conflictThereCollection.isSyncSave = false;
 			}
 			this.isSyncSave = true;
 			IncomingCollection.isSyncSave  = true;
@@ -287,7 +291,7 @@ namespace AldaVio.GlobalDataAccess
 			try{
 				this.GetTombstonesCollection().Save();
 			}
-			catch (Exception){}
+			catch (Exception){throw;}
 			if (this.isSyncSave == false)
 			{
 				foreach(CableTypes cust in this)

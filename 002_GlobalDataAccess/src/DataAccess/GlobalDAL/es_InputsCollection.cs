@@ -460,7 +460,9 @@ namespace AldaVio.GlobalDataAccess
 					}
 
 				}
+				conflictHereCollection.isSyncSave = true;
 				conflictHereCollection.Save();
+				conflictHereCollection.isSyncSave = false;
 			}
 			i = 0;
 			if (conflictThereCollection != null)
@@ -478,7 +480,9 @@ namespace AldaVio.GlobalDataAccess
 					}
 
 				}
+				conflictThereCollection.isSyncSave = true;
 				conflictThereCollection.Save();
+				conflictThereCollection.isSyncSave = false;
 			}
 			isSyncSave = true;
 			IncomingCollection.isSyncSave = true;
@@ -512,7 +516,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch (Exception)
 			{
-
+				throw;
 			}
 
 			if (isSyncSave == false)

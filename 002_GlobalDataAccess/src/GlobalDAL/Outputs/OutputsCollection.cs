@@ -476,7 +476,9 @@ namespace AldaVio.GlobalDataAccess
                     }
                 }
 
+                conflictHereCollection.isSyncSave = true;
                 conflictHereCollection.Save();
+                conflictHereCollection.isSyncSave = false;
             }
 
             currentCounter = 0;
@@ -499,7 +501,9 @@ namespace AldaVio.GlobalDataAccess
                     }
                 }
 
+                conflictThereCollection.isSyncSave = true;
                 conflictThereCollection.Save();
+                conflictThereCollection.isSyncSave = false;
             }
             isSyncSave = true;
             IncomingCollection.isSyncSave = true;
@@ -531,6 +535,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
+                throw;
             }
             if (!isSyncSave)
             {

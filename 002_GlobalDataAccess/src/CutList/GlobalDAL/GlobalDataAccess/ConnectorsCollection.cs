@@ -386,7 +386,9 @@ namespace AldaVio.GlobalDataAccess
                         }
                     }
                 }
+                conflictHereCollection.isSyncSave = true;
                 conflictHereCollection.Save();
+                conflictHereCollection.isSyncSave = false;
             }
 
             Count = 0;
@@ -409,7 +411,9 @@ namespace AldaVio.GlobalDataAccess
                         }
                     }
                 }
+                conflictThereCollection.isSyncSave = true;
                 conflictThereCollection.Save();
+                conflictThereCollection.isSyncSave = false;
             }
 
             #endregion
@@ -456,7 +460,7 @@ namespace AldaVio.GlobalDataAccess
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
-            {}
+            { throw; }
 
             if (this.isSyncSave == false)
             {

@@ -267,7 +267,9 @@ namespace AldaVio.GlobalDataAccess
 						}
 					}
 				}
+				conflictHereCollection.isSyncSave = true;
 				conflictHereCollection.Save();
+				conflictHereCollection.isSyncSave = false;
 			}
 			i = 0;
 			if (conflictThereCollection != null)
@@ -283,7 +285,9 @@ namespace AldaVio.GlobalDataAccess
 						}
 					}
 				}
+				conflictThereCollection.isSyncSave = true;
 				conflictThereCollection.Save();
+				conflictThereCollection.isSyncSave = false;
 			}
 			this.isSyncSave = true;
 			IncomingCollection.isSyncSave  = true;

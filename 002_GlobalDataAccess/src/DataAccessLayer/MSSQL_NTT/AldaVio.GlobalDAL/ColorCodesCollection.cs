@@ -446,6 +446,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

@@ -386,7 +386,9 @@ namespace AldaVio.GlobalDataAccess
                     }
                 }
 
+                conflictHereCollection.isSyncSave = true;
                 conflictHereCollection.Save();
+                conflictHereCollection.isSyncSave = false;
             }
 
             ctr = 0;
@@ -410,7 +412,9 @@ namespace AldaVio.GlobalDataAccess
                     }
                 }
 
+                conflictThereCollection.isSyncSave = true;
                 conflictThereCollection.Save();
+                conflictThereCollection.isSyncSave = false;
             }
             this.isSyncSave = true;
             IncomingCollection.isSyncSave = true;
@@ -445,7 +449,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
-              
+                throw;
             }
             if (!isSyncSave)
             {

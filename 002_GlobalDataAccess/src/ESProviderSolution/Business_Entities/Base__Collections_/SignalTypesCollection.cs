@@ -406,7 +406,9 @@ namespace AldaVio.GlobalDataAccess
 			        }
 			    }
 			    
+			    conflictHereCollection.isSyncSave = true;
 			    conflictHereCollection.Save();
+			    conflictHereCollection.isSyncSave = false;
             }
             
 			itemCount = 0;
@@ -432,7 +434,9 @@ namespace AldaVio.GlobalDataAccess
 			        }
 			    }
 			    
+			    conflictThereCollection.isSyncSave = true;
 			    conflictThereCollection.Save();
+			    conflictThereCollection.isSyncSave = false;
             }			
 			
             //------------------------------------------------
@@ -479,7 +483,7 @@ namespace AldaVio.GlobalDataAccess
 			} 
 			catch (Exception)
 			{
-			    // We ignore any and all Errors ...
+			    throw;
 			}
 			
 			if (isSyncSave == false)

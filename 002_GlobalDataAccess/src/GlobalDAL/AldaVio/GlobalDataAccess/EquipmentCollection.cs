@@ -463,7 +463,9 @@ namespace AldaVio.GlobalDataAccess
                             r.SetColumn(col.PropertyName, c.GetColumn(col.PropertyName));
                     }
                 }
+                conflictHereCollection.isSyncSave = true;
                 conflictHereCollection.Save();
+                conflictHereCollection.isSyncSave = false;
             }
 
             totalCount = 0;
@@ -479,7 +481,9 @@ namespace AldaVio.GlobalDataAccess
                             r.SetColumn(col.PropertyName, c.GetColumn(col.PropertyName));
                     }
                 }
+                conflictThereCollection.isSyncSave = true;
                 conflictThereCollection.Save();
+                conflictThereCollection.isSyncSave = false;
             }
             #endregion
 
@@ -517,7 +521,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
-                // does not matter
+                throw;
             }
             //isSyncSave just saves the step of re-timestamping the sets.
             if (isSyncSave == false)

@@ -379,7 +379,9 @@ namespace AldaVio.GlobalDataAccess
                         conflictRow.SetColumn(col.PropertyName, conflict.GetColumn(col.PropertyName));
                     }
                 }
+                conflictHereCollection.isSyncSave = true;
                 conflictHereCollection.Save();
+                conflictHereCollection.isSyncSave = false;
             }
 
             i = 0;
@@ -398,7 +400,9 @@ namespace AldaVio.GlobalDataAccess
                         conflictRow.SetColumn(col.PropertyName, conflict.GetColumn(col.PropertyName));
                     }
                 }
+                conflictThereCollection.isSyncSave = true;
                 conflictThereCollection.Save();
+                conflictThereCollection.isSyncSave = false;
             }
             #endregion
             this.isSyncSave = true;
