@@ -77,6 +77,11 @@ namespace AldaVio.GlobalDataAccess
 			entity.AcceptChanges();
 			entity.MarkAsDeleted();
 			entity.Save(sqlAccessType);
+			SignalTypesTombstones tombstone = new SignalTypesTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = sigGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save(sqlAccessType);
 
 		}
 
@@ -151,6 +156,11 @@ namespace AldaVio.GlobalDataAccess
                 return false;
             }
             return type.Type == this.Type;
+        }
+
+        public override int GetHashCode()
+        {
+            return this.Type == null ? 0 : this.Type.GetHashCode();
         }
 
         #endregion

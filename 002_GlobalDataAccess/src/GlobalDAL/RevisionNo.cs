@@ -67,6 +67,11 @@ namespace AldaVio.GlobalDataAccess
 			tmp.AcceptChanges();
 			tmp.MarkAsDeleted();
 			tmp.Save();
+			RevisionNoTombstones tombstone = new RevisionNoTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = dbRevGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save();
 		}
 		/// <summary>
 		/// Delete a raw set of data directly by its primary key(s) without loading it.
@@ -80,6 +85,11 @@ namespace AldaVio.GlobalDataAccess
 			tmp.AcceptChanges();
 			tmp.MarkAsDeleted();
 			tmp.Save(sqlAccessType);
+			RevisionNoTombstones tombstone = new RevisionNoTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = dbRevGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save(sqlAccessType);
 		}
 		/// <summary>
 		/// This is the implicit cast I use when porting an existing app using the old data layer from .net 1.1 to a WCF DataLayer.  This allows one line of code to be

@@ -96,6 +96,11 @@ namespace AldaVio.GlobalDataAccess
 			obj.AcceptChanges();
 			obj.MarkAsDeleted();
 			obj.Save();
+			InputsTombstones tombstone = new InputsTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = inputGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save();
 		}
 
 		/// <summary>
@@ -108,6 +113,11 @@ namespace AldaVio.GlobalDataAccess
 			obj.AcceptChanges();
 			obj.MarkAsDeleted();
 			obj.Save(sqlAccessType);
+			InputsTombstones tombstone = new InputsTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = inputGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save(sqlAccessType);
 		}
 
 		public static implicit operator InputsProxyStub(Inputs entity)

@@ -59,6 +59,11 @@ namespace AldaVio.GlobalDataAccess
 			obj.AcceptChanges();
 			obj.MarkAsDeleted();
 			obj.Save();
+			CableTypesTombstones tombstone = new CableTypesTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = cableTypeGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save();
 		}
 		
 	
@@ -69,6 +74,11 @@ namespace AldaVio.GlobalDataAccess
 			obj.AcceptChanges();
 			obj.MarkAsDeleted();
 			obj.Save(sqlAccessType);
+			CableTypesTombstones tombstone = new CableTypesTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = cableTypeGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save(sqlAccessType);
 		}		
 		
 		public static implicit operator CableTypesProxyStub(CableTypes entity)

@@ -53,6 +53,11 @@ namespace AldaVio.GlobalDataAccess
             entity.AcceptChanges();
             entity.MarkAsDeleted();
             entity.Save();
+            KitsTombstones tombstone = new KitsTombstones();
+            tombstone.DeletedDate = DateTime.Now;
+            tombstone.DeletedPK = kitsGUID;
+            tombstone.Id = Guid.NewGuid();
+            tombstone.Save();
 		}
 
         public static void Delete(System.Guid kitsGUID, esSqlAccessType sqlAccessType)
@@ -61,6 +66,11 @@ namespace AldaVio.GlobalDataAccess
             entity.AcceptChanges();
             entity.MarkAsDeleted();
             entity.Save(sqlAccessType);
+            KitsTombstones tombstone = new KitsTombstones();
+            tombstone.DeletedDate = DateTime.Now;
+            tombstone.DeletedPK = kitsGUID;
+            tombstone.Id = Guid.NewGuid();
+            tombstone.Save(sqlAccessType);
         }
 
 		public static implicit operator KitsProxyStub(Kits entity)

@@ -88,6 +88,12 @@ namespace AldaVio.GlobalDataAccess
             entity.AcceptChanges();
             entity.MarkAsDeleted();
             entity.Save(sqlAccessType);
+
+            ManufacturersTombstones t = new ManufacturersTombstones();
+            t.DeletedDate = DateTime.Now;
+            t.DeletedPK = manuGUID;
+            t.Id = Guid.NewGuid();
+            t.Save(sqlAccessType);
         }
 
         public static implicit operator ManufacturersProxyStub(Manufacturers entity)

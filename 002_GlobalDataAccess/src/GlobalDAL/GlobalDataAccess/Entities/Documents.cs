@@ -64,6 +64,11 @@ namespace AldaVio.GlobalDataAccess
             entity.AcceptChanges();
             entity.MarkAsDeleted();
             entity.Save();
+            DocumentsTombstones tombstone = new DocumentsTombstones();
+            tombstone.DeletedDate = DateTime.Now;
+            tombstone.DeletedPK = pKDoc;
+            tombstone.Id = Guid.NewGuid();
+            tombstone.Save();
         }
 
         /// <summary>
@@ -79,6 +84,11 @@ namespace AldaVio.GlobalDataAccess
             entity.AcceptChanges();
             entity.MarkAsDeleted();
             entity.Save(sqlAccessType);
+            DocumentsTombstones tombstone = new DocumentsTombstones();
+            tombstone.DeletedDate = DateTime.Now;
+            tombstone.DeletedPK = pKDoc;
+            tombstone.Id = Guid.NewGuid();
+            tombstone.Save(sqlAccessType);
         }
         #endregion
 

@@ -66,6 +66,11 @@ namespace AldaVio.GlobalDataAccess
 			obj.AcceptChanges();
 			obj.MarkAsDeleted();
 			obj.Save();
+			EquipmentTombstones tombstone = new EquipmentTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = equipmentGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save();
 		}
 
 		/// <param name="equipmentGUID">PK: PK_Equipment</param>
@@ -77,6 +82,11 @@ namespace AldaVio.GlobalDataAccess
 			obj.AcceptChanges();
 			obj.MarkAsDeleted();
 			obj.Save(sqlAccessType);
+			EquipmentTombstones tombstone = new EquipmentTombstones();
+			tombstone.DeletedDate = DateTime.Now;
+			tombstone.DeletedPK = equipmentGUID;
+			tombstone.Id = Guid.NewGuid();
+			tombstone.Save(sqlAccessType);
 		}
 
 		#endregion
