@@ -391,7 +391,7 @@ namespace AldaVio.GlobalDataAccess
 				return this.entity; 
 			}
 			
-			set{ entity = value; }
+			set{ this.theEntity = this.entity = value; }
 		}
 		#endregion
 		

@@ -393,7 +393,7 @@ namespace AldaVio
 					return entity;
 				}
 				
-				set{ entity = value;}
+				set{ this.theEntity = this.entity = value;}
 			}
 			
 			#region Protected Members

@@ -912,7 +912,7 @@ namespace AldaVio.GlobalDataAccess
 				return this.entity;
 			}
 			
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 		
 		protected string TheRowState

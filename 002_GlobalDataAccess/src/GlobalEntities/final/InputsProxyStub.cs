@@ -77,7 +77,7 @@ namespace AldaVio.GlobalDataAccess
 				return this.entity;
 			}
 
-			set {this.entity = value;}
+			set {this.theEntity = this.entity = value;}
 		}
 
 		public Guid? InputGUID

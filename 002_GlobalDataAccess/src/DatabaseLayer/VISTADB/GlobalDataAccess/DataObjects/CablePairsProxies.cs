@@ -151,7 +151,7 @@ namespace AldaVio.GlobalDataAccess
 				}
 				return entity; 
 			}
-			set { entity = value; }
+			set { theEntity = entity = value; }
 		}
 
 		#endregion

@@ -99,7 +99,7 @@ public class RevisionNoTombstonesProxyStub
 			return entity;	
 		}
 		
-		set { entity = value; }				
+		set { theEntity = entity = value; }				
 	}
 	
 	protected string TheRowState

@@ -244,7 +244,7 @@ namespace AldaVio.GlobalDataAccess
 				return this.entity;
 			}
 			
-			set{ this.entity = value;}
+			set{ this.theEntity = this.entity = value;}
 		}
 		
 		#region Private Methods, Etc...
