@@ -265,6 +265,9 @@ namespace AldaVio.GlobalDataAccess
 				map.AddTypeMap("ModifiedBy", new esTypeMap("integer", "System.Int32"));
 				map.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				map.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
+				map.AddTypeMap("ModifiedByUser", new esTypeMap("text", "System.String"));
+				map.AddTypeMap("CreatedBy", new esTypeMap("text", "System.String"));
+				map.AddTypeMap("Image", new esTypeMap("blob", "System.Byte[]"));
 
 				map.Source = "Connectors";
 				map.Destination = "Connectors";

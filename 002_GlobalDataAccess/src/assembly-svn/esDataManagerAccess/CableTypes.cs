@@ -383,6 +383,8 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("integer", "System.Int32"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));			
+				meta.AddTypeMap("ModifiedByUser", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("text", "System.String"));
 				
 				
 				

@@ -280,6 +280,10 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("integer", "System.Int32"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));			
+				meta.AddTypeMap("ModifiedByUser", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("Marker", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("IsBidirectional", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("text", "System.String"));
 				
 				
 				meta.Source = "Inputs";

@@ -300,6 +300,9 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("Note", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
+				meta.AddTypeMap("FiberMode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ModifiedByUser", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("text", "System.String"));
 				
 				#endregion
 				
