@@ -349,7 +349,7 @@ namespace AldaVio.BodyProviders
                //Correct geometry for last virtual slot
                if (index != cfg.VirtualSlots.Length)
                {
-                  if ((x_min_init) == 0.0 && vs.Index == 1)
+                  if ((x_min_init) == 0.0 && vslot.Index == 1)
                   {
                      hoizLine.EndPoint = new vdPoint(x2, defaultY - vslot.VerticalSize + vslot.MaxVerticalSize - vslot.ShiftHor * symbolSize, 0);
                   }
