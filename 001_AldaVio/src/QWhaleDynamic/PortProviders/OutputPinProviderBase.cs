@@ -131,7 +131,7 @@ namespace AldaVio.PortProviders
             if (item == null)
                 return false;
             else
-                return string.Equals(item.name, this.name);
+                return string.Equals(item.Name, this.Name);
         }
 
         #endregion Public
