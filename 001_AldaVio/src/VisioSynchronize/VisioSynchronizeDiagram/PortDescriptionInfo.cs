@@ -189,6 +189,11 @@ namespace AldaVio.VisioConverter
             else
                 return false;
         }
+
+        public override int GetHashCode()
+        {
+            return AttributeTagString == null ? 0 : AttributeTagString.GetHashCode();
+        }
         #endregion
     }
 }
