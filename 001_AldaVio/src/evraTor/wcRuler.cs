@@ -593,7 +593,7 @@ namespace evraTor
         /// <param name="zoom">The zoom of the view.</param>
         /// <param name="viewPortMin">The start of the view port.</param>
         /// <param name="vertical">if set to <c>true</c> [vertical].</param>
-        private bool ScreenToWorldOffset(double zoom, double viewPortMin, vdRender baseRender, pJlJGlTKZcQb6rHRGhf byteScreen, double wp_x, bool vertical, double dist, out double p_x)
+        private bool ScreenToWorldOffset(double zoom, double viewPortMin, vdRender baseRender, ViewScreen byteScreen, double wp_x, bool vertical, double dist, out double p_x)
         {
             p_x = 0;
             return true;
@@ -604,7 +604,7 @@ namespace evraTor
         /// <param name="zoom">The zoom of the view.</param>
         /// <param name="viewPortMin">The start of the view port.</param>
         /// <param name="vertical">if set to <c>true</c> [vertical].</param>
-        private bool WorldToScreenOffset(double zoom, double viewPortMin, vdRender baseRender, pJlJGlTKZcQb6rHRGhf byteScreen, double wp_x, bool vertical, double dist, out double p_x)
+        private bool WorldToScreenOffset(double zoom, double viewPortMin, vdRender baseRender, ViewScreen byteScreen, double wp_x, bool vertical, double dist, out double p_x)
         {
             p_x = 0;
             return true;
