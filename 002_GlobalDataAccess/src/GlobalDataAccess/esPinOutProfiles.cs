@@ -1,889 +1,1069 @@
 using System;
-
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
 namespace AldaVio.GlobalDataAccess
 {
-    #region esPinOutProfilesQuery
-    [Serializable]
-    abstract public class esPinOutProfilesQuery : QueryBase
-    {
-        override protected EntitySpaces.Interfaces.IMetadata Meta
-        {
-            get { return AldaVio.GlobalDataAccess.PinOutProfilesMetadata.Meta(); }
-        }	
-        
-        override protected EntitySpaces.DynamicQuery.esQueryItem QueryItemFromName(string name)
-        {
-            switch(name)
-            {
-                case "PinoutGUID":
-                    return this.PinoutGUID;
-                case "PtoPKey":
-                    return this.PtoPKey;
-                case "PinoutProfileName":
-                    return this.PinoutProfileName;
-                case "Conn1":
-                    return this.Conn1;
-                case "Pin1":
-                    return this.Pin1;
-                case "Function1":
-                    return this.Function1;
-                case "Conn2":
-                    return this.Conn2;
-                case "Pin2":
-                    return this.Pin2;
-                case "Function2":
-                    return this.Function2;
-                case "CableManu":
-                    return this.CableManu;
-                case "CablePN":
-                    return this.CablePN;
-                case "Conductor":
-                    return this.Conductor;
-                case "ColorCode":
-                    return this.ColorCode;
-                case "PairNumber":
-                    return this.PairNumber;
-                case "PairColorCode":
-                    return this.PairColorCode;
-                case "Notes":
-                    return this.Notes;
-                case "Gauge":
-                    return this.Gauge;
-                case "Conn1JumperedTo":
-                    return this.Conn1JumperedTo;
-                case "Conn2JumperedTo":
-                    return this.Conn2JumperedTo;
-                case "TerminationMethod1":
-                    return this.TerminationMethod1;
-                case "TerminationMethod2":
-                    return this.TerminationMethod2;
-                case "DetailSheet":
-                    return this.DetailSheet;
-                case "ModifiedBy":
-                    return this.ModifiedBy;
-                case "ModifiedOn":
-                    return this.ModifiedOn;
-                case "CreatedOn":
-                    return this.CreatedOn;
-            }
-            return null;
-        }
-        
-
-        public EntitySpaces.DynamicQuery.esQueryItem PinoutGUID
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "PinoutGUID", EntitySpaces.DynamicQuery.esSystemType.Guid); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem PtoPKey
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "PtoPKey", EntitySpaces.DynamicQuery.esSystemType.Int32); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem PinoutProfileName
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "PinoutProfileName", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Conn1
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Conn1", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Pin1
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Pin1", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Function1
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Function1", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Conn2
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Conn2", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Pin2
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Pin2", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Function2
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Function2", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem CableManu
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "CableManu", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem CablePN
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "CablePN", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Conductor
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Conductor", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem ColorCode
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "ColorCode", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem PairNumber
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "PairNumber", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem PairColorCode
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "PairColorCode", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Notes
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Notes", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Gauge
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Gauge", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Conn1JumperedTo
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Conn1JumperedTo", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem Conn2JumperedTo
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "Conn2JumperedTo", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem TerminationMethod1
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "TerminationMethod1", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem TerminationMethod2
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "TerminationMethod2", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem DetailSheet
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "DetailSheet", EntitySpaces.DynamicQuery.esSystemType.String); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem ModifiedBy
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "ModifiedBy", EntitySpaces.DynamicQuery.esSystemType.Int32); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem ModifiedOn
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "ModifiedOn", EntitySpaces.DynamicQuery.esSystemType.DateTime); }
-        } 
-        
-        public EntitySpaces.DynamicQuery.esQueryItem CreatedOn
-        {
-            get { return new EntitySpaces.DynamicQuery.esQueryItem(this, "CreatedOn", EntitySpaces.DynamicQuery.esSystemType.DateTime); }
-        } 
-
-    }
-    #endregion
-
-    [Serializable]
-    #region PinOutProfilesProxyStub
-	[System.Xml.Serialization.XmlType(TypeName = "PinOutProfilesProxyStub")]
-	public class PinOutProfilesProxyStub
-	{	
-		#region Private Members
-		[System.NonSerialized]
-		[System.Xml.Serialization.XmlIgnore]		
-		[System.CLSCompliant(false)]
-		public PinOutProfiles entity;
-		[System.NonSerialized]
-		[System.Xml.Serialization.XmlIgnore]		
-		[System.CLSCompliant(false)]
-		protected EntitySpaces.Core.esEntity theEntity;
-		[System.NonSerialized]
-		[System.Xml.Serialization.XmlIgnore]		
-		protected bool dirtyColumnsOnly;
-		#endregion
-		
-		#region Constructors
-		/// <summary>
-		///  Default Constructor
-		/// </summary>
-		public PinOutProfilesProxyStub()
+	[Serializable]
+	[System.Runtime.Serialization.DataContractAttribute]
+	public abstract class esPinOutProfiles : EntityBase
+	{
+		public esPinOutProfiles()
 		{
-			this.theEntity = this.entity = new PinOutProfiles();
-		}
-
-		/// <summary>
-		/// Used to marshal over an entity.
-		/// </summary>
-		public PinOutProfilesProxyStub(PinOutProfiles obj)
-		{
-			this.theEntity = this.entity = obj;
-		}		
-		
-		public PinOutProfilesProxyStub(PinOutProfiles obj, bool dirtyColumnsOnly)
-		{
-			this.theEntity = this.entity = obj;
-			this.dirtyColumnsOnly = dirtyColumnsOnly;
-		}				
-		#endregion
-		
-		#region Collection Conversion
-		public static implicit operator PinOutProfiles(PinOutProfilesProxyStub entity)
-		{
-			return entity.Entity;
-		}		
-		#endregion
-		
-		
-		public System.Type GetEntityType()
-		{
-			return typeof(AldaVio.GlobalDataAccess.PinOutProfiles);
-		}				
-
-		#region Serialized Properties
-
-		public System.Nullable< Guid > PinoutGUID
-		{
-			get
-			{
-				if(this.Entity.es.IsDeleted)
-				{
-					return (System.Nullable< Guid >)this.Entity.GetOriginalColumnValue("PinoutGUID");
-				}
-				else
-				{
-					return this.Entity.PinoutGUID;
-				}
-			}
-			set
-			{
-				this.Entity.PinoutGUID = value;
-			}
 			
-		}	
-
-		public System.Nullable< int > PtoPKey
-		{
-			get
-			{
-				if ( this.IncludeColumn("PtoPKey") )
-					return this.Entity.PtoPKey;
-				else
-					return default(System.Nullable< int >);
-			}
-			set
-			{
-				this.Entity.PtoPKey = value;
-			}
-		}
-
-		public System.String PinoutProfileName
-		{
-			get
-			{
-				if ( this.IncludeColumn("PinoutProfileName") )
-					return this.Entity.PinoutProfileName;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.PinoutProfileName = value;
-			}
-		}
-
-		public System.String Conn1
-		{
-			get
-			{
-				if ( this.IncludeColumn("Conn1") )
-					return this.Entity.Conn1;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Conn1 = value;
-			}
-		}
-
-		public System.String Pin1
-		{
-			get
-			{
-				if ( this.IncludeColumn("Pin1") )
-					return this.Entity.Pin1;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Pin1 = value;
-			}
-		}
-
-		public System.String Function1
-		{
-			get
-			{
-				if ( this.IncludeColumn("Function1") )
-					return this.Entity.Function1;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Function1 = value;
-			}
-		}
-
-		public System.String Conn2
-		{
-			get
-			{
-				if ( this.IncludeColumn("Conn2") )
-					return this.Entity.Conn2;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Conn2 = value;
-			}
-		}
-
-		public System.String Pin2
-		{
-			get
-			{
-				if ( this.IncludeColumn("Pin2") )
-					return this.Entity.Pin2;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Pin2 = value;
-			}
-		}
-
-		public System.String Function2
-		{
-			get
-			{
-				if ( this.IncludeColumn("Function2") )
-					return this.Entity.Function2;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Function2 = value;
-			}
-		}
-
-		public System.String CableManu
-		{
-			get
-			{
-				if ( this.IncludeColumn("CableManu") )
-					return this.Entity.CableManu;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.CableManu = value;
-			}
-		}
-
-		public System.String CablePN
-		{
-			get
-			{
-				if ( this.IncludeColumn("CablePN") )
-					return this.Entity.CablePN;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.CablePN = value;
-			}
-		}
-
-		public System.String Conductor
-		{
-			get
-			{
-				if ( this.IncludeColumn("Conductor") )
-					return this.Entity.Conductor;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Conductor = value;
-			}
-		}
-
-		public System.String ColorCode
-		{
-			get
-			{
-				if ( this.IncludeColumn("ColorCode") )
-					return this.Entity.ColorCode;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.ColorCode = value;
-			}
-		}
-
-		public System.String PairNumber
-		{
-			get
-			{
-				if ( this.IncludeColumn("PairNumber") )
-					return this.Entity.PairNumber;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.PairNumber = value;
-			}
-		}
-
-		public System.String PairColorCode
-		{
-			get
-			{
-				if ( this.IncludeColumn("PairColorCode") )
-					return this.Entity.PairColorCode;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.PairColorCode = value;
-			}
-		}
-
-		public System.String Notes
-		{
-			get
-			{
-				if ( this.IncludeColumn("Notes") )
-					return this.Entity.Notes;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Notes = value;
-			}
-		}
-
-		public System.String Gauge
-		{
-			get
-			{
-				if ( this.IncludeColumn("Gauge") )
-					return this.Entity.Gauge;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Gauge = value;
-			}
-		}
-
-		public System.String Conn1JumperedTo
-		{
-			get
-			{
-				if ( this.IncludeColumn("Conn1JumperedTo") )
-					return this.Entity.Conn1JumperedTo;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Conn1JumperedTo = value;
-			}
-		}
-
-		public System.String Conn2JumperedTo
-		{
-			get
-			{
-				if ( this.IncludeColumn("Conn2JumperedTo") )
-					return this.Entity.Conn2JumperedTo;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.Conn2JumperedTo = value;
-			}
-		}
-
-		public System.String TerminationMethod1
-		{
-			get
-			{
-				if ( this.IncludeColumn("TerminationMethod1") )
-					return this.Entity.TerminationMethod1;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.TerminationMethod1 = value;
-			}
-		}
-
-		public System.String TerminationMethod2
-		{
-			get
-			{
-				if ( this.IncludeColumn("TerminationMethod2") )
-					return this.Entity.TerminationMethod2;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.TerminationMethod2 = value;
-			}
-		}
-
-		public System.String DetailSheet
-		{
-			get
-			{
-				if ( this.IncludeColumn("DetailSheet") )
-					return this.Entity.DetailSheet;
-				else
-					return default(System.String);
-			}
-			set
-			{
-				this.Entity.DetailSheet = value;
-			}
-		}
-
-		public System.Nullable< int > ModifiedBy
-		{
-			get
-			{
-				if ( this.IncludeColumn("ModifiedBy") )
-					return this.Entity.ModifiedBy;
-				else
-					return default(System.Nullable< int >);
-			}
-			set
-			{
-				this.Entity.ModifiedBy = value;
-			}
-		}
-
-		public System.Nullable< System.DateTime > ModifiedOn
-		{
-			get
-			{
-				if ( this.IncludeColumn("ModifiedOn") )
-					return this.Entity.ModifiedOn;
-				else
-					return default(System.Nullable< System.DateTime >);
-			}
-			set
-			{
-				this.Entity.ModifiedOn = value;
-			}
-		}
-
-		public System.Nullable< System.DateTime > CreatedOn
-		{
-			get
-			{
-				if ( this.IncludeColumn("CreatedOn") )
-					return this.Entity.CreatedOn;
-				else
-					return default(System.Nullable< System.DateTime >);
-			}
-			set
-			{
-				this.Entity.CreatedOn = value;
-			}
-		}
-
-
-		public System.String esRowState
-		{
-			get
-			{
-				return this.TheRowState;
-			}
-			set
-			{
-				this.TheRowState = value;
-			}
-		}
-
-		private System.Collections.Generic.List<string> ModifiedColumns
-		{
-			get
-			{
-				return this.Entity.es.ModifiedColumns;
-			}
-			set
-			{
-				this.Entity.es.ModifiedColumns.AddRange(value);
-			}
-		}		
-		
-		[System.Xml.Serialization.XmlIgnore]
-		public System.Collections.Generic.Dictionary<string, object> esExtraColumns
-		{
-			get
-			{
-				return this.Entity.GetExtraColumns();
-			}
-			set
-			{
-				this.Entity.SetExtraColumns(value);
-			}
-		}	
-		
-		[System.Xml.Serialization.XmlArray("_x_ExtraColumns"), System.Xml.Serialization.XmlArrayItem("_x_ExtraColumns", Type=typeof(System.Collections.DictionaryEntry))]
-		public System.Collections.DictionaryEntry[] _x_ExtraColumns
-		{
-			get
-			{
-				System.Collections.Generic.Dictionary<string, object> dic = this.Entity.GetExtraColumns();
-				System.Collections.DictionaryEntry[] entries = new System.Collections.DictionaryEntry[dic.Count];
-			    int i = 0;
-
-				System.Collections.DictionaryEntry entry;
-				foreach(System.Collections.Generic.KeyValuePair<string, object> kvp in dic)				
-				{
-					entry = new System.Collections.DictionaryEntry();
-					entry.Key = kvp.Key;
-					entry.Value = kvp.Value;
-					entries[i] = entry;
-					i += 1;
-				}
-
-			    return entries;
-			}
-			set
-			{
-				System.Collections.Generic.Dictionary<string, object> dic = new System.Collections.Generic.Dictionary<string, object>();
-
-				for(int i=0; i < value.Length; i++)
-				{
-					dic.Add((string)value[i].Key, value[i].Value);
-				}
-
-				this.Entity.SetExtraColumns(dic);
-			}
-		}
-		
-		#endregion
-		
-		#region Entity
-		[System.Xml.Serialization.XmlIgnore]
-		public PinOutProfiles Entity
-		{
-			get
-			{
-				if (this.entity == null)
-				{
-					this.theEntity = this.entity = new PinOutProfiles();
-				}
-
-				return this.entity;
-			}
-
-			set
-			{
-				this.entity = value;
-			}
-		}		
-		#endregion
-		
-		#region Private Properties
-		protected string TheRowState
-		{
-			set
-			{				
-				switch(value)
-				{
-					case "Unchanged":
-						this.theEntity.AcceptChanges();
-						break;
-					case "Added":
-						this.theEntity.AcceptChanges();
-						this.theEntity.es.RowState = EntitySpaces.Interfaces.esDataRowState.Added;
-						break;
-					case "Modified":
-						this.theEntity.AcceptChanges();
-						this.theEntity.es.RowState = EntitySpaces.Interfaces.esDataRowState.Modified;
-						break;
-					case "Deleted":
-						this.theEntity.AcceptChanges();
-						this.theEntity.MarkAsDeleted();
-						break;
-				}
-			}
-
-
-			get
-			{
-				return theEntity.es.RowState.ToString();
-			}
-		}
-		#endregion
-		
-		#region Helper Functions
-		protected bool IncludeColumn(string columnName)
+        }
+			
+	
+		public virtual bool LoadByPrimaryKey(System.Guid pinoutGUID)
         {
-			bool include = false;
-
-			if(this.dirtyColumnsOnly)
-			{				
-                if(theEntity.es.ModifiedColumns != null && 
-					theEntity.es.ModifiedColumns.Contains(columnName))
-				{
-					include = true;
-				}
+			if(this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
+			{
+				return this.LoadByPrimaryKeyDynamic(pinoutGUID); 
 			}
 			else
 			{
-				if(!this.theEntity.es.IsDeleted)
-					include = true;
+				return LoadByPrimaryKeyStoredProcedure(pinoutGUID);
 			}
-
-			return include;
-        }
-		#endregion
-	}	
-	#endregion
-
-	#region PinOutProfilesCollectionProxyStub
-	[Serializable]
-	[System.Xml.Serialization.XmlType(TypeName = "PinOutProfilesCollectionProxyStub")]
-	public class PinOutProfilesCollectionProxyStub
-	{	
-		#region Private Members
-		[System.NonSerialized]
-		[System.Xml.Serialization.XmlIgnore]		
-        private PinOutProfilesCollection _coll;
-		#endregion
-		
-		#region Public Members
-
-        public System.Collections.Generic.List 
-			<AldaVio.GlobalDataAccess.PinOutProfilesProxyStub> Collection = new System.Collections.Generic.List 
-			<AldaVio.GlobalDataAccess.PinOutProfilesProxyStub>();
-        #endregion
-		
-		#region Constructors
-		/// <summary>
-		///  Default Constructor
-		/// </summary>		
-		protected PinOutProfilesCollectionProxyStub() { }
-
-		public PinOutProfilesCollectionProxyStub(EntitySpaces.Core.esEntityCollection<PinOutProfiles> coll)
-			: this(coll, false, false)
-		{
-		}	
-		
-		public PinOutProfilesCollectionProxyStub(EntitySpaces.Core.esEntityCollection<PinOutProfiles> coll, bool dirtyRowsOnly )
-			: this(coll, dirtyRowsOnly, false)
-		{
-		}		
-
-		public PinOutProfilesCollectionProxyStub(EntitySpaces.Core.esEntityCollection<PinOutProfiles> coll, bool dirtyRowsOnly, bool dirtyColumnsOnly )
-		{
-			foreach (AldaVio.GlobalDataAccess.PinOutProfiles obj in coll)
-			{
-				switch(obj.RowState)
-				{
-					case EntitySpaces.Interfaces.esDataRowState.Unchanged:
-
-						if(!dirtyRowsOnly)
-						{
-							this.Collection.Add(new PinOutProfilesProxyStub(obj, dirtyColumnsOnly));
-						}
-
-						break;
-					case EntitySpaces.Interfaces.esDataRowState.Added:
-					case EntitySpaces.Interfaces.esDataRowState.Modified:
-						this.Collection.Add(new PinOutProfilesProxyStub(obj, dirtyColumnsOnly));
-						break;
-				}
-			} 
-			
-			if(coll.es.DeletedEntities != null)
-			{
-				foreach(AldaVio.GlobalDataAccess.PinOutProfiles obj in coll.es.DeletedEntities)
-				{
-					this.Collection.Add(new PinOutProfilesProxyStub(obj, dirtyColumnsOnly));
-				}			
-			}					
 		}
-		#endregion
-		
-		#region Collection Conversion
-		public static implicit operator PinOutProfilesCollection(PinOutProfilesCollectionProxyStub proxyStubCollection)
-		{
-			return proxyStubCollection.GetCollection();
-		}				
-		#endregion
-		
-		public System.Type GetEntityType()
-		{
-			return typeof( AldaVio.GlobalDataAccess.PinOutProfiles );
-		}
-		        
-        #region GetCollection Method
-        
-        public PinOutProfilesCollection GetCollection()
+
+		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, System.Guid pinoutGUID)
         {
-            if (this._coll == null)
-            {
-                this._coll = new PinOutProfilesCollection();
+			if(sqlAccessType == esSqlAccessType.DynamicSQL)
+			{
+				return this.LoadByPrimaryKeyDynamic(pinoutGUID); 
+			}
+			else
+			{
+				return LoadByPrimaryKeyStoredProcedure(pinoutGUID);
+			}
+		}
 
-                foreach (AldaVio.GlobalDataAccess.PinOutProfilesProxyStub stub in this.Collection)
-                {
-                    this._coll.AttachEntity(stub.Entity);
-                }
-            }
+		private bool LoadByPrimaryKeyDynamic(System.Guid pinoutGUID)
+        {
+			PinOutProfilesQuery query =  new PinOutProfilesQuery();
+			
+			query.Where(query.PinoutGUID == pinoutGUID);
+			return this.Load(query);			
+		}
 
-            return this._coll;
+		private bool LoadByPrimaryKeyStoredProcedure(System.Guid pinoutGUID)
+        {
+			esParameters parms = new esParameters();
+			parms.Add("PinoutGUID", pinoutGUID);
+			
+			return base.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
+		}
+
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.Guid? PinoutGUID
+		{
+			get
+			{
+			   return base.GetSystemGuid("PinoutGUID");
+			}
+			set
+			{
+			   if(base.SetSystemGuid("PinoutGUID", value))
+				 this.OnPropertyChanged("PinoutGUID");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.Int32? PtoPKey
+		{
+			get
+			{
+			   return base.GetSystemInt32("PtoPKey");
+			}
+			set
+			{
+			   if(base.SetSystemInt32("PtoPKey", value))
+				 this.OnPropertyChanged("PtoPKey");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String PinoutProfileName
+		{
+			get
+			{
+			   return base.GetSystemString("PinoutProfileName");
+			}
+			set
+			{
+			   if(base.SetSystemString("PinoutProfileName", value))
+				 this.OnPropertyChanged("PinoutProfileName");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Conn1
+		{
+			get
+			{
+			   return base.GetSystemString("Conn1");
+			}
+			set
+			{
+			   if(base.SetSystemString("Conn1", value))
+				 this.OnPropertyChanged("Conn1");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Pin1
+		{
+			get
+			{
+			   return base.GetSystemString("Pin1");
+			}
+			set
+			{
+			   if(base.SetSystemString("Pin1", value))
+				 this.OnPropertyChanged("Pin1");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Function1
+		{
+			get
+			{
+			   return base.GetSystemString("Function1");
+			}
+			set
+			{
+			   if(base.SetSystemString("Function1", value))
+				 this.OnPropertyChanged("Function1");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Conn2
+		{
+			get
+			{
+			   return base.GetSystemString("Conn2");
+			}
+			set
+			{
+			   if(base.SetSystemString("Conn2", value))
+				 this.OnPropertyChanged("Conn2");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Pin2
+		{
+			get
+			{
+			   return base.GetSystemString("Pin2");
+			}
+			set
+			{
+			   if(base.SetSystemString("Pin2", value))
+				 this.OnPropertyChanged("Pin2");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Function2
+		{
+			get
+			{
+			   return base.GetSystemString("Function2");
+			}
+			set
+			{
+			   if(base.SetSystemString("Function2", value))
+				 this.OnPropertyChanged("Function2");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String CableManu
+		{
+			get
+			{
+			   return base.GetSystemString("CableManu");
+			}
+			set
+			{
+			   if(base.SetSystemString("CableManu", value))
+				 this.OnPropertyChanged("CableManu");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String CablePN
+		{
+			get
+			{
+			   return base.GetSystemString("CablePN");
+			}
+			set
+			{
+			   if(base.SetSystemString("CablePN", value))
+				 this.OnPropertyChanged("CablePN");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Conductor
+		{
+			get
+			{
+			   return base.GetSystemString("Conductor");
+			}
+			set
+			{
+			   if(base.SetSystemString("Conductor", value))
+				 this.OnPropertyChanged("Conductor");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String ColorCode
+		{
+			get
+			{
+			   return base.GetSystemString("ColorCode");
+			}
+			set
+			{
+			   if(base.SetSystemString("ColorCode", value))
+				 this.OnPropertyChanged("ColorCode");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String PairNumber
+		{
+			get
+			{
+			   return base.GetSystemString("PairNumber");
+			}
+			set
+			{
+			   if(base.SetSystemString("PairNumber", value))
+				 this.OnPropertyChanged("PairNumber");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String PairColorCode
+		{
+			get
+			{
+			   return base.GetSystemString("PairColorCode");
+			}
+			set
+			{
+			   if(base.SetSystemString("PairColorCode", value))
+				 this.OnPropertyChanged("PairColorCode");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Notes
+		{
+			get
+			{
+			   return base.GetSystemString("Notes");
+			}
+			set
+			{
+			   if(base.SetSystemString("Notes", value))
+				 this.OnPropertyChanged("Notes");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Gauge
+		{
+			get
+			{
+			   return base.GetSystemString("Gauge");
+			}
+			set
+			{
+			   if(base.SetSystemString("Gauge", value))
+				 this.OnPropertyChanged("Gauge");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Conn1JumperedTo
+		{
+			get
+			{
+			   return base.GetSystemString("Conn1JumperedTo");
+			}
+			set
+			{
+			   if(base.SetSystemString("Conn1JumperedTo", value))
+				 this.OnPropertyChanged("Conn1JumperedTo");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String Conn2JumperedTo
+		{
+			get
+			{
+			   return base.GetSystemString("Conn2JumperedTo");
+			}
+			set
+			{
+			   if(base.SetSystemString("Conn2JumperedTo", value))
+				 this.OnPropertyChanged("Conn2JumperedTo");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String TerminationMethod1
+		{
+			get
+			{
+			   return base.GetSystemString("TerminationMethod1");
+			}
+			set
+			{
+			   if(base.SetSystemString("TerminationMethod1", value))
+				 this.OnPropertyChanged("TerminationMethod1");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String TerminationMethod2
+		{
+			get
+			{
+			   return base.GetSystemString("TerminationMethod2");
+			}
+			set
+			{
+			   if(base.SetSystemString("TerminationMethod2", value))
+				 this.OnPropertyChanged("TerminationMethod2");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.String DetailSheet
+		{
+			get
+			{
+			   return base.GetSystemString("DetailSheet");
+			}
+			set
+			{
+			   if(base.SetSystemString("DetailSheet", value))
+				 this.OnPropertyChanged("DetailSheet");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.Int32? ModifiedBy
+		{
+			get
+			{
+			   return base.GetSystemInt32("ModifiedBy");
+			}
+			set
+			{
+			   if(base.SetSystemInt32("ModifiedBy", value))
+				 this.OnPropertyChanged("ModifiedBy");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.DateTime? ModifiedOn
+		{
+			get
+			{
+			   return base.GetSystemDateTime("ModifiedOn");
+			}
+			set
+			{
+			   if(base.SetSystemDateTime("ModifiedOn", value))
+				 this.OnPropertyChanged("ModifiedOn");
+			}
+		}
+
+		
+		[System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false)]
+		public virtual System.DateTime? CreatedOn
+		{
+			get
+			{
+			   return base.GetSystemDateTime("CreatedOn");
+			}
+			set
+			{
+			   if(base.SetSystemDateTime("CreatedOn", value))
+				 this.OnPropertyChanged("CreatedOn");
+			}
+		}
+
+
+		#region String Properties
+
+		public override void SetProperties(System.Collections.IDictionary values)
+		{
+			foreach (string propertyName in values.Keys)
+			{
+				this.SetProperty(propertyName, values[propertyName]);
+			}
+		}
+
+		public override void SetProperty(string name, object value)
+		{
+			if (this.Meta.Columns.FindByPropertyName(name) != null)
+			{
+				if (value == null || value is string)
+				{
+					switch (name)
+					{
+						case "PinoutGUID":
+							this.str().PinoutGUID = (string)value;
+							break;
+						
+						case "PtoPKey":
+							this.str().PtoPKey = (string)value;
+							break;
+						
+						case "PinoutProfileName":
+							this.str().PinoutProfileName = (string)value;
+							break;
+						
+						case "Conn1":
+							this.str().Conn1 = (string)value;
+							break;
+						
+						case "Pin1":
+							this.str().Pin1 = (string)value;
+							break;
+						
+						case "Function1":
+							this.str().Function1 = (string)value;
+							break;
+						
+						case "Conn2":
+							this.str().Conn2 = (string)value;
+							break;
+						
+						case "Pin2":
+							this.str().Pin2 = (string)value;
+							break;
+						
+						case "Function2":
+							this.str().Function2 = (string)value;
+							break;
+						
+						case "CableManu":
+							this.str().CableManu = (string)value;
+							break;
+						
+						case "CablePN":
+							this.str().CablePN = (string)value;
+							break;
+						
+						case "Conductor":
+							this.str().Conductor = (string)value;
+							break;
+						
+						case "ColorCode":
+							this.str().ColorCode = (string)value;
+							break;
+						
+						case "PairNumber":
+							this.str().PairNumber = (string)value;
+							break;
+						
+						case "PairColorCode":
+							this.str().PairColorCode = (string)value;
+							break;
+						
+						case "Notes":
+							this.str().Notes = (string)value;
+							break;
+						
+						case "Gauge":
+							this.str().Gauge = (string)value;
+							break;
+						
+						case "Conn1JumperedTo":
+							this.str().Conn1JumperedTo = (string)value;
+							break;
+						
+						case "Conn2JumperedTo":
+							this.str().Conn2JumperedTo = (string)value;
+							break;
+						
+						case "TerminationMethod1":
+							this.str().TerminationMethod1 = (string)value;
+							break;
+						
+						case "TerminationMethod2":
+							this.str().TerminationMethod2 = (string)value;
+							break;
+						
+						case "DetailSheet":
+							this.str().DetailSheet = (string)value;
+							break;
+						
+						case "ModifiedBy":
+							this.str().ModifiedBy = (string)value;
+							break;
+						
+						case "ModifiedOn":
+							this.str().ModifiedOn = (string)value;
+							break;
+						
+						case "CreatedOn":
+							this.str().CreatedOn = (string)value;
+							break;
+						default: 
+							break;
+					}
+				}
+				else
+				{
+					switch (name)
+					{
+						case "PinoutGUID":
+					
+						if (value == null || value is System.Guid)
+							this.PinoutGUID = (System.Guid?)value;
+							OnPropertyChanged("PinoutGUID");
+							break;
+					
+						case "PtoPKey":
+					
+						if (value == null || value is System.Int32)
+							this.PtoPKey = (System.Int32?)value;
+							OnPropertyChanged("PtoPKey");
+							break;
+					
+						case "ModifiedBy":
+					
+						if (value == null || value is System.Int32)
+							this.ModifiedBy = (System.Int32?)value;
+							OnPropertyChanged("ModifiedBy");
+							break;
+					
+						case "ModifiedOn":
+					
+						if (value == null || value is System.DateTime)
+							this.ModifiedOn = (System.DateTime?)value;
+							OnPropertyChanged("ModifiedOn");
+							break;
+					
+						case "CreatedOn":
+					
+						if (value == null || value is System.DateTime)
+							this.CreatedOn = (System.DateTime?)value;
+							OnPropertyChanged("CreatedOn");
+							break;
+					
+						default:
+							break;
+					}
+				}
+			}
+			else if (this.ContainsColumn(name))
+			{
+				this.SetColumn(name, value);
+			}
+			else
+			{
+				throw new Exception("SetProperty Error: '" + name + "' not found");
+			}
+		}
+		
+        public esStrings str()
+        {
+			if (esstrings == null)
+			{
+				esstrings = new esStrings(this);
+			}
+			return esstrings;
+		}
+
+
+		[System.NonSerialized]
+        private esStrings esstrings = null;
+        
+        public sealed class esStrings
+        {	
+			public esStrings(esPinOutProfiles entity)
+			{
+				this.entity = entity;
+			}
+			public System.String PinoutGUID
+			{
+				get
+				{
+					System.Guid? data = entity.PinoutGUID;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.PinoutGUID = null;
+					else
+						entity.PinoutGUID = new System.Guid(value);
+				}
+			}
+				
+			public System.String PtoPKey
+			{
+				get
+				{
+					System.Int32? data = entity.PtoPKey;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.PtoPKey = null;
+					else
+						entity.PtoPKey = System.Convert.ToInt32(value);
+				}
+			}
+				
+			public System.String PinoutProfileName
+			{
+				get
+				{
+					System.String data = entity.PinoutProfileName;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.PinoutProfileName = null;
+					else
+						entity.PinoutProfileName = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Conn1
+			{
+				get
+				{
+					System.String data = entity.Conn1;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Conn1 = null;
+					else
+						entity.Conn1 = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Pin1
+			{
+				get
+				{
+					System.String data = entity.Pin1;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Pin1 = null;
+					else
+						entity.Pin1 = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Function1
+			{
+				get
+				{
+					System.String data = entity.Function1;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Function1 = null;
+					else
+						entity.Function1 = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Conn2
+			{
+				get
+				{
+					System.String data = entity.Conn2;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Conn2 = null;
+					else
+						entity.Conn2 = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Pin2
+			{
+				get
+				{
+					System.String data = entity.Pin2;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Pin2 = null;
+					else
+						entity.Pin2 = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Function2
+			{
+				get
+				{
+					System.String data = entity.Function2;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Function2 = null;
+					else
+						entity.Function2 = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String CableManu
+			{
+				get
+				{
+					System.String data = entity.CableManu;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.CableManu = null;
+					else
+						entity.CableManu = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String CablePN
+			{
+				get
+				{
+					System.String data = entity.CablePN;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.CablePN = null;
+					else
+						entity.CablePN = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Conductor
+			{
+				get
+				{
+					System.String data = entity.Conductor;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Conductor = null;
+					else
+						entity.Conductor = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String ColorCode
+			{
+				get
+				{
+					System.String data = entity.ColorCode;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.ColorCode = null;
+					else
+						entity.ColorCode = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String PairNumber
+			{
+				get
+				{
+					System.String data = entity.PairNumber;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.PairNumber = null;
+					else
+						entity.PairNumber = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String PairColorCode
+			{
+				get
+				{
+					System.String data = entity.PairColorCode;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.PairColorCode = null;
+					else
+						entity.PairColorCode = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Notes
+			{
+				get
+				{
+					System.String data = entity.Notes;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Notes = null;
+					else
+						entity.Notes = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Gauge
+			{
+				get
+				{
+					System.String data = entity.Gauge;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Gauge = null;
+					else
+						entity.Gauge = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Conn1JumperedTo
+			{
+				get
+				{
+					System.String data = entity.Conn1JumperedTo;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Conn1JumperedTo = null;
+					else
+						entity.Conn1JumperedTo = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String Conn2JumperedTo
+			{
+				get
+				{
+					System.String data = entity.Conn2JumperedTo;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.Conn2JumperedTo = null;
+					else
+						entity.Conn2JumperedTo = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String TerminationMethod1
+			{
+				get
+				{
+					System.String data = entity.TerminationMethod1;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.TerminationMethod1 = null;
+					else
+						entity.TerminationMethod1 = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String TerminationMethod2
+			{
+				get
+				{
+					System.String data = entity.TerminationMethod2;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.TerminationMethod2 = null;
+					else
+						entity.TerminationMethod2 = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String DetailSheet
+			{
+				get
+				{
+					System.String data = entity.DetailSheet;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.DetailSheet = null;
+					else
+						entity.DetailSheet = System.Convert.ToString(value);
+				}
+			}
+				
+			public System.String ModifiedBy
+			{
+				get
+				{
+					System.Int32? data = entity.ModifiedBy;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.ModifiedBy = null;
+					else
+						entity.ModifiedBy = System.Convert.ToInt32(value);
+				}
+			}
+				
+			public System.String ModifiedOn
+			{
+				get
+				{
+					System.DateTime? data = entity.ModifiedOn;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.ModifiedOn = null;
+					else
+						entity.ModifiedOn = System.Convert.ToDateTime(value);
+				}
+			}
+				
+			public System.String CreatedOn
+			{
+				get
+				{
+					System.DateTime? data = entity.CreatedOn;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)	
+						entity.CreatedOn = null;
+					else
+						entity.CreatedOn = System.Convert.ToDateTime(value);
+				}
+			}			
+
+
+			private esPinOutProfiles entity;
+		}
+		#endregion
+		
+		protected override EntitySpaces.Interfaces.IMetadata Meta
+        {
+			get { return PinOutProfilesMetadata.Meta(); }
         }
-        #endregion
-		       
-	}	
-	#endregion
+		
+		#region Query Logic
+        [System.Runtime.Serialization.IgnoreDataMember]
+        private PinOutProfilesQuery query = null;
+
+		
+		public PinOutProfilesQuery Query
+		{
+			get
+			{
+			    if(this.query == null)
+				{
+					this.query = new PinOutProfilesQuery();
+					this.InitQuery(this.query);
+				}
+				
+				return this.query;
+			}
+		}
+		
+		public bool Load(PinOutProfilesQuery query)
+		{
+            this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+		
+		protected void InitQuery(PinOutProfilesQuery query)
+		{
+			query.OnLoadDelegate = base.OnQueryLoaded;
+			if(!query.es2.HasConnection)
+				query.es2.Connection = this.Connection;				
+		}
+		#endregion 
+	}
 }
