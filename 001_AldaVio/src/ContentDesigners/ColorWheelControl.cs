@@ -155,7 +155,7 @@ namespace ContentDesigners
         {
             float num4 = (base.Width - 1) / 2;
             float num3 = (base.Height - 2) / 2;
-            float radians = (((float)3.1415926535897931) * a) / 180f;
+            float radians = (((float)Math.PI) * a) / 180f;
             float num = num4 * ((float)Math.Cos((double)radians));
             float num2 = num3 * ((float)Math.Sin((double)radians));
             return new Point((int)(((float)(base.Width / 2)) + num), (int)(((float)((base.Height / 2) - 1)) - num2));
@@ -165,7 +165,7 @@ namespace ContentDesigners
         {
             float num4 = (base.Width - 1) / 4;
             float num3 = (base.Height - 2) / 4;
-            float radians = (((float)3.1415926535897931) * a) / 180f;
+            float radians = (((float)Math.PI) * a) / 180f;
             float num = num4 * ((float)Math.Cos((double)radians));
             float num2 = num3 * ((float)Math.Sin((double)radians));
             return new Point((int)(((float)(base.Width / 2)) + num), (int)(((float)((base.Height / 2) - 1)) - num2));
@@ -175,7 +175,7 @@ namespace ContentDesigners
         {
             float num4 = ((base.Width - 1) * 3) / 8;
             float num3 = ((base.Height - 2) * 3) / 8;
-            float radians = (((float)3.1415926535897931) * a) / 180f;
+            float radians = (((float)Math.PI) * a) / 180f;
             float num = num4 * ((float)Math.Cos((double)radians));
             float num2 = num3 * ((float)Math.Sin((double)radians));
             return new Point((int)(((float)(base.Width / 2)) + num), (int)(((float)((base.Height / 2) - 1)) - num2));
@@ -205,7 +205,7 @@ namespace ContentDesigners
                 a.Graphics.DrawImage(this.innerBitmap, (this.Width - this.innerBitmap.Width) / 2, (this.Height - this.innerBitmap.Height) / 2);
             }
             this.previewPanel.BackColor = this.selectedColor;
-            Color color = ColorFromHue(this.hue, (float)0f, this.luminance / 255f);
+            Color color = ColorFromHue(this.hue, 0f, this.luminance / 255f);
             this.innerMarker.BackColor = color;
             base.OnPaint(a);
         }
@@ -215,7 +215,7 @@ namespace ContentDesigners
             Point center = new Point(this.Width / 2, this.Height / 2);
             Point location = new Point(this.innerMarker.Left + (this.innerMarker.Width / 2), this.innerMarker.Top + (this.innerMarker.Height / 2));
             float angle = (float)(Math.Atan2((double)(center.Y - location.Y), (double)(location.X - center.X)) * 180.0 / Math.PI);
-            Color c = ColorFromHue(angle, (float)0f, this.luminance / 255f);
+            Color c = ColorFromHue(angle, 0f, this.luminance / 255f);
             this.innerMarker.BackColor = c;
             double distance = Math.Sqrt(Math.Pow((double)(location.X - center.X), 2.0) + Math.Pow((double)(location.Y - center.Y), 2.0));
             if (distance > 10.0)
@@ -251,7 +251,7 @@ namespace ContentDesigners
             Point center = new Point(this.Width / 2, this.Height / 2);
             Point location = new Point(this.outerMarker.Left + (this.outerMarker.Width / 2), this.outerMarker.Top + (this.outerMarker.Height / 2));
             float angle = (float)(Math.Atan2((double)(center.Y - location.Y), (double)(location.X - center.X)) * 180.0 / Math.PI);
-            Color c = ColorFromHue(angle, (float)0f, this.luminance / 255f);
+            Color c = ColorFromHue(angle, 0f, this.luminance / 255f);
             this.outerMarker.BackColor = c;
             this.selectedColor = c;
             ColorToHsl(this.selectedColor, ref this.hue, ref this.luminance, ref this.saturation);
@@ -355,7 +355,7 @@ namespace ContentDesigners
         {
             get
             {
-                return (int)Math.Round((double)((double)this.hue));
+                return (int)Math.Round((double)this.hue);
             }
             set
             {
@@ -374,7 +374,7 @@ namespace ContentDesigners
         {
             get
             {
-                return (int)Math.Round((double)((double)this.luminance));
+                return (int)Math.Round((double)this.luminance);
             }
             set
             {
@@ -393,7 +393,7 @@ namespace ContentDesigners
         {
             get
             {
-                return (int)Math.Round((double)((double)(this.saturation * 100f)));
+                return (int)Math.Round((double)(this.saturation * 100f));
             }
             set
             {

@@ -36,7 +36,7 @@ namespace AldaVio.TALDAREN
 				{
 					if ((c != null) && (c.Range != null))
 					{
-						string[] s = ((string)c.FromLocation).Split('-');
+						string[] s = c.FromLocation.Split('-');
 						string fromLocationSystem = "";
 						string fromLocationPortRange = "";
 						if ((s != null) && (s.Length == 3))
@@ -135,8 +135,7 @@ namespace AldaVio.TALDAREN
 
 		public CablesCollection GetBackboneCollectionFromPrefix(string prefix)
 		{
-			CablesCollection col_cables = CablesCollection.GetCollection_BackBones_acddc(prefix);
-			return col_cables;
+			return CablesCollection.GetCollection_BackBones_acddc(prefix);
 		}
 	}
 }

@@ -127,7 +127,7 @@ namespace AldaVio.VDFReplacementDialogs {
         }
 
         private void AddChildNodes() {
-            DevExpress.XtraTreeList.Nodes.TreeListNode Root = treeList1.GetNodeByVisibleIndex((int)this.treeList1.GetVisibleNodesCount() - 1);
+            DevExpress.XtraTreeList.Nodes.TreeListNode Root = treeList1.GetNodeByVisibleIndex(this.treeList1.GetVisibleNodesCount() - 1);
 
 
             VectorDraw.Professional.vdPrimaries.vdLineType Typo = (VectorDraw.Professional.vdPrimaries.vdLineType)treeList1.GetDataRecordByNode(Root);

@@ -157,7 +157,7 @@ namespace GALVAVIK.Controls
 			{
 				if (SnapToLargeValue == true)
 				{
-					double cr = Value_to_angle((int)value);
+					double cr = Value_to_angle(value);
 					_mValue = Angle_to_value(cr);
 				}
 				else
@@ -324,7 +324,7 @@ namespace GALVAVIK.Controls
 				int markerInterval = Math.Max(1, (LargeMarkersCount - 1) / LargeChange);
 				for (int i = 0; i <= LargeMarkersCount - 1; i += markerInterval)
 				{
-					DrawString(e.Graphics, (int)(Minimum + i), i * SweepAngle / (double)LargeMarkersCount);
+					DrawString(e.Graphics, Minimum + i, i * SweepAngle / (double)LargeMarkersCount);
 				}
 				//marker text
 				DrawString(e.Graphics, Maximum, SweepAngle);
@@ -372,7 +372,7 @@ namespace GALVAVIK.Controls
 		{
 			if (e.Button != MouseButtons.Left) return;
 			var angle = GetAngle(e.Location);
-			Value = Angle_to_value((int)angle);
+			Value = Angle_to_value(angle);
 			this.Refresh();
 			_mMousePoint = e.Location;
 		}
@@ -515,7 +515,7 @@ namespace GALVAVIK.Controls
 					}
 					else
 					{
-						angle = (int)(SweepAngle);
+						angle = SweepAngle;
 					}
 				}
 

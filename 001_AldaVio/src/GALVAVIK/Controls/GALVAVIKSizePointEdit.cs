@@ -42,7 +42,7 @@ namespace GALVAVIK.Controls
 
             Graphics g = info.Cache.Graphics;
 
-            Pen p = new Pen(Color.Black, (float).3f);
+            Pen p = new Pen(Color.Black, .3f);
 
             int xOffset = 8;
             int yOffset = 4;
@@ -62,17 +62,17 @@ namespace GALVAVIK.Controls
             int echoer = ((int)(r.Width / 4.5));
             int echoex = ((int)(r.Width / 4.2));
             int echoey = echoex;
-            int echoew = ((int)(r.Width - (2 * echoex)));
+            int echoew = (r.Width - (2 * echoex));
             int echoeh = ((int)(r.Height - (.3 * echoey)));
 
             if (r.Width >= 18)
             {
 
-                g.DrawArc(p, new Rectangle((int)(r.X + echoer), (int)(r.Y + echoer), (int)(r.Width - (echoer * 2)), (int)(r.Height - (echoer * 2))), 0, 180);
+                g.DrawArc(p, new Rectangle(r.X + echoer, r.Y + echoer, r.Width - (echoer * 2), r.Height - (echoer * 2)), 0, 180);
 
                 p.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
-                int bemp = (int)(r.X + echoex);
+                int bemp = (r.X + echoex);
                 int bemey = (r.Y + echoey);
                 int bemeX = (r.X + echoex + echoew);
                 int bemeY = (r.Y + echoey + echoeh);
