@@ -134,8 +134,7 @@ namespace AldaVio
                 return false;
             try
             {
-                var v1=(CommandLongName.Equals(tobj.CommandLongName)) && (this._args == tobj.Args);
-                return v1;
+                return (CommandLongName.Equals(tobj.CommandLongName)) && (this._args == tobj.Args);
             }
             catch (Exception)
             { 

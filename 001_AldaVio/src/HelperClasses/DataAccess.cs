@@ -215,8 +215,7 @@ namespace AldaVio.HelperClasses
         }
         public PermissionsCollection GetAllPermissionsCollection()
         {
-            PermissionsCollection thecoll = new PermissionsCollection();
-            return thecoll;
+            return new PermissionsCollection();
         }
 
         public AldaVio.Permissions.DAL.PermissionsFunctions PermissionsFunctions

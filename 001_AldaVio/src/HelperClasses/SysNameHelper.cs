@@ -145,8 +145,7 @@ namespace AldaVio.HelperClasses
         {
            
             string result;
-            string r = regexGrouped;
-            Regex ReNum = new Regex(r, RegexOptions.IgnorePatternWhitespace);
+            Regex ReNum = new Regex(regexGrouped, RegexOptions.IgnorePatternWhitespace);
 
             result = this.IncrementString(ReNum.Match(MaxNo).Value);
             if (this.TheNumberPart == 0 && MaxNo == "") result = "1";

@@ -21,8 +21,7 @@ namespace ObdeNex
             using (FileStream reader = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 TextReader textReader = new StreamReader(reader);
-                object fromXml = Serializer.GetFromXml(textReader.ReadToEnd(), typeof(SplashItem));
-                return (SplashItem)fromXml;
+                return (SplashItem)Serializer.GetFromXml(textReader.ReadToEnd(), typeof(SplashItem));
             }
         }
 
@@ -31,8 +30,7 @@ namespace ObdeNex
             using (FileStream fileStream = new FileStream(filename, FileMode.Create))
             {
                 TextWriter textWriter = new StreamWriter(fileStream);
-                string x = Serializer.SaveToXml(item, typeof(SplashItem));
-                textWriter.Write(x);
+                textWriter.Write(Serializer.SaveToXml(item, typeof(SplashItem)));
                 textWriter.Close();
             }
         }

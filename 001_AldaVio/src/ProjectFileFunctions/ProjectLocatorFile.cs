@@ -345,8 +345,7 @@ namespace AldaVio.ProjectFileFunctions
 
         public object  Clone()
         {
-            ProjectLocatorFile temp = this.MemberwiseClone() as ProjectLocatorFile;
-            return temp;
+            return this.MemberwiseClone() as ProjectLocatorFile;
         }
         #endregion
 

@@ -215,8 +215,7 @@ namespace AldaVio.TALDAREN
         private long GetTimeSpan()
         {
             // Grabbing the Import date from the sheet to flag as beforeImport
-            long rtn = _TALDARENSettings.BeforeIamge_Import * TimeSpan.TicksPerDay;
-            return rtn;
+            return _TALDARENSettings.BeforeIamge_Import * TimeSpan.TicksPerDay;
         }
 
         //write the integer as column headers

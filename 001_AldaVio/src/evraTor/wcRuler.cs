@@ -366,8 +366,7 @@ namespace evraTor
         public SizePercentage TextSize
         {
             get {
-                    double textSizePercent = _textSizePercent;
-                    return DoubleToSizePercentage(textSizePercent); }
+                    return DoubleToSizePercentage(_textSizePercent); }
             set { this._textSizePercent = (double)value; 
             }
         }

@@ -134,8 +134,7 @@ namespace GALVAVIK.Utils
 
         public static MruList<K, T> LoadFromFile(string location)
         {
-            MruList<K, T> list = (MruList<K, T>)BinFileSerializer.DeSerializePartial(location);
-            return list;
+            return (MruList<K, T>)BinFileSerializer.DeSerializePartial(location);
         }
 
         public IEnumerator<T> GetEnumerator()
