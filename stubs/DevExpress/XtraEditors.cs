@@ -543,6 +543,9 @@ namespace DevExpress.XtraEditors
             finally { Syncing = false; }
         }
         public new object SelectedItem { get => SelectedIndex >= 0 ? base.Items[SelectedIndex] : EditValue; set => EditValue = value; }
+        // the index of the item that is the edit value, as DevExpress counts it (Mono's list can leave its own index
+        // unset when an item is chosen with the keyboard)
+        public new int SelectedIndex { get => base.SelectedIndex >= 0 ? base.SelectedIndex : IndexOfValue(EditValue); set => base.SelectedIndex = value; }
     }
 
     public class FontEdit : ComboBoxEdit
