@@ -37,11 +37,11 @@ namespace AldaVio.Markers
         {
             vdPolyline polyline = new vdPolyline { Layer = layer };
             polyline.SetUnRegisterDocument(layer.Document);
-            polyline.VertexList.Add(new gPoint(orginX - size + size / 4 , orginY + size / 2.0));
-            polyline.VertexList.Add(new gPoint(orginX-size +size /4.0, orginY ));
-            polyline.VertexList.Add(new gPoint(orginX - size /4.0- size / 2.0, orginY + size / 2.0));
-            polyline.VertexList.Add(new gPoint(orginX - size /4.0 - size, orginY + size ));
-            polyline.VertexList.Add(new gPoint(orginX - size /4.0, orginY + size / 2.0));
+            polyline.VertexList.Add(new gPoint(orginX, orginY));
+            polyline.VertexList.Add(new gPoint(orginX - size, orginY - size / 2.0));
+            polyline.VertexList.Add(new gPoint(orginX - size / 2.0, orginY));
+            polyline.VertexList.Add(new gPoint(orginX - size, orginY + size / 2.0));
+            polyline.VertexList.Add(new gPoint(orginX, orginY));
 
             block.Entities.AddItem(polyline);
 
@@ -59,7 +59,8 @@ namespace AldaVio.Markers
         public override void Draw(double orginX, double orginY, double size, vdLayer layer, vdBlock block)
         {
             vdPolyline polyline = new vdPolyline { Layer = layer };
-            polyline.VertexList.Add(new gPoint(orginX -size +size / 4.0, orginY + size / 2.0));
+            polyline.VertexList.Add(new gPoint(orginX - size / 4.0, orginY + size / 2.0));
+            polyline.VertexList.Add(new gPoint(orginX - size / 4.0 - size, orginY));
             polyline.VertexList.Add(new gPoint(orginX - size / 4.0  - size / 2.0, orginY + size / 2.0));
             polyline.VertexList.Add(new gPoint(orginX - size / 4.0 - size, orginY + size));
             polyline.VertexList.Add(new gPoint(orginX - size / 4.0, orginY + size / 2.0));
