@@ -73,6 +73,32 @@ namespace AldaVio.Tests
             AssertPoint(0, 0, outline.VertexList[4]);
             Assert.IsType<vdHatch>(block.Entities[1]);
         }
+
+        [Theory]
+        [InlineData(2)]
+        [InlineData(3)]
+        public void TheSolidLeftArrowIsTheMirrorOfItsRightArrow(int style)
+        {
+            MarkerList markers = new MarkerList(doc);
+            markers.FindName("Arrow" + style + "RightSolid").Draw(0, 0, 2, doc.ActiveLayer, block);
+            markers.FindName("Arrow" + style + "LeftSolid").Draw(0, 0, 2, doc.ActiveLayer, block);
+
+            vdPolyline[] outlines = block.Entities.OfType<vdPolyline>().ToArray();
+            Assert.Equal(outlines[0].VertexList.Select(v => (-v.x, v.y)), outlines[1].VertexList.Select(v => (v.x, v.y)));
+        }
+
+        [Fact]
+        public void HalfRackEnclosureTakesItsHatchIntoTheBlockAndLeavesTheUsersSelection()
+        {
+            vdLine picked = new vdLine(doc);
+            doc.ActiveLayOut.Entities.AddItem(picked);
+            doc.Selections.Add(picked);
+            new MechanicalStencilsList(doc).FindName("HalfRackEnclosureRightStencil").Draw(new MechanicalStencilProviderConfig { Master = block, Layer = "0", InducedScale = 1.0 });
+
+            Assert.DoesNotContain(picked, block.Entities.Cast<vdFigure>());
+            Assert.Single(block.Entities.OfType<vdHatch>());
+            Assert.Equal(new vdFigure[] { picked }, doc.Selections.Cast<vdFigure>());
+        }
         [Fact]
         public void StencilFromListDrawsRackTray()
         {

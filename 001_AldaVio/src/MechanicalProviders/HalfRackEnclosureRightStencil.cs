@@ -136,7 +136,7 @@ namespace AldaVio.MechanicalProviders
 
             if (block != null)
             {
-                foreach (vdFigure refer in doc.Selections)
+                foreach (vdFigure refer in new vdFigure[] { vdHatch })
                 {
                     refer.SetUnRegisterDocument(doc);
                     refer.layer = doc.Layers[0];
@@ -144,7 +144,7 @@ namespace AldaVio.MechanicalProviders
                 }
             }
 
-            doc.Selections.Clear();
+            doc.Selections.RemoveItem(vdHatch);
         }
     }
 }
