@@ -108,7 +108,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>Loads the system whose GUID the value holds; false when there is none.</summary>
 		public bool LoadByPrimaryKey(object gUID)
 		{
-			return gUID is Guid && this.LoadByPrimaryKey((Guid)gUID);
+			return gUID is Guid && base.LoadByPrimaryKey((Guid)gUID);
 		}
 
 		/// <summary>The cables that leave this system from the given strand on, in strand order.</summary>
