@@ -226,6 +226,9 @@ namespace AldaVio.Tests
                 Field<DevExpress.XtraEditors.LookUpEdit>("lueFromSys").EditValue = Panel(ws, "A").GUID;
                 Field<DevExpress.XtraEditors.LookUpEdit>("lueToSys").EditValue = Panel(ws, "D").GUID;
                 Field<DevExpress.XtraEditors.SpinEdit>("speNewBackboneSize").EditValue = 24;
+                // the preview takes the two systems when the refresh timer ticks after a cable was picked
+                typeof(AldaVio.TALDAREN.Forms.frmNewBackBone).GetMethod("tmrRefreshSourceLoc_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(Panel(ws, "D").GUID, ws.MyMainFrmInterface.NewBackBoneWindow.VDraw1.DST0ID);
                 Field<DevExpress.XtraEditors.SimpleButton>("sbtnCreate").PerformClick();
             }
             var created = CablesCollection.GetCollection_BackBones_by_Location("SITE-A").Single(c => c.ToSys == "PP-D");

@@ -125,9 +125,9 @@ namespace AldaVio.TALDAREN
 			get { return vector; }
 		}
 
-		public long MDF0ID { get; set; }
+		public Guid MDF0ID { get; set; }
 		public Guid MDF1ID { get; set; }
-		public long DST0ID { get; set; }
+		public Guid DST0ID { get; set; }
 		public Guid DST1ID { get; set; }
 		public string PCODE { get; set; }
 		public string Description { get; set; }

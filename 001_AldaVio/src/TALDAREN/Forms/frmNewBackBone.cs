@@ -1135,9 +1135,9 @@ namespace AldaVio.TALDAREN.Forms
             if (theWS.MyMainFrmInterface.NewBackBoneWindow == null)
                 return;
             theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.dmVector1.Position = KShareMethods.ConvertToADraw(LastSelectedSourceLocGuid, PositionDirection.Source, BackboneFlowDirection.VERTICAL);
-            theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.MDF0ID = (long)lueFromSys.EditValue;
+            theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.MDF0ID = SelectedSourceLocGuid;
             theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.MDF1ID = LastSelectedSourceLocGuid;
-            theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.DST0ID = (long)lueToSys.EditValue;
+            theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.DST0ID = SelectedDestLocGuid;
             theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.DST1ID = LastSelectedDestLocGuid;
             theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.PCODE = beManufacturer.Text;
             theWS.MyMainFrmInterface.NewBackBoneWindow.VDraw1.Description = beDescription.Text;
