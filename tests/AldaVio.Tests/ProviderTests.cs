@@ -414,6 +414,17 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void BodyDAStandingUprightMovesItsGapLinesAcrossItsAxis()
+        {
+            Studio("2");
+            DrawStudioBody("BodyDA", new VdPoint(0, 0), new VdPoint(10, 40), VdConstLayout.vdAlignVertical);
+
+            // the two gap lines from the start corner up half the height, moved across the body to either side by the same step
+            AssertPoints(block.Entities[block.Entities.Count - 2], -3.324659, 0, -3.324659, 20);
+            AssertPoints(block.Entities[block.Entities.Count - 1], 3.324659, 0, 3.324659, 20);
+        }
+
+        [Fact]
         public void FeatherFromListDrawsItsRoundedEdgesAndItsStep()
         {
             Studio("2");

@@ -402,8 +402,8 @@ namespace AldaVio.BodyProviders
                 #endregion
 
                 parallelogram.DrawMe();
-                l4.Move(new VdPoint(0, 0), new VdPoint(0, LineSecondOfTwo));
-                l3.Move(new VdPoint(0, 0), new VdPoint(0, -LineSecondOfTwo));
+                l4.Move(new VdPoint(0, 0), new VdPoint(LineSecondOfTwo, 0));
+                l3.Move(new VdPoint(0, 0), new VdPoint(-LineSecondOfTwo, 0));
                 if (drawline)
                 {
                     l4.ColorIndex = m_nColorIndex;
