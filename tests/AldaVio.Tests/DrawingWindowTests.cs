@@ -450,6 +450,30 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ThePurgeDialogTicksTheOptionsClickedAndStaysOpen()
+        {
+            var main = MainWindowWithProject("Werfthalle", out Workspace ws);
+            var window = OpenFromExplorer(main, DrawingFile(ws, "Lageplan", d => { }));
+            string seen = null;
+            int closings = 0;
+            using (new Dialogs(d =>
+            {
+                d.FormClosing += (s, e) => closings++;
+                foreach (string name in new[] { "chkLayers", "chkBlocks", "chkDimStyles", "chkLineTypes" })
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d.Controls.Find(name, true).Single(), new object[] { EventArgs.Empty });
+                seen = string.Join(" ", d.Controls.Find("layoutControl", true).Single().Controls.OfType<CheckBox>().Select(c => c.Checked)) + " " + closings;
+                return DialogResult.Cancel;
+            }))
+            {
+                window.RibbonControl.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Bereinigen…").PerformClick();
+            }
+            Assert.Equal("True True True True False False False 0", seen);
+            window.CloseWithoutSave();
+            ws.WQP_Close(false);
+            main.Dispose();
+        }
+
+        [Fact]
         public void ADrawingOpensFromTheExplorerBecomesTheActiveDrawingAndAsksToSaveItsChanges()
         {
             var main = MainWindowWithProject("Ostwerk", out Workspace ws);

@@ -124,25 +124,21 @@ namespace ExtraMethods
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void chkLayers_Click(object sender, EventArgs e)
         {
-            this.Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void chkBlocks_Click(object sender, EventArgs e)
         {
-            this.Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void chkDimStyles_Click(object sender, EventArgs e)
         {
-            this.Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void chkLineTypes_Click(object sender, EventArgs e)
         {
-            this.Close();
         }
 
         #region Windows Form Designer generated code
