@@ -128,12 +128,12 @@ namespace GALVAVIK.Controls
             RepositoryItemGALVAVIKRotationEdit edit = item as RepositoryItemGALVAVIKRotationEdit;
             if (edit != null)
             {
-                this.knobControl = edit.knobControl;
-                this.popupControl = edit.popupControl;
                 this.editValueIsRadians = edit.editValueIsRadians;
                 this.rotation = edit.rotation;
             }
             base.Assign(item);
+            // the copy keeps its own popup and knob, whose events reach the copy
+            base.PopupControl = this.popupControl;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
