@@ -205,6 +205,8 @@ namespace AldaVio.Dialogs
 		{
 			this.workspace = ws;
 			this.InitializeComponent();
+			this.systemFilter = new frmfilter();
+			this.cableFilter = new frmfilter();
 		}
 
 		protected override void OnHelpButtonClicked(CancelEventArgs e)
