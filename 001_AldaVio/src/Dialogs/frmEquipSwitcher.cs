@@ -210,7 +210,7 @@ namespace AldaVio.Dialogs
                     GlobalDataAccess.Equipment equip = new GlobalDataAccess.Equipment(); 
                          equip.es.Connection.Name = ws.GlobalConnectionName;
 
-                    bool load = equip.LoadByPrimaryKey(Convert.ToInt32(comboBoxEdit2.EditValue));
+                    bool load = equip.LoadByPrimaryKey(Convert.ToInt32(((GlobalDataAccess.Equipment)comboBoxEdit2.EditValue).EquipmentID));
 
                     if (load)
                     {
@@ -264,7 +264,7 @@ namespace AldaVio.Dialogs
             Inputs tmpIns = new Inputs();
 
             tmpIns.es.Connection.Name = ws.GlobalConnectionName;
-            tmpIns.Query.Where(tmpIns.Query.Equipment == comboBoxEdit2.EditValue);                 
+            tmpIns.Query.Where(tmpIns.Query.Equipment == ((GlobalDataAccess.Equipment)comboBoxEdit2.EditValue).EquipmentID);                 
             
             tmpIns.LoadAll();
 
@@ -272,7 +272,7 @@ namespace AldaVio.Dialogs
 
                 foreach (Input c in tmpIns)
                 {
-                    if (c.Equipment == Convert.ToInt32(comboBoxEdit2.EditValue))
+                    if (c.Equipment == Convert.ToInt32(((GlobalDataAccess.Equipment)comboBoxEdit2.EditValue).EquipmentID))
                     {
                         Input input = inputs.AddNew();
 
@@ -312,14 +312,14 @@ namespace AldaVio.Dialogs
             Outputs tmpOut = new Outputs();
 
             tmpOut.es.Connection.Name = ws.GlobalConnectionName;
-            tmpOut.Query.Where(tmpOut.Query.Equipment == comboBoxEdit2.EditValue);
+            tmpOut.Query.Where(tmpOut.Query.Equipment == ((GlobalDataAccess.Equipment)comboBoxEdit2.EditValue).EquipmentID);
             tmpOut.LoadAll();
 
             Outputs outputs = new Outputs();
 
                 foreach (Output d in tmpOut)
                 {
-                    if (d.Equipment == Convert.ToInt32(comboBoxEdit2.EditValue))
+                    if (d.Equipment == Convert.ToInt32(((GlobalDataAccess.Equipment)comboBoxEdit2.EditValue).EquipmentID))
                     {
                         Output output = outputs.AddNew();
 
