@@ -95,9 +95,9 @@ namespace AldaVio.Tests
             doc.Selections.Add(picked);
             new MechanicalStencilsList(doc).FindName("HalfRackEnclosureRightStencil").Draw(new MechanicalStencilProviderConfig { Master = block, Layer = "0", InducedScale = 1.0 });
 
-            Assert.DoesNotContain(picked, block.Entities.Cast<vdFigure>());
+            Assert.DoesNotContain(picked, block.Entities);
             Assert.Single(block.Entities.OfType<vdHatch>());
-            Assert.Equal(new vdFigure[] { picked }, doc.Selections.Cast<vdFigure>());
+            Assert.Equal(new vdFigure[] { picked }, doc.Selections);
         }
         [Fact]
         public void StencilFromListDrawsRackTray()
