@@ -149,8 +149,11 @@ namespace AldaVio.Tests
             }
         }
 
-        [Fact]
-        public void ANewBlindJumperOnASystemJoinsTheBackbonesArrivingAndLeavingInTheProjectsCables()
+        // without a type picked, the dialog's first system (its placeholder text) is the one taken
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ANewBlindJumperOnASystemJoinsTheBackbonesArrivingAndLeavingInTheProjectsCables(bool typePicked)
         {
             Workspace ws;
             using (var main = DrawingWindowTests.MainWindowWithProject("Blindbruecke", out ws))
@@ -181,9 +184,12 @@ namespace AldaVio.Tests
 
                 using (new Dialogs(d =>
                 {
-                    Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbSysType").SelectedIndex = 0;
-                    Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbManuModel").SelectedIndex = 0;
-                    Assert.Equal(new object[] { "NYS-SPP" }, Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbSeriesModel").Properties.Items.Cast<object>());
+                    if (typePicked)
+                    {
+                        Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbSysType").SelectedIndex = 0;
+                        Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbManuModel").SelectedIndex = 0;
+                        Assert.Equal(new object[] { "NYS-SPP" }, Member<DevExpress.XtraEditors.ComboBoxEdit>(d, "cbSeriesModel").Properties.Items.Cast<object>());
+                    }
                     Member<DevExpress.XtraEditors.SimpleButton>(d, "btOk").PerformClick();
                     return DialogResult.None;
                 }))

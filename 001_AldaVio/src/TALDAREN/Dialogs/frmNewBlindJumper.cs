@@ -403,7 +403,7 @@ namespace AldaVio.TALDAREN.Dialogs
             get
             {
                 AldaVio.ProjectFile.DAL.Systems system = new AldaVio.ProjectFile.DAL.Systems();
-                system.Query.Where(system.Query.SystemName == this.cbSysType.Text);
+                system.Query.Where(system.Query.SystemName == (this.cbSysType.Text.Length > 0 ? this.cbSysType.Text : this.cbSysType.Properties.NullText));
                 return system.Query.Load() ? system : null;
             }
         }
