@@ -606,17 +606,17 @@ namespace AldaVio.ReportDesign
         {
             if (chkCreateSummaryBand.Checked == true)
             {
-                (GroupParameter.ParameterObject as DevExpress.XtraReports.Parameters.Parameter).Value = true;
+                Runner.Report.Parameters["Summary"].Value = true;
             }
             else
             {
-                (GroupParameter.ParameterObject as DevExpress.XtraReports.Parameters.Parameter).Value = false;
+                Runner.Report.Parameters["Summary"].Value = false;
             }
         }
 
         private void rbData_CheckedChanged(object sender, EventArgs e)
         {
-            (GroupParameter.ParameterObject as DevExpress.XtraReports.Parameters.Parameter).Value = this.rbData.Checked;
+            Runner.Report.Parameters["ReadOnly"].Value = this.rbData.Checked;
         }
 
     }
