@@ -318,6 +318,8 @@ namespace Updates
             if (e.Error != null)
                 return;
 
+            if (Model.NeedsFullSetup())
+                FolderZipper.ZipUtilities.UnZipFiles(Path.Combine(Application.StartupPath, Constants.UpdateFolder, "setup_complete.zip"), Path.Combine(Application.StartupPath, Constants.UpdateFolder), null, false, null);
             FileInfo updateZip = new FileInfo(Path.Combine(Application.StartupPath, Constants.UpdateFolder, "updates_only.zip"));
             FileInfo setupExe = new FileInfo(Path.Combine(Application.StartupPath, Constants.UpdateFolder, "setup.exe"));
 
