@@ -411,6 +411,13 @@ namespace AldaVio.Tests
             AssertPoints(block.Entities[0], 0, 0.5, 8, -179.5, 0, 3.5, -8, 183.5, 0, 0.5);
             // row 3 from the sides moved up by r + t: the left side (0,4)-(0,0) at 270 degrees by 271, the top (8,4)-(0,4) at 180 by 181
             AssertPoints(block.Entities[1], 0, 275, 0, 271, 8, 185, 8, 189, 0, 275);
+
+            block.Entities.RemoveAll();
+            Studio("0", factor: 4);
+            DrawStudioBody("BodyOvalKite", new VdPoint(0, 0), new VdPoint(8, 4), VdConstLayout.vdAlignHorizontal);
+            // a bulge of 0 (the setting "+∞") has no radius: the gap lines lie on the sides, the rows moved by t alone
+            AssertPoints(block.Entities[0], 0, 0, 8, -180, 0, 4, -8, 184, 0, 0);
+            AssertPoints(block.Entities[1], 0, 274, 0, 270, 8, 184, 8, 188, 0, 274);
         }
 
         [Fact]

@@ -133,7 +133,7 @@ namespace AldaVio.BodyProviders
             }
             #endregion
 
-            double r = Math.Abs(rec.EndPoint.y - rec.StartPoint.y) / (2 * dblBulge);
+            double r = dblBulge == 0 ? 0 : Math.Abs(rec.EndPoint.y - rec.StartPoint.y) / (2 * dblBulge);
             VdPoint pp31 = new VdPoint(x11, y11);
             VdPoint pp32 = new VdPoint(x12, y11);
             VdPoint pp41 = new VdPoint(x21, y21);
