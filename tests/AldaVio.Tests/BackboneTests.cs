@@ -240,5 +240,23 @@ namespace AldaVio.Tests
             Assert.Equal(new[] { "BB-0003" }, finder.Winners.Single().Select(l => l.Value.Number));
             ws.WQP_Close(false);
         }
+
+        [Fact]
+        public void TheFindLocationFormListsTheProjectsLocationsAndStartsABlankOneToFillIn()
+        {
+            using (var main = DrawingWindowTests.MainWindowWithProject("Standorte", out Workspace ws))
+            {
+                ws.DataAccess.ProjectLocationsCollection.AddNew().LocationName = "SITE-A";
+                ((DevExpress.XtraBars.BarButtonItem)typeof(AldaVio.Forms.frmMain).GetField("bbiTaldarenFindLocation", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+                var form = main.OwnedForms.OfType<AldaVio.TALDAREN.Forms.frmIDGPSLocation>().Single();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(AldaVio.TALDAREN.Forms.frmIDGPSLocation).GetField("gridViewMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal(new[] { "SITE-A", null }, ws.DataAccess.ProjectLocationsCollection.Select(l => l.LocationName));
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal(1, view.FocusedRowHandle);
+                Assert.Equal("LocationName", view.FocusedColumn.FieldName);
+                form.Close();
+                ws.WQP_Close(false);
+            }
+        }
     }
 }

@@ -96,6 +96,8 @@ namespace AldaVio.TALDAREN.Forms
             this.Northing.FieldName = "Northing";
             this.Easting.FieldName = "Easting";
             this.Elevation.FieldName = "Elevation";
+            foreach (GridColumn column in new[] { this.LocationName, this.ReferenceName, this.Longitude, this.Latitude, this.Northing, this.Easting, this.Elevation })
+                column.Visible = true;
 
             this.workspace = ws;
             this.bindingSource1.DataMember = "";
@@ -291,11 +293,10 @@ namespace AldaVio.TALDAREN.Forms
 
         private void barButtonItemIncBy1_ItemClick(object sender, EventArgs e)
         {
-            DataTable dataSource = bindingSource1.DataSource as DataTable;
+            LocationsCollection dataSource = bindingSource1.DataSource as LocationsCollection;
             if (dataSource == null)
                 return;
-            DataRow newRow = dataSource.NewRow();
-            dataSource.Rows.Add(newRow);
+            dataSource.AddNew();
             bindingSource1.MoveLast();
             this.gridViewMain.FocusedRowHandle = this.gridViewMain.RowCount - 1;
             this.gridViewMain.FocusedColumn = this.gridViewMain.VisibleColumns[0];
