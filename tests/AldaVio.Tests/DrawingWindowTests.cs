@@ -492,6 +492,13 @@ namespace AldaVio.Tests
 
             window.Document.Model.Entities.AddItem(new vdCircle(window.Document, new gPoint(20, 20), 5));
             window.Document.IsModified = true;
+            // the main window's auto-save writes the changed drawing
+            var autoSave = (Timer)typeof(frmMain).GetField("autoSaveTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(autoSave, new object[] { EventArgs.Empty });
+            var autoSaved = new vdDocument();
+            Assert.True(autoSaved.Open(file));
+            Assert.Single(autoSaved.Model.Entities.OfType<vdCircle>());
+            window.Document.IsModified = true;
             using (var dialogs = new Dialogs(d => DialogResult.Cancel))
             {
                 window.Close();

@@ -925,6 +925,17 @@ namespace AldaVio.Forms
         {
         }
 
+        private void autoSaveTimer_Tick(object sender, EventArgs e)
+        {
+            foreach (System.Windows.Forms.Form child in MdiChildren)
+            {
+                if (child is AldaVio.DrawingForm.frmDraw drawing && drawing.IsDirty)
+                {
+                    drawing.SaveDrawing();
+                }
+            }
+        }
+
         public void ResetAutoSaveTimer()
         {
             if (autoSaveTimer.Interval == 0)
@@ -2636,6 +2647,7 @@ namespace AldaVio.Forms
             // autoSaveTimer: every ten minutes
             // 
             this.autoSaveTimer.Interval = 600000;
+            this.autoSaveTimer.Tick += new System.EventHandler(this.autoSaveTimer_Tick);
             // 
             // portInfoTimer: clears the port information in the status bar
             // 
