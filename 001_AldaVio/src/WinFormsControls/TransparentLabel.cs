@@ -75,6 +75,14 @@ namespace WinFormsControls
                 {
                     StringFormat format = new StringFormat();
                     format.LineAlignment = StringAlignment.Center;
+                    if ((textAlign & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
+                        format.Alignment = StringAlignment.Center;
+                    else if ((textAlign & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0)
+                        format.Alignment = StringAlignment.Far;
+                    if ((textAlign & (ContentAlignment.TopLeft | ContentAlignment.TopCenter | ContentAlignment.TopRight)) != 0)
+                        format.LineAlignment = StringAlignment.Near;
+                    else if ((textAlign & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0)
+                        format.LineAlignment = StringAlignment.Far;
                     e.Graphics.DrawString(Text, this.Font, new SolidBrush(ForeColor), rf, format);
                 }
             }
