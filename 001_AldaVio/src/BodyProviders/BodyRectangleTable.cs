@@ -460,7 +460,7 @@ namespace AldaVio.BodyProviders
 
 
             #region Draw row lines
-            bool bDrawRowLines = exProps.RowLinePenMode == ExProps.RowLinePenModes.UseProperties;
+            bool bDrawRowLines = true;
             if (bDrawRowLines)
             {
                int startIndex = 0;
