@@ -106,6 +106,10 @@ namespace AldaVio.Tests
             ws.DataAccess.CablesCollection.Save();
             circuit = finder.FindCircuit(Panel(ws, "A"), Panel(ws, "C"), 2, "1");
             Assert.Equal(new[] { "PP-A>PP-C" }, circuit.Select(p => p.Cable.SystemOri + ">" + p.Cable.SystemDest));
+
+            // from a panel with no cables at all: its strand is one of its own, on connection 0
+            circuit = finder.FindCircuit(Panel(ws, "D"), Panel(ws, "C"), 1, "1");
+            Assert.Equal(new[] { "PP-D>PP-C 0 101" }, circuit.Select(p => p.Cable.SystemOri + ">" + p.Cable.SystemDest + " " + p.Cable.Conn + " " + p.Cable.Strand));
             ws.WQP_Close(false);
         }
 

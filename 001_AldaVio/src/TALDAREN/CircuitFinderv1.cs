@@ -219,7 +219,7 @@ namespace AldaVio.TALDAREN
 					else
 					{
 						cbl = new Cables(null);
-						cbl.Conn = (int)((Cables)fCablesCollection[0]).Conn;
+						cbl.Conn = fCablesCollection.Count > 0 ? (int)((Cables)fCablesCollection[0]).Conn : 0;
 						cbl.Strand =  int.Parse( cktBaseNo ) + 100 + i;
 						cbl.SystemOri = firstSys.SysName;
 						cbl.SystemDest = ultimateSys.SysName;
