@@ -319,7 +319,7 @@ namespace Updates
                 return;
 
             if (Model.NeedsFullSetup())
-                FolderZipper.ZipUtilities.UnZipFiles(Path.Combine(Application.StartupPath, Constants.UpdateFolder, "setup_complete.zip"), Path.Combine(Application.StartupPath, Constants.UpdateFolder), null, false, null);
+                FolderZipper.ZipUtilities.FastUnzip(Path.Combine(Application.StartupPath, Constants.UpdateFolder, "setup_complete.zip"), Path.Combine(Application.StartupPath, Constants.UpdateFolder), null);
             FileInfo updateZip = new FileInfo(Path.Combine(Application.StartupPath, Constants.UpdateFolder, "updates_only.zip"));
             FileInfo setupExe = new FileInfo(Path.Combine(Application.StartupPath, Constants.UpdateFolder, "setup.exe"));
 
